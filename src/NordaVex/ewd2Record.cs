@@ -1,0 +1,67 @@
+using System;
+
+namespace NordaVex
+{
+    /// <summary>
+    /// Owns an 11-byte unmanaged parameter block; call Dispose to release it, since no finalizer
+    /// frees it.
+    /// </summary>
+    public class ewd2Record : IDisposable
+    {
+        private string rfid;
+        public unsafe string ID { get { return rfid; } }
+
+        private unsafe EWD2cfg* paramsStruct;
+        private int version;
+        public int Version { get { return version; } set { version = value; } }
+
+        public unsafe ewd2Record(string rfid)
+        {
+            this.rfid = rfid;
+
+            paramsStruct = (EWD2cfg*)Module1.@new(11);
+            // -1 marks a version not yet set.
+            version = -1;
+        }
+
+        private unsafe void dsn()
+        {
+            Module1.dnj(paramsStruct);
+        }
+
+        /// <summary>
+        /// Copies exactly 11 bytes, so buffer must hold at least that many.
+        /// </summary>
+        public unsafe void LoadParams(byte* buffer)
+        {
+            Module1.memcpy(paramsStruct, buffer, 11);
+        }
+
+        /// <summary>
+        /// Byte offset 1 of the block holds the sensitivity selection; the other ten bytes are left
+        /// unchanged.
+        /// </summary>
+        public unsafe void setSensSel(byte sensSel)
+        {
+            *((byte*)paramsStruct + 1) = sensSel;
+        }
+
+        #region IDisposable Support
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool a)
+        {
+            if (a)
+            {
+                dsn();
+            }
+        }
+
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+}
