@@ -21,12 +21,10 @@ namespace NordaVex
         private System.Windows.Forms.TabControl tabControl3;
         private System.Windows.Forms.TabPage tabPage11;
         private System.Windows.Forms.TabPage tabPage8;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Remove;
         private System.Windows.Forms.TabPage tabPage52;
         private System.Windows.Forms.CheckBox checkBox110;
         private System.Windows.Forms.CheckBox checkBox109;
         private System.Windows.Forms.TabControl tabControl9;
-        private System.Data.DataTable dataTable5;
         private System.Data.DataTable dataTable6;
         private System.Windows.Forms.TabPage tabPage51;
         private System.Data.DataTable dataTable14;
@@ -38,7 +36,6 @@ namespace NordaVex
         /// and ZoneNameUnicode fills Tx_uni, so each result must be copied out before the next
         /// call.
         /// </summary>
-        unsafe public buffer* buf99;
         public string ON_check;
         public string OFF_check;
         public string follow_check;
@@ -47,12 +44,6 @@ namespace NordaVex
         public string delay_check;
         public string fire_check;
         public string silent_check;
-        public string partition0;
-        public string partition1;
-        public Int32 SelectedDevicePage;
-        public unsafe ConfigStructureMAIN_264* Config264;
-        public string ActiveRFid;
-        public ArrayList RFlist;
 
         // byte layout of the configuration memory behind Config264
         private const int SUBUNIT_TABLE_264 = 4028;

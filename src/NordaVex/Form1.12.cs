@@ -35,8 +35,6 @@ namespace NordaVex
 		private System.Windows.Forms.DataGridView dataGridView8;
 		private System.Data.DataTable dataTable7;
 
-		public string ON_check;
-		public string OFF_check;
 
 		public string type1_check;		
 		public string type2_check;
@@ -44,23 +42,12 @@ namespace NordaVex
 		public string type4_check;
 		public string type5_check;
 
-		public string follow_check;
-		public string instant_check;
-		public string s24_check;
-		public string delay_check;
-		public string fire_check;
-		public string silent_check;
 
-		public string partition0;
-		public string partition1;
 
 		public string none_str;
 
 		
-		public int SelectedDevicePage;
 
-		public unsafe buffer * buf99;
-		public unsafe ConfigStructureMAIN_364 * Config364;
 
 		public uint IsLoadingOtherConfigVersion;
 

@@ -16,25 +16,12 @@ namespace NordaVex
         /// Raw memory holding the device page records from offset 163956 and the name conversion
         /// result at offset 163840.
         /// </summary>
-        public buffer* buf99;
 
-        public string follow_check;
-        public string instant_check;
-        public string s24_check;
-        public string delay_check;
-        public string fire_check;
-        public string silent_check;
-        public string partition0;
-        public string partition1;
-        public string none_str;
 
-        public int SelectedDevicePage;
-        public ConfigStructureMAIN_364* Config364;
 
         /// <summary>
         /// Configuration version being loaded. Column 19 is filled only when it is 7 or above.
         /// </summary>
-        public uint IsLoadingOtherConfigVersion;
 
         /// <summary>
         /// Fills dataTable11 with every zone record whose byte 57 is 1 and byte 59 is 4. The

@@ -47,9 +47,7 @@ namespace NordaVex
 
         private System.Windows.Forms.DataGridView dataGridView40;
 
-        private System.Data.DataTable dataTable4;
 
-        private System.Data.DataTable dataTable5;
 
         private System.Data.DataTable dataTable10;
 
@@ -59,14 +57,8 @@ namespace NordaVex
 
         private System.Data.DataTable dataTable13;
 
-        private System.Data.DataTable dataTable14;
 
-        private System.Data.DataTable dataTable19;
-        public unsafe buffer* buf99;
 
-        public string none_str;
-        public int SelectedDevicePage;
-        public unsafe ConfigStructureMAIN_364* Config364;
         public unsafe void UploadZoneConfirmSettings()
         {
             int number;

@@ -35,7 +35,6 @@ namespace NordaVex
 		private System.Windows.Forms.RadioButton radioButton32;
 		private System.Windows.Forms.Label label67;
 		private System.Windows.Forms.ComboBox comboBox125;
-		private System.Windows.Forms.DataGridViewCheckBoxColumn Remove;
 		private System.Windows.Forms.TabPage tabPage19;
 		private System.Windows.Forms.Button button18;
 		private System.Windows.Forms.TextBox textBox19;
@@ -114,7 +113,6 @@ namespace NordaVex
 		private System.Windows.Forms.CheckBox checkBox314;
 		private System.Windows.Forms.CheckBox checkBox315;
 
-		public unsafe buffer* buf99;
 
 		public string Enabled110_str = null;
 

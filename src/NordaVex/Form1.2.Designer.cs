@@ -14,7 +14,5 @@ namespace NordaVex
         private System.Windows.Forms.DataGridViewComboBoxColumn TTrackT11;
         private System.Windows.Forms.DataGridView dataGridView14;
         private System.Windows.Forms.DataGridView dataGridView15;
-        private System.Data.DataTable dataTable10;
-        private System.Data.DataTable dataTable11;
     }
 }

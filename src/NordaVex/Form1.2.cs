@@ -17,17 +17,12 @@ namespace NordaVex
     {
         public Dictionary<int, Object> controlsList = new Dictionary<int, Object>();
 
-        public unsafe buffer* buf99;
         public string CanNotGenerateSMID_str;
-        public string information_str;
-        public int SelectedDevicePage;
-        public unsafe ConfigStructureMAIN_868* Config868;
 
         TextBox textBox67;
         TextBox textBox28;
         TextBox textBox579;
         TextBox textBox580;
-        TextBox textBox19;
         Label label278;
         Label label141;
         SaveFileDialog saveFileDialog1;

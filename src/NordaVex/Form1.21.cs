@@ -11,70 +11,7 @@ namespace NordaVex
     public partial class Form1 : Form
     {
         #region MainPageSAVE
-        private System.Windows.Forms.ComboBox comboBox97;
-        private System.Windows.Forms.NumericUpDown numericUpDown7;
-        private System.Windows.Forms.NumericUpDown numericUpDown8;
-        private System.Windows.Forms.RadioButton radioButton89;
-        private System.Windows.Forms.RadioButton radioButton90;
-        private System.Windows.Forms.RadioButton radioButton33;
         private System.Windows.Forms.RadioButton radioButton42;
-        private System.Windows.Forms.CheckBox checkBox520;
-        private System.Windows.Forms.ComboBox comboBox125;
-        private System.Windows.Forms.Label label575;
-        private System.Windows.Forms.Label label582;
-        private System.Windows.Forms.Label label581;
-        private System.Windows.Forms.Label label583;
-        private System.Windows.Forms.CheckBox checkBox79;
-        private System.Windows.Forms.CheckBox checkBox78;
-        private System.Windows.Forms.CheckBox checkBox77;
-        private System.Windows.Forms.GroupBox groupBox67;
-        private System.Windows.Forms.CheckBox checkBox179;
-        private System.Windows.Forms.CheckBox checkBox180;
-        private System.Windows.Forms.CheckBox checkBox181;
-        private System.Windows.Forms.TextBox textBox153;
-        private System.Windows.Forms.TextBox textBox154;
-        private System.Windows.Forms.TextBox textBox155;
-        private System.Windows.Forms.TextBox textBox156;
-        private System.Windows.Forms.TextBox textBox157;
-        private System.Windows.Forms.Label label222;
-        private System.Windows.Forms.GroupBox groupBox68;
-        private System.Windows.Forms.Label label223;
-        private System.Windows.Forms.TextBox textBox158;
-        private System.Windows.Forms.GroupBox groupBox70;
-        private System.Windows.Forms.Label label224;
-        private System.Windows.Forms.TextBox textBox162;
-        private System.Windows.Forms.TextBox textBox161;
-        private System.Windows.Forms.TextBox textBox160;
-        private System.Windows.Forms.TextBox textBox159;
-        private System.Windows.Forms.ComboBox comboBox62;
-        private System.Windows.Forms.ComboBox comboBox61;
-        private System.Windows.Forms.ComboBox comboBox60;
-        private System.Windows.Forms.Label label226;
-        private System.Windows.Forms.Label label225;
-        private System.Windows.Forms.GroupBox groupBox71;
-        private System.Windows.Forms.TextBox textBox164;
-        private System.Windows.Forms.TextBox textBox163;
-        private System.Windows.Forms.Label label232;
-        private System.Windows.Forms.Label label231;
-        private System.Windows.Forms.TextBox textBox166;
-        private System.Windows.Forms.ComboBox comboBox63;
-        private System.Windows.Forms.TextBox textBox165;
-        private System.Windows.Forms.TabPage tabPage30;
-        private System.Windows.Forms.GroupBox groupBox89;
-        private System.Windows.Forms.TextBox textBox189;
-        private System.Windows.Forms.TextBox textBox188;
-        private System.Windows.Forms.TextBox textBox187;
-        private System.Windows.Forms.CheckBox checkBox207;
-        private System.Windows.Forms.CheckBox checkBox206;
-        private System.Windows.Forms.CheckBox checkBox205;
-        private System.Windows.Forms.CheckBox checkBox204;
-        private System.Windows.Forms.CheckBox checkBox203;
-        private System.Windows.Forms.CheckBox checkBox208;
-        private System.Windows.Forms.Label label275;
-        private System.Windows.Forms.Label label274;
-        private System.Windows.Forms.TextBox textBox197;
-        private System.Windows.Forms.TextBox textBox196;
-        private System.Windows.Forms.CheckBox checkBox271;
         private System.Windows.Forms.ComboBox comboBox115;
         private System.Windows.Forms.ComboBox comboBox114;
         private System.Windows.Forms.ComboBox comboBox113;
@@ -84,15 +21,6 @@ namespace NordaVex
         private System.Windows.Forms.TextBox textBox366;
         private System.Windows.Forms.ComboBox comboBox110;
         private System.Windows.Forms.TextBox textBox367;
-        private System.Windows.Forms.CheckBox checkBox182;
-        private System.Windows.Forms.CheckBox checkBox308;
-        private System.Windows.Forms.CheckBox checkBox309;
-        private System.Windows.Forms.CheckBox checkBox310;
-        private System.Windows.Forms.CheckBox checkBox311;
-        private System.Windows.Forms.CheckBox checkBox312;
-        private System.Windows.Forms.CheckBox checkBox313;
-        private System.Windows.Forms.CheckBox checkBox314;
-        private System.Windows.Forms.CheckBox checkBox315;
         private System.Windows.Forms.CheckBox checkBox307;
         private System.Windows.Forms.CheckBox checkBox306;
         private System.Windows.Forms.CheckBox checkBox305;
@@ -103,20 +31,7 @@ namespace NordaVex
         private System.Windows.Forms.CheckBox checkBox300;
         #endregion
         #region StringVariables
-        unsafe public buffer* buf99;
-        unsafe public ConfigStructure320_MAIN* Config320;
-        public String Enabled110_str;
-        public String Disabled110_str;
-        public String OFF110_str;
-        public String MissingValue_str;
-        public String EnterAdminPhone_str;
-        public String smsMustbe_str;
-        public String necessaryToChangePass_str;
-        public String valueCorrupted_str;
-        public int SelectedDevicePage;
         #region Warnings
-        public String[,] WarningsList;
-        public int WarningId;
         #endregion
         #endregion
 

@@ -66,7 +66,6 @@ namespace NordaVex
 
 		private TextBox textBox358;
 
-		public unsafe buffer* buf99;
 
 		public string normal08_str;
 
@@ -74,9 +73,7 @@ namespace NordaVex
 
 		private TextBox textBox363;
 
-		public int SelectedDevicePage;
 
-        public unsafe CIDMsgObjET08_MAIN* ConfigET08;
 
         public unsafe void SecET08_GPRS_CSDsettingsSAVE()
 		{

@@ -53,9 +53,6 @@ namespace NordaVex
         private System.Windows.Forms.TextBox textBox529;
         private System.Windows.Forms.TextBox textBox528;
 
-        public unsafe buffer* buf99;
-        public int SelectedDevicePage;
-        public unsafe CIDMsgObjET082_MAIN* ConfigET082;
 
         public unsafe void SecET082_SystemParametersSAVE()
         {

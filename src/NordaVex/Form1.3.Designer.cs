@@ -18,10 +18,7 @@ namespace NordaVex
         private System.Windows.Forms.DataGridViewComboBoxColumn statusDataGridViewTextBoxColumn7;
         private System.Windows.Forms.DataGridViewComboBoxColumn typeDataGridViewTextBoxColumn4;
         private System.Windows.Forms.DataGridViewComboBoxColumn partitionDataGridViewTextBoxColumn1;
-        private System.Data.DataTable dataTable19;
         
-        public unsafe buffer* buf99;
-        public unsafe ConfigStructureMAIN_364* Config364;
 
         public unsafe void AddVirtualZE364()
         {
@@ -248,17 +245,6 @@ namespace NordaVex
         }
 
         #region Declarations
-        public string ON_check;
-        public string OFF_check;
-        public string follow_check;
-        public string instant_check;
-        public string s24_check;
-        public string delay_check;
-        public string fire_check;
-        public string silent_check;
-        public string partition0;
-        public string partition1;
-        public int SelectedDevicePage;
         #endregion
     }
 }

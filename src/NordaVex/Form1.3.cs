@@ -1,9 +1,7 @@
 namespace NordaVex {
     public partial class Form1 : System.Windows.Forms.Form {
         
-        public unsafe buffer* buf99;
         
-        public unsafe CIDMsgObjET08_MAIN* ConfigET08;
         
         /// <summary>
         /// Builds a firmware version 5 image from the master record ConfigET08 and writes it into

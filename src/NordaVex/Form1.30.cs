@@ -16,31 +16,16 @@ namespace NordaVex
         private ComboBox comboBox48;
         private ComboBox comboBox65;
         private ComboBox comboBox66;
-        private TextBox textBox347;
-        private TextBox textBox349;
-        private TextBox textBox346;
-        private TextBox textBox345;
-        private TextBox textBox344;
-        private TextBox textBox343;
-        private TextBox textBox350;
-        private TextBox textBox342;
-        private TextBox textBox341;
         private TextBox textBox624;
         private TextBox textBox640;
         private TextBox textBox626;
         private TextBox textBox627;
         private TextBox textBox625;
         private TextBox textBox641;
-        private RadioButton radioButton143;
-        private ComboBox comboBox143;
         private ComboBox comboBox144;
         private ComboBox comboBox171;
         private TextBox textBox636;
         private TextBox textBox637;
-        private TextBox textBox352;
-        private TextBox textBox351;
-        private TextBox textBox524;
-        private TextBox textBox521;
         private TextBox textBox375;
         private CheckBox checkBox332;
         private TextBox textBox380;
@@ -56,9 +41,6 @@ namespace NordaVex
         private RadioButton radioButton5;
         private RadioButton radioButton9;
         private CheckBox checkBox54;
-        public buffer* buf99;
-        public int SelectedDevicePage;
-        public CIDMsgObjET082_MAIN* ConfigET082;
         public void SecET082_GPRS_CSDsettingsSAVE()
         {
             sbyte* PointToStr;

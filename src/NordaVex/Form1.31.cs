@@ -14,8 +14,6 @@ namespace NordaVex
         private RadioButton radioButton18;
         private CheckBox checkBox39;
         private RadioButton radioButton13;
-        private RadioButton radioButton120;
-        private TextBox textBox540;
         private TextBox textBox572;
         private TextBox textBox573;
         private TextBox textBox574;
@@ -36,7 +34,6 @@ namespace NordaVex
         private CheckBox checkBox524;
         private CheckBox checkBox523;
         private CheckBox checkBox522;
-        private TextBox textBox578;
         private CheckBox checkBox210;
         private CheckBox checkBox3;
         private CheckBox checkBox2;
@@ -76,11 +73,8 @@ namespace NordaVex
         private RadioButton radioButton10;
         private TextBox textBox24;
 
-        public unsafe buffer* buf99;
-        public string normal08_str, reportsTelLoss_str, reportGSMloss_str;
-        public int SelectedDevicePage;
+        public string reportsTelLoss_str, reportGSMloss_str;
 
-        public unsafe CIDMsgObjET082_MAIN* ConfigET082;
 
 
         public void SecET082_InOutSettingsSAVE()

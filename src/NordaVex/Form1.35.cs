@@ -16,25 +16,11 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        private TextBox textBox540;
-        private TextBox textBox578;
         private ComboBox comboBox208;
         private ComboBox comboBox213;
         private TextBox textBox80;
         private TextBox textBox81;
         private DataGridView dataGridView53;
-        private RadioButton radioButton54;
-        private RadioButton radioButton53;
-        private RadioButton radioButton52;
-        private RadioButton radioButton51;
-        private TextBox textBox387;
-        private TextBox textBox388;
-        private TextBox textBox389;
-        private TextBox textBox390;
-        private TextBox textBox386;
-        private TextBox textBox385;
-        private TextBox textBox254;
-        private TextBox textBox253;
         private Timer timer3;
         private ComboBox comboBox84;
         private ComboBox comboBox83;
@@ -46,30 +32,15 @@ namespace NordaVex
         private ComboBox comboBox87;
         private ComboBox comboBox86;
         private ComboBox comboBox85;
-        private ComboBox comboBox72;
-        private ComboBox comboBox73;
-        private ComboBox comboBox74;
-        private ComboBox comboBox75;
         private DataTable dataTable23;
-        private RadioButton radioButton10;
-        private TextBox textBox24;
         /// <summary>
         /// One shared buffer. Zone-name conversions use its start and offset 163840. Device pages
         /// start at 163956, are 29484 bytes each and are indexed by SelectedDevicePage.
         /// </summary>
-        public unsafe buffer* buf99;
         public string sent_str;
         public string notSent_str;
         public string noDataCorrupted_str;
         public string all_partitions;
-        public string partition0;
-        public string partition1;
-        public string partition2;
-        public string partition3;
-        public string FirstPassHID;
-        public string SecondPassHID;
-        public int SelectedDevicePage;
-        public unsafe CIDMsgObjET083_MAIN* ConfigET083;
         public string CIDdescription;
         /// <summary>
         /// Copies the call and reporting settings from the form into ConfigET083. The numeric boxes

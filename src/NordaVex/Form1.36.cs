@@ -16,8 +16,6 @@ namespace NordaVex
 
         private System.Data.DataTable dataTable40;
     
-        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
-        unsafe public buffer* buf99;
       
         public string trouble_str;
         public string event_str;
@@ -29,14 +27,10 @@ namespace NordaVex
         public string AClossRestore_str;
         public string OpenCloseByUser_str;
         public string TestEvent_str;
-        public string BatteryFailedEvent_str;
-        public string BatteryDeadOrMissing_str;
-        public string TamperTrouble_str;
         public string SilentAlarm_str;
         public string SystemStart_str;
         public string h24Alarm_str;
         public string FireAlarm_str;
-        public string LowBatteryTrouble_str;
         public string HighTemp_str;
         public string LowTemp_str;
         public string RFnodeGoneRestore_str;
@@ -44,8 +38,6 @@ namespace NordaVex
         public string OpenCloseByGBR_str;
         public string OpenClosePartial_str;
         public string JammerDetected_str;
-        public string TimeNotSet_str;
-        public string GSMfailed_str;
         public string SystemShutdown_str;
         public string GprsConnectionLost_str;
         public string KeyboardFailRestore_str;
@@ -85,16 +77,12 @@ namespace NordaVex
         public string cid32_str;
         public string cid33_str;
 
-        public int SelectedDevicePage;
    
        
-        unsafe public ConfigStructureMAIN_364* Config364;
     
         public string CIDcode;//informacija apie CIDcode universali, neprikl nuo stringu
-        public string CIDdescription;//informacija apie CIDcode universali, neprikl nuo stringu
 
        
-        public int FlLoadingConfig;
         public int ValueChangeAuto;
    
         /// <summary>

@@ -14,7 +14,6 @@ namespace NordaVex {
     /// <summary>
     /// Key 0 holds the ConnectionManagement.RemoteManager that the disconnect command uses.
     /// </summary>
-    public Dictionary<int, object> controlsList = new Dictionary<int, object>();
 
     private System.Windows.Forms.ComboBox DisplayMode_Combo;
     private System.Windows.Forms.Label label1207;
@@ -23,7 +22,6 @@ namespace NordaVex {
     private ToolStripMenuItem standartModeToolStripMenuItem;
     private ToolStripMenuItem advancedModeToolStripMenuItem;
 
-    public unsafe buffer* buf99;
 		/* 
 			here is pointer to part of main buffer which contains devices states variables
 			buf99 = buf[99]
@@ -40,7 +38,6 @@ namespace NordaVex {
     /// <summary>
     /// Index into buf99; 0 is the local connection and other values are remote links.
     /// </summary>
-    public int SelectedDevicePage = 0;
     public int DisplayMode = 0;
     public bool HelpOn = false;
 

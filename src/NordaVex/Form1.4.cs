@@ -17,8 +17,6 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        public unsafe buffer* buf99;
-        public unsafe CIDMsgObjET08_MAIN* ConfigET08;
         public unsafe void et08_RefreshValuesC7()
         {
             // The v7 block is 2276 bytes, read from the start of buf99. It is copied into a

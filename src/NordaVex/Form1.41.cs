@@ -17,7 +17,6 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        public Dictionary<int, object> controlsList;
 
         private ToolStripMenuItem kalba11ToolStripMenuItem;
         private ToolStripMenuItem kalba12ToolStripMenuItem;
@@ -31,7 +30,6 @@ namespace NordaVex
         private ToolStripMenuItem kalba18ToolStripMenuItem;
         private ToolStripMenuItem kalba9ToolStripMenuItem;
         private ToolStripMenuItem kalba10ToolStripMenuItem;
-        private ToolStripStatusLabel toolStripStatusLabel8;
         private ToolStripSplitButton toolStripSplitButton2;
         private ToolStripMenuItem ePIR3ToolStripMenuItem;
         private ToolStripMenuItem eSIM364ToolStripMenuItem;
@@ -40,18 +38,12 @@ namespace NordaVex
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripSeparator toolStripSeparator4;
         private ToolStripMenuItem eT082ToolStripMenuItem;
-        private ComboBox DisplayMode_Combo;
-        private Label label1207;
         private CheckBox checkBox328;
         private CheckBox checkBox329;
         private Label label1211;
         private Label label1212;
         private Label label1217;
-        private ToolStripDropDownButton toolStripDropDownButton1;
-        private ToolStripMenuItem standartModeToolStripMenuItem;
-        private ToolStripMenuItem advancedModeToolStripMenuItem;
         private ToolStripMenuItem ePIRWToolStripMenuItem;
-        private DataGridViewCheckBoxColumn Remove;
         private ToolStripSeparator toolStripSeparator15;
         private ToolStripMenuItem eSIM4ToolStripMenuItem;
         private CheckBox checkBox66;
@@ -84,11 +76,11 @@ namespace NordaVex
         private TabControl tabControl12;
         private ToolStripMenuItem eSIM210ToolStripMenuItem;
 
-        public string advancedMode_str = "", standardMode_str = "", released_str = "", notReleased_str = "";
-        public int ActiveLanguage = 0, DisplayMode = 0;
+        public string standardMode_str = "", released_str = "", notReleased_str = "";
+        public int ActiveLanguage = 0;
         public int SaveSoftSettings = 0, RunAutoUpdateCheck = 0, PhoneFormatON = 0;
         public string UpdateCheckDate, CToolVersion, CToolVersionRelease, CToolHelpVersion, CToolHelpRelease;
-        public bool DevEpir, DevEpirw, DevEpir3, DevEsim262, DevEsim264, DevEsim364, DevEsim151, DevEsim251, DevEsim252, DevEsim010, DevEsim110, DevEsim120, DevEsim320, DevEt07, DevEt08, DevEt082, DevEt083, DevEsim4, DevEsim022, RemoteOn, DefaultHeader, HelpOn;
+        public bool DevEpir, DevEpirw, DevEpir3, DevEsim262, DevEsim264, DevEsim364, DevEsim151, DevEsim251, DevEsim252, DevEsim010, DevEsim110, DevEsim120, DevEsim320, DevEt07, DevEt08, DevEt082, DevEt083, DevEsim4, DevEsim022, RemoteOn, DefaultHeader;
         public string ESIM262_str, ESIM264_str, ESIM364_str, ESIM010_str, ESIM110_str, ESIM120_str, ESIM320_str, ESIM151_str, ESIM251_str, ESIM252_str, EPIR_str, EPIRW_str, EPIR3_str, ET07_str, ET08_str, ET082_str, ET083_str, ESIM4_str, ESIM022_str;
 
         /// <summary>

@@ -14,37 +14,29 @@ namespace NordaVex
         /// <summary>
         /// Key 5 is where the methods here look up the firmware manager.
         /// </summary>
-        public Dictionary<int, object> controlsList;
 
         private HelpProvider helpProvider1;
 
-        public unsafe buffer* buf99;
 
         /// <summary>
         /// An empty string is written here when a rewrite is needed.
         /// </summary>
-        public string FirstPassHID; // password required for firmware update
-        public int SelectedDevicePage;
 
-        public unsafe ConfigStructureMAIN_PIR3* ConfigPir3;
 
         /// <summary>
         /// The value 0x18 here stops standalone "ptstatus:" messages from being forwarded.
         /// </summary>
         public uint FlagReadOrWrite;
 
-        public int FlLoadingConfig;
         /// <summary>
         /// 0xff is the value restored after a stored config version has been applied.
         /// </summary>
-        public uint IsLoadingOtherConfigVersion;
 
         /// <summary>
         /// The value 84 here makes FwUpdateHIDPassword move the reflash state to 3.
         /// </summary>
         public int HidFirmwareIsReflashingStateId;
 
-        public int ActiveLanguage;
 
         /// <summary>
         /// Paths begin with a backslash because they are appended directly to

@@ -17,17 +17,12 @@ namespace NordaVex
 {
 	public partial class Form1 : Form
 	{
-		private DataGridViewComboBoxColumn Status;
-		private DataGridViewComboBoxColumn Partition;
 		private DataGridViewCheckBoxColumn Force;
-		private DataGridViewCheckBoxColumn Remove;
 		private DataGridViewTextBoxColumn number;
 
-		public string Connected;
 		public string ConnectedStatus_str;
 		public string OpenRemote_str;
 
-		public int ActiveLanguage;
 
 		/// <summary>
 		/// Sets every text entry to its English default and returns the number of slots a language

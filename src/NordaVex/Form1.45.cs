@@ -4,10 +4,7 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        private DataGridViewComboBoxColumn Status;
         private DataGridViewCheckBoxColumn Selected;
-        private DataGridViewCheckBoxColumn Remove;
-        private DataGridViewTextBoxColumn number;
         public string Connected = "";
 
         #region Default device text

@@ -33,7 +33,6 @@ namespace NordaVex
         private System.Windows.Forms.DataGridView dataGridView45;
         private System.Data.DataTable dataTable38;
         private System.Windows.Forms.DataGridView dataGridView47;
-        private System.Data.DataTable dataTable40;
         private System.Windows.Forms.ComboBox comboBox54;
         private System.Windows.Forms.ComboBox comboBox55;
         private System.Windows.Forms.ComboBox comboBox123;
@@ -147,7 +146,6 @@ namespace NordaVex
         private System.Windows.Forms.DataGridView dataGridView26;
         #endregion Controls
         #region Private Variables
-        public unsafe buffer* buf99;
         public string followPIR_check;
         public string instantPIR_check;
         public string s24PIR_check;
@@ -199,9 +197,6 @@ namespace NordaVex
         public string unableToArmPir2_str;
         public string rfLowBatteryPir2_str;
         public string batteryTroublePir2_str;
-        public int SelectedDevicePage;
-        public string Enabled_str;
-        public string Disabled_str;
         #endregion Private Variables
         #region Public Variables And Arrays
         public static string[] DeviceTextBuf;

@@ -25,8 +25,6 @@ namespace NordaVex
 
         public string Ready = "Ready...";
         public string Stopped = "Stopped...";
-        public int ActiveLanguage = 0;
-        public static string[] DeviceTextBuf;
         /// <summary>
         /// Rebuilds DeviceTextBuf for this model: English defaults first, then any lines from the
         /// language file on top of them, then pushes the result to the controls. A missing or

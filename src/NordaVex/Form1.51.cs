@@ -15,22 +15,12 @@ namespace NordaVex
         //********************************************************************************************************
 
        
-        private System.Windows.Forms.DataGridViewComboBoxColumn Status;
-        private System.Windows.Forms.DataGridViewComboBoxColumn Partition;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn User1;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn User2;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn User3;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn User4;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn User5;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Remove;
-        private System.Windows.Forms.DataGridViewTextBoxColumn number;
 		
 
 
 
 
         //default texts
-        public int ActiveLanguage;
 		
 		
 		/// <summary>
@@ -39,7 +29,6 @@ namespace NordaVex
 		/// IndexOutOfRangeException. The index of each text is its identity: the translation file
 		/// and the UI code both address texts by position.
 		/// </summary>
-		public static string[] DeviceTextBuf; //preparing text access
         /// <summary>
         /// Writes the built-in English text into every slot from 0 to 349 and returns how many
         /// leading slots a translation file may override. Several texts repeat at different

@@ -18,7 +18,6 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        public int ActiveLanguage;
 
         /// <summary>
         /// Loads translated messages for ActiveLanguage from a per-language file beside the

@@ -10,25 +10,15 @@ using System.Linq;
 
 
 public partial class Form1 : System.Windows.Forms.Form {
-	private System.Windows.Forms.DataGridViewComboBoxColumn Status;
-	private System.Windows.Forms.DataGridViewCheckBoxColumn User1;
-	private System.Windows.Forms.DataGridViewCheckBoxColumn User2;
-	private System.Windows.Forms.DataGridViewCheckBoxColumn User3;
-	private System.Windows.Forms.DataGridViewCheckBoxColumn User4;
-	private System.Windows.Forms.DataGridViewCheckBoxColumn User5;
-	private System.Windows.Forms.DataGridViewTextBoxColumn number;
 
-	public string Ready = "";
 
 	/// <summary>
 	/// Language number used to pick the text file t{n}.dat. It is 0 until it is set elsewhere.
 	/// </summary>
-	public int ActiveLanguage = 0;
 	/// <summary>
 	/// List of open wireless device screens that are refreshed whenever the texts are reloaded. It
 	/// may be null.
 	/// </summary>
-	public ArrayList RFlist;
 	/// <summary>
 	/// Loads the built-in English text into DeviceTextBuf, slots 0 to 236, and returns 237, the
 	/// number of slots. The caller uses that count as the cap on how many lines of a language file

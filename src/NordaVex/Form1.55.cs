@@ -8,19 +8,12 @@ namespace NordaVex {
     using Funkcijos;
 
     public partial class Form1 : Form {
-        public Dictionary<int, object> controlsList = new Dictionary<int, object>();
         private Panel panel103;
         private ToolStrip toolStrip1;
-        private Panel panel117;
         private ToolStripMenuItem loadConfigToolStripMenuItem;
         private ToolStripMenuItem saveConfigToolStripMenuItem;
-        private SaveFileDialog saveFileDialog1;
         private OpenFileDialog openFileDialog1;
-        public unsafe buffer* buf99;
         public string firmware_str;
-        public int SelectedDevicePage;
-        public string ESIM4_str;
-        public ArrayList DeviceList;
 
         public unsafe void esim4_page() {
             IndicationManagement indManag;

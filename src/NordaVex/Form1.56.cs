@@ -7,10 +7,7 @@ namespace NordaVex
 {
 	public partial class Form1 : Form
 	{
-		public Dictionary<uint, ParamItem> m_usbParamList;
-		public Dictionary<uint, ParamItem> m_remoteParamList;
 
-		public unsafe buffer* buf99;
 
 		public unsafe int prepareWriteableET083Params(int connectionMode)
 		{

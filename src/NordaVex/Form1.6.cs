@@ -13,15 +13,10 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        public HIDControl usbtool;
 
-        public Dictionary<Int32, object> controlsList;
 
-        public unsafe buffer * buf99;
         public string GprsNotSet_str;
-        public Int32 SelectedDevicePage;
         public UInt32 FlagReadOrWriteRemote;
-        public Int32 FlLoadingConfig;
         public ArrayList AudioList;
         
         private ComboBox comboBox203;

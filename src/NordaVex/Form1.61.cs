@@ -91,10 +91,6 @@ namespace NordaVex
         private System.Windows.Forms.CheckBox checkBox48;
         private System.Windows.Forms.ComboBox comboBox160;
         private System.Windows.Forms.Label label989;
-        private System.Data.DataTable dataTable38;
-        private System.Windows.Forms.DataGridView dataGridView47;
-        private System.Windows.Forms.ComboBox comboBox55;
-        private System.Windows.Forms.ComboBox comboBox123;
         private System.Windows.Forms.ComboBox comboBox177;
         private System.Windows.Forms.ComboBox comboBox176;
         private System.Windows.Forms.ComboBox comboBox175;
@@ -111,8 +107,6 @@ namespace NordaVex
         private System.Windows.Forms.DataGridView dataGridView52;
         private System.Windows.Forms.GroupBox groupBox50;
         private System.Windows.Forms.GroupBox groupBox48;
-        private System.Windows.Forms.TextBox textBox184;
-        private System.Windows.Forms.CheckBox checkBox180;
         private System.Data.DataTable dataTable2;
         private System.Windows.Forms.RadioButton radioButton73;
         private System.Windows.Forms.RadioButton radioButton74;
@@ -143,19 +137,12 @@ namespace NordaVex
         public unsafe buffer* buf99 = null;
 
         public string notAvailableForGPRS_str = "           ¯û´ Ó░¾«½²²¿ ²´Ñ c²ò½´¿«ßÑ £¡¡Šðëʱ";
-        public string all_partitions;
-        public string partition0;
-        public string partition1;
-        public string partition2;
-        public string partition3;
-        public string information_str;
         public string rs485_str;
         /// <summary>
         /// Index of the device page being edited. The handlers below use it to pick a block of
         /// 29484 bytes in buf99, starting at byte 163956. Page 0 starts at 163956, page 1 at 193440
         /// and page 2 at 222924.
         /// </summary>
-        public int SelectedDevicePage;
         public string always_str;
         public string endsAt_str;
         /// <summary>

@@ -29,7 +29,6 @@ namespace NordaVex
         private TabPage tabPage107;
         private TabPage tabPage109;
         private TabPage tabPage110;
-        private CheckBox checkBox330;
         private Label label192;
         private Label label191;
         private Label label189;
@@ -39,15 +38,11 @@ namespace NordaVex
         private Label label188;
         private Label label193;
         private TextBox textBox32;
-        private DataGridViewCheckBoxColumn Remove;
         private Panel panel105;
         private ToolStripMenuItem clearEventsLogToolStripMenuItem;
         private ToolStripMenuItem getEventsLogToolStripMenuItem;
-        private CheckBox checkBox110;
-        private CheckBox checkBox109;
         private TextBox textBox66;
         private CheckBox checkBox235;
-        private System.Data.DataTable dataTable4;
         private CheckBox checkBox264;
         private Label label344;
         private Label label347;
@@ -74,27 +69,12 @@ namespace NordaVex
         private CheckBox checkBox266;
         private Button button103;
         private Panel panel8;
-        private ComboBox comboBox89;
-        private ComboBox comboBox88;
-        private ComboBox comboBox87;
-        private ComboBox comboBox86;
-        private ComboBox comboBox85;
         private Panel panel14;
         private TextBox textBox315;
         private TextBox textBox314;
         private Button button118;
         private DataGridView dataGridView19;
         private CheckBox checkBox294;
-        public unsafe buffer* buf99;
-        public string type1_check;
-        public string type2_check;
-        public string type3_check;
-        public string type4_check;
-        public string type5_check;
-        public string partition0;
-        public string partition1;
-        public int SelectedDevicePage;
-        public unsafe ConfigStructureMAIN_264* Config264;
 
         #region Sec264_Management + Save
 

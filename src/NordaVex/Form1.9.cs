@@ -17,17 +17,12 @@ namespace NordaVex
         #region VARIABLES
         private DataGridViewComboBoxColumn typeDataGridViewTextBoxColumn2;
         private DataGridViewComboBoxColumn partitionDataGridViewTextBoxColumn;
-        private DataGridViewComboBoxColumn zoneTypeDataGridViewTextBoxColumn5;
-        private DataGridViewComboBoxColumn Column1;
         private DataGridViewComboBoxColumn zoneTypeDataGridViewTextBoxColumn6;
         private DataGridViewComboBoxColumn Column2;
         private DataGridViewComboBoxColumn zoneTypeDataGridViewTextBoxColumn7;
         private DataGridViewComboBoxColumn Column3;
-        private DataGridViewCheckBoxColumn Remove;
-        private DataGridView dataGridView15;
         private DataGridView dataGridView16;
         private DataGridView dataGridView17;
-        private DataGridView dataGridView19;
         private Button button126;
         private Button button125;
         private ComboBox comboBox100;
@@ -41,36 +36,18 @@ namespace NordaVex
         private Button button165;
         private ComboBox comboBox117;
 
-        DataTable dataTable11;
-        DataTable dataTable12;
-        DataTable dataTable13;
-        DataTable dataTable14;
-        DataTable dataTable22;
 
-        public string ON_check;
-        public string OFF_check;
-        public string follow_check;
-        public string instant_check;
-        public string s24_check;
-        public string delay_check;
-        public string fire_check;
-        public string silent_check;
-        public string partition0;
-        public string partition1;
 
-        public int SelectedDevicePage;
 
         /// <summary>
         /// Raw view of the stored configuration. Zone records are 44 × 64 bytes from offset 0,
         /// output records are 44 × 22 bytes from offset 4540, and the force flags are at offset
         /// 6852.
         /// </summary>
-        public unsafe ConfigStructureMAIN_264* Config264;
         /// <summary>
         /// Holds a string scratch area at offset 163840 and per-page blocks of 29484 bytes from
         /// offset 163956.
         /// </summary>
-        public unsafe buffer* buf99;
 
         /// <summary>
         /// Indexed by zone number 1..44, so index 0 is never written by these loads.

@@ -59,14 +59,11 @@ namespace NordaVex
         private System.Windows.Forms.CheckBox checkBox316;
 
         // S364 Variables
-        public unsafe buffer* buf99;
         public string partition0, partition1, partition2, partition3;
         public string wirelessAntennaFailed_str, ACloss_str, BatteryFailedEvent_str, BatteryDeadOrMissing_str, TamperTrouble_str;
         public string LowBatteryTrouble_str, BellFailed_str, TimeNotSet_str;
         public string GSMfailed_str, GSMantennaFailed_str;
         public string SecondPassHID;
-        public int SelectedDevicePage;
-        public unsafe ConfigStructureMAIN_364* Config364;
         public int FlLoadingConfig;
         public static string[] ToolStrings;
 

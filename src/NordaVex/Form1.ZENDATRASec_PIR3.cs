@@ -16,55 +16,33 @@ namespace NordaVex
 
         private System.Windows.Forms.TabPage tabPage168;
 
-        private System.Windows.Forms.CheckBox checkBox114;
 
         private System.Windows.Forms.TextBox textBox103;
 
-        private System.Windows.Forms.ComboBox comboBox92;
 
         private System.Windows.Forms.TabPage tabPage177;
 
-        private System.Windows.Forms.CheckBox checkBox115;
 
-        private System.Windows.Forms.TextBox textBox108;
 
-        private System.Windows.Forms.TextBox textBox119;
 
-        private System.Windows.Forms.RadioButton radioButton78;
 
-        private System.Windows.Forms.RadioButton radioButton79;
 
-        private System.Windows.Forms.TextBox textBox120;
 
-        private System.Windows.Forms.TextBox textBox133;
 
-        private System.Windows.Forms.TextBox textBox134;
 
-        private System.Windows.Forms.ComboBox comboBox93;
 
-        private System.Windows.Forms.TextBox textBox135;
 
         private System.Windows.Forms.TabPage tabPage180;
 
-        private System.Windows.Forms.CheckBox checkBox116;
 
-        private System.Windows.Forms.TextBox textBox185;
 
-        private System.Windows.Forms.TextBox textBox194;
 
-        private System.Windows.Forms.RadioButton radioButton80;
 
-        private System.Windows.Forms.RadioButton radioButton81;
 
-        private System.Windows.Forms.TextBox textBox195;
 
-        private System.Windows.Forms.TextBox textBox209;
 
-        private System.Windows.Forms.TextBox textBox223;
 
-        private System.Windows.Forms.ComboBox comboBox94;
 
-        private System.Windows.Forms.TextBox textBox224;
 
         private System.Windows.Forms.TabControl tabControl50;
 
@@ -74,27 +52,18 @@ namespace NordaVex
 
         private System.Windows.Forms.Panel panel26;
 
-        private System.Windows.Forms.CheckBox checkBox167;
 
-        private System.Windows.Forms.CheckBox checkBox168;
 
-        private System.Windows.Forms.CheckBox checkBox169;
 
         private System.Windows.Forms.CheckBox checkBox170;
 
-        private System.Windows.Forms.RadioButton radioButton119;
 
         private System.Windows.Forms.TabControl tabControl36;
 
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Remove;
 
-        private System.Data.DataTable dataTable40;
 
-        private System.Windows.Forms.ComboBox comboBox54;
 
-        private System.Windows.Forms.ComboBox comboBox55;
 
-        private System.Windows.Forms.ComboBox comboBox123;
 
         private System.Windows.Forms.DataGridView dataGridView48;
 
@@ -112,7 +81,6 @@ namespace NordaVex
 
         private System.Windows.Forms.TextBox textBox126;
 
-        private System.Windows.Forms.ComboBox comboBox184;
 
         private System.Windows.Forms.CheckBox checkBox226;
 
@@ -126,67 +94,38 @@ namespace NordaVex
 
         private System.Windows.Forms.TextBox textBox222;
 
-        private System.Windows.Forms.RadioButton radioButton84;
 
-        private System.Windows.Forms.RadioButton radioButton85;
 
-        private System.Windows.Forms.TextBox textBox304;
 
-        private System.Windows.Forms.TextBox textBox305;
 
         private System.Windows.Forms.GroupBox groupBox148;
 
-        private System.Windows.Forms.TextBox textBox310;
 
-        private System.Windows.Forms.TextBox textBox311;
 
         private System.Windows.Forms.TextBox textBox312;
 
-        private System.Windows.Forms.TextBox textBox313;
 
-        private System.Windows.Forms.RadioButton radioButton87;
 
-        public buffer* buf99;
 
-        public string zoneBypass_str;
 
-        public string armDisarmAutoPir2_str;
 
-        public string GenAlarmRestorePir2_str;
 
-        public string AClossRestorePir2_str;
 
-        public string OpenCloseByUserPir2_str;
 
-        public string TestEventPir2_str;
 
-        public string BatteryDeadOrMissingPir2_str;
 
-        public string TamperAlarmRestorePir2_str;
 
-        public string SilentAlarmPir2_str;
 
-        public string SystemStartPir2_str;
 
-        public string h24AlarmPir2_str;
 
-        public string FireAlarmPir2_str;
 
-        public string LowBatteryTroublePir2_str;
 
-        public string HighTempPir2_str;
 
-        public string LowTempPir2_str;
 
-        public string RFnodeGoneRestorePir2_str;
 
-        public string SystemShutdownPir2_str;
 
-        public int SelectedDevicePage;
 
-        public ConfigStructureMAIN_PIR3* ConfigPir3;
 
-        public uint IsLoadingOtherConfigVersion;
 
         /// <summary>
         /// Fills the alarm-monitoring-station settings screen from ConfigPir3 and from the

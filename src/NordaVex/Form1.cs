@@ -13,26 +13,20 @@ namespace NordaVex
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        public unsafe buffer* buf99;
 
-        public string CoNotSetMsg_str;
 
         public string Online_str;
         public string Offline_str;
         public string Pending_str;
 
-        public string information_str;
 
         public unsafe CIDMsgObj* ContactIDObject;
         public unsafe SByte* cidobject_ptr;
 
-        public int SelectedDevicePage;
 
         public unsafe ConfigStructure151_MAIN* Config151;
         public unsafe ConfigStructure251_MAIN* Config251;
         public unsafe ConfigStructure252_MAIN* Config252;
-        public unsafe ConfigStructure010_MAIN* Config010;
-        public unsafe ConfigStructure110_MAIN* Config110;
         public unsafe ConfigStructure120_MAIN* Config120;
         public unsafe ConfigStructure320_MAIN* Config320;
         public unsafe ConfigStructureMAIN_264* Config264;
@@ -47,13 +41,11 @@ namespace NordaVex
         public bool IsPendingHIDpacketParse;
 
         public ConnectionManagement.HIDControl usbtool;
-        public Dictionary<int, object> controlsList;
 
         public Dictionary<UInt32, ParamItem> m_usbParamList;
         public Dictionary<UInt32, ParamItem> m_remoteParamList;
 
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel8;
-        private System.ComponentModel.IContainer components;
 
         public int CheckHidConnection()
         {

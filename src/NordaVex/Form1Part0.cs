@@ -30,13 +30,6 @@ namespace NordaVex
         private TabControl tabControl1;
         private TabPage tabPage5;
         private DataGridView dataGridView28;
-        private TabPage tabPage6;
-        private TabPage tabPage7;
-        private DataGridView dataGridView29;
-        private DataGridViewCheckBoxColumn Remove;
-        private DataGridView dataGridView45;
-        private DataGridView dataGridView47;
-        private DataGridView dataGridView48;
         private DataGridView dataGridView51;
         private CheckBox checkBox211;
         private TextBox textBox203;
@@ -50,14 +43,11 @@ namespace NordaVex
         private TextBox textBox199;
         private TextBox textBox198;
         private CheckBox checkBox216;
-        private DataGridView dataGridView2;
-        private DataTable dataTable2;
         private DataTable dataTable3;
         private DataGridView dataGridView7;
         private DataTable dataTable18;
         private DataColumn dataColumn152;
         private DataColumn dataColumn153;
-        private DataGridView dataGridView26;
         private DataColumn dataColumn155;
         private DataColumn dataColumn154;
         private DataColumn dataColumn156;
@@ -81,19 +71,9 @@ namespace NordaVex
         /// ZoneNameUnicode results are read from offset 163840. Zone name bytes are copied from
         /// offset 0 right after SaveZoneNameUnicode.
         /// </summary>
-        unsafe public NordaVex.buffer* buf99;
-
-        public int SelectedDevicePage;
 
 
-        public string followPIR_check;
-        public string instantPIR_check;
-        public string s24PIR_check;
-        public string delayPIR_check;
-        public string firePIR_check;
-        public string silentPIR_check;
-        public string ONPIR_check;
-        public string OFFPIR_check;
+
 
 
 
@@ -102,7 +82,6 @@ namespace NordaVex
         /// from 1904, 32-byte tower records from 2852. Zone bytes 49 and 51 (output bytes 19 and
         /// 21) hold the tower index and a kind; 0xFF in both marks an unused slot.
         /// </summary>
-        unsafe public NordaVex.ConfigStructureMAIN_868* Config868;
 
         /// <summary>
         /// A mode-3 refresh drops rows whose RF id matches this, in column 5 of dataTable2 and

@@ -8,7 +8,6 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-            public String firmware_str;
             public String warnDueToNational_str;
             public String supportedOnlyInternat_str;
             public String telNumNotification_str;
@@ -16,7 +15,6 @@ namespace NordaVex
             public String ON251_check;
             public String OFF251_check;
 
-            public int SelectedDevicePage = 0;
 
             unsafe public void Sec151_OutputsSAVE()
             {

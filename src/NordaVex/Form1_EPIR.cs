@@ -15,23 +15,12 @@ namespace NordaVex
     public partial class Form1 : Form
     {
         
-        private DataGridViewComboBoxColumn Status;
-        private DataGridViewComboBoxColumn Partition;
         private DataGridViewCheckBoxColumn STAY;
-        private DataGridViewCheckBoxColumn Selected;
-        private DataGridViewCheckBoxColumn Force;
-        private DataGridViewCheckBoxColumn User1;
-        private DataGridViewCheckBoxColumn User2;
-        private DataGridViewCheckBoxColumn User3;
-        private DataGridViewCheckBoxColumn User4;
-        private DataGridViewCheckBoxColumn User5;
-        private DataGridViewCheckBoxColumn Remove;
 
         /// <summary>
         /// Selects which numbered language file TextFromFile_epir reads. It is 0 until changed
         /// elsewhere.
         /// </summary>
-        public int ActiveLanguage = 0;
 
         /// <summary>
         /// Writes the English default for every interface text slot and returns how many slots are

@@ -16,55 +16,34 @@ namespace NordaVex
 
     public unsafe partial class Form1 : Form
     {
-        private DataGridViewComboBoxColumn zoneTypeDataGridViewTextBoxColumn6;
 
-        private DataGridViewComboBoxColumn Column2;
 
         private DataGridViewComboBoxColumn TrackT12;
 
         private DataGridViewComboBoxColumn TTrackT12;
 
-        private DataGridViewComboBoxColumn zoneTypeDataGridViewTextBoxColumn7;
 
-        private DataGridViewComboBoxColumn Column3;
 
         private DataGridViewComboBoxColumn TrackT13;
 
         private DataGridViewComboBoxColumn TTrackT13;
 
-        private DataGridView dataGridView16;
 
-        private DataGridView dataGridView17;
 
-        private DataTable dataTable12;
 
-        private DataTable dataTable13;
 
-        public buffer* buf99;
 
-        public string follow_check;
 
-        public string instant_check;
 
-        public string s24_check;
 
-        public string delay_check;
 
-        public string fire_check;
 
-        public string silent_check;
 
-        public string partition0;
 
-        public string partition1;
 
-        public string none_str;
 
-        public int SelectedDevicePage;
 
-        public ConfigStructureMAIN_364* Config364;
 
-        public uint IsLoadingOtherConfigVersion;
         
         /// <summary>
         /// Fills dataTable13 from the keyboard zones with IN_TYPE 3, rebuilding the partition, zone
