@@ -9,7 +9,6 @@ using System.Data;
 using System.Net.Mail;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using ThoughtWorks.QRCode.Codec;
 
 namespace NordaVex
 {

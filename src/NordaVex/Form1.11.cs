@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Media;
-using ThoughtWorks.QRCode.Codec;
 using System.Messaging;
 
 namespace NordaVex

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using System.Runtime.Serialization.Formatters.Binary;
 
-using ThoughtWorks.QRCode.Codec;
 
 
 namespace NordaVex

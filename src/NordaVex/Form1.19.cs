@@ -3,8 +3,6 @@
 using System;
 using System.Data.Odbc;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -9,7 +9,6 @@ using System.Messaging;
 using System.Text;
 using System.Threading;
 using System.Diagnostics;
-using ThoughtWorks.QRCode.Codec;
 
 namespace NordaVex
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Messaging;
 using System.Runtime.InteropServices;
-using ThoughtWorks.QRCode;
 
 namespace NordaVex
 {

@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Messaging;
-using ThoughtWorks.QRCode.Codec;
 using System.Security.Principal;
 
 namespace NordaVex

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
-using ThoughtWorks.QRCode.Codec;
 namespace NordaVex
 {
     public unsafe partial class Form1 : Form

@@ -8,8 +8,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Messaging;
 using System.IO.Ports;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 
 
 namespace NordaVex

@@ -7,7 +7,6 @@ namespace NordaVex
     using System.Runtime.InteropServices;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
-    using ThoughtWorks.QRCode.Codec;
     public partial class Form1 : Form
     {
         public unsafe void SecET083_GPRS_CSDsettingsSAVE()

@@ -7,10 +7,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.VisualC;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
-using ThoughtWorks.QRCode;
 using readOnly = System.Runtime.InteropServices.InAttribute;
 namespace NordaVex
 {

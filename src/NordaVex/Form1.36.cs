@@ -7,7 +7,6 @@ using System.Security.Principal;
 using System.Runtime.InteropServices;
 using System.Text;
 
-using NordaVex.Properties;
 
 namespace NordaVex
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Messaging;
 using System.Collections.Generic;
-using ThoughtWorks.QRCode.Codec;
 using System.Reflection;
 
 namespace NordaVex

@@ -6,8 +6,6 @@ namespace NordaVex {
   using System.Net.Sockets;
   using System.Windows.Forms;
   using System.Messaging;
-  using ThoughtWorks.QRCode.Codec;
-  using ThoughtWorks.QRCode.Codec.Util;
   using Microsoft.VisualC;
 
   public partial class Form1 : Form {

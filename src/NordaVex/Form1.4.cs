@@ -8,10 +8,6 @@ using System.Net.Sockets;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using ThoughtWorks.QRCode;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Geom;
-using ThoughtWorks.QRCode.Codec.Ecc;
 
 namespace NordaVex
 {

@@ -7,9 +7,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using NordaVex.Properties;
 using System.Drawing.Printing;
 
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using System.IO.Ports;
 using System.Messaging;
-using ThoughtWorks.QRCode.Codec;
 
 namespace NordaVex
 {

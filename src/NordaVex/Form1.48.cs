@@ -10,7 +10,6 @@ using System.Net.Sockets;
 
 using System.Messaging;
 
-using ThoughtWorks.QRCode.Codec;
 
 namespace NordaVex
 {

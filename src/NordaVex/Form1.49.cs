@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Media;
 using System.Messaging;
-using ThoughtWorks.QRCode.Codec;
 
 namespace NordaVex
 {

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using System.Messaging;
 using System.Runtime.Remoting.Channels;
-using ThoughtWorks.QRCode;
 using VisualC = Microsoft.VisualC;
 using System.Drawing.Imaging;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 using System.Collections.Generic;
 
 namespace NordaVex

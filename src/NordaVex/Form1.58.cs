@@ -4,8 +4,6 @@ using System.Net.Sockets;
 using System.Messaging;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 
 namespace NordaVex
 {

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Diagnostics;
 using System.Collections;
 using System.Messaging;
-using ThoughtWorks.QRCode.Codec;
 using System.Drawing;
 using Microsoft.Win32;
 using System.Xml.Serialization;

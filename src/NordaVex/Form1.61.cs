@@ -8,9 +8,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Media;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
 
 
 

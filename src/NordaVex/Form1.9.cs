@@ -4,9 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Diagnostics;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
 using System.Drawing.Imaging;
 
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 
 namespace NordaVex
 {

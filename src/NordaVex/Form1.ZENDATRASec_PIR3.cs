@@ -1,7 +1,6 @@
 using System;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

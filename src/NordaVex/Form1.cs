@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 using System.Diagnostics;
 
 namespace NordaVex

@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Messaging;
-using ThoughtWorks.QRCode.Codec;
 using System.Collections.Generic;
 using System.Reflection.Emit;
 

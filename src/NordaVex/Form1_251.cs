@@ -3,9 +3,6 @@ using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
 
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
 
 namespace NordaVex
 {

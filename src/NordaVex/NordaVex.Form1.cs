@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 using System.Messaging;
 
 namespace NordaVex

@@ -12,7 +12,6 @@ namespace NordaVex
     using System.Runtime.InteropServices.ComTypes;
     using System.Security.Permissions;
     using System.Windows.Forms;
-    using ThoughtWorks.QRCode.Codec;
 
     public unsafe partial class Form1 : Form
     {

@@ -3,8 +3,7 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using System.Collections;
-using NordaVex.Funkcijos;
-using ThoughtWorks.QRCode.Codec;
+using Funkcijos;
 using System.IO.Ports;	
 
 namespace NordaVex {
