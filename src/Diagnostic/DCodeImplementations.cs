@@ -190,41 +190,41 @@ namespace Diagnostic
 
                                 if((ParamValue1 & (1 << 12)) != 0)
                                 {
-                                    str1 += "* " + Form1.ToolStrings[56] + ".\n";
+                                    str1 += "* " + MainObj.ToolStrings[56] + ".\n";
                                     St = St + 14;
                                 }
 
                                 if((ParamValue1 & (1 << 13)) != 0)
                                 {
-                                    str1 += "* " + Form1.ToolStrings[57] + ".\n";
+                                    str1 += "* " + MainObj.ToolStrings[57] + ".\n";
                                     St = St + 14;
                                 }
 
                                 if((ParamValue1 & (1 << 14)) != 0)
                                 {
                                     
-                                    str1 += "* " + Form1.ToolStrings[250]+ ".\n";
+                                    str1 += "* " + MainObj.ToolStrings[250]+ ".\n";
                                     St= St  + 14;
                                 }
 
                                 if((ParamValue1 & (1 << 15)) != 0)
                                 {
                                     
-                                    str1 += "* " + Form1.ToolStrings[253]+ ".\n";
+                                    str1 += "* " + MainObj.ToolStrings[253]+ ".\n";
                                     St= St  + 14;
                                 }
 
                                 if((ParamValue1 & (1 << 16)) != 0)
                                 {
                                     
-                                    str1 += "* " + Form1.ToolStrings[252]+ ".\n";
+                                    str1 += "* " + MainObj.ToolStrings[252]+ ".\n";
                                     St= St  + 14;
                                 }
 
                                 if((ParamValue1 & (1 << 17)) != 0)
                                 {
                                     
-                                    str1 += "* " + Form1.ToolStrings[350]+ ".\n";
+                                    str1 += "* " + MainObj.ToolStrings[350]+ ".\n";
                                     St= St  + 14;
                                 }
 

@@ -253,13 +253,13 @@ namespace NordaVex
             checked
             {
                 this.toolStripButton5.Text = "";
-                *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20556)) = 19;
-                *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20552)) = 1;
+                *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20556)) = 19;
+                *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20552)) = 1;
                 this.ResetDeviceInfo(this.SelectedDevicePage);
                 Module1.ComPort = this.com_port();
                 if (Module1.ComPort != 1)
                 {
-                    *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484)) = 0;
+                    *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484)) = 0;
                     this.RenewDevIndicationBars();
                     MessageBox.Show(this.CoNotSetMsg_str, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -267,18 +267,18 @@ namespace NordaVex
                 {
                     DevicePageStatus(false);
                     this.et07_com_vertion();
-                    if (*(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20536)) != 0)
+                    if (*(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20536)) != 0)
                     {
                         this.et07_com_data();
                         this.button40.Enabled = false;
-                        *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484)) = 1;
-                        *(sbyte*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 4)) = 5;
-                        *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20532)) = 1;
+                        *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484)) = 1;
+                        *(sbyte*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 4)) = 5;
+                        *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20532)) = 1;
                         this.RenewDevIndicationBars();
                     }
                     else
                     {
-                        *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484)) = 0;
+                        *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484)) = 0;
                         this.label237.Visible = false;
                         this.label236.Visible = false;
                         this.button40.Enabled = true;
@@ -307,11 +307,11 @@ namespace NordaVex
                 if (form.ContinueOrClose != 0)
                 {
                     try { Process.Start(Path.Combine(Application.StartupPath, "update_setup.exe")); if (this.AdminPanelOpened == 0) { this.Close(); } else { MessageBox.Show("Update install is launch successfully. If You want to proceed, please close ConfigTool software.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }}
-                    catch (Exception ex) { ex2 = ex; MessageBox.Show("Update donwload process was cancelled or corrupted.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); this.ErrorToFile("StartSetupDownload: " + ex2.Message); }
+                    catch (Exception ex) { ex2 = ex; MessageBox.Show("Update donwload process was cancelled or corrupted.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); ErrorToFile("StartSetupDownload: " + ex2.Message); }
                 }
                 else { MessageBox.Show("Update donwload is stopped.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
             }
-            catch (Exception ex) { ex2 = ex; MessageBox.Show(ex2.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); this.ErrorToFile("StartSetupDownload: " + ex2.Message); }
+            catch (Exception ex) { ex2 = ex; MessageBox.Show(ex2.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); ErrorToFile("StartSetupDownload: " + ex2.Message); }
         }
 
         public byte ReturnArmDisarmCheckBoxStates()
@@ -484,7 +484,7 @@ namespace NordaVex
 
         public unsafe int GetConfig_868(uint VertionIndex)
         {
-            int num = *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20560));
+            int num = *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20560));
             int result = 0;
             checked
             {
@@ -556,7 +556,7 @@ namespace NordaVex
                         }
                         else if (num == 4196)
                         {
-                            *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 8)) = 8;
+                            *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 8)) = 8;
                             this.epir868_RefreshValues7SM_v2();
                         }
                         else
@@ -608,7 +608,7 @@ namespace NordaVex
 
         public unsafe int GetConfig_868W(uint VertionIndex)
         {
-            int num = *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20560));
+            int num = *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20560));
             int result = 0;
             checked
             {
@@ -670,7 +670,7 @@ namespace NordaVex
 
         public unsafe int GetConfig_pir3(uint VertionIndex)
         {
-            int num = *(int*)((IntPtr)Form1.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20560));
+            int num = *(int*)((IntPtr)this.buf99 + unchecked(163956 + this.SelectedDevicePage * 29484 + 20560));
             int result = 0;
             checked
             {

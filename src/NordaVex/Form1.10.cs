@@ -110,7 +110,7 @@ namespace NordaVex
                     {
                         // ZoneId_264_P of 2 marks a zone attached to a subunit. These rows are
                         // dropped before saving, so only the remaining rows are written back.
-                        if (Config264[Index264 - 1].ZoneId_264_P == 2)
+                        if (((ConfigStructureMAIN_264*)((byte*)Config264 + (Index264 - 1) * 64))->ZoneId_264_P == 2)
                         {
                             dataTable19.Rows.RemoveAt(p);
                             // Step back after RemoveAt so the row that moved into this position is
@@ -134,8 +134,8 @@ namespace NordaVex
                         {
                             // -1 in both fields frees the zone. AddVirtualZ claims only entries
                             // whose ZoneId_264_P is -1.
-                            Config264[Index264 - 1].SubUnitIndex = -1;
-                            Config264[Index264 - 1].ZoneId_264_P = -1;
+                            ((ConfigStructureMAIN_264*)((byte*)Config264 + (Index264 - 1) * 64))->SubUnitIndex = -1;
+                            ((ConfigStructureMAIN_264*)((byte*)Config264 + (Index264 - 1) * 64))->ZoneId_264_P = -1;
                             dataTable5.Rows.RemoveAt(q);
                             q--;
                             // ZoneList264 and OutputList264 are indexed by the 1-based number from
@@ -213,15 +213,15 @@ namespace NordaVex
                             addedzone_function = new ArrayList();
                             for (int m = 0; m < 44; m++)
                             {
-                                if ((Config264[m].SubUnitIndex == l) && (Config264[m].ZoneId_264_P == 2))
+                                if ((((ConfigStructureMAIN_264*)((byte*)Config264 + m * 64))->SubUnitIndex == l) && (((ConfigStructureMAIN_264*)((byte*)Config264 + m * 64))->ZoneId_264_P == 2))
                                 {
-                                    ZoneNameUnicode(&(Config264[m].ZoneName[0]));
+                                    ZoneNameUnicode(&(((ConfigStructureMAIN_264*)((byte*)Config264 + m * 64))->ZoneName[0]));
                                     // Tx_uni is read right after ZoneNameUnicode, since the next
                                     // conversion overwrites it.
                                     vrf_name = "Z" + (m + 1).ToString() + ": " + new string((char*)(buf99->Tx_uni));
                                     virtualzones.Add(vrf_name);
                                     Int32 arnd_dev_index = 0;
-                                    arnd_dev_index = Config264[m].ZoneModId_264_F;
+                                    arnd_dev_index = ((ConfigStructureMAIN_264*)((byte*)Config264 + m * 64))->ZoneModId_264_F;
                                     addedzone_function.Add(arnd_dev_index);
                                 }
                             }
@@ -334,17 +334,17 @@ namespace NordaVex
 			// taken.
 			for (int i = 12; i < 44; i++)
 			{
-				if (Config264[i].ZoneId_264_P == -1)
+				if (((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ZoneId_264_P == -1)
 				{
 					// The entry is claimed before the row is built. If building the row throws,
 					// the error is only logged and the entry stays claimed.
-					Config264[i].ZoneId_264_P = 5;
-					Config264[i].ZoneOnStatus = 0;
-					Config264[i].ZoneModId_264_F = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ZoneId_264_P = 5;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ZoneOnStatus = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ZoneModId_264_F = 0;
                     // The zone starts in follow mode (case 0 below), switched off, with contact
                     // delay 15 and timer 0. Partition keeps its stored value.
-                    Config264[i].ContactDelay = 15;
-					Config264[i].TimerValue = 0;
+                    ((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ContactDelay = 15;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->TimerValue = 0;
 					if (comp_code265 >= 7)
 						RenewEWKZones(SelectedDevicePage, 7, 1, "Z" + (i + 1));
 					ZoneList264[i + 1] = "Z" + (i + 1);
@@ -354,32 +354,32 @@ namespace NordaVex
 						System.Data.DataRow row = dataTable19.NewRow();
 						dataTable19.Rows.Add(row);
 						dataTable19.Rows[rows][0] = "Z" + (i + 1);
-						ZoneNameUnicode(&(Config264[i].ZoneName[0]));
+						ZoneNameUnicode(&(((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ZoneName[0]));
 						dataTable19.Rows[rows][1] = new string((char*)(buf99->Tx_uni));
 						dataTable19.Rows[rows][6] = false;
 						// Column 7 is filled only for module code 9 or above, matching the
 						// force-disable save.
 						if (comp_code265 >= 9)
 							dataTable19.Rows[rows][7] = IsForceEnabled((uint*)ForceDisablement264(), (uint)i);
-						if (Config264[i].ZoneOnStatus == 0)
+						if (((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ZoneOnStatus == 0)
 							dataTable19.Rows[rows][2] = OFF_check;
 						else
 							dataTable19.Rows[rows][2] = ON_check;
-						if (Config264[i].Partition == 1)
+						if (((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->Partition == 1)
 							dataTable19.Rows[rows][5] = partition1;
 						else
 							dataTable19.Rows[rows][5] = partition0;
-						switch (Config264[i].ZoneModId_264_F)
+						switch (((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ZoneModId_264_F)
 						{
 							case 0:
 								dataTable19.Rows[rows][3] = follow_check;
 								dataTable19.Rows[rows][4] = "--";
-								dataTable19.Rows[rows][13] = ((uint)(Config264[i].TimerValue)).ToString();
+								dataTable19.Rows[rows][13] = ((uint)(((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->TimerValue)).ToString();
 								break;
 							case 1:
 								dataTable19.Rows[rows][3] = instant_check;
 								dataTable19.Rows[rows][4] = "--";
-								dataTable19.Rows[rows][13] = ((uint)(Config264[i].TimerValue)).ToString();
+								dataTable19.Rows[rows][13] = ((uint)(((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->TimerValue)).ToString();
 								break;
                             case 2:
                                 dataTable19.Rows[rows][3] = s24_check;
@@ -388,8 +388,8 @@ namespace NordaVex
                                 break;
                             case 3:
 								dataTable19.Rows[rows][3] = delay_check;
-								dataTable19.Rows[rows][4] = ((uint)(Config264[i].ContactDelay)).ToString();
-								dataTable19.Rows[rows][13] = ((uint)(Config264[i].TimerValue)).ToString();
+								dataTable19.Rows[rows][4] = ((uint)(((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->ContactDelay)).ToString();
+								dataTable19.Rows[rows][13] = ((uint)(((ConfigStructureMAIN_264*)((byte*)Config264 + i * 64))->TimerValue)).ToString();
 								break;
 							case 4:
 								dataTable19.Rows[rows][3] = fire_check;
@@ -427,8 +427,8 @@ namespace NordaVex
 						UpdateAvZoneList(2, dataTable19.Rows[i][0].ToString());
 						// These calls still read the row's name, so RemoveAt must come after them.
 						RenewEWKZones(SelectedDevicePage, 7, 0, dataTable19.Rows[i][0].ToString());
-						Config264[Index264 - 1].SubUnitIndex = -1;
-						Config264[Index264 - 1].ZoneId_264_P = -1;
+						((ConfigStructureMAIN_264*)((byte*)Config264 + (Index264 - 1) * 64))->SubUnitIndex = -1;
+						((ConfigStructureMAIN_264*)((byte*)Config264 + (Index264 - 1) * 64))->ZoneId_264_P = -1;
 						dataTable19.Rows.RemoveAt(i);
 						i--;
 					}
@@ -452,36 +452,36 @@ namespace NordaVex
 				// SaveZoneNameUnicode leaves the converted name at the start of buf99. The strcpy
 				// below must follow it before another conversion reuses the buffer.
 				SaveZoneNameUnicode(t2);
-				Module1.strcpy((SByte*)(&(((ConfigStructureMAIN_264*)Config264)[zone_index].ZoneName[0])), (SByte*)buf99);
+				Module1.strcpy((SByte*)(&(((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneName[0])), (SByte*)buf99);
 				if (dataTable19.Rows[i][2].Equals(ON_check))
-					Config264[zone_index].ZoneOnStatus = 1;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneOnStatus = 1;
 				else
-					Config264[zone_index].ZoneOnStatus = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneOnStatus = 0;
 
 				// Text that matches none of the modes leaves the stored mode unchanged.
 				if (dataTable19.Rows[i][3].Equals(follow_check))
-					Config264[zone_index].ZoneModId_264_F = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneModId_264_F = 0;
 				else if (dataTable19.Rows[i][3].Equals(instant_check))
-					Config264[zone_index].ZoneModId_264_F = 1;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneModId_264_F = 1;
                 else if (dataTable19.Rows[i][3].Equals(s24_check))
-                    Config264[zone_index].ZoneModId_264_F = 2;
+                    ((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneModId_264_F = 2;
                 else if (dataTable19.Rows[i][3].Equals(delay_check))
 				{
-					Config264[zone_index].ZoneModId_264_F = 3;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneModId_264_F = 3;
 					// The contact delay is taken from column 4 only in delay mode. Other modes
 					// keep the stored value.
 					IntPtr hv_contact_delay = Marshal.StringToHGlobalAnsi(dataTable19.Rows[i][4].ToString());
 					s2 = (SByte*)hv_contact_delay.ToPointer();
-					Config264[zone_index].ContactDelay = (UInt32)Module1.atoi(s2);
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ContactDelay = (UInt32)Module1.atoi(s2);
 				}
 				else if (dataTable19.Rows[i][3].Equals(fire_check))
-					Config264[zone_index].ZoneModId_264_F = 4;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneModId_264_F = 4;
 				else if (dataTable19.Rows[i][3].Equals(silent_check))
-					Config264[zone_index].ZoneModId_264_F = 5;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->ZoneModId_264_F = 5;
 				if (dataTable19.Rows[i][5].Equals(partition1))
-					Config264[zone_index].Partition = 1;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->Partition = 1;
 				else
-					Config264[zone_index].Partition = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->Partition = 0;
 				if (comp_code265 >= 9)
 				{
 					if (dataTable19.Rows[i][7].Equals(true))
@@ -509,12 +509,12 @@ namespace NordaVex
 						// Timer values above 255 are stored as 255, and text that does not parse
 						// stores 0. The timer is written only for module code 17 or above.
 						if (cn2 > 255)
-							Config264[zone_index].TimerValue = 255;
+							((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->TimerValue = 255;
 						else
-							Config264[zone_index].TimerValue = (UInt32)(cn2);
+							((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->TimerValue = (UInt32)(cn2);
 					}
 					else
-						Config264[zone_index].TimerValue = 0;
+						((ConfigStructureMAIN_264*)((byte*)Config264 + zone_index * 64))->TimerValue = 0;
 				}
 			}
 		}
@@ -533,48 +533,48 @@ namespace NordaVex
 				IntPtr str1 = Marshal.StringToHGlobalUni(dataTable14.Rows[i][1].ToString());
 				Char* t2 = (Char*)str1.ToPointer();
 				SaveZoneNameUnicode(t2);
-				Module1.strcpy((SByte*)(&(((ConfigStructureMAIN_264*)Config264)[zone_index - 1].ZoneName[0])), (SByte*)buf99);
+				Module1.strcpy((SByte*)(&(((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneName[0])), (SByte*)buf99);
 				if (dataTable14.Rows[i][2].Equals(true))
-					Config264[zone_index - 1].ZoneOnStatus = 1;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneOnStatus = 1;
 				else
-					Config264[zone_index - 1].ZoneOnStatus = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneOnStatus = 0;
 				if (dataTable14.Rows[i][3].Equals(follow_check))
-					Config264[zone_index - 1].ZoneModId_264_F = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneModId_264_F = 0;
 				else if (dataTable14.Rows[i][3].Equals(instant_check))
-					Config264[zone_index - 1].ZoneModId_264_F = 1;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneModId_264_F = 1;
                 else if (dataTable14.Rows[i][3].Equals(s24_check))
-                    Config264[zone_index - 1].ZoneModId_264_F = 2;
+                    ((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneModId_264_F = 2;
                 else if (dataTable14.Rows[i][3].Equals(delay_check))
 				{
-					Config264[zone_index - 1].ZoneModId_264_F = 3;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneModId_264_F = 3;
 					// In this table the contact delay is in column 7, partition in 8, the force
 					// flag in 9 and the timer in 16.
 					IntPtr str2 = Marshal.StringToHGlobalAnsi(dataTable14.Rows[i][7].ToString());
 					s2 = (SByte*)str2.ToPointer();
-					Config264[zone_index - 1].ContactDelay = (UInt32)Module1.atoi(s2);
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ContactDelay = (UInt32)Module1.atoi(s2);
 				}
 				else if (dataTable14.Rows[i][3].Equals(fire_check))
-					Config264[zone_index - 1].ZoneModId_264_F = 4;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneModId_264_F = 4;
 				else if (dataTable14.Rows[i][3].Equals(silent_check))
-					Config264[zone_index - 1].ZoneModId_264_F = 5;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneModId_264_F = 5;
 				IntPtr str3 = Marshal.StringToHGlobalAnsi(dataTable14.Rows[i][4].ToString());
 				s2 = (SByte*)str3.ToPointer();
 				// Integer division by 100 truncates: "1500" stores 15 and "150" stores 1.
-				Config264[zone_index - 1].PulseDuration = (UInt32)(Module1.atoi(s2) / 100);
+				((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->PulseDuration = (UInt32)(Module1.atoi(s2) / 100);
 				IntPtr str4 = Marshal.StringToHGlobalUni(dataTable14.Rows[i][6].ToString());
 				t2 = (Char*)str4.ToPointer();
 				SaveZoneNameUnicode(t2);
 				// The second name goes through the same buf99 path, so the first name must already
 				// be copied out, as it is above.
-				Module1.strcpy((SByte*)(&(((ConfigStructureMAIN_264*)Config264)[zone_index - 1].ZoneRVName[0])), (SByte*)buf99);
+				Module1.strcpy((SByte*)(&(((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneRVName[0])), (SByte*)buf99);
 				if (dataTable14.Rows[i][5].Equals(true))
-					Config264[zone_index - 1].ZoneRVOnStatus = 1;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneRVOnStatus = 1;
 				else
-					Config264[zone_index - 1].ZoneRVOnStatus = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->ZoneRVOnStatus = 0;
 				if (dataTable14.Rows[i][8].Equals(partition1))
-					Config264[zone_index - 1].Partition = 1;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->Partition = 1;
 				else
-					Config264[zone_index - 1].Partition = 0;
+					((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->Partition = 0;
 				if (comp_code265 >= 9)
 				{
 					if (dataTable14.Rows[i][9].Equals(true))
@@ -600,12 +600,12 @@ namespace NordaVex
 					if (Int32.TryParse(dataTable14.Rows[i][16].ToString(), out cn2) == true)
 					{
 						if (cn2 > 255)
-							Config264[zone_index - 1].TimerValue = 255;
+							((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->TimerValue = 255;
 						else
-							Config264[zone_index - 1].TimerValue = (UInt32)(cn2);
+							((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->TimerValue = (UInt32)(cn2);
 					}
 					else
-						Config264[zone_index - 1].TimerValue = 0;
+						((ConfigStructureMAIN_264*)((byte*)Config264 + (zone_index - 1) * 64))->TimerValue = 0;
 				}
 			}
 		}

@@ -186,9 +186,9 @@ namespace NordaVex
 					ZoneNameUnicode( (sbyte*)this.Config364+zone*(64) );
 					// ZoneNameUnicode leaves its result at byte 163840 of buf99. It has to be read
 					// before the next call, which overwrites it.
-					dataTable4.Rows[zone][1] = new string((char*)this.buf99+163840);
+					dataTable4.Rows[zone][1] = new string((char*)((byte*)this.buf99+163840));
 					ZoneNameUnicode( (sbyte*)this.Config364+zone*(64)+25 );
-					dataTable4.Rows[zone][6] = new string((char*)this.buf99+163840);
+					dataTable4.Rows[zone][6] = new string((char*)((byte*)this.buf99+163840));
 					// The stored value is multiplied by 100 for display. A stored 5 shows as 500.
 					uint tempuint = (uint)(*((int*)((byte*)this.Config364+zone*(64)+52)))*100;
 					dataTable4.Rows[zone][3] = tempuint.ToString();
@@ -556,7 +556,7 @@ namespace NordaVex
 
 					dataTable7.Rows[output][0] = string.Format( "C{0}", output+1 );
 					ZoneNameUnicode( (sbyte*)this.Config364+7916+output*(23) );
-					dataTable7.Rows[output][1] = new string((char*)this.buf99+163840);
+					dataTable7.Rows[output][1] = new string((char*)((byte*)this.buf99+163840));
 
 					// A mode byte of 8 means off. Every other value is shown as on.
 					if( (*((byte*)this.Config364+7916+output*(23)+18)) == (8) )

@@ -121,15 +121,15 @@ namespace NordaVex
                 // Each zone is a 64-byte record in Config364, so zone index 2 starts at byte 128
                 // and its byte 57 sits at 185. A byte 57 of 255 skips the zone, and byte 59 must
                 // be 3.
-                if (Config364[zoneIndex * 64 + 57] != byte.MaxValue
-                    && Config364[zoneIndex * 64 + 59] == 3)
+                if (((byte*)Config364)[zoneIndex * 64 + 57] != byte.MaxValue
+                    && ((byte*)Config364)[zoneIndex * 64 + 59] == 3)
                 {
                     // Below version 3 the module byte 58 is not checked. From version 3 only 6
                     // belongs to this table, and 7 goes to dataTable33 below, so no zone appears
                     // in both.
                     if ((uint)version < 3u
                         || (uint)version >= 3u
-                        && Config364[zoneIndex * 64 + 58] == 6)
+                        && ((byte*)Config364)[zoneIndex * 64 + 58] == 6)
                     {
                         try
                         {
@@ -141,7 +141,7 @@ namespace NordaVex
                             // Byte 57 is a zero-based slot, so a value of 3 removes "Z4" from the
                             // free list. Removing a label that is already gone does nothing, so
                             // two zones on the same slot take only one entry off the list.
-                            comboBox101.Items.Remove("Z" + (Config364[zoneIndex * 64 + 57] + 1).ToString());
+                            comboBox101.Items.Remove("Z" + (((byte*)Config364)[zoneIndex * 64 + 57] + 1).ToString());
                             comboBox100.Enabled = true;
                             comboBox100.Items.Add("Z" + (zoneIndex + 1).ToString());
                             button126.Enabled = true;
@@ -155,19 +155,19 @@ namespace NordaVex
                             // here as a null-terminated UTF-16 string. Each conversion overwrites
                             // the one before it, so the text must be copied out before the next
                             // call, as is done again for the second text at byte 25 just below.
-                            dataTable14.Rows[rowIndex][1] = new string((char*)((ulong)((long)buf99 + 163840L)));
+                            dataTable14.Rows[rowIndex][1] = new string((char*)((ulong)((byte*)buf99 + 163840L)));
                             ZoneNameUnicode((sbyte*)Config364 + (zoneIndex * 64 + 25));
-                            dataTable14.Rows[rowIndex][6] = new string((char*)((ulong)((long)buf99 + 163840L)));
+                            dataTable14.Rows[rowIndex][6] = new string((char*)((ulong)((byte*)buf99 + 163840L)));
                             // The int at byte 52 is multiplied by 100 before display, so a stored
                             // 5 shows as "500". The product is formed as an int and then cast, so
                             // a negative result shows as a large unsigned number.
                             dataTable14.Rows[rowIndex][4] = ((uint)(*(int*)((byte*)Config364 + zoneIndex * 64 + 52) * 100)).ToString();
                             // Column 9 comes from the table at offset 11412 and, from version 6,
                             // column 14 from the table at 12172. Both are looked up by zone index.
-                            dataTable14.Rows[rowIndex][9] = IsForceEnabled((uint*)((ulong)((long)Config364 + 11412L)), (uint)zoneIndex);
+                            dataTable14.Rows[rowIndex][9] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 11412L)), (uint)zoneIndex);
                             if (version >= 6)
                             {
-                                dataTable14.Rows[rowIndex][14] = IsForceEnabled((uint*)((ulong)((long)Config364 + 12172L)), (uint)zoneIndex);
+                                dataTable14.Rows[rowIndex][14] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 12172L)), (uint)zoneIndex);
                             }
 
                             // Below version 11 any nonzero byte 42 ticks column 2. From 11 only
@@ -177,7 +177,7 @@ namespace NordaVex
                             // in column 19.
                             if (version < 11)
                             {
-                                if (Config364[zoneIndex * 64 + 42] != 0)
+                                if (((byte*)Config364)[zoneIndex * 64 + 42] != 0)
                                 {
                                     dataTable14.Rows[rowIndex][2] = true;
                                 }
@@ -188,7 +188,7 @@ namespace NordaVex
                             }
                             else
                             {
-                                if ((Config364[zoneIndex * 64 + 42] & 1) != 0)
+                                if ((((byte*)Config364)[zoneIndex * 64 + 42] & 1) != 0)
                                 {
                                     dataTable14.Rows[rowIndex][2] = true;
                                 }
@@ -199,7 +199,7 @@ namespace NordaVex
 
                                 if (IsLoadingOtherConfigVersion >= 7u)
                                 {
-                                    if ((Config364[zoneIndex * 64 + 42] & 2) != 0)
+                                    if ((((byte*)Config364)[zoneIndex * 64 + 42] & 2) != 0)
                                     {
                                         dataTable14.Rows[rowIndex][19] = true;
                                     }
@@ -210,7 +210,7 @@ namespace NordaVex
                                 }
                             }
 
-                            if (Config364[zoneIndex * 64 + 56] == 0)
+                            if (((byte*)Config364)[zoneIndex * 64 + 56] == 0)
                             {
                                 dataTable14.Rows[rowIndex][5] = false;
                             }
@@ -224,7 +224,7 @@ namespace NordaVex
                             // bits map to columns 10 to 13, so a value of 5 ticks P1 and P3.
                             if (version < 3)
                             {
-                                if (Config364[zoneIndex * 64 + 60] == 1)
+                                if (((byte*)Config364)[zoneIndex * 64 + 60] == 1)
                                 {
                                     dataTable14.Rows[rowIndex][8] = partition1;
                                 }
@@ -236,7 +236,7 @@ namespace NordaVex
                             else
                             {
                                 // Set Ctrl - 0001 - P1
-                                if ((Config364[zoneIndex * 64 + 60] & 1) != 0)
+                                if ((((byte*)Config364)[zoneIndex * 64 + 60] & 1) != 0)
                                 {
                                     dataTable14.Rows[rowIndex][10] = true;
                                 }
@@ -246,7 +246,7 @@ namespace NordaVex
                                 }
 
                                 // Set Ctrl - 0010 - P2
-                                if ((Config364[zoneIndex * 64 + 60] & 2) != 0)
+                                if ((((byte*)Config364)[zoneIndex * 64 + 60] & 2) != 0)
                                 {
                                     dataTable14.Rows[rowIndex][11] = true;
                                 }
@@ -256,7 +256,7 @@ namespace NordaVex
                                 }
 
                                 // Set Ctrl - 0100 - P3
-                                if ((Config364[zoneIndex * 64 + 60] & 4) != 0)
+                                if ((((byte*)Config364)[zoneIndex * 64 + 60] & 4) != 0)
                                 {
                                     dataTable14.Rows[rowIndex][12] = true;
                                 }
@@ -266,7 +266,7 @@ namespace NordaVex
                                 }
 
                                 // Set Ctrl - 1000 - P4
-                                if ((Config364[zoneIndex * 64 + 60] & 8) != 0)
+                                if ((((byte*)Config364)[zoneIndex * 64 + 60] & 8) != 0)
                                 {
                                     dataTable14.Rows[rowIndex][13] = true;
                                 }
@@ -277,7 +277,7 @@ namespace NordaVex
                             }
 
                             // Zone Type, Proces Time and Alarm Voice
-                            switch ((sbyte)Config364[zoneIndex * 64 + 43])
+                            switch ((sbyte)((byte*)Config364)[zoneIndex * 64 + 43])
                             {
                             // Byte 43 is read signed, so values 128 to 255 become negative and
                             // match no case. Column 7 carries the int at byte 48 only for type 3.
@@ -286,12 +286,12 @@ namespace NordaVex
                             case 0:
                                 dataTable14.Rows[rowIndex][3] = follow_check;
                                 dataTable14.Rows[rowIndex][7] = "--";
-                                dataTable14.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                dataTable14.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                 break;
                             case 1:
                                 dataTable14.Rows[rowIndex][3] = instant_check;
                                 dataTable14.Rows[rowIndex][7] = "--";
-                                dataTable14.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                dataTable14.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                 break;
                             case 2:
                                 dataTable14.Rows[rowIndex][3] = s24_check;
@@ -301,7 +301,7 @@ namespace NordaVex
                             case 3:
                                 dataTable14.Rows[rowIndex][3] = delay_check;
                                 dataTable14.Rows[rowIndex][7] = ((uint)(*(int*)((byte*)Config364 + zoneIndex * 64 + 48))).ToString();
-                                dataTable14.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                dataTable14.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                 break;
                             case 4:
                                 dataTable14.Rows[rowIndex][3] = fire_check;
@@ -326,7 +326,7 @@ namespace NordaVex
                             case 8:
                                 dataTable14.Rows[rowIndex][3] = ToolStrings[294];
                                 dataTable14.Rows[rowIndex][7] = "--";
-                                dataTable14.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                dataTable14.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                 break;
                             }
 
@@ -350,18 +350,18 @@ namespace NordaVex
                                 TrackT14.Visible = true;
                                 // The track number for zone index i is the byte at 12185 + i, so
                                 // zone index 3 reads byte 12188.
-                                if (Config364[12185 + zoneIndex] <= 16 && Config364[12185 + zoneIndex] > 0)
+                                if (((byte*)Config364)[12185 + zoneIndex] <= 16 && ((byte*)Config364)[12185 + zoneIndex] > 0)
                                 {
                                     // A track byte of 1 to 16 is shown only if the list holds that
                                     // number. When the list was not rebuilt and lacks the number,
                                     // or the byte is 0 or above 16, the cell shows none_str.
-                                    if (!TrackT14.Items.Contains(Config364[12185 + zoneIndex].ToString()))
+                                    if (!TrackT14.Items.Contains(((byte*)Config364)[12185 + zoneIndex].ToString()))
                                     {
                                         dataTable14.Rows[rowIndex][15] = none_str;
                                     }
                                     else
                                     {
-                                        dataTable14.Rows[rowIndex][15] = Config364[12185 + zoneIndex].ToString();
+                                        dataTable14.Rows[rowIndex][15] = ((byte*)Config364)[12185 + zoneIndex].ToString();
                                     }
                                 }
                                 else
@@ -379,15 +379,15 @@ namespace NordaVex
                             if (version >= 14)
                             {
                                 TTrackT14.Visible = true;
-                                if (Config364[14241 + zoneIndex] <= 16 && Config364[14241 + zoneIndex] > 0)
+                                if (((byte*)Config364)[14241 + zoneIndex] <= 16 && ((byte*)Config364)[14241 + zoneIndex] > 0)
                                 {
-                                    if (!TTrackT14.Items.Contains(Config364[14241 + zoneIndex].ToString()))
+                                    if (!TTrackT14.Items.Contains(((byte*)Config364)[14241 + zoneIndex].ToString()))
                                     {
                                         dataTable14.Rows[rowIndex][20] = none_str;
                                     }
                                     else
                                     {
-                                        dataTable14.Rows[rowIndex][20] = Config364[14241 + zoneIndex].ToString();
+                                        dataTable14.Rows[rowIndex][20] = ((byte*)Config364)[14241 + zoneIndex].ToString();
                                     }
                                 }
                                 else
@@ -402,7 +402,7 @@ namespace NordaVex
 
                             // Only the last listed zone's byte 44 survives the loop. It stays 0
                             // when no zone is listed.
-                            zoneSubtype = (sbyte)Config364[zoneIndex * 64 + 44];
+                            zoneSubtype = (sbyte)((byte*)Config364)[zoneIndex * 64 + 44];
                             rowIndex += 1;
                         }
                         catch (Exception ex)
@@ -520,35 +520,35 @@ namespace NordaVex
                 {
                     // Unlike the first table, byte 58 is checked at every version this block runs
                     // for and must be 7.
-                    if (Config364[zoneIndex * 64 + 57] != byte.MaxValue
-                        && Config364[zoneIndex * 64 + 59] == 3
-                        && Config364[zoneIndex * 64 + 58] == 7)
+                    if (((byte*)Config364)[zoneIndex * 64 + 57] != byte.MaxValue
+                        && ((byte*)Config364)[zoneIndex * 64 + 59] == 3
+                        && ((byte*)Config364)[zoneIndex * 64 + 58] == 7)
                     {
                         try
                         {
                             dataRow = dataTable33.NewRow();
                             dataTable33.Rows.Add(dataRow);
-                            comboBox56.Items.Remove("Z" + (Config364[zoneIndex * 64 + 57] + 1).ToString());
+                            comboBox56.Items.Remove("Z" + (((byte*)Config364)[zoneIndex * 64 + 57] + 1).ToString());
                             comboBox57.Enabled = true;
                             comboBox57.Items.Add("Z" + (zoneIndex + 1).ToString());
                             button23.Enabled = true;
                             dataTable33.Rows[rowIndex][0] = "Z" + (zoneIndex + 1).ToString();
                             ZoneList264[zoneIndex + 1] = "Z" + (zoneIndex + 1).ToString();
                             UpdateAvZoneList(1, "");
-                            ZoneNameUnicode((sbyte*)((ulong)((long)Config364 + (long)(zoneIndex * 64))));
-                            dataTable33.Rows[rowIndex][1] = new string((char*)((ulong)((long)buf99 + 163840L)));
-                            ZoneNameUnicode((sbyte*)((ulong)((long)zoneIndex * 64L + (long)Config364 + 25L)));
-                            dataTable33.Rows[rowIndex][6] = new string((char*)((ulong)((long)buf99 + 163840L)));
+                            ZoneNameUnicode((sbyte*)((ulong)((byte*)Config364 + (long)(zoneIndex * 64))));
+                            dataTable33.Rows[rowIndex][1] = new string((char*)((ulong)((byte*)buf99 + 163840L)));
+                            ZoneNameUnicode((sbyte*)((ulong)((long)zoneIndex * 64L + (byte*)Config364 + 25L)));
+                            dataTable33.Rows[rowIndex][6] = new string((char*)((ulong)((byte*)buf99 + 163840L)));
                             dataTable33.Rows[rowIndex][4] = ((uint)(*(int*)((byte*)Config364 + zoneIndex * 64 + 52) * 100)).ToString();
-                            dataTable33.Rows[rowIndex][9] = IsForceEnabled((uint*)((ulong)((long)Config364 + 11412L)), (uint)zoneIndex);
+                            dataTable33.Rows[rowIndex][9] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 11412L)), (uint)zoneIndex);
                             if (version >= 6)
                             {
-                                dataTable33.Rows[rowIndex][14] = IsForceEnabled((uint*)((ulong)((long)Config364 + 12172L)), (uint)zoneIndex);
+                                dataTable33.Rows[rowIndex][14] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 12172L)), (uint)zoneIndex);
                             }
 
                             if (version < 11)
                             {
-                                if (Config364[zoneIndex * 64 + 42] != 0)
+                                if (((byte*)Config364)[zoneIndex * 64 + 42] != 0)
                                 {
                                     dataTable33.Rows[rowIndex][2] = true;
                                 }
@@ -559,7 +559,7 @@ namespace NordaVex
                             }
                             else
                             {
-                                if ((Config364[zoneIndex * 64 + 42] & 1) != 0)
+                                if ((((byte*)Config364)[zoneIndex * 64 + 42] & 1) != 0)
                                 {
                                     dataTable33.Rows[rowIndex][2] = true;
                                 }
@@ -569,7 +569,7 @@ namespace NordaVex
                                 }
                                 if (IsLoadingOtherConfigVersion >= 7u)
                                 {
-                                    if ((Config364[zoneIndex * 64 + 42] & 2) != 0)
+                                    if ((((byte*)Config364)[zoneIndex * 64 + 42] & 2) != 0)
                                     {
                                         dataTable33.Rows[rowIndex][19] = true;
                                     }
@@ -580,7 +580,7 @@ namespace NordaVex
                                 }
                             }
 
-                            if (Config364[zoneIndex * 64 + 56] == 0)
+                            if (((byte*)Config364)[zoneIndex * 64 + 56] == 0)
                             {
                                 dataTable33.Rows[rowIndex][5] = false;
                             }
@@ -590,7 +590,7 @@ namespace NordaVex
                             }
 
                             // Set Ctrl - 0001 - P1
-                            if ((Config364[zoneIndex * 64 + 60] & 1) != 0)
+                            if ((((byte*)Config364)[zoneIndex * 64 + 60] & 1) != 0)
                             {
                                 dataTable33.Rows[rowIndex][10] = true;
                             }
@@ -600,7 +600,7 @@ namespace NordaVex
                             }
 
                             // Set Ctrl - 0010 - P2
-                            if ((Config364[zoneIndex * 64 + 60] & 2) != 0)
+                            if ((((byte*)Config364)[zoneIndex * 64 + 60] & 2) != 0)
                             {
                                 dataTable33.Rows[rowIndex][11] = true;
                             }
@@ -610,7 +610,7 @@ namespace NordaVex
                             }
 
                             // Set Ctrl - 0100 - P3
-                            if ((Config364[zoneIndex * 64 + 60] & 4) != 0)
+                            if ((((byte*)Config364)[zoneIndex * 64 + 60] & 4) != 0)
                             {
                                 dataTable33.Rows[rowIndex][12] = true;
                             }
@@ -620,7 +620,7 @@ namespace NordaVex
                             }
 
                             // Set Ctrl - 1000 - P4
-                            if ((Config364[zoneIndex * 64 + 60] & 8) != 0)
+                            if ((((byte*)Config364)[zoneIndex * 64 + 60] & 8) != 0)
                             {
                                 dataTable33.Rows[rowIndex][13] = true;
                             }
@@ -629,17 +629,17 @@ namespace NordaVex
                                 dataTable33.Rows[rowIndex][13] = false;
                             }
 
-                            switch ((sbyte)Config364[zoneIndex * 64 + 43])
+                            switch ((sbyte)((byte*)Config364)[zoneIndex * 64 + 43])
                             {
                                 case 0:
                                     dataTable33.Rows[rowIndex][3] = follow_check;
                                     dataTable33.Rows[rowIndex][7] = "--";
-                                    dataTable33.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                    dataTable33.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                     break;
                                 case 1:
                                     dataTable33.Rows[rowIndex][3] = instant_check;
                                     dataTable33.Rows[rowIndex][7] = "--";
-                                    dataTable33.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                    dataTable33.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                     break;
                                 case 2:
                                     dataTable33.Rows[rowIndex][3] = s24_check;
@@ -649,7 +649,7 @@ namespace NordaVex
                                 case 3:
                                     dataTable33.Rows[rowIndex][3] = delay_check;
                                     dataTable33.Rows[rowIndex][7] = ((uint)(*(int*)((byte*)Config364 + zoneIndex * 64 + 48))).ToString();
-                                    dataTable33.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                    dataTable33.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                     break;
                                 case 4:
                                     dataTable33.Rows[rowIndex][3] = fire_check;
@@ -674,7 +674,7 @@ namespace NordaVex
                                 case 8:
                                     dataTable33.Rows[rowIndex][3] = ToolStrings[294];
                                     dataTable33.Rows[rowIndex][7] = "--";
-                                    dataTable33.Rows[rowIndex][16] = Config364[zoneIndex * 64 + 61].ToString();
+                                    dataTable33.Rows[rowIndex][16] = ((byte*)Config364)[zoneIndex * 64 + 61].ToString();
                                     break;
                             }
 
@@ -689,15 +689,15 @@ namespace NordaVex
                             if (version >= 7)
                             {
                                 TrackT33.Visible = true;
-                                if (Config364[12185 + zoneIndex] <= 16 && Config364[12185 + zoneIndex] > 0)
+                                if (((byte*)Config364)[12185 + zoneIndex] <= 16 && ((byte*)Config364)[12185 + zoneIndex] > 0)
                                 {
-                                    if (!TrackT33.Items.Contains(Config364[12185 + zoneIndex].ToString()))
+                                    if (!TrackT33.Items.Contains(((byte*)Config364)[12185 + zoneIndex].ToString()))
                                     {
                                         dataTable33.Rows[rowIndex][15] = none_str;
                                     }
                                     else
                                     {
-                                        dataTable33.Rows[rowIndex][15] = Config364[12185 + zoneIndex].ToString();
+                                        dataTable33.Rows[rowIndex][15] = ((byte*)Config364)[12185 + zoneIndex].ToString();
                                     }
                                 }
                                 else
@@ -713,15 +713,15 @@ namespace NordaVex
                             if (version >= 14)
                             {
                                 TTrackT33.Visible = true;
-                                if (Config364[14241 + zoneIndex] <= 16 && Config364[14241 + zoneIndex] > 0)
+                                if (((byte*)Config364)[14241 + zoneIndex] <= 16 && ((byte*)Config364)[14241 + zoneIndex] > 0)
                                 {
-                                    if (!TTrackT33.Items.Contains(Config364[14241 + zoneIndex].ToString()))
+                                    if (!TTrackT33.Items.Contains(((byte*)Config364)[14241 + zoneIndex].ToString()))
                                     {
                                         dataTable33.Rows[rowIndex][20] = none_str;
                                     }
                                     else
                                     {
-                                        dataTable33.Rows[rowIndex][20] = Config364[14241 + zoneIndex].ToString();
+                                        dataTable33.Rows[rowIndex][20] = ((byte*)Config364)[14241 + zoneIndex].ToString();
                                     }
                                 }
                                 else
@@ -734,7 +734,7 @@ namespace NordaVex
                                 TTrackT33.Visible = false;
                             }
 
-                            zoneSubtype = (sbyte)Config364[zoneIndex * 64 + 44];
+                            zoneSubtype = (sbyte)((byte*)Config364)[zoneIndex * 64 + 44];
                             rowIndex += 1;
                         }
                         catch (Exception ex)
@@ -840,9 +840,9 @@ namespace NordaVex
             {
                 // Output index 2 starts at 7916 + 46 = 7962, so its bytes 20, 21 and 22 sit at
                 // 7982 to 7984. A byte 20 of 255 skips the output, and byte 22 must be 1.
-                if (Config364[7916 + outputIndex * 23 + 20] != byte.MaxValue
-                    && Config364[7916 + outputIndex * 23 + 22] == 1
-                    && Config364[7916 + outputIndex * 23 + 21] == 6)
+                if (((byte*)Config364)[7916 + outputIndex * 23 + 20] != byte.MaxValue
+                    && ((byte*)Config364)[7916 + outputIndex * 23 + 22] == 1
+                    && ((byte*)Config364)[7916 + outputIndex * 23 + 21] == 6)
                 {
                     try
                     {
@@ -850,7 +850,7 @@ namespace NordaVex
                         dataTable22.Rows.Add(dataRow);
                         // Byte 20 is a zero-based slot, so 0 removes "C1". Since only C1 and C2
                         // are offered, slots above 1 remove nothing.
-                        comboBox116.Items.Remove("C" + (Config364[7916 + outputIndex * 23 + 20] + 1).ToString());
+                        comboBox116.Items.Remove("C" + (((byte*)Config364)[7916 + outputIndex * 23 + 20] + 1).ToString());
                         comboBox117.Enabled = true;
                         comboBox117.Items.Add("C" + (outputIndex + 1).ToString());
                         button164.Enabled = true;
@@ -859,11 +859,11 @@ namespace NordaVex
                         // output's own label.
                         UpdateAvOutputList(1, "C" + (outputIndex + 1).ToString());
                         dataTable22.Rows[rowIndex][0] = "C" + (outputIndex + 1).ToString();
-                        ZoneNameUnicode((sbyte*)((ulong)((long)Config364 + (long)(7916 + outputIndex * 23))));
-                        dataTable22.Rows[rowIndex][1] = new string((char*)((ulong)((long)buf99 + 163840L)));
+                        ZoneNameUnicode((sbyte*)((ulong)((byte*)Config364 + (long)(7916 + outputIndex * 23))));
+                        dataTable22.Rows[rowIndex][1] = new string((char*)((ulong)((byte*)buf99 + 163840L)));
                         // Only a byte 18 of exactly 8 shows OFF_check; every other value shows
                         // ON_check.
-                        if (Config364[7916 + outputIndex * 23 + 18] == 8)
+                        if (((byte*)Config364)[7916 + outputIndex * 23 + 18] == 8)
                         {
                             dataTable22.Rows[rowIndex][2] = OFF_check;
                         }
@@ -876,7 +876,7 @@ namespace NordaVex
                         // empty.
                         if (version >= 13)
                         {
-                            if (Config364[7916 + outputIndex * 23 + 19] != 0)
+                            if (((byte*)Config364)[7916 + outputIndex * 23 + 19] != 0)
                             {
                                 dataTable22.Rows[rowIndex][3] = true;
                             }
@@ -930,24 +930,24 @@ namespace NordaVex
                 // The fixed 76 matches outputCount, which is always 76 from version 3.
                 while (outputIndex < 76)
                 {
-                    if (Config364[7916 + outputIndex * 23 + 20] != byte.MaxValue
-                        && Config364[7916 + outputIndex * 23 + 22] == 1
-                        && Config364[7916 + outputIndex * 23 + 21] == 7)
+                    if (((byte*)Config364)[7916 + outputIndex * 23 + 20] != byte.MaxValue
+                        && ((byte*)Config364)[7916 + outputIndex * 23 + 22] == 1
+                        && ((byte*)Config364)[7916 + outputIndex * 23 + 21] == 7)
                     {
                         try
                         {
                             dataRow = dataTable34.NewRow();
                             dataTable34.Rows.Add(dataRow);
-                            comboBox58.Items.Remove("C" + (Config364[7916 + outputIndex * 23 + 20] + 1).ToString());
+                            comboBox58.Items.Remove("C" + (((byte*)Config364)[7916 + outputIndex * 23 + 20] + 1).ToString());
                             comboBox59.Enabled = true;
                             comboBox59.Items.Add("C" + (outputIndex + 1).ToString());
                             button25.Enabled = true;
                             OutputList264[outputIndex + 1] = "C" + (outputIndex + 1).ToString();
                             UpdateAvOutputList(1, "C" + (outputIndex + 1).ToString());
                             dataTable34.Rows[rowIndex][0] = "C" + (outputIndex + 1).ToString();
-                            ZoneNameUnicode((sbyte*)((ulong)((long)Config364 + (long)(7916 + outputIndex * 23))));
-                            dataTable34.Rows[rowIndex][1] = new string((char*)((ulong)((long)buf99 + 163840L)));
-                            if (Config364[7916 + outputIndex * 23 + 18] == 8)
+                            ZoneNameUnicode((sbyte*)((ulong)((byte*)Config364 + (long)(7916 + outputIndex * 23))));
+                            dataTable34.Rows[rowIndex][1] = new string((char*)((ulong)((byte*)buf99 + 163840L)));
+                            if (((byte*)Config364)[7916 + outputIndex * 23 + 18] == 8)
                             {
                                 dataTable34.Rows[rowIndex][2] = OFF_check;
                             }
@@ -957,7 +957,7 @@ namespace NordaVex
                             }
                             if (version >= 13)
                             {
-                                if (Config364[7916 + outputIndex * 23 + 19] != 0)
+                                if (((byte*)Config364)[7916 + outputIndex * 23 + 19] != 0)
                                 {
                                     dataTable34.Rows[rowIndex][3] = true;
                                 }

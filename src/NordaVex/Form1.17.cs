@@ -151,7 +151,7 @@ namespace NordaVex
 				{
 					intPtr5 = Marshal.StringToHGlobalAnsi(ParseTelNumber(false, textBox157.Text));
 					ptr = (sbyte*)(void*)intPtr5;
-					CopyToField((sbyte*)((int)Config010 + 89), ptr, 20u);
+					CopyToField((sbyte*)((byte*)Config010 + 89), ptr, 20u);
 				}
 			}
 			else
@@ -163,7 +163,7 @@ namespace NordaVex
 			{
 				intPtr4 = Marshal.StringToHGlobalAnsi(ParseTelNumber(false, textBox156.Text));
 				ptr = (sbyte*)(void*)intPtr4;
-				CopyToField((sbyte*)((int)Config010 + 109), ptr, 20u);
+				CopyToField((sbyte*)((byte*)Config010 + 109), ptr, 20u);
 			}
 			else
 			{
@@ -174,7 +174,7 @@ namespace NordaVex
 			{
 				intPtr3 = Marshal.StringToHGlobalAnsi(ParseTelNumber(false, textBox155.Text));
 				ptr = (sbyte*)(void*)intPtr3;
-				CopyToField((sbyte*)((int)Config010 + 129), ptr, 20u);
+				CopyToField((sbyte*)((byte*)Config010 + 129), ptr, 20u);
 			}
 			else
 			{
@@ -185,7 +185,7 @@ namespace NordaVex
 			{
 				intPtr2 = Marshal.StringToHGlobalAnsi(ParseTelNumber(false, textBox154.Text));
 				ptr = (sbyte*)(void*)intPtr2;
-				CopyToField((sbyte*)((int)Config010 + 149), ptr, 20u);
+				CopyToField((sbyte*)((byte*)Config010 + 149), ptr, 20u);
 			}
 			else
 			{
@@ -196,7 +196,7 @@ namespace NordaVex
 			{
 				intPtr = Marshal.StringToHGlobalAnsi(ParseTelNumber(false, textBox153.Text));
 				ptr = (sbyte*)(void*)intPtr;
-				CopyToField((sbyte*)((int)Config010 + 169), ptr, 20u);
+				CopyToField((sbyte*)((byte*)Config010 + 169), ptr, 20u);
 			}
 			else
 			{
@@ -209,7 +209,7 @@ namespace NordaVex
 			{
 				intPtr5 = Marshal.StringToHGlobalAnsi(textBox158.Text);
 				ptr = (sbyte*)(void*)intPtr5;
-				CopyToField((sbyte*)((int)Config010 + 192), ptr, 5u);
+				CopyToField((sbyte*)((byte*)Config010 + 192), ptr, 5u);
 				if (textBox157.Text != "")
 				{
 					*((sbyte*)Config010 + 88) = 3;
@@ -306,10 +306,10 @@ namespace NordaVex
 			CopyToField((sbyte*)Config010, ptr, 9u);
 			IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(textBox163.Text);
 			ptr = (sbyte*)(void*)intPtr2;
-			CopyToField((sbyte*)((int)Config010 + 9), ptr, 9u);
+			CopyToField((sbyte*)((byte*)Config010 + 9), ptr, 9u);
 			IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(textBox164.Text);
 			ptr = (sbyte*)(void*)intPtr3;
-			CopyToField((sbyte*)((int)Config010 + 18), ptr, 30u);
+			CopyToField((sbyte*)((byte*)Config010 + 18), ptr, 30u);
 			if (comboBox60.Text == Enabled110_str)
 			{
 				*((sbyte*)Config010 + 68) = 1;
@@ -345,7 +345,7 @@ namespace NordaVex
 			*(int*)((byte*)Config010 + 56) = Module1.atoi(ptr) / 100;
 			IntPtr intPtr7 = Marshal.StringToHGlobalAnsi(textBox165.Text);
 			ptr = (sbyte*)(void*)intPtr7;
-			CopyToField((sbyte*)((int)Config010 + 73), ptr, 12u);
+			CopyToField((sbyte*)((byte*)Config010 + 73), ptr, 12u);
 			// Byte 85 holds 8 for OFF and 0 for every other selection. On load the same setting is
 			// read from byte 97 of Config110, a different layout.
 			if (comboBox63.Text == OFF110_str)
@@ -376,29 +376,29 @@ namespace NordaVex
 			{
 				IntPtr intPtr = Marshal.StringToHGlobalAnsi(textBox186.Text);
 				ptr = (sbyte*)(void*)intPtr;
-				CopyToField((sbyte*)((int)Config010 + 208), ptr, 9u);
+				CopyToField((sbyte*)((byte*)Config010 + 208), ptr, 9u);
 				IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(textBox187.Text);
 				ptr = (sbyte*)(void*)intPtr2;
-				CopyToField((sbyte*)((int)Config010 + 313), ptr, 32u);
+				CopyToField((sbyte*)((byte*)Config010 + 313), ptr, 32u);
 				IntPtr intPtr3 = Marshal.StringToHGlobalAnsi(textBox188.Text);
 				ptr = (sbyte*)(void*)intPtr3;
-				CopyToField((sbyte*)((int)Config010 + 345), ptr, 32u);
+				CopyToField((sbyte*)((byte*)Config010 + 345), ptr, 32u);
 				IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(textBox189.Text);
 				ptr = (sbyte*)(void*)intPtr4;
-				CopyToField((sbyte*)((int)Config010 + 377), ptr, 32u);
+				CopyToField((sbyte*)((byte*)Config010 + 377), ptr, 32u);
 				// The copy length of field 217 depends on the device type: 15 bytes for type 1 and
 				// 63 bytes for any other type.
 				if (num == 1)
 				{
 					IntPtr intPtr5 = Marshal.StringToHGlobalAnsi(textBox190.Text);
 					ptr = (sbyte*)(void*)intPtr5;
-					Module1.strncpy((sbyte*)((int)Config010 + 217), ptr, 15u);
+					Module1.strncpy((sbyte*)((byte*)Config010 + 217), ptr, 15u);
 				}
 				else
 				{
 					IntPtr intPtr6 = Marshal.StringToHGlobalAnsi(textBox190.Text);
 					ptr = (sbyte*)(void*)intPtr6;
-					Module1.strncpy((sbyte*)((int)Config010 + 217), ptr, 63u);
+					Module1.strncpy((sbyte*)((byte*)Config010 + 217), ptr, 63u);
 				}
 				IntPtr intPtr7 = Marshal.StringToHGlobalAnsi(textBox191.Text);
 				ptr = (sbyte*)(void*)intPtr7;
@@ -431,10 +431,10 @@ namespace NordaVex
 				{
 					IntPtr intPtr10 = Marshal.StringToHGlobalAnsi(textBox196.Text);
 					ptr = (sbyte*)(void*)intPtr10;
-					CopyToField((sbyte*)((int)Config010 + 281), ptr, 16u);
+					CopyToField((sbyte*)((byte*)Config010 + 281), ptr, 16u);
 					IntPtr intPtr11 = Marshal.StringToHGlobalAnsi(textBox197.Text);
 					ptr = (sbyte*)(void*)intPtr11;
-					CopyToField((sbyte*)((int)Config010 + 297), ptr, 16u);
+					CopyToField((sbyte*)((byte*)Config010 + 297), ptr, 16u);
 				}
 				// Bits 0 to 4 of byte 428 follow checkBox203 to checkBox207 in that order. The
 				// load side reads the same bits from byte 444 of Config110.
@@ -626,7 +626,7 @@ namespace NordaVex
 					text = "config.devices.example";
 					IntPtr intPtr2 = Marshal.StringToHGlobalAnsi(text);
 					sbyte* ptr = (sbyte*)(void*)intPtr2;
-					Module1.strcpy((sbyte*)((int)Config110 + 828), ptr);
+					Module1.strcpy((sbyte*)((byte*)Config110 + 828), ptr);
 				}
 			}
 			else

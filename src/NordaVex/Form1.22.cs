@@ -19,7 +19,7 @@ namespace NordaVex {
 			int temp;
 			// The device model number is read as a 4-byte int at offset 8 of the page's block.
 			// Each device page is 29484 bytes apart, starting at 163956 in buf99.
-			int DevModNum = *((int*)(buf99 + 29484 * (SelectedDevicePage) + 163956 + 8));
+			int DevModNum = *((int*)((byte*)buf99 + 29484 * (SelectedDevicePage) + 163956 + 8));
 			for (int i = 0; i < 8; i++)
 			{
                 if (dataTable20.Rows[i][0].ToString() != "")
@@ -30,10 +30,10 @@ namespace NordaVex {
                         // the catch leaves this byte at its earlier value. The range check below
                         // runs on the stored sbyte after the cast, so a value of 200 is stored as
                         // -56 and caught by the < 0 test.
-                        Config320[426 + (i * 5)] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][0].ToString());
+                        ((sbyte*)Config320)[426 + (i * 5)] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][0].ToString());
                         // An out-of-range value stays written to the byte. Only a warning is
                         // recorded.
-                        if (Config320[426 + (i * 5)] >= 24 || Config320[426 + (i * 5)] < 0)
+                        if (((sbyte*)Config320)[426 + (i * 5)] >= 24 || ((sbyte*)Config320)[426 + (i * 5)] < 0)
                         {
                             temp = i + 1;
 
@@ -59,7 +59,7 @@ namespace NordaVex {
                 {
                     // An empty cell is written as 0 and recorded as "Warn", not "Err", so saving
                     // still goes on.
-                    Config320[426 + (i * 5)] = 0;
+                    ((sbyte*)Config320)[426 + (i * 5)] = 0;
                     temp = i + 1;
 
                     WarningsList[WarningId, 0] = tabPage67.Text + " #" + temp.ToString();
@@ -74,8 +74,8 @@ namespace NordaVex {
                     {
                         // Minutes are checked against 0..59, where hours are checked against
                         // 0..23.
-                        Config320[426 + (i * 5) + 1] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][1].ToString());
-                        if (Config320[426 + (i * 5) + 1] >= 60 || Config320[426 + (i * 5) + 1] < 0)
+                        ((sbyte*)Config320)[426 + (i * 5) + 1] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][1].ToString());
+                        if (((sbyte*)Config320)[426 + (i * 5) + 1] >= 60 || ((sbyte*)Config320)[426 + (i * 5) + 1] < 0)
                         {
                             temp = i + 1;
 
@@ -99,7 +99,7 @@ namespace NordaVex {
                 }
                 else
                 {
-                    Config320[426 + (i * 5) + 1] = 0;
+                    ((sbyte*)Config320)[426 + (i * 5) + 1] = 0;
                     temp = i + 1;
 
                     WarningsList[WarningId, 0] = tabPage67.Text + " #" + temp.ToString();
@@ -114,8 +114,8 @@ namespace NordaVex {
                 {
                     try
                     {
-                        Config320[426 + (i * 5) + 2] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][2].ToString());
-                        if (Config320[426 + (i * 5) + 2] >= 24 || Config320[426 + (i * 5) + 2] < 0)
+                        ((sbyte*)Config320)[426 + (i * 5) + 2] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][2].ToString());
+                        if (((sbyte*)Config320)[426 + (i * 5) + 2] >= 24 || ((sbyte*)Config320)[426 + (i * 5) + 2] < 0)
                         {
                             temp = i + 1;
 
@@ -139,7 +139,7 @@ namespace NordaVex {
                 }
                 else
                 {
-                    Config320[426 + (i * 5) + 2] = 0;
+                    ((sbyte*)Config320)[426 + (i * 5) + 2] = 0;
                     temp = i + 1;
 
                     WarningsList[WarningId, 0] = tabPage67.Text + " #" + temp.ToString();
@@ -152,8 +152,8 @@ namespace NordaVex {
                 {
                     try
                     {
-                        Config320[426 + (i * 5) + 3] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][3].ToString());
-                        if (Config320[426 + (i * 5) + 3] >= 60 || Config320[426 + (i * 5) + 3] < 0)
+                        ((sbyte*)Config320)[426 + (i * 5) + 3] = (sbyte)Convert.ToInt32(dataTable20.Rows[i][3].ToString());
+                        if (((sbyte*)Config320)[426 + (i * 5) + 3] >= 60 || ((sbyte*)Config320)[426 + (i * 5) + 3] < 0)
                         {
                             temp = i + 1;
 
@@ -177,7 +177,7 @@ namespace NordaVex {
                 }
                 else
                 {
-                    Config320[426 + (i * 5) + 3] = 0;
+                    ((sbyte*)Config320)[426 + (i * 5) + 3] = 0;
                     temp = i + 1;
 
                     WarningsList[WarningId, 0] = tabPage67.Text + " #" + temp.ToString();
@@ -189,49 +189,49 @@ namespace NordaVex {
 
 				// These eight masks clear the whole flag byte before it is rebuilt, so a flag from
 				// an earlier save never survives.
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 0));
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 1));
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 2));
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 3));
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 4));
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 5));
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 6));
-				Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] & ~(1 << 7));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 0));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 1));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 2));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 3));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 4));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 5));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 6));
+				((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] & ~(1 << 7));
                 
                 // Only a cell that holds a boxed true sets a bit. DBNull or false leaves the bit
                 // clear. Column 12 maps to bit 7, and columns 4..10 map to bits 0..6. Column 11 is
                 // not read here.
                 if (dataTable20.Rows[i][12].Equals(true))
 				{
-					Config320[426 + (i *5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 7);
+					((sbyte*)Config320)[426 + (i *5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 7);
 				}
 				if (dataTable20.Rows[i][4].Equals(true))
 				{
-					Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 0);
+					((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 0);
 				}
 				if (dataTable20.Rows[i][5].Equals(true))
 				{
-					Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 1);
+					((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 1);
 				}
 				if (dataTable20.Rows[i][6].Equals(true))
 				{
-					Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 2);
+					((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 2);
 				}
 				if (dataTable20.Rows[i][7].Equals(true))
 				{
-					Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 3);
+					((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 3);
 				}
 				if (dataTable20.Rows[i][8].Equals(true))
 				{
-					Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 4);
+					((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 4);
 				}
 				if (dataTable20.Rows[i][9].Equals(true))
 				{
-					Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 5);
+					((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 5);
 				}
 				if (dataTable20.Rows[i][10].Equals(true))
 				{
-					Config320[426 + (i * 5) + 4] = (sbyte)(Config320[426 + (i * 5) + 4] | 1 << 6);
+					((sbyte*)Config320)[426 + (i * 5) + 4] = (sbyte)(((sbyte*)Config320)[426 + (i * 5) + 4] | 1 << 6);
 				}
             }
         }
@@ -244,7 +244,7 @@ namespace NordaVex {
         {
             int temp = 11;
             int counter = 1;
-            int DevModNum = *((int*)(buf99 + 29484 * (SelectedDevicePage) + 163956 + 8));
+            int DevModNum = *((int*)((byte*)buf99 + 29484 * (SelectedDevicePage) + 163956 + 8));
 
             IndicationManagement tempIm = null;
             if (controlsList.ContainsKey(2))
@@ -257,7 +257,7 @@ namespace NordaVex {
             #region Radijo Nustatymai
 
             //Telefono num1
-            if (Config151[293] != 35)
+            if (((byte*)Config151)[293] != 35)
             {
                 // The five phone numbers sit in slots 20 bytes apart, at 293, 313, 333, 353 and
                 // 373. A first byte of 35 marks an empty slot, so the text box is cleared instead
@@ -269,7 +269,7 @@ namespace NordaVex {
                 textBox415.Text = "";
             }
             //Telefono num2
-            if (Config151[313] != 35)
+            if (((byte*)Config151)[313] != 35)
             {
                 textBox414.Text = ParseTelNumber(false, new string((sbyte*)Config151 + 313));
             }
@@ -278,7 +278,7 @@ namespace NordaVex {
                 textBox414.Text = "";
             }
             //Telefono num3
-            if (Config151[333] != 35)
+            if (((byte*)Config151)[333] != 35)
             {
                 textBox413.Text = ParseTelNumber(false, new string((sbyte*)Config151 + 333));
             }
@@ -287,7 +287,7 @@ namespace NordaVex {
                 textBox413.Text = "";
             }
             //Telefono num4
-            if (Config151[353] != 35)
+            if (((byte*)Config151)[353] != 35)
             {
                 textBox412.Text = ParseTelNumber(false, new string((sbyte*)Config151 + 353));
             }
@@ -296,7 +296,7 @@ namespace NordaVex {
                 textBox412.Text = "";
             }
             //Telefono num5
-            if (Config151[373] != 35)
+            if (((byte*)Config151)[373] != 35)
             {
                 textBox411.Text = ParseTelNumber(false, new string((sbyte*)Config151 + 373));
             }
@@ -309,11 +309,11 @@ namespace NordaVex {
 
             //Komunikacijos keliai
 
-            if (Config151[290] == 0 && Config151[291] == 0)
+            if (((byte*)Config151)[290] == 0 && ((byte*)Config151)[291] == 0)
             {
                 radioButton83.Checked = true;
             }
-            else if (Config151[290] == 0)
+            else if (((byte*)Config151)[290] == 0)
             { 
                 radioButton82.Checked = true;
             }
@@ -328,12 +328,12 @@ namespace NordaVex {
             try
             {
                 //siuntimo but flagas
-                if (Config151[291] != 00)
+                if (((byte*)Config151)[291] != 00)
                 {
                     // A value above Maximum falls back to 11 rather than being clamped.
-                    if (Config151[291] <= numericUpDown6.Maximum)
+                    if (((byte*)Config151)[291] <= numericUpDown6.Maximum)
                     {
-                        numericUpDown6.Value = Convert.ToDecimal(Config151[291]);
+                        numericUpDown6.Value = Convert.ToDecimal(((byte*)Config151)[291]);
                     }
                     else
                     {
@@ -345,11 +345,11 @@ namespace NordaVex {
                     numericUpDown6.Value = Convert.ToDecimal(temp);
                 }
                 //priimimo but flagas
-                if (Config151[290] != 0)
+                if (((byte*)Config151)[290] != 0)
                 {
-                    if (Config151[290] <= numericUpDown5.Maximum)
+                    if (((byte*)Config151)[290] <= numericUpDown5.Maximum)
                     {
-                        numericUpDown5.Value = Convert.ToDecimal(Config151[290]);
+                        numericUpDown5.Value = Convert.ToDecimal(((byte*)Config151)[290]);
                     }
                     else
                     {
@@ -363,9 +363,9 @@ namespace NordaVex {
 
                 // The fallback index 11 assumes comboBox96 has at least 12 items. If it has fewer,
                 // the throw is swallowed by the catch below.
-                if (comboBox96.Items.Count > Config151[291])
+                if (comboBox96.Items.Count > ((byte*)Config151)[291])
                 {
-                    comboBox96.SelectedIndex = Config151[291];
+                    comboBox96.SelectedIndex = ((byte*)Config151)[291];
                 }
                 else
                 {
@@ -377,7 +377,7 @@ namespace NordaVex {
             }
 
             //Zona prarado rysi del otkazov flag
-            if (Config151[393] != 0)
+            if (((byte*)Config151)[393] != 0)
             {
                 checkBox340.Checked = true;//automatinio otkaso
             }
@@ -387,7 +387,7 @@ namespace NordaVex {
             }
 
             //TMtimei flag
-            if (Config151[395] != 0)
+            if (((byte*)Config151)[395] != 0)
             {
                 checkBox343.Checked = true;//inicializacija pri vkl
             }
@@ -397,16 +397,16 @@ namespace NordaVex {
             }
 
             // Dtmf kodas
-            if (Config151[401] > 6)
+            if (((byte*)Config151)[401] > 6)
             {
                 comboBox128.SelectedIndex = 0;
             }
             else
             {
-                comboBox128.SelectedIndex = Config151[401];
+                comboBox128.SelectedIndex = ((byte*)Config151)[401];
             }
 
-            if (Config151[402] != 0)
+            if (((byte*)Config151)[402] != 0)
             {
                 checkBox342.Checked = true;//enCodeType
             }
@@ -415,7 +415,7 @@ namespace NordaVex {
                 checkBox342.Checked = false;
             }
             // Bit 0 of byte 523 is tied to checkBox341.
-            SetBitFromCheckBox(checkBox341, Config151 + 523, 0);
+            SetBitFromCheckBox(checkBox341, (byte*)Config151 + 523, 0);
             
             #endregion
             #region juostos kontrles
@@ -426,7 +426,7 @@ namespace NordaVex {
             else
             {
                 groupBox226.Visible = false;
-                if (Config151[548] != 0)
+                if (((byte*)Config151)[548] != 0)
                 {
                     checkBox454.Checked = true;
                 }
@@ -444,10 +444,10 @@ namespace NordaVex {
         /// </summary>
         public unsafe void Sec151_Inputs()
         {
-            int DevModNum = *((int*)(buf99 + 29484 * (SelectedDevicePage) + 163956 + 8));
+            int DevModNum = *((int*)((byte*)buf99 + 29484 * (SelectedDevicePage) + 163956 + 8));
             #region Isejimo reakcijos
             //Sirena/garsinis signalas
-            if (Config151[272] != 0)
+            if (((byte*)Config151)[272] != 0)
             {
                 checkBox449.Checked = true;
             }
@@ -457,7 +457,7 @@ namespace NordaVex {
             }
 
             //Isejimo reakcija del signalizavimo
-            if (Config151[273] != 0)
+            if (((byte*)Config151)[273] != 0)
             {
                 checkBox450.Checked = true;
             }
@@ -467,7 +467,7 @@ namespace NordaVex {
             }
 
             //Isejimo reakcija del tamp
-            if (Config151[274] != 0)
+            if (((byte*)Config151)[274] != 0)
             {
                 checkBox451.Checked = true;
             }
@@ -477,7 +477,7 @@ namespace NordaVex {
             }
 
             //Isejimo reakcija del APIR
-            if (Config151[275] != 0)
+            if (((byte*)Config151)[275] != 0)
             {
                 checkBox452.Checked = true;
             }
@@ -487,7 +487,7 @@ namespace NordaVex {
             }
 
             //Isejimo reakcija del AP
-            if (Config151[276] != 0)
+            if (((byte*)Config151)[276] != 0)
             {
                 checkBox453.Checked = true;
             }
@@ -500,19 +500,19 @@ namespace NordaVex {
             uint outValue;
             // Each time is a native-order 4-byte int scaled by 100 for display, so a stored 25
             // shows as 2500. Casting to uint makes a negative stored value show as a large number.
-            outValue = (uint)(*((int*)(Config151 + 252))) * 100;
+            outValue = (uint)(*((int*)((byte*)Config151 + 252))) * 100;
             textBox419.Text = outValue.ToString();
             //outC1
-            outValue = (uint)(*((int*)(Config151 + 256))) * 100;
+            outValue = (uint)(*((int*)((byte*)Config151 + 256))) * 100;
             textBox423.Text = outValue.ToString();
             //outK2
-            outValue = (uint)(*((int*)(Config151 + 260))) * 100;
+            outValue = (uint)(*((int*)((byte*)Config151 + 260))) * 100;
             textBox427.Text = outValue.ToString();
             //outMQ
-            outValue = (uint)(*((int*)(Config151 + 264))) * 100;
+            outValue = (uint)(*((int*)((byte*)Config151 + 264))) * 100;
             textBox431.Text = outValue.ToString();
             //evac
-            outValue = (uint)(*((int*)(Config151 + 268))) * 100;
+            outValue = (uint)(*((int*)((byte*)Config151 + 268))) * 100;
             textBox435.Text = outValue.ToString();
 
             //out pav.
@@ -550,174 +550,174 @@ namespace NordaVex {
 
                 // SetBits maps bits 0..4 of each reaction byte to five checkboxes. Bits 5..7 are
                 // not shown anywhere.
-                SetBits(checkBox354, *(Config151 + 414), 0);
-                SetBits(checkBox353, *(Config151 + 414), 1);
-                SetBits(checkBox352, *(Config151 + 414), 2);
-                SetBits(checkBox351, *(Config151 + 414), 3);
-                SetBits(checkBox350, *(Config151 + 414), 4);
+                SetBits(checkBox354, *((byte*)Config151 + 414), 0);
+                SetBits(checkBox353, *((byte*)Config151 + 414), 1);
+                SetBits(checkBox352, *((byte*)Config151 + 414), 2);
+                SetBits(checkBox351, *((byte*)Config151 + 414), 3);
+                SetBits(checkBox350, *((byte*)Config151 + 414), 4);
                 // out 1
-                SetBits(checkBox375, *(Config151 + 415), 0);
-                SetBits(checkBox374, *(Config151 + 415), 1);
-                SetBits(checkBox373, *(Config151 + 415), 2);
-                SetBits(checkBox372, *(Config151 + 415), 3);
-                SetBits(checkBox371, *(Config151 + 415), 4);
+                SetBits(checkBox375, *((byte*)Config151 + 415), 0);
+                SetBits(checkBox374, *((byte*)Config151 + 415), 1);
+                SetBits(checkBox373, *((byte*)Config151 + 415), 2);
+                SetBits(checkBox372, *((byte*)Config151 + 415), 3);
+                SetBits(checkBox371, *((byte*)Config151 + 415), 4);
                 // out 2
-                SetBits(checkBox396, *(Config151 + 416), 0);
-                SetBits(checkBox395, *(Config151 + 416), 1);
-                SetBits(checkBox394, *(Config151 + 416), 2);
-                SetBits(checkBox393, *(Config151 + 416), 3);
-                SetBits(checkBox392, *(Config151 + 416), 4);
+                SetBits(checkBox396, *((byte*)Config151 + 416), 0);
+                SetBits(checkBox395, *((byte*)Config151 + 416), 1);
+                SetBits(checkBox394, *((byte*)Config151 + 416), 2);
+                SetBits(checkBox393, *((byte*)Config151 + 416), 3);
+                SetBits(checkBox392, *((byte*)Config151 + 416), 4);
                 // out 3
-                SetBits(checkBox417, *(Config151 + 417), 0);
-                SetBits(checkBox416, *(Config151 + 417), 1);
-                SetBits(checkBox415, *(Config151 + 417), 2);
-                SetBits(checkBox414, *(Config151 + 417), 3);
-                SetBits(checkBox413, *(Config151 + 417), 4);
+                SetBits(checkBox417, *((byte*)Config151 + 417), 0);
+                SetBits(checkBox416, *((byte*)Config151 + 417), 1);
+                SetBits(checkBox415, *((byte*)Config151 + 417), 2);
+                SetBits(checkBox414, *((byte*)Config151 + 417), 3);
+                SetBits(checkBox413, *((byte*)Config151 + 417), 4);
                 // out 4
-                SetBits(checkBox438, *(Config151 + 418), 0);
-                SetBits(checkBox437, *(Config151 + 418), 1);
-                SetBits(checkBox436, *(Config151 + 418), 2);
-                SetBits(checkBox435, *(Config151 + 418), 3);
-                SetBits(checkBox434, *(Config151 + 418), 4);
+                SetBits(checkBox438, *((byte*)Config151 + 418), 0);
+                SetBits(checkBox437, *((byte*)Config151 + 418), 1);
+                SetBits(checkBox436, *((byte*)Config151 + 418), 2);
+                SetBits(checkBox435, *((byte*)Config151 + 418), 3);
+                SetBits(checkBox434, *((byte*)Config151 + 418), 4);
                 // out 5
-                SetBits(checkBox349, *(Config151 + 419), 0);
-                SetBits(checkBox348, *(Config151 + 419), 1);
-                SetBits(checkBox347, *(Config151 + 419), 2);
-                SetBits(checkBox346, *(Config151 + 419), 3);
-                SetBits(checkBox345, *(Config151 + 419), 4);
+                SetBits(checkBox349, *((byte*)Config151 + 419), 0);
+                SetBits(checkBox348, *((byte*)Config151 + 419), 1);
+                SetBits(checkBox347, *((byte*)Config151 + 419), 2);
+                SetBits(checkBox346, *((byte*)Config151 + 419), 3);
+                SetBits(checkBox345, *((byte*)Config151 + 419), 4);
                 // out 6
-                SetBits(checkBox370, *(Config151 + 420), 0);
-                SetBits(checkBox369, *(Config151 + 420), 1);
-                SetBits(checkBox368, *(Config151 + 420), 2);
-                SetBits(checkBox367, *(Config151 + 420), 3);
-                SetBits(checkBox366, *(Config151 + 420), 4);
+                SetBits(checkBox370, *((byte*)Config151 + 420), 0);
+                SetBits(checkBox369, *((byte*)Config151 + 420), 1);
+                SetBits(checkBox368, *((byte*)Config151 + 420), 2);
+                SetBits(checkBox367, *((byte*)Config151 + 420), 3);
+                SetBits(checkBox366, *((byte*)Config151 + 420), 4);
                 // out 7
-                SetBits(checkBox391, *(Config151 + 421), 0);
-                SetBits(checkBox390, *(Config151 + 421), 1);
-                SetBits(checkBox389, *(Config151 + 421), 2);
-                SetBits(checkBox388, *(Config151 + 421), 3);
-                SetBits(checkBox387, *(Config151 + 421), 4);
+                SetBits(checkBox391, *((byte*)Config151 + 421), 0);
+                SetBits(checkBox390, *((byte*)Config151 + 421), 1);
+                SetBits(checkBox389, *((byte*)Config151 + 421), 2);
+                SetBits(checkBox388, *((byte*)Config151 + 421), 3);
+                SetBits(checkBox387, *((byte*)Config151 + 421), 4);
                 // out 8
-                SetBits(checkBox412, *(Config151 + 422), 0);
-                SetBits(checkBox411, *(Config151 + 422), 1);
-                SetBits(checkBox410, *(Config151 + 422), 2);
-                SetBits(checkBox409, *(Config151 + 422), 3);
-                SetBits(checkBox408, *(Config151 + 422), 4);
+                SetBits(checkBox412, *((byte*)Config151 + 422), 0);
+                SetBits(checkBox411, *((byte*)Config151 + 422), 1);
+                SetBits(checkBox410, *((byte*)Config151 + 422), 2);
+                SetBits(checkBox409, *((byte*)Config151 + 422), 3);
+                SetBits(checkBox408, *((byte*)Config151 + 422), 4);
                 // out 9
-                SetBits(checkBox433, *(Config151 + 423), 0);
-                SetBits(checkBox432, *(Config151 + 423), 1);
-                SetBits(checkBox431, *(Config151 + 423), 2);
-                SetBits(checkBox430, *(Config151 + 423), 3);
-                SetBits(checkBox429, *(Config151 + 423), 4);
+                SetBits(checkBox433, *((byte*)Config151 + 423), 0);
+                SetBits(checkBox432, *((byte*)Config151 + 423), 1);
+                SetBits(checkBox431, *((byte*)Config151 + 423), 2);
+                SetBits(checkBox430, *((byte*)Config151 + 423), 3);
+                SetBits(checkBox429, *((byte*)Config151 + 423), 4);
             }
             //out K0ZD2
-            SetBits(checkBox364, *(Config151 + 424), 0);
-            SetBits(checkBox363, *(Config151 + 424), 1);
-            SetBits(checkBox362, *(Config151 + 424), 2);
-            SetBits(checkBox361, *(Config151 + 424), 3);
-            SetBits(checkBox360, *(Config151 + 424), 4);
+            SetBits(checkBox364, *((byte*)Config151 + 424), 0);
+            SetBits(checkBox363, *((byte*)Config151 + 424), 1);
+            SetBits(checkBox362, *((byte*)Config151 + 424), 2);
+            SetBits(checkBox361, *((byte*)Config151 + 424), 3);
+            SetBits(checkBox360, *((byte*)Config151 + 424), 4);
 
             //out K0ZD1
-            SetBits(checkBox385, *(Config151 + 425), 0);
-            SetBits(checkBox384, *(Config151 + 425), 1);
-            SetBits(checkBox383, *(Config151 + 425), 2);
-            SetBits(checkBox382, *(Config151 + 425), 3);
-            SetBits(checkBox381, *(Config151 + 425), 4);
+            SetBits(checkBox385, *((byte*)Config151 + 425), 0);
+            SetBits(checkBox384, *((byte*)Config151 + 425), 1);
+            SetBits(checkBox383, *((byte*)Config151 + 425), 2);
+            SetBits(checkBox382, *((byte*)Config151 + 425), 3);
+            SetBits(checkBox381, *((byte*)Config151 + 425), 4);
 
             //out C1
-            SetBits(checkBox406, *(Config151 + 426), 0);
-            SetBits(checkBox405, *(Config151 + 426), 1);
-            SetBits(checkBox404, *(Config151 + 426), 2);
-            SetBits(checkBox403, *(Config151 + 426), 3);
-            SetBits(checkBox402, *(Config151 + 426), 4);
+            SetBits(checkBox406, *((byte*)Config151 + 426), 0);
+            SetBits(checkBox405, *((byte*)Config151 + 426), 1);
+            SetBits(checkBox404, *((byte*)Config151 + 426), 2);
+            SetBits(checkBox403, *((byte*)Config151 + 426), 3);
+            SetBits(checkBox402, *((byte*)Config151 + 426), 4);
 
             //out K2
-            SetBits(checkBox427, *(Config151 + 427), 0);
-            SetBits(checkBox426, *(Config151 + 427), 1);
-            SetBits(checkBox425, *(Config151 + 427), 2);
-            SetBits(checkBox424, *(Config151 + 427), 3);
-            SetBits(checkBox423, *(Config151 + 427), 4);
+            SetBits(checkBox427, *((byte*)Config151 + 427), 0);
+            SetBits(checkBox426, *((byte*)Config151 + 427), 1);
+            SetBits(checkBox425, *((byte*)Config151 + 427), 2);
+            SetBits(checkBox424, *((byte*)Config151 + 427), 3);
+            SetBits(checkBox423, *((byte*)Config151 + 427), 4);
 
             //out MQ
-            SetBits(checkBox448, *(Config151 + 428), 0);
-            SetBits(checkBox447, *(Config151 + 428), 1);
-            SetBits(checkBox446, *(Config151 + 428), 2);
-            SetBits(checkBox445, *(Config151 + 428), 3);
-            SetBits(checkBox444, *(Config151 + 428), 4);
+            SetBits(checkBox448, *((byte*)Config151 + 428), 0);
+            SetBits(checkBox447, *((byte*)Config151 + 428), 1);
+            SetBits(checkBox446, *((byte*)Config151 + 428), 2);
+            SetBits(checkBox445, *((byte*)Config151 + 428), 3);
+            SetBits(checkBox444, *((byte*)Config151 + 428), 4);
 
             //out Evac
-            SetBits(checkBox359, *(Config151 + 429), 0);
-            SetBits(checkBox358, *(Config151 + 429), 1);
-            SetBits(checkBox357, *(Config151 + 429), 2);
-            SetBits(checkBox356, *(Config151 + 429), 3);
-            SetBits(checkBox355, *(Config151 + 429), 4);
+            SetBits(checkBox359, *((byte*)Config151 + 429), 0);
+            SetBits(checkBox358, *((byte*)Config151 + 429), 1);
+            SetBits(checkBox357, *((byte*)Config151 + 429), 2);
+            SetBits(checkBox356, *((byte*)Config151 + 429), 3);
+            SetBits(checkBox355, *((byte*)Config151 + 429), 4);
 
             //ZE1
-            SetBits(checkBox380, *(Config151 + 430), 0);
-            SetBits(checkBox379, *(Config151 + 430), 1);
-            SetBits(checkBox378, *(Config151 + 430), 2);
-            SetBits(checkBox377, *(Config151 + 430), 3);
-            SetBits(checkBox376, *(Config151 + 430), 4);
+            SetBits(checkBox380, *((byte*)Config151 + 430), 0);
+            SetBits(checkBox379, *((byte*)Config151 + 430), 1);
+            SetBits(checkBox378, *((byte*)Config151 + 430), 2);
+            SetBits(checkBox377, *((byte*)Config151 + 430), 3);
+            SetBits(checkBox376, *((byte*)Config151 + 430), 4);
 
             //ZE2
-            SetBits(checkBox401, *(Config151 + 431), 0);
-            SetBits(checkBox400, *(Config151 + 431), 1);
-            SetBits(checkBox399, *(Config151 + 431), 2);
-            SetBits(checkBox398, *(Config151 + 431), 3);
-            SetBits(checkBox397, *(Config151 + 431), 4);
+            SetBits(checkBox401, *((byte*)Config151 + 431), 0);
+            SetBits(checkBox400, *((byte*)Config151 + 431), 1);
+            SetBits(checkBox399, *((byte*)Config151 + 431), 2);
+            SetBits(checkBox398, *((byte*)Config151 + 431), 3);
+            SetBits(checkBox397, *((byte*)Config151 + 431), 4);
 
             //ZE3
-            SetBits(checkBox422, *(Config151 + 432), 0);
-            SetBits(checkBox421, *(Config151 + 432), 1);
-            SetBits(checkBox420, *(Config151 + 432), 2);
-            SetBits(checkBox419, *(Config151 + 432), 3);
-            SetBits(checkBox418, *(Config151 + 432), 4);
+            SetBits(checkBox422, *((byte*)Config151 + 432), 0);
+            SetBits(checkBox421, *((byte*)Config151 + 432), 1);
+            SetBits(checkBox420, *((byte*)Config151 + 432), 2);
+            SetBits(checkBox419, *((byte*)Config151 + 432), 3);
+            SetBits(checkBox418, *((byte*)Config151 + 432), 4);
 
             //ZE4
-            SetBits(checkBox443, *(Config151 + 433), 0);
-            SetBits(checkBox442, *(Config151 + 433), 1);
-            SetBits(checkBox441, *(Config151 + 433), 2);
-            SetBits(checkBox440, *(Config151 + 433), 3);
-            SetBits(checkBox439, *(Config151 + 433), 4);
+            SetBits(checkBox443, *((byte*)Config151 + 433), 0);
+            SetBits(checkBox442, *((byte*)Config151 + 433), 1);
+            SetBits(checkBox441, *((byte*)Config151 + 433), 2);
+            SetBits(checkBox440, *((byte*)Config151 + 433), 3);
+            SetBits(checkBox439, *((byte*)Config151 + 433), 4);
 
             // 1-tymo tipo rele
-            SetBitFromCheckBox(checkBox344, Config151 + 444, 1); // ZE1
-            SetBitFromCheckBox(checkBox365, Config151 + 445, 1); // ZE2
-            SetBitFromCheckBox(checkBox386, Config151 + 446, 1); // ZE3
-            SetBitFromCheckBox(checkBox407, Config151 + 447, 1); // ZE4
-            SetBitFromCheckBox(checkBox428, Config151 + 448, 1); // ZE5
+            SetBitFromCheckBox(checkBox344, (byte*)Config151 + 444, 1); // ZE1
+            SetBitFromCheckBox(checkBox365, (byte*)Config151 + 445, 1); // ZE2
+            SetBitFromCheckBox(checkBox386, (byte*)Config151 + 446, 1); // ZE3
+            SetBitFromCheckBox(checkBox407, (byte*)Config151 + 447, 1); // ZE4
+            SetBitFromCheckBox(checkBox428, (byte*)Config151 + 448, 1); // ZE5
 
-            if ((Config151[444] & (1 << 0)) != 0) radioButton99.Checked = true;
+            if ((((byte*)Config151)[444] & (1 << 0)) != 0) radioButton99.Checked = true;
             else radioButton100.Checked = true;
 
             // This byte uses the opposite test to the others: a cleared bit 0 selects the first
             // button of the pair.
-            if ((Config151[445] & (1 << 0)) == 0) radioButton101.Checked = true;
+            if ((((byte*)Config151)[445] & (1 << 0)) == 0) radioButton101.Checked = true;
             else radioButton102.Checked = true;
 
-            if ((Config151[446] & (1 << 0)) != 0) radioButton103.Checked = true;
+            if ((((byte*)Config151)[446] & (1 << 0)) != 0) radioButton103.Checked = true;
             else radioButton104.Checked = true;
 
-            if ((Config151[447] & (1 << 0)) != 0) radioButton105.Checked = true;
+            if ((((byte*)Config151)[447] & (1 << 0)) != 0) radioButton105.Checked = true;
             else radioButton106.Checked = true;
 
-            if ((Config151[448] & (1 << 0)) != 0) radioButton107.Checked = true;
+            if ((((byte*)Config151)[448] & (1 << 0)) != 0) radioButton107.Checked = true;
             else radioButton108.Checked = true;
 
             //zone 1
-            outValue = (uint)(*((int*)(Config151 + 452)));
+            outValue = (uint)(*((int*)((byte*)Config151 + 452)));
             textBox416.Text = outValue.ToString();
             //zone 2
-            outValue = (uint)(*((int*)(Config151 + 456)));
+            outValue = (uint)(*((int*)((byte*)Config151 + 456)));
             textBox420.Text = outValue.ToString();
             //zone 3
-            outValue = (uint)(*((int*)(Config151 + 460)));
+            outValue = (uint)(*((int*)((byte*)Config151 + 460)));
             textBox424.Text = outValue.ToString();
             //zone 4
-            outValue = (uint)(*((int*)(Config151 + 464)));
+            outValue = (uint)(*((int*)((byte*)Config151 + 464)));
             textBox428.Text = outValue.ToString();
             //zone 5
-            outValue = (uint)(*((int*)(Config151 + 468)));
+            outValue = (uint)(*((int*)((byte*)Config151 + 468)));
             textBox432.Text = outValue.ToString();
             #endregion
         }

@@ -110,7 +110,7 @@ namespace NordaVex
                         }
                         IntPtr ptr = Marshal.StringToHGlobalAnsi(textBox18.Text);
                         sbyte* temp = (sbyte*)ptr.ToPointer();
-                        ModuleCalls.strncpy(ConfigET082->ET082_9_Arm_Pin_3digit, temp, 15);
+                        Module1.strncpy(ConfigET082->ET082_9_Arm_Pin_3digit, temp, 15);
                     }
 
                     System.Runtime.InteropServices.Marshal.Copy(new byte[16], 0, new IntPtr(ConfigET082->ET082_10_Disarm_Pin_4digit), 16);
@@ -122,7 +122,7 @@ namespace NordaVex
                         }
                         IntPtr ptr = Marshal.StringToHGlobalAnsi(textBox17.Text);
                         sbyte* temp = (sbyte*)ptr.ToPointer();
-                        ModuleCalls.strncpy(ConfigET082->ET082_10_Disarm_Pin_4digit, temp, 15);
+                        Module1.strncpy(ConfigET082->ET082_10_Disarm_Pin_4digit, temp, 15);
                     }
                 }
                 if (checkBox522.Checked) { ConfigET082->ET082_454_ArmWithAlarm = 1; }
@@ -134,41 +134,41 @@ namespace NordaVex
 
                 IntPtr ptr1 = Marshal.StringToHGlobalAnsi(textBox566.Text);
                 sbyte* temp1 = (sbyte*)ptr1.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_41_PhNum_tel_delivery, temp1);
+                Module1.strcpy(ConfigET082->ET082_41_PhNum_tel_delivery, temp1);
 
                 IntPtr ptr2 = Marshal.StringToHGlobalAnsi(textBox568.Text);
                 sbyte* temp2 = (sbyte*)ptr2.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_42_PhNum_tel_delivery, temp2);
+                Module1.strcpy(ConfigET082->ET082_42_PhNum_tel_delivery, temp2);
 
                 IntPtr ptr3 = Marshal.StringToHGlobalAnsi(textBox570.Text);
                 sbyte* temp3 = (sbyte*)ptr3.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_43_PhNum_tel_delivery, temp3);
+                Module1.strcpy(ConfigET082->ET082_43_PhNum_tel_delivery, temp3);
 
                 IntPtr ptr4 = Marshal.StringToHGlobalAnsi(textBox567.Text);
                 sbyte* temp4 = (sbyte*)ptr4.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_44_PhNum_sms_delivery, temp4);
+                Module1.strcpy(ConfigET082->ET082_44_PhNum_sms_delivery, temp4);
 
                 IntPtr ptr5 = Marshal.StringToHGlobalAnsi(textBox569.Text);
                 sbyte* temp5 = (sbyte*)ptr5.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_45_PhNum_sms_delivery, temp5);
+                Module1.strcpy(ConfigET082->ET082_45_PhNum_sms_delivery, temp5);
 
                 IntPtr ptr6 = Marshal.StringToHGlobalAnsi(textBox571.Text);
                 sbyte* temp6 = (sbyte*)ptr6.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_46_PhNum_sms_delivery, temp6);
+                Module1.strcpy(ConfigET082->ET082_46_PhNum_sms_delivery, temp6);
 
                 IntPtr ptr21 = Marshal.StringToHGlobalAnsi(textBox362.Text);
                 sbyte* temp21 = (sbyte*)ptr21.ToPointer();
 
-                if (ModuleCalls.atoi(temp21) > 255) { ConfigET082->ET082_75_IP = unchecked((sbyte)255); }
-                else { ConfigET082->ET082_75_IP = (sbyte)(ModuleCalls.atoi(temp21)); }
+                if (Module1.atoi(temp21) > 255) { ConfigET082->ET082_75_IP = unchecked((sbyte)255); }
+                else { ConfigET082->ET082_75_IP = (sbyte)(Module1.atoi(temp21)); }
 
                 IntPtr ptr22 = Marshal.StringToHGlobalAnsi(textBox364.Text);
                 sbyte* temp22 = (sbyte*)ptr22.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_76_Port, temp22);
+                Module1.strcpy(ConfigET082->ET082_76_Port, temp22);
 
                 IntPtr ptr23 = Marshal.StringToHGlobalAnsi(textBox360.Text);
                 sbyte* temp23 = (sbyte*)ptr23.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_64_Url, temp23);
+                Module1.strcpy(ConfigET082->ET082_64_Url, temp23);
 
                 if (textBox574.Text.Contains(" ")) { textBox574.Text = textBox574.Text.Replace(" ", ""); }
                 if (textBox574.Text == "") { ConfigET082->ET082_47_APN_GPRS[0] = 0; }
@@ -176,7 +176,7 @@ namespace NordaVex
                 {
                     IntPtr ptr7 = Marshal.StringToHGlobalAnsi(textBox574.Text);
                     sbyte* temp7 = (sbyte*)ptr7.ToPointer();
-                    ModuleCalls.strncpy(ConfigET082->ET082_47_APN_GPRS, temp7, 15);
+                    Module1.strncpy(ConfigET082->ET082_47_APN_GPRS, temp7, 15);
                 }
                 if (textBox573.Text.Contains(" ")) { textBox573.Text = textBox573.Text.Replace(" ", ""); }
                 if (textBox573.Text == "") { ConfigET082->ET082_48_APN_GPRS[0] = 0; }
@@ -184,7 +184,7 @@ namespace NordaVex
                 {
                     IntPtr ptr8 = Marshal.StringToHGlobalAnsi(textBox573.Text);
                     sbyte* temp8 = (sbyte*)ptr8.ToPointer();
-                    ModuleCalls.strncpy(ConfigET082->ET082_48_APN_GPRS, temp8, 15);
+                    Module1.strncpy(ConfigET082->ET082_48_APN_GPRS, temp8, 15);
                 }
                 if (textBox572.Text.Contains(" ")) { textBox572.Text = textBox572.Text.Replace(" ", ""); }
                 if (textBox572.Text == "") { ConfigET082->ET082_49_APN_GPRS[0] = 0; }
@@ -192,7 +192,7 @@ namespace NordaVex
                 {
                     IntPtr ptr9 = Marshal.StringToHGlobalAnsi(textBox572.Text);
                     sbyte* temp9 = (sbyte*)ptr9.ToPointer();
-                    ModuleCalls.strncpy(ConfigET082->ET082_49_APN_GPRS, temp9, 15);
+                    Module1.strncpy(ConfigET082->ET082_49_APN_GPRS, temp9, 15);
                 }
 
                 if (ver >= 4) // FC Settings and PGM Controls
@@ -208,39 +208,39 @@ namespace NordaVex
 
                     IntPtr ptrA = Marshal.StringToHGlobalAnsi(textBox6.Text);
                     sbyte* tempA = (sbyte*)ptrA.ToPointer();
-                    ConfigET082->ET082_91_pgm_control_dur = (short)(ModuleCalls.atoi(tempA));
+                    ConfigET082->ET082_91_pgm_control_dur = (short)(Module1.atoi(tempA));
 
                     IntPtr ptrB = Marshal.StringToHGlobalAnsi(textBox5.Text);
                     sbyte* tempB = (sbyte*)ptrB.ToPointer();
-                    ConfigET082->ET082_93_pgm_control_dur = (short)(ModuleCalls.atoi(tempB));
+                    ConfigET082->ET082_93_pgm_control_dur = (short)(Module1.atoi(tempB));
 
                     IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox14.Text);
                     sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                    ConfigET082->ET082_95_pgm_control_dur = (short)(ModuleCalls.atoi(tempC));
+                    ConfigET082->ET082_95_pgm_control_dur = (short)(Module1.atoi(tempC));
 
                     IntPtr ptrD = Marshal.StringToHGlobalAnsi(textBox4.Text);
                     sbyte* tempD = (sbyte*)ptrD.ToPointer();
-                    ConfigET082->ET082_96_pgm_control_activation = (sbyte)(ModuleCalls.atoi(tempD));
+                    ConfigET082->ET082_96_pgm_control_activation = (sbyte)(Module1.atoi(tempD));
 
                     IntPtr ptrE = Marshal.StringToHGlobalAnsi(textBox3.Text);
                     sbyte* tempE = (sbyte*)ptrE.ToPointer();
-                    ConfigET082->ET082_97_pgm_control_activation = (sbyte)(ModuleCalls.atoi(tempE));
+                    ConfigET082->ET082_97_pgm_control_activation = (sbyte)(Module1.atoi(tempE));
 
                     IntPtr ptrF = Marshal.StringToHGlobalAnsi(textBox13.Text);
                     sbyte* tempF = (sbyte*)ptrF.ToPointer();
-                    ConfigET082->ET082_98_pgm_control_activation = (sbyte)(ModuleCalls.atoi(tempF));
+                    ConfigET082->ET082_98_pgm_control_activation = (sbyte)(Module1.atoi(tempF));
 
                     IntPtr ptr5F = Marshal.StringToHGlobalAnsi(textBox2.Text);
                     sbyte* temp5F = (sbyte*)ptr5F.ToPointer();
-                    ConfigET082->ET082_99_pgm_control_user = (short)(ModuleCalls.atoi(temp5F));
+                    ConfigET082->ET082_99_pgm_control_user = (short)(Module1.atoi(temp5F));
 
                     IntPtr ptr6F = Marshal.StringToHGlobalAnsi(textBox1.Text);
                     sbyte* temp6F = (sbyte*)ptr6F.ToPointer();
-                    ConfigET082->ET082_100_pgm_control_user = (short)(ModuleCalls.atoi(temp6F));
+                    ConfigET082->ET082_100_pgm_control_user = (short)(Module1.atoi(temp6F));
 
                     IntPtr ptr7F = Marshal.StringToHGlobalAnsi(textBox12.Text);
                     sbyte* temp7F = (sbyte*)ptr7F.ToPointer();
-                    ConfigET082->ET082_101_pgm_control_user = (short)(ModuleCalls.atoi(temp7F));
+                    ConfigET082->ET082_101_pgm_control_user = (short)(Module1.atoi(temp7F));
                 }
                 if (ver >= 11) // OUT control settings
                 {
@@ -257,15 +257,15 @@ namespace NordaVex
 
                 IntPtr ptr8F = Marshal.StringToHGlobalAnsi(textBox562.Text);
                 sbyte* temp8F = (sbyte*)ptr8F.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_53_Token, temp8F);
+                Module1.strcpy(ConfigET082->ET082_53_Token, temp8F);
 
                 IntPtr ptr9F = Marshal.StringToHGlobalAnsi(textBox563.Text);
                 sbyte* temp9F = (sbyte*)ptr9F.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_54_Token, temp9F);
+                Module1.strcpy(ConfigET082->ET082_54_Token, temp9F);
 
                 IntPtr ptrAF = Marshal.StringToHGlobalAnsi(textBox564.Text);
                 sbyte* tempAF = (sbyte*)ptrAF.ToPointer();
-                ModuleCalls.strcpy(ConfigET082->ET082_55_Token, tempAF);
+                Module1.strcpy(ConfigET082->ET082_55_Token, tempAF);
 
                 if (textBox565.Text == "" || textBox565.Text.Length != 4)
                 {
@@ -275,12 +275,12 @@ namespace NordaVex
                 {
                     IntPtr ptrBF = Marshal.StringToHGlobalAnsi(textBox565.Text);
                     sbyte* tempBF = (sbyte*)ptrBF.ToPointer();
-                    ModuleCalls.strcpy(ConfigET082->ET082_36_Code, tempBF);
+                    Module1.strcpy(ConfigET082->ET082_36_Code, tempBF);
                 }
 
                 IntPtr ptrCF = Marshal.StringToHGlobalAnsi(textBox565.Text);
                 sbyte* tempCF = (sbyte*)ptrCF.ToPointer();
-                ModuleCalls.strcpy((sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20575), tempCF);
+                Module1.strcpy((sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20575), tempCF);
 
                 if (checkBox521.Checked) { ConfigET082->ET082_61_Power_Ignore = 1; }
                 else { ConfigET082->ET082_61_Power_Ignore = 0; }
@@ -300,7 +300,7 @@ namespace NordaVex
                 {
                     IntPtr ptrDF = Marshal.StringToHGlobalAnsi(textBox118.Text);
                     sbyte* tempDF = (sbyte*)ptrDF.ToPointer();
-                    ConfigET082->ET082_452_OP4_Output = (sbyte)(ModuleCalls.atoi(tempDF));
+                    ConfigET082->ET082_452_OP4_Output = (sbyte)(Module1.atoi(tempDF));
                     if (ver < 11)
                     {
                         if (comboBox172.Text == normal08_str) { ConfigET082->ET082_57_OutputControl = 0; }
@@ -337,11 +337,11 @@ namespace NordaVex
 
                 IntPtr ptr1 = Marshal.StringToHGlobalAnsi(textBox578.Text);
                 sbyte* temp1 = (sbyte*)ptr1.ToPointer();
-                ConfigET082->ET082_79_Extra_phone_calls = (sbyte)(ModuleCalls.atoi(temp1));
+                ConfigET082->ET082_79_Extra_phone_calls = (sbyte)(Module1.atoi(temp1));
 
                 IntPtr ptr2 = Marshal.StringToHGlobalAnsi(textBox540.Text);
                 sbyte* temp2 = (sbyte*)ptr2.ToPointer();
-                ConfigET082->ET082_78_Incoming_Call_Wait_time = (short)(ModuleCalls.atoi(temp2));
+                ConfigET082->ET082_78_Incoming_Call_Wait_time = (short)(Module1.atoi(temp2));
 
                 if (radioButton120.Checked) { ConfigET082->ET082_74_Caller_SMS = 0; }
                 else { ConfigET082->ET082_74_Caller_SMS = 1; }
@@ -448,7 +448,7 @@ namespace NordaVex
                             textBox253.Text = textBox253.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox253.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone1_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone1_action, tempC);
                         }
                     }
                     else { textBox253.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone1_action).ToString(); }
@@ -462,7 +462,7 @@ namespace NordaVex
                             textBox254.Text = textBox254.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox254.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone2_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone2_action, tempC);
                         }
                     }
                     else { textBox254.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone2_action).ToString(); }
@@ -476,7 +476,7 @@ namespace NordaVex
                             textBox385.Text = textBox385.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox385.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone3_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone3_action, tempC);
                         }
                     }
                     else { textBox385.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone3_action).ToString(); }
@@ -490,7 +490,7 @@ namespace NordaVex
                             textBox386.Text = textBox386.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox386.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone4_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone4_action, tempC);
                         }
                     }
                     else { textBox386.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone4_action).ToString(); }
@@ -504,7 +504,7 @@ namespace NordaVex
                             textBox390.Text = textBox390.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox390.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone5_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone5_action, tempC);
                         }
                     }
                     else { textBox390.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone5_action).ToString(); }
@@ -518,7 +518,7 @@ namespace NordaVex
                             textBox389.Text = textBox389.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox389.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone6_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone6_action, tempC);
                         }
                     }
                     else { textBox389.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone6_action).ToString(); }
@@ -532,7 +532,7 @@ namespace NordaVex
                             textBox388.Text = textBox388.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox388.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone7_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone7_action, tempC);
                         }
                     }
                     else { textBox388.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone7_action).ToString(); }
@@ -546,7 +546,7 @@ namespace NordaVex
                             textBox387.Text = textBox387.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox387.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone8_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zone8_action, tempC);
                         }
                     }
                     else { textBox387.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zone8_action).ToString(); }
@@ -560,7 +560,7 @@ namespace NordaVex
                             textBox24.Text = textBox24.Text.ToUpper();
                             IntPtr ptrC = Marshal.StringToHGlobalAnsi(textBox24.Text);
                             sbyte* tempC = (sbyte*)ptrC.ToPointer();
-                            ModuleCalls.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zoneP_action, tempC);
+                            Module1.strcpy(ConfigET082->ET082_Phone_TelecontrolMode_zoneP_action, tempC);
                         }
                     }
                     else { textBox24.Text = new string(ConfigET082->ET082_Phone_TelecontrolMode_zoneP_action).ToString(); }

@@ -58,35 +58,35 @@ namespace NordaVex
             IntPtr hGlobalAnsi8 = IntPtr.Zero;
             IntPtr hGlobalAnsi9 = IntPtr.Zero;
             IntPtr hGlobalAnsi10 = IntPtr.Zero;
-            int num = *(int*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
+            int num = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             hGlobalAnsi = Marshal.StringToHGlobalAnsi(textBox578.Text);
             ptr = (sbyte*)hGlobalAnsi.ToPointer();
-            *(sbyte*)((ulong)ConfigET083 + 4001) = (sbyte)Module1.atoi(ptr);
+            *(sbyte*)((byte*)ConfigET083 + 4001) = (sbyte)Module1.atoi(ptr);
             hGlobalAnsi2 = Marshal.StringToHGlobalAnsi(textBox540.Text);
             ptr = (sbyte*)hGlobalAnsi2.ToPointer();
-            *(short*)((ulong)ConfigET083 + 3996) = (short)Module1.atoi(ptr);
-            *(sbyte*)((ulong)ConfigET083 + 3962) = 0;
+            *(short*)((byte*)ConfigET083 + 3996) = (short)Module1.atoi(ptr);
+            *(sbyte*)((byte*)ConfigET083 + 3962) = 0;
             // The radio buttons map to 0 to 4 at +4590 in this order. If none is checked, the
             // stored byte keeps its old value.
             if (radioButton51.Checked)
             {
-                *(sbyte*)((ulong)ConfigET083 + 4590) = 0;
+                *(sbyte*)((byte*)ConfigET083 + 4590) = 0;
             }
             else if (radioButton52.Checked)
             {
-                *(sbyte*)((ulong)ConfigET083 + 4590) = 1;
+                *(sbyte*)((byte*)ConfigET083 + 4590) = 1;
             }
             else if (radioButton53.Checked)
             {
-                *(sbyte*)((ulong)ConfigET083 + 4590) = 2;
+                *(sbyte*)((byte*)ConfigET083 + 4590) = 2;
             }
             else if (radioButton54.Checked)
             {
-                *(sbyte*)((ulong)ConfigET083 + 4590) = 3;
+                *(sbyte*)((byte*)ConfigET083 + 4590) = 3;
             }
             else if (radioButton10.Checked)
             {
-                *(sbyte*)((ulong)ConfigET083 + 4590) = 4;
+                *(sbyte*)((byte*)ConfigET083 + 4590) = 4;
             }
 
             // All nine hex fields follow the same rule. Empty text, or any non-hex character, puts
@@ -100,76 +100,76 @@ namespace NordaVex
                 regex = new Regex("[^A-Fa-f0-9]");
                 if (regex.Match(textBox253.Text).Success)
                 {
-                    textBox253.Text = new string((sbyte*)((ulong)ConfigET083 + 4591));
+                    textBox253.Text = new string((sbyte*)((byte*)ConfigET083 + 4591));
                 }
                 else
                 {
                     textBox253.Text = textBox253.Text.ToUpper();
                     hGlobalAnsi9 = Marshal.StringToHGlobalAnsi(textBox253.Text);
                     ptr = (sbyte*)hGlobalAnsi9.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4591), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4591), ptr);
                 }
             }
             else
             {
-                textBox253.Text = new string((sbyte*)((ulong)ConfigET083 + 4591));
+                textBox253.Text = new string((sbyte*)((byte*)ConfigET083 + 4591));
             }
             if (textBox254.Text != "")
             {
                 regex2 = new Regex("[^A-Fa-f0-9]");
                 if (regex2.Match(textBox254.Text).Success)
                 {
-                    textBox254.Text = new string((sbyte*)((ulong)ConfigET083 + 4596));
+                    textBox254.Text = new string((sbyte*)((byte*)ConfigET083 + 4596));
                 }
                 else
                 {
                     textBox254.Text = textBox254.Text.ToUpper();
                     hGlobalAnsi10 = Marshal.StringToHGlobalAnsi(textBox254.Text);
                     ptr = (sbyte*)hGlobalAnsi10.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4596), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4596), ptr);
                 }
             }
             else
             {
-                textBox254.Text = new string((sbyte*)((ulong)ConfigET083 + 4596));
+                textBox254.Text = new string((sbyte*)((byte*)ConfigET083 + 4596));
             }
             if (textBox385.Text != "")
             {
                 regex3 = new Regex("[^A-Fa-f0-9]");
                 if (regex3.Match(textBox385.Text).Success)
                 {
-                    textBox385.Text = new string((sbyte*)((ulong)ConfigET083 + 4601));
+                    textBox385.Text = new string((sbyte*)((byte*)ConfigET083 + 4601));
                 }
                 else
                 {
                     textBox385.Text = textBox385.Text.ToUpper();
                     hGlobalAnsi7 = Marshal.StringToHGlobalAnsi(textBox385.Text);
                     ptr = (sbyte*)hGlobalAnsi7.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4601), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4601), ptr);
                 }
             }
             else
             {
-                textBox385.Text = new string((sbyte*)((ulong)ConfigET083 + 4601));
+                textBox385.Text = new string((sbyte*)((byte*)ConfigET083 + 4601));
             }
             if (textBox386.Text != "")
             {
                 regex4 = new Regex("[^A-Fa-f0-9]");
                 if (regex4.Match(textBox386.Text).Success)
                 {
-                    textBox386.Text = new string((sbyte*)((ulong)ConfigET083 + 4606));
+                    textBox386.Text = new string((sbyte*)((byte*)ConfigET083 + 4606));
                 }
                 else
                 {
                     textBox386.Text = textBox386.Text.ToUpper();
                     hGlobalAnsi6 = Marshal.StringToHGlobalAnsi(textBox386.Text);
                     ptr = (sbyte*)hGlobalAnsi6.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4606), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4606), ptr);
                 }
             }
             else
             {
-                textBox386.Text = new string((sbyte*)((ulong)ConfigET083 + 4606));
+                textBox386.Text = new string((sbyte*)((byte*)ConfigET083 + 4606));
             }
             // The box numbers do not follow slot order: 385, 386, 390, 389, 388 and 387 map to
             // 4601, 4606, 4611, 4616, 4621 and 4626.
@@ -178,76 +178,76 @@ namespace NordaVex
                 regex5 = new Regex("[^A-Fa-f0-9]");
                 if (regex5.Match(textBox390.Text).Success)
                 {
-                    textBox390.Text = new string((sbyte*)((ulong)ConfigET083 + 4611));
+                    textBox390.Text = new string((sbyte*)((byte*)ConfigET083 + 4611));
                 }
                 else
                 {
                     textBox390.Text = textBox390.Text.ToUpper();
                     hGlobalAnsi5 = Marshal.StringToHGlobalAnsi(textBox390.Text);
                     ptr = (sbyte*)hGlobalAnsi5.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4611), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4611), ptr);
                 }
             }
             else
             {
-                textBox390.Text = new string((sbyte*)((ulong)ConfigET083 + 4611));
+                textBox390.Text = new string((sbyte*)((byte*)ConfigET083 + 4611));
             }
             if (textBox389.Text != "")
             {
                 regex6 = new Regex("[^A-Fa-f0-9]");
                 if (regex6.Match(textBox389.Text).Success)
                 {
-                    textBox389.Text = new string((sbyte*)((ulong)ConfigET083 + 4616));
+                    textBox389.Text = new string((sbyte*)((byte*)ConfigET083 + 4616));
                 }
                 else
                 {
                     textBox389.Text = textBox389.Text.ToUpper();
                     hGlobalAnsi4 = Marshal.StringToHGlobalAnsi(textBox389.Text);
                     ptr = (sbyte*)hGlobalAnsi4.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4616), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4616), ptr);
                 }
             }
             else
             {
-                textBox389.Text = new string((sbyte*)((ulong)ConfigET083 + 4616));
+                textBox389.Text = new string((sbyte*)((byte*)ConfigET083 + 4616));
             }
             if (textBox388.Text != "")
             {
                 regex7 = new Regex("[^A-Fa-f0-9]");
                 if (regex7.Match(textBox388.Text).Success)
                 {
-                    textBox388.Text = new string((sbyte*)((ulong)ConfigET083 + 4621));
+                    textBox388.Text = new string((sbyte*)((byte*)ConfigET083 + 4621));
                 }
                 else
                 {
                     textBox388.Text = textBox388.Text.ToUpper();
                     hGlobalAnsi3 = Marshal.StringToHGlobalAnsi(textBox388.Text);
                     ptr = (sbyte*)hGlobalAnsi3.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4621), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4621), ptr);
                 }
             }
             else
             {
-                textBox388.Text = new string((sbyte*)((ulong)ConfigET083 + 4621));
+                textBox388.Text = new string((sbyte*)((byte*)ConfigET083 + 4621));
             }
             if (textBox387.Text != "")
             {
                 regex8 = new Regex("[^A-Fa-f0-9]");
                 if (regex8.Match(textBox387.Text).Success)
                 {
-                    textBox387.Text = new string((sbyte*)((ulong)ConfigET083 + 4626));
+                    textBox387.Text = new string((sbyte*)((byte*)ConfigET083 + 4626));
                 }
                 else
                 {
                     textBox387.Text = textBox387.Text.ToUpper();
                     hGlobalAnsi2 = Marshal.StringToHGlobalAnsi(textBox387.Text);
                     ptr = (sbyte*)hGlobalAnsi2.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4626), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4626), ptr);
                 }
             }
             else
             {
-                textBox387.Text = new string((sbyte*)((ulong)ConfigET083 + 4626));
+                textBox387.Text = new string((sbyte*)((byte*)ConfigET083 + 4626));
             }
             // textBox24 takes the last slot, at 4631.
             if (textBox24.Text != "")
@@ -255,19 +255,19 @@ namespace NordaVex
                 Regex regex11 = new Regex("[^A-Fa-f0-9]");
                 if (regex11.Match(textBox24.Text).Success)
                 {
-                    textBox24.Text = new string((sbyte*)((ulong)ConfigET083 + 4631));
+                    textBox24.Text = new string((sbyte*)((byte*)ConfigET083 + 4631));
                 }
                 else
                 {
                     textBox24.Text = textBox24.Text.ToUpper();
                     hGlobalAnsi = Marshal.StringToHGlobalAnsi(textBox24.Text);
                     ptr = (sbyte*)hGlobalAnsi.ToPointer();
-                    Module1.strcpy((sbyte*)((ulong)ConfigET083 + 4631), ptr);
+                    Module1.strcpy((sbyte*)((byte*)ConfigET083 + 4631), ptr);
                 }
             }
             else
             {
-                textBox24.Text = new string((sbyte*)((ulong)ConfigET083 + 4631));
+                textBox24.Text = new string((sbyte*)((byte*)ConfigET083 + 4631));
             }
         }
         /// <summary>
@@ -300,7 +300,7 @@ namespace NordaVex
             // && binds tighter than ||, so a page whose byte at +4 is 14 qualifies whatever its
             // count at +8, and the count must exceed 7 only when that byte is 7. When neither
             // holds, no list or partition field is touched.
-            if ((uint)(*(int*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 8)) > 7u && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 7 || *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 14)
+            if ((uint)(*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8)) > 7u && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 7 || *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 14)
             {
                 // Only an empty or single-space name falls back to the default label. Any other
                 // text, even a single letter, is used as given.
@@ -354,9 +354,9 @@ namespace NordaVex
                 value11 = new object[2] { partition0, partition1 };
                 comboBox89.Items.AddRange(value11);
                 comboBox208.Items.Clear();
-                if (*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 14)
+                if (*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 14)
                 {
-                    if ((uint)(*(int*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 8)) >= 3u)
+                    if ((uint)(*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8)) >= 3u)
                     {
                         // Partitions 2 and 3 need at least two characters. A single-character name
                         // falls back to PART2 or PART3, unlike partitions 0 and 1.
@@ -468,17 +468,17 @@ namespace NordaVex
                 // Bytes of 128 and above map into a 128-character UTF-16 block that starts at the
                 // int kept at +29428 of the device page. For example, with a base of 1024, byte
                 // 193 becomes 193 - 128 + 1024 = 1089. Lower bytes are copied unchanged.
-                if (*(byte*)((ulong)Name + (ulong)num) >= 128)
+                if (*(byte*)((byte*)Name + (ulong)num) >= 128)
                 {
-                    *(short*)((ulong)buf99 + (ulong)163840 + (uint)(num * 2)) = (short)(*(byte*)((ulong)Name + (ulong)num) - 128 + *(int*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 29428));
+                    *(short*)((byte*)buf99 + (ulong)163840 + (uint)(num * 2)) = (short)(*(byte*)((byte*)Name + (ulong)num) - 128 + *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 29428));
                 }
                 else
                 {
-                    *(short*)((ulong)buf99 + (ulong)163840 + (uint)(num * 2)) = *(byte*)((ulong)Name + (ulong)num);
+                    *(short*)((byte*)buf99 + (ulong)163840 + (uint)(num * 2)) = *(byte*)((byte*)Name + (ulong)num);
                 }
                 num++;
             }
-            *(short*)((ulong)buf99 + (ulong)163840 + (Module1.strlen(Name) << 1)) = 0;
+            *(short*)((byte*)buf99 + (ulong)163840 + (Module1.strlen(Name) << 1)) = 0;
         }
         /// <summary>
         /// Inverse of ZoneNameUnicode. It writes one byte per character from the start of buf99,
@@ -491,17 +491,17 @@ namespace NordaVex
             int num = 0;
             while ((uint)num < Module1.wcslen(Name))
             {
-                if (*(ushort*)((ulong)Name + (uint)(num * 2)) >= 128)
+                if (*(ushort*)((byte*)Name + (uint)(num * 2)) >= 128)
                 {
-                    *(sbyte*)((ulong)buf99 + (ulong)num) = (sbyte)(*(ushort*)((ulong)Name + (uint)(num * 2)) - *(int*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 29428) + 128);
+                    *(sbyte*)((byte*)buf99 + (ulong)num) = (sbyte)(*(ushort*)((byte*)Name + (uint)(num * 2)) - *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 29428) + 128);
                 }
                 else
                 {
-                    *(sbyte*)((ulong)buf99 + (ulong)num) = (sbyte)(*(ushort*)((ulong)Name + (uint)(num * 2)));
+                    *(sbyte*)((byte*)buf99 + (ulong)num) = (sbyte)(*(ushort*)((byte*)Name + (uint)(num * 2)));
                 }
                 num++;
             }
-            *(sbyte*)((ulong)buf99 + (Module1.wcslen(Name) & 0x7FFFFFFF)) = 0;
+            *(sbyte*)((byte*)buf99 + (Module1.wcslen(Name) & 0x7FFFFFFF)) = 0;
         }
         /// <summary>
         /// If both passwords are empty, nothing is sent to the device; instead the page status is
@@ -514,8 +514,8 @@ namespace NordaVex
             if (firstPass == "" && secondPass == "")
             {
                 DevicePageStatus(true);
-                *(int*)((ulong)buf99 + (ulong)184512) = 19;
-                *(int*)((ulong)buf99 + (ulong)184508) = 1;
+                *(int*)((byte*)buf99 + (ulong)184512) = 19;
+                *(int*)((byte*)buf99 + (ulong)184508) = 1;
             }
             else
             {
@@ -560,7 +560,7 @@ namespace NordaVex
                 // 09:05:00". A record whose six date bytes are all zero becomes "9", which sorts
                 // after every year string (2000 to 2255 all start with '2'), so empty slots land
                 // last.
-                array[i] = ((*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 4) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 5) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 6) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 7) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 8) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 9) == 0) ? "9" : $"{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 4)) + 2000}.{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 5)):00}.{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 6)):00} {*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 7)):00}:{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 8)):00}:{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 9)):00}");
+                array[i] = ((*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 4) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 5) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 6) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 7) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 8) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 9) == 0) ? "9" : $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 4)) + 2000}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 5)):00}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 6)):00} {*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 7)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 8)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + i * 10 + 9)):00}");
             }
             Array.Sort(array);
             dataGridView53.SuspendLayout();
@@ -587,7 +587,7 @@ namespace NordaVex
                         // The date string is rebuilt for every record so that record l can be
                         // matched to sorted position k. This costs maxCount squared string builds
                         // per call.
-                        string text = ((*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9) == 0) ? "9" : $"{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 2000}.{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5)):00}.{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6)):00} {*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7)):00}:{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8)):00}:{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9)):00}");
+                        string text = ((*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9) == 0) ? "9" : $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 2000}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5)):00}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6)):00} {*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9)):00}");
                         if (!(array[k] == text))
                         {
                             continue;
@@ -597,9 +597,9 @@ namespace NordaVex
                         // The high bit of byte 0 marks the report as sent. It is cleared in the
                         // buffer itself, so a later call over the same data shows this record as
                         // not sent.
-                        if ((*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) & 0x80u) != 0)
+                        if ((*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) & 0x80u) != 0)
                         {
-                            *(sbyte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) = (sbyte)(*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) & 0xFFFFFF7F);
+                            *(sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) = (sbyte)(*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) & 0xFFFFFF7F);
                             dataTable23.Rows[k][8] = sent_str;
                         }
                         else
@@ -609,7 +609,7 @@ namespace NordaVex
                         // A record whose byte 0 is 0 or 128 and whose other nine bytes are all
                         // zero is shown as no data, and this status overrides the one set just
                         // above.
-                        if ((*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) == 0 || *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) == 128) && (*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 1) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 3) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8) == 0 && *(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9) == 0))
+                        if ((*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) == 0 || *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) == 128) && (*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 1) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 3) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9) == 0))
                         {
                             dataTable23.Rows[k][8] = noDataCorrupted_str;
                             dataTable23.Rows[k][0] = " -- ";
@@ -623,7 +623,7 @@ namespace NordaVex
                         {
                             // Byte 0 holds the event code plus one. The index used below is that
                             // value minus one, so a stored 4 gives index 3.
-                            byte index = (byte)(*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) - 1);
+                            byte index = (byte)(*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) - 1);
                             dataTable23.Rows[k][0] = CIDEventShow364(index);
                             // These are index values, not stored bytes. For them the zone,
                             // qualifier and description columns show " -- ".
@@ -640,46 +640,46 @@ namespace NordaVex
                                     dataTable23.Rows[k][5] = " -- ";
                                     break;
                                 default:
-                                    dataTable23.Rows[k][1] = $"{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 1)):000}";
+                                    dataTable23.Rows[k][1] = $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 1)):000}";
                                     // For indexes 2 and 18 a qualifier byte of 1 or 3 reads as O
                                     // or C, and for every other index it reads as A or R. Any
                                     // other value is printed as three digits.
                                     if (index == 2 || index == 18)
                                     {
-                                        if (*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 1)
+                                        if (*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 1)
                                         {
                                             dataTable23.Rows[k][2] = "O";
                                         }
-                                        else if (*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 3)
+                                        else if (*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 3)
                                         {
                                             dataTable23.Rows[k][2] = "C";
                                         }
                                         else
                                         {
-                                            dataTable23.Rows[k][2] = $"{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2)):000}";
+                                            dataTable23.Rows[k][2] = $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2)):000}";
                                         }
                                     }
                                     else
                                     {
-                                        if (*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 1)
+                                        if (*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 1)
                                         {
                                             dataTable23.Rows[k][2] = "A";
                                         }
-                                        else if (*(byte*)((long)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 3)
+                                        else if (*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2) == 3)
                                         {
                                             dataTable23.Rows[k][2] = "R";
                                         }
                                         else
                                         {
-                                            dataTable23.Rows[k][2] = $"{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2)):000}";
+                                            dataTable23.Rows[k][2] = $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 2)):000}";
                                         }
                                     }
                                     dataTable23.Rows[k][5] = CIDdescription;
                                     break;
                             }
-                            dataTable23.Rows[k][3] = $"{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 2000}.{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5)):00}.{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6)):00} {*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7)):00}:{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8)):00}:{*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9)):00}";
+                            dataTable23.Rows[k][3] = $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 2000}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5)):00}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6)):00} {*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9)):00}";
                         }
-                        *(sbyte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) = (sbyte)(*(byte*)((ulong)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 255);
+                        *(sbyte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) = (sbyte)(*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 255);
                     }
                 }
                 catch (Exception ex)

@@ -25,7 +25,7 @@ namespace NordaVex
             {
                 // When field +8 is non-zero, both textBox555 and textBox554 must be filled before
                 // anything else is checked.
-                if (*(UInt32*)(buf99 + 163956 + SelectedDevicePage * 29484 + 8) > 0)
+                if (*(UInt32*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8) > 0)
                 {
                     if (textBox555.Text == "" || textBox554.Text == "")
                     {
@@ -55,7 +55,7 @@ namespace NordaVex
                 }
 
                 // This block applies only when byte +4 is 9 and field +8 is exactly 2.
-                if (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(Int32*)(buf99 + 163956 + SelectedDevicePage * 29484 + 8) == 2)
+                if (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(Int32*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8) == 2)
                 {
                     // The two zone selections are compared by their displayed text, so two entries
                     // showing the same text count as the same zone.
@@ -110,7 +110,7 @@ namespace NordaVex
                     // The byte at Config251 + 995 picks which user, 0 to 4 for User1 to User5,
                     // must have a phone number. Any other value skips these five checks. A lone
                     // "+" or "#" counts as no number.
-                    if (*(Byte*)(Config251 + 995) == 0)
+                    if (*(Byte*)((byte*)Config251 + 995) == 0)
                     {
                         if (textBox415.Text == "" || textBox415.Text == "+" || textBox415.Text == "#")
                         {
@@ -119,7 +119,7 @@ namespace NordaVex
                             return false;
                         }
                     }
-                    if (*(Byte*)(Config251 + 995) == 1)
+                    if (*(Byte*)((byte*)Config251 + 995) == 1)
                     {
                         if (textBox414.Text == "" || textBox414.Text == "+" || textBox414.Text == "#")
                         {
@@ -128,7 +128,7 @@ namespace NordaVex
                             return false;
                         }
                     }
-                    if (*(Byte*)(Config251 + 995) == 2)
+                    if (*(Byte*)((byte*)Config251 + 995) == 2)
                     {
                         if (textBox413.Text == "" || textBox413.Text == "+" || textBox413.Text == "#")
                         {
@@ -137,7 +137,7 @@ namespace NordaVex
                             return false;
                         }
                     }
-                    if (*(Byte*)(Config251 + 995) == 3)
+                    if (*(Byte*)((byte*)Config251 + 995) == 3)
                     {
                         if (textBox412.Text == "" || textBox412.Text == "+" || textBox412.Text == "#")
                         {
@@ -146,7 +146,7 @@ namespace NordaVex
                             return false;
                         }
                     }
-                    if (*(Byte*)(Config251 + 995) == 4)
+                    if (*(Byte*)((byte*)Config251 + 995) == 4)
                     {
                         if (textBox411.Text == "" || textBox411.Text == "+" || textBox411.Text == "#")
                         {
@@ -248,15 +248,15 @@ namespace NordaVex
                 }
 
                 // This block applies when byte +4 is 9 and field +8 is 3.
-                if (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(Int32*)(buf99 + 163956 + SelectedDevicePage * 29484 + 8) == 3)
+                if (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(Int32*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8) == 3)
                 {
                     // The parsed hours are written into Config251 at +1028 before the check below.
                     // The config therefore keeps the typed value even when validation fails.
                     IntPtr ptr9 = Marshal.StringToHGlobalAnsi(textBox128.Text);
                     sbyte *szAttr0 = (sbyte *)ptr9.ToPointer();
-                    *(Int32*)(Config251 + 1028) = Module1.atoi(szAttr0);
+                    *(Int32*)((byte*)Config251 + 1028) = Module1.atoi(szAttr0);
 
-                    if (*(UInt32*)(Config251 + 1028) == 0)
+                    if (*(UInt32*)((byte*)Config251 + 1028) == 0)
                     {
                         tabControl17.SelectedTab = tabPage63;
                         MessageBox.Show("Invalid value: 'Service Hours' can not be less then 1.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -266,8 +266,8 @@ namespace NordaVex
                 
                 // && binds tighter than ||, so this reads as (byte +4 is 9 and field +8 is at
                 // least 4) or (byte +4 is 12 and field +8 is non-zero).
-                if (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(UInt32*)(buf99 + 163956 + SelectedDevicePage * 29484 + 8) >= 4 ||
-                    *(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 12 && *(Int32*)(buf99 + 163956 + SelectedDevicePage * 29484 + 8) != 0)
+                if (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(UInt32*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8) >= 4 ||
+                    *(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 12 && *(Int32*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8) != 0)
                 {
                     // An empty box is reported as corrupted, not out of range. A filled one must
                     // parse to 0 to 15 inclusive.
@@ -310,7 +310,7 @@ namespace NordaVex
 
                 // Only enforced when checkBox84 is ticked. textBox136 must then be non-empty and
                 // at least 1.
-                if (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(UInt32*)(buf99 + 163956 + SelectedDevicePage * 29484 + 8) >= 4 && checkBox84.Checked)
+                if (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4) == 9 && *(UInt32*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8) >= 4 && checkBox84.Checked)
                 {
                     if (textBox136.Text != "")
                     {
@@ -692,15 +692,15 @@ namespace NordaVex
                         {
                             // The device id is the byte at +5. When the 32-bit value at +0 of the
                             // record is 1, the byte at +4 is used instead.
-                            int deviceId = *(Byte*)(buf99 + 163956 + connectionId * 29484 + 5);
-                            if (*(Int32*)(buf99 + 163956 + connectionId * 29484) == 1)
+                            int deviceId = *(Byte*)((byte*)buf99 + 163956 + connectionId * 29484 + 5);
+                            if (*(Int32*)((byte*)buf99 + 163956 + connectionId * 29484) == 1)
                             {
-                                deviceId = *(Byte*)(buf99 + 163956 + connectionId * 29484 + 4);
+                                deviceId = *(Byte*)((byte*)buf99 + 163956 + connectionId * 29484 + 4);
                             }
 
                             // The value at +0 is passed along too, so the window can tell which of
                             // the two id bytes it received.
-                            deviceInfoWindow.RenewInfo(deviceId, connectionId, *(Int32*)(buf99 + 163956 + connectionId * 29484));
+                            deviceInfoWindow.RenewInfo(deviceId, connectionId, *(Int32*)((byte*)buf99 + 163956 + connectionId * 29484));
                         }
                     }
                 }
@@ -718,13 +718,13 @@ namespace NordaVex
             unsafe
             {
                 // S300
-                if ((*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 7) || (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 14))
+                if ((*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 7) || (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 14))
                 {
                     // Byte +5 values 7 and 14 open tabPage45 in tabControl9. Values 6, 19 and 16
                     // open tabPage35 in tabControl8. Any other value leaves the tabs unchanged.
                     tabControl9.SelectedTab = tabPage45;
                 }
-                else if ((*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 6) || (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 19) || (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 16))
+                else if ((*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 6) || (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 19) || (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 16))
                 {
                     tabControl8.SelectedTab = tabPage35;
                 }
@@ -739,9 +739,9 @@ namespace NordaVex
             unsafe
             {
                 // S300, S300T, 251
-                if ((*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 7) || 
-                    (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 14) ||
-                    (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 2))
+                if ((*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 7) || 
+                    (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 14) ||
+                    (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 2))
                 {
                     // Selected for byte +5 values 7, 14 and 2 only. Both the outer and inner tab
                     // are set so the zone page is shown.
@@ -760,7 +760,7 @@ namespace NordaVex
             {
                 // The ATZ flag comes from checkBox265 for byte +5 values 7 and 14, and from
                 // checkBox13 for value 2. Every other device returns 0.
-                if ((*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 7) || (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 14))
+                if ((*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 7) || (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 14))
                 {
                     if (checkBox265.Checked == true)
                     { return 1; }
@@ -768,7 +768,7 @@ namespace NordaVex
                     { return 0; }
                 }
                 // 251
-                else if (*(Byte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 2)
+                else if (*(Byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5) == 2)
                 {
                     if (checkBox13.Checked == true)
                     { return 1; }

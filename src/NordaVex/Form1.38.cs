@@ -17,7 +17,7 @@ namespace NordaVex {
             // Each device page has a record of 29484 bytes, and the records start at offset
             // 163956. The type code is the byte at offset 5 of the record, so page 1's code is at
             // 163956 + 29484 + 5 = 193445.
-            if ((*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 7) || (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14))//ESIM210 & ESIM364
+            if ((*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 7) || (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14))//ESIM210 & ESIM364
             {
                 numZones += dataGridView8.RowCount;//wireless sirens
                 numZones += dataGridView19.RowCount;//wireless rc
@@ -28,13 +28,13 @@ namespace NordaVex {
                 numZones += dataGridView16.RowCount;
                 numZones += dataGridView17.RowCount;
                 numZones += dataGridView27.RowCount;
-            } else if ((*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 6) || (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 16) || (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 19))//ESIM102&ET083,PIR3
+            } else if ((*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 6) || (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 16) || (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 19))//ESIM102&ET083,PIR3
             {
                 // These types count 2 zones on top of the two grids.
                 numZones = numZones + 2;
                 numZones += dataGridView2.RowCount;
                 numZones += dataGridView26.RowCount;
-            } else if (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 2)//ESIM220
+            } else if (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 2)//ESIM220
               {
                 // Type 2 has 6 fixed zones, plus 6 more while checkBox13 is checked, so 6 or 12 in
                 // all.
@@ -56,15 +56,15 @@ namespace NordaVex {
         public unsafe int getActiveOutputCount() {
             int numOutputs = 0;
 
-            if ((*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 7) || (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14))//ESIM210 & ESIM364
+            if ((*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 7) || (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14))//ESIM210 & ESIM364
             {
                 numOutputs += dataGridView11.RowCount;
                 numOutputs += dataGridView30.RowCount;
                 numOutputs += dataGridView10.RowCount;
-            } else if ((*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 6) || (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 16) || (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 19))//ESIM102&ET083,PIR3
+            } else if ((*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 6) || (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 16) || (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 19))//ESIM102&ET083,PIR3
             {
                 numOutputs += dataGridView7.RowCount;
-            } else if (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 2)//ESIM220
+            } else if (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 2)//ESIM220
               {
                 // Type 2 has 2 fixed outputs, or 10 while panel5 is visible.
                 numOutputs = numOutputs + 2;
@@ -90,44 +90,44 @@ namespace NordaVex {
             switch (parameterId)
             {
                 case 0:
-                    ret = new string((buf99 + 163956) + 29286 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29286 + connectionId * 29484);
                     break;
                 case 1:
-                    ret = new string((buf99 + 163956) + 29376 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29376 + connectionId * 29484);
                     break;
                 case 2:
-                    ret = new string((buf99 + 163956) + 29386 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29386 + connectionId * 29484);
                     break;
                 case 3:
-                    ret = new string((buf99 + 163956) + 29296 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29296 + connectionId * 29484);
                     break;
                 case 4:
-                    ret = new string((buf99 + 163956) + 29336 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29336 + connectionId * 29484);
                     break;
                 case 5:
-                    ret = new string((buf99 + 163956) + 29306 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29306 + connectionId * 29484);
                     break;
                 case 6:
-                    ret = new string((buf99 + 163956) + 29346 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29346 + connectionId * 29484);
                     break;
                 case 7:
-                    ret = new string((buf99 + 163956) + 29316 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29316 + connectionId * 29484);
                     break;
                 case 8:
-                    ret = new string((buf99 + 163956) + 29356 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29356 + connectionId * 29484);
                     break;
                 case 9:
-                    ret = new string((buf99 + 163956) + 29326 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29326 + connectionId * 29484);
                     break;
                 case 10:
-                    ret = new string((buf99 + 163956) + 29366 + connectionId * 29484);
+                    ret = new string(((sbyte*)buf99 + 163956) + 29366 + connectionId * 29484);
                     break;
                 // Only types 16 and 19 give "on" or "off"; any other type keeps "". The flag is
                 // read from Config868W or ConfigPir3 itself, with no connectionId offset.
                 case 11:
-                    if (*((buf99 + 163956) + 5 + connectionId * 29484)==16)
+                    if (*(((byte*)buf99 + 163956) + 5 + connectionId * 29484)==16)
                     {//868W
-                        if (*(Config868W + 5355) != 0)
+                        if (*((byte*)Config868W + 5355) != 0)
                         {
                             ret = "on";
                         } else
@@ -135,9 +135,9 @@ namespace NordaVex {
                             ret = "off";
                         }
                     }
-                    else if (*((buf99 + 163956) + 5 + connectionId * 29484)==19)
+                    else if (*(((byte*)buf99 + 163956) + 5 + connectionId * 29484)==19)
                     {//PIR3
-                        if (*(ConfigPir3 + 4851) != 0)
+                        if (*((byte*)ConfigPir3 + 4851) != 0)
                         {
                             ret = "on";
                         }
@@ -170,7 +170,7 @@ namespace NordaVex {
 
             // The second set of controls is used only for type 14 with a uint of 3 or more at
             // record offset 8 and tabPage27 shown. Every other case uses the first set.
-            if ((*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14) && (*(uint*)((buf99 + 163956) + 8 + SelectedDevicePage * 29484) >= 3))//ESIM364
+            if ((*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14) && (*(uint*)(((byte*)buf99 + 163956) + 8 + SelectedDevicePage * 29484) >= 3))//ESIM364
             {
                 if (tabControl7.SelectedTab == tabPage27)//Rego064
                 {
@@ -230,23 +230,23 @@ namespace NordaVex {
                         temp = Module1.atoi(pVal + 1);
                         OutputList264[temp] = "";
                         this.UpdateAvOutputList(2, String.Format("C{0}", temp));
-                        if (*((buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14)//ESIM364
+                        if (*(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484) == 14)//ESIM364
                         {
                             // Byte 20 must be read before it is overwritten. For output 3 the
                             // 23-byte record starts at 7916 + 2 × 23 = 7962, so bytes 7982 to 7984
                             // become 255.
-                            temp2 = (uint)(*(Config364 + 7916 + (temp - 1) * 23 + 20) + 1);
-                            *(Config364 + 7916 + (temp - 1) * 23 + 20) = 255;
-                            *(Config364 + 7916 + (temp - 1) * 23 + 21) = 255;
-                            *(Config364 + 7916 + (temp - 1) * 23 + 22) = 255;
+                            temp2 = (uint)(*((byte*)Config364 + 7916 + (temp - 1) * 23 + 20) + 1);
+                            *((byte*)Config364 + 7916 + (temp - 1) * 23 + 20) = 255;
+                            *((byte*)Config364 + 7916 + (temp - 1) * 23 + 21) = 255;
+                            *((byte*)Config364 + 7916 + (temp - 1) * 23 + 22) = 255;
                         } else
                         {
                             // This is the same step on 22-byte records starting at 4540, using
                             // bytes 19 to 21. For output 3 those are bytes 4603 to 4605.
-                            temp2 = (uint)(*(Config264 + 4540 + (temp - 1) * 22 + 19) + 1);
-                            *(Config264 + 4540 + (temp - 1) * 22 + 19) = 255;
-                            *(Config264 + 4540 + (temp - 1) * 22 + 20) = 255;
-                            *(Config264 + 4540 + (temp - 1) * 22 + 21) = 255;
+                            temp2 = (uint)(*((byte*)Config264 + 4540 + (temp - 1) * 22 + 19) + 1);
+                            *((byte*)Config264 + 4540 + (temp - 1) * 22 + 19) = 255;
+                            *((byte*)Config264 + 4540 + (temp - 1) * 22 + 20) = 255;
+                            *((byte*)Config264 + 4540 + (temp - 1) * 22 + 21) = 255;
                         }
                         // When temp2 isn't 255, its number is offered again in tempCombo1, the
                         // group is shown and the button is enabled.
@@ -331,65 +331,65 @@ namespace NordaVex {
         /// </summary>
         unsafe private void radioButton120_CheckedChanged(object sender, EventArgs e) {
             int j;
-            if (*(int*)((buf99 + 163956) + 20532 + (SelectedDevicePage * 29484)) != 0) {
-                if (*((buf99 + 163956) + 4 + (SelectedDevicePage * 29484)) == 8 || *((buf99 + 163956) + 4 + (SelectedDevicePage * 29484)) == 15 || *((buf99 + 163956) + 4 + (SelectedDevicePage * 29484)) == 22)//ET082
+            if (*(int*)(((byte*)buf99 + 163956) + 20532 + (SelectedDevicePage * 29484)) != 0) {
+                if (*(((byte*)buf99 + 163956) + 4 + (SelectedDevicePage * 29484)) == 8 || *(((byte*)buf99 + 163956) + 4 + (SelectedDevicePage * 29484)) == 15 || *(((byte*)buf99 + 163956) + 4 + (SelectedDevicePage * 29484)) == 22)//ET082
                 {
                     // j picks one of two 16-byte sets: the first while radioButton120 is checked,
                     // and the one 16 bytes on otherwise.
                     j = 0;
                     if (!radioButton120.Checked)
                         j = 1;
-                    if (*((buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) == 8)//ET082
+                    if (*(((byte*)buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) == 8)//ET082
                     {
                         // Bytes 0 to 5 are shown ×20 and bytes 6 and 14 are shown ×10, so a stored
                         // 5 shows as 100 in the first group. The 16-bit fields at 8 and 10 are
                         // shifted right by 4, so 800 shows as 50. The 16-bit field at 12 is shown
                         // ×10. Bytes 7 and 15 are not read.
-                        comboBox145.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16) * 20);
-                        comboBox146.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16 + 1) * 20);
-                        comboBox148.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16 + 2) * 20);
-                        comboBox147.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16 + 3) * 20);
-                        comboBox150.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16 + 4) * 20);
-                        comboBox149.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16 + 5) * 20);
+                        comboBox145.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16) * 20);
+                        comboBox146.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16 + 1) * 20);
+                        comboBox148.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16 + 2) * 20);
+                        comboBox147.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16 + 3) * 20);
+                        comboBox150.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16 + 4) * 20);
+                        comboBox149.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16 + 5) * 20);
 
-                        comboBox153.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16 + 6) * 10);
-                        comboBox152.Text = String.Format("{0}", *(((UInt16*)(ConfigET08 + 2542 + j * 16 + 8))) >> 4);
-                        comboBox151.Text = String.Format("{0}", *(((UInt16*)(ConfigET08 + 2542 + j * 16 + 10))) >> 4);
-                        comboBox155.Text = String.Format("{0}", *(((UInt16*)(ConfigET08 + 2542 + j * 16 + 12))) * 10);
-                        comboBox154.Text = String.Format("{0}", *(ConfigET08 + 2542 + j * 16 + 14 ) * 10);
+                        comboBox153.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16 + 6) * 10);
+                        comboBox152.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET08 + 2542 + j * 16 + 8))) >> 4);
+                        comboBox151.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET08 + 2542 + j * 16 + 10))) >> 4);
+                        comboBox155.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET08 + 2542 + j * 16 + 12))) * 10);
+                        comboBox154.Text = String.Format("{0}", *((byte*)ConfigET08 + 2542 + j * 16 + 14 ) * 10);
                     }
-                    if (*((buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) == 15)//ET082R2
+                    if (*(((byte*)buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) == 15)//ET082R2
                     {
                         // Same layout as the type 8 block, starting at offset 3964 in ConfigET082.
-                        comboBox145.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16) * 20);
-                        comboBox146.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16 + 1) * 20);
-                        comboBox148.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16 + 2) * 20);
-                        comboBox147.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16 + 3) * 20);
-                        comboBox150.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16 + 4) * 20);
-                        comboBox149.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16 + 5) * 20);
+                        comboBox145.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16) * 20);
+                        comboBox146.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16 + 1) * 20);
+                        comboBox148.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16 + 2) * 20);
+                        comboBox147.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16 + 3) * 20);
+                        comboBox150.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16 + 4) * 20);
+                        comboBox149.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16 + 5) * 20);
 
-                        comboBox153.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16 + 6) * 10);
-                        comboBox152.Text = String.Format("{0}", *(((UInt16*)(ConfigET082 + 3964 + j * 16 + 8))) >> 4);
-                        comboBox151.Text = String.Format("{0}", *(((UInt16*)(ConfigET082 + 3964 + j * 16 + 10))) >> 4);
-                        comboBox155.Text = String.Format("{0}", *(((UInt16*)(ConfigET082 + 3964 + j * 16 + 12))) * 10);
-                        comboBox154.Text = String.Format("{0}", *(ConfigET082 + 3964 + j * 16 + 14) * 10);
+                        comboBox153.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16 + 6) * 10);
+                        comboBox152.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET082 + 3964 + j * 16 + 8))) >> 4);
+                        comboBox151.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET082 + 3964 + j * 16 + 10))) >> 4);
+                        comboBox155.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET082 + 3964 + j * 16 + 12))) * 10);
+                        comboBox154.Text = String.Format("{0}", *((byte*)ConfigET082 + 3964 + j * 16 + 14) * 10);
                     }
 
-                    if (*((buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) == 22)//ET083r2
+                    if (*(((byte*)buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) == 22)//ET083r2
                     {
                         // Same layout and offset as the type 15 block, read from ConfigET083.
-                        comboBox145.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16) * 20);
-                        comboBox146.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16 + 1) * 20);
-                        comboBox148.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16 + 2) * 20);
-                        comboBox147.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16 + 3) * 20);
-                        comboBox150.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16 + 4) * 20);
-                        comboBox149.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16 + 5) * 20);
+                        comboBox145.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16) * 20);
+                        comboBox146.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16 + 1) * 20);
+                        comboBox148.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16 + 2) * 20);
+                        comboBox147.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16 + 3) * 20);
+                        comboBox150.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16 + 4) * 20);
+                        comboBox149.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16 + 5) * 20);
 
-                        comboBox153.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16 + 6) * 10);
-                        comboBox152.Text = String.Format("{0}", *(((UInt16*)(ConfigET083 + 3964 + j * 16 + 8))) >> 4);
-                        comboBox151.Text = String.Format("{0}", *(((UInt16*)(ConfigET083 + 3964 + j * 16 + 10))) >> 4);
-                        comboBox155.Text = String.Format("{0}", *(((UInt16*)(ConfigET083 + 3964 + j * 16 + 12))) * 10);
-                        comboBox154.Text = String.Format("{0}", *(ConfigET083 + 3964 + j * 16 + 14) * 10);
+                        comboBox153.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16 + 6) * 10);
+                        comboBox152.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET083 + 3964 + j * 16 + 8))) >> 4);
+                        comboBox151.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET083 + 3964 + j * 16 + 10))) >> 4);
+                        comboBox155.Text = String.Format("{0}", *(((UInt16*)((byte*)ConfigET083 + 3964 + j * 16 + 12))) * 10);
+                        comboBox154.Text = String.Format("{0}", *((byte*)ConfigET083 + 3964 + j * 16 + 14) * 10);
                     }
                     
                 }//et082
@@ -713,7 +713,7 @@ namespace NordaVex {
             if (SelectedDevicePage == 0)
             {
 
-                if (*(int*)((buf99 + 163956) + SelectedDevicePage * 29484) == 1)
+                if (*(int*)(((byte*)buf99 + 163956) + SelectedDevicePage * 29484) == 1)
                 {
 
                     listCounter = 0;
@@ -722,7 +722,7 @@ namespace NordaVex {
                     for (i = 0; i < AudioList.Count; i = i + 1)
                     {//check if devicemanagement is open
                         tempIndex = (AudioManagement.AudioCenter)AudioList[i];
-                        if (tempIndex.DeviceTipas == *((buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) && tempIndex.ConnectionId == SelectedDevicePage)
+                        if (tempIndex.DeviceTipas == *(((byte*)buf99 + 163956) + 5 + (SelectedDevicePage * 29484)) && tempIndex.ConnectionId == SelectedDevicePage)
                         {
                             tempIndex.SaveAllToDevice();
                             listCounter = 1;
@@ -775,8 +775,8 @@ namespace NordaVex {
         unsafe private void CommandHOME_Click(Object sender, EventArgs e) {
             // The open configuration is saved before select_page changes the page. The type passed
             // is the byte at offset 4, not offset 5.
-            if (*(int*)((buf99 + 163956) + 20532 + (SelectedDevicePage * 29484)) != 0)//if any configuration opened
-                SaveConfigAndPrepareForNew(SelectedDevicePage, *((buf99 + 163956) + 4 + (SelectedDevicePage * 29484)));//before save changes to any of configuration pages
+            if (*(int*)(((byte*)buf99 + 163956) + 20532 + (SelectedDevicePage * 29484)) != 0)//if any configuration opened
+                SaveConfigAndPrepareForNew(SelectedDevicePage, *(((byte*)buf99 + 163956) + 4 + (SelectedDevicePage * 29484)));//before save changes to any of configuration pages
             select_page();
             toolStripButton5.Text = "";
         }
@@ -811,7 +811,7 @@ namespace NordaVex {
                 // RenewInfo runs on every click, for a new or an existing window. It gets the type
                 // byte, the page and the int at record offset 0.
                 if (tempWindow != null)
-                    tempWindow.RenewInfo(*((buf99 + 163956) + 5 + (SelectedDevicePage * 29484)), SelectedDevicePage, *(int*)((buf99 + 163956) + (SelectedDevicePage * 29484)));
+                    tempWindow.RenewInfo(*(((byte*)buf99 + 163956) + 5 + (SelectedDevicePage * 29484)), SelectedDevicePage, *(int*)(((byte*)buf99 + 163956) + (SelectedDevicePage * 29484)));
                 if (!controlsList.ContainsKey(4))
                     controlsList.Add(4, tempWindow);
             } catch (Exception exc) {
@@ -821,7 +821,7 @@ namespace NordaVex {
         unsafe private void CommandWIZARD_Click(Object sender, EventArgs e) {
             // Only types 6, 16 and 19 run the wizard, with drawing suspended around it; other
             // types do nothing.
-            int tempType = *((buf99 + 163956) + 5 + SelectedDevicePage * 29484);
+            int tempType = *(((byte*)buf99 + 163956) + 5 + SelectedDevicePage * 29484);
 
             switch (tempType) {
                 case 6:

@@ -21,6 +21,10 @@ namespace NordaVex
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                doq();
+            }
             base.Dispose(disposing);
         }
 

@@ -199,8 +199,8 @@ namespace NordaVex
         public string batteryTroublePir2_str;
         #endregion Private Variables
         #region Public Variables And Arrays
-        public static string[] DeviceTextBuf;
-        public static string[] EWKToolStrings;
+        public string[] DeviceTextBuf = new string[673];
+        public string[] EWKToolStrings = new string[64];
         #endregion Public Variables And Arrays
 
         /// <summary>

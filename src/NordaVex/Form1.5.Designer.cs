@@ -49,7 +49,7 @@ namespace NordaVex
                 while (j < DeviceList.Count)
                 {
                     devicecfg = (DeviceManagement)DeviceList[j];
-                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484+5]))
+                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484+5]))
                     {
                         devicecfg.QRParametersList();
                         PreparedDeviceForQR = 17;
@@ -77,7 +77,7 @@ namespace NordaVex
                 while (j < DeviceList.Count)
                 {
                     devicecfg = (DeviceManagement)DeviceList[j];
-                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                     {
                         outstring = devicecfg.GetPassword();
                         break;
@@ -94,7 +94,7 @@ namespace NordaVex
         }
         public unsafe void RenewQrGeneratorParamList()
         {
-            if ((QrGeneratorOpened == true) && (buf99[163956 + SelectedDevicePage * 29484 + 5] == PreparedDeviceForQR))
+            if ((QrGeneratorOpened == true) && (((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] == PreparedDeviceForQR))
             {
                 PrepairParametersList();
                 RenewQrGeneratorList  = 1;
@@ -102,7 +102,7 @@ namespace NordaVex
         }
         public unsafe void RenewQrGeneratorCommandsList()
         {
-            if ((QrGeneratorOpened == true) && (buf99[163956 + SelectedDevicePage * 29484 + 5] == PreparedDeviceForQR))
+            if ((QrGeneratorOpened == true) && (((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] == PreparedDeviceForQR))
             {
                 PrepairCommandsList();
                 RenewQrGeneratorCommands = 1;
@@ -118,7 +118,7 @@ namespace NordaVex
                 while (j < DeviceList.Count)
                 {
                     devicecfg = (DeviceManagement)DeviceList[j];
-                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                     {
                         devicecfg.QRCommandsList();
                         PreparedDeviceForQR = 17;
@@ -134,7 +134,7 @@ namespace NordaVex
         }
     public unsafe void ShowTabFromWarningsTable(int tabId)
         {
-            switch (buf99[163956 + SelectedDevicePage * 29484 + 5])
+            switch (((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5])
                 {
                      case 10:
                             if (tabId == 0)
@@ -191,7 +191,7 @@ namespace NordaVex
             Funkcijos.ControlHelper.SuspendDrawing(panel117);
             Funkcijos.ControlHelper.SuspendDrawing(panel103);
 
-            buf99[163956 + SelectedDevicePage * 29484 + 5]=18;
+            ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]=18;
             loadConfigToolStripMenuItem.Enabled = true;
             saveConfigToolStripMenuItem.Enabled = true;
             //*******************   indication   ***************************
@@ -199,20 +199,20 @@ namespace NordaVex
                {
                     indctrl = (IndicationManagement)controlsList[2];
                     indctrl.HeaderDevName = ESIM022_str;
-                    if (((int*)(buf99 + 163956 + SelectedDevicePage * 29484 + 20532))[0]!=0)
+                    if (((int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20532))[0]!=0)
                     {
-                        indctrl.HeaderDevFw = firmware_str + new string((sbyte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 12));
+                        indctrl.HeaderDevFw = firmware_str + new string((sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 12));
                     }
                     else
                     {
                         indctrl.HeaderDevFw ="--";
                     }
-                    indctrl.HeaderDevState = (uint)((int*)(buf99 + 163956 + SelectedDevicePage * 29484))[0];
+                    indctrl.HeaderDevState = (uint)((int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484))[0];
                     indctrl.HeaderRemoteConfig = SelectedDevicePage;
                     indctrl.HeaderVisible = true;
                }
             RenewDeviceInfoWindow(SelectedDevicePage);
-            CommandMeniu(buf99[163956 + SelectedDevicePage * 29484 + 5]);
+            CommandMeniu(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]);
             ShowHelpForm(0);       
             HideTabsPics();
             toolStrip1.Visible = true;
@@ -224,7 +224,7 @@ namespace NordaVex
                 while (i < DeviceList.Count)
                 {
                     devicecfg = (DeviceManagement)DeviceList[i];
-                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                     {
                         devicecfg.Visible = true;
                         test = 1;
@@ -237,7 +237,7 @@ namespace NordaVex
                 }
                 if (test == 0)
                 {
-                    deviceManagement = new DeviceManagement(buf99[163956 + SelectedDevicePage * 29484 + 5], SelectedDevicePage, this);
+                    deviceManagement = new DeviceManagement(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5], SelectedDevicePage, this);
                     deviceManagement.Visible = true;
                     DeviceList.Add(deviceManagement);
                     TextFromFile_022();
@@ -263,7 +263,7 @@ namespace NordaVex
                     while (i < DeviceList.Count)
                     {
                         devicecfg = (DeviceManagement)DeviceList[i];
-                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                         {
                             devicecfg.StartWritingConfig();
                             break;
@@ -287,7 +287,7 @@ namespace NordaVex
                     while (i < DeviceList.Count)
                     {
                         devicecfg = (DeviceManagement)DeviceList[i];
-                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                         {
                             devicecfg.StartReadingConfig();
                             break;
@@ -309,8 +309,8 @@ namespace NordaVex
             try
             {
                 
-                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 19;
-                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
+                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 19;
+                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
                 saveFileDialog1.Filter = "Config Files (*.CFG)|*.CFG|All Files (*.*)|*.*";
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
@@ -318,12 +318,12 @@ namespace NordaVex
                     while (i < DeviceList.Count)
                     {
                         devicecfg = (DeviceManagement)DeviceList[i];
-                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                         {
                            if (devicecfg.SaveConfigToFile(saveFileDialog1.FileName.ToString()) != 0)
                            {
-                                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 21;
-                                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
+                                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 21;
+                                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
                             }
                             break;
                         }
@@ -346,8 +346,8 @@ namespace NordaVex
             
            try
                {
-                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 19;
-                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
+                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 19;
+                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
                 openFileDialog1.Filter = "Config Files (*.CFG)|*.CFG|All Files (*.*)|*.*";
                 openFileDialog1.FileName ="";
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -356,12 +356,12 @@ namespace NordaVex
                     while (i < DeviceList.Count)
                     {
                         devicecfg = (DeviceManagement)DeviceList[i];
-                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                        if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                         {
                             if (devicecfg.LoadConfigFromFile(openFileDialog1.FileName.ToString()) != 0)
                             {
-                                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 22;
-                                ((int*)(buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
+                                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20556))[0] = 22;
+                                ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+20552))[0] =1;
                             }
                             break;
                         }
@@ -387,7 +387,7 @@ namespace NordaVex
                 while (i < DeviceList.Count)
                 {
                     devicecfg = (DeviceManagement)DeviceList[i];
-                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == buf99[163956 + SelectedDevicePage * 29484 + 5]))
+                    if ((devicecfg.ConnectionId == SelectedDevicePage) && (devicecfg.DeviceId == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]))
                     {
                         devicecfg.SetClock(Year, Month, Day, Hour, Minute);
                         break;
@@ -546,7 +546,7 @@ namespace NordaVex
             Funkcijos.ControlHelper.SuspendDrawing(panel117);
             Funkcijos.ControlHelper.SuspendDrawing(panel103);
 
-            buf99[163956 + SelectedDevicePage * 29484 + 5]=16;
+            ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]=16;
             loadConfigToolStripMenuItem.Enabled = true;
             saveConfigToolStripMenuItem.Enabled = true;
             ePIRWToolStripMenuItem.Enabled = true;
@@ -560,15 +560,15 @@ namespace NordaVex
                {
                     indctrl = (IndicationManagement)controlsList[2];
                     indctrl.HeaderDevName = "";
-                    if (((int*)(buf99 + 163956 + SelectedDevicePage * 29484 + 20532))[0] != 0)
+                    if (((int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20532))[0] != 0)
                     {
-                        indctrl.HeaderDevFw = firmware_str + new string((sbyte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 12));
+                        indctrl.HeaderDevFw = firmware_str + new string((sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 12));
                     }
                     else
                     {
                         indctrl.HeaderDevFw = "--";
                     }
-                    indctrl.HeaderDevState = (uint)((int*)(buf99 + 163956 + SelectedDevicePage * 29484))[0];
+                    indctrl.HeaderDevState = (uint)((int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484))[0];
                     indctrl.HeaderRemoteConfig = SelectedDevicePage;
                     indctrl.HeaderVisible = true;
                }
@@ -581,7 +581,7 @@ namespace NordaVex
 
             RenewDeviceInfoWindow(SelectedDevicePage);
 
-            CommandMeniu(buf99[163956 + SelectedDevicePage * 29484 + 5]);
+            CommandMeniu(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]);
             HideTabsPics();
             toolStrip1.Visible = true;
             Size sz = new Size(765, 520);
@@ -612,7 +612,7 @@ namespace NordaVex
             ErrorMessage5 = null;
 
 
-            buflen = ((int*)(buf99 + 163956 + SelectedDevicePage * 29484 + 20560))[0];
+            buflen = ((int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20560))[0];
             error = 0;
             switch (VertionIndex)
             {
@@ -705,16 +705,16 @@ namespace NordaVex
             if (controlsList.ContainsKey(2))
                {
                     IndicationManagement indctrl = (IndicationManagement)controlsList[2];
-                    indctrl.HeaderDevFw = firmware_str + new string((sbyte*)(buf99 + 163956 + SelectedDevicePage * 29484 + 12));
+                    indctrl.HeaderDevFw = firmware_str + new string((sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 12));
                }
-            fw1 = ((int*)(buf99+163956 + SelectedDevicePage * 29484+8))[0];
+            fw1 = ((int*)((byte*)buf99+163956 + SelectedDevicePage * 29484+8))[0];
 
             unsafe
                 {
-                    FirstPassHID = new string((sbyte*)(Config868W + 5278));
-                    textBox308.Text = new string((sbyte*)(Config868W + 4321));
-                    textBox307.Text = new string((sbyte*)(Config868W + 4353));
-                    textBox306.Text = new string((sbyte*)(Config868W + 4385));
+                    FirstPassHID = new string((sbyte*)((byte*)Config868W + 5278));
+                    textBox308.Text = new string((sbyte*)((byte*)Config868W + 4321));
+                    textBox307.Text = new string((sbyte*)((byte*)Config868W + 4353));
+                    textBox306.Text = new string((sbyte*)((byte*)Config868W + 4385));
                 }
                 if (fw1 > 1) 
                 {
@@ -739,7 +739,7 @@ namespace NordaVex
                     {
                         for (j = 0; j < 10; j++)
                         {
-                            if ((((int*)(Config868W + 5624))[j] & (1 << i)) != 0)
+                            if ((((int*)((byte*)Config868W + 5624))[j] & (1 << i)) != 0)
                             {
                                 dataTable38.Rows[i][2 + j] = true;
                             }
@@ -748,7 +748,7 @@ namespace NordaVex
                                 dataTable38.Rows[i][2 + j] = false;
                             }
                         }
-                        if ((((int*)(Config868W + 5664))[0] & (1 << i)) != 0)
+                        if ((((int*)((byte*)Config868W + 5664))[0] & (1 << i)) != 0)
                         {
                             dataTable38.Rows[i][12] = true;
                         }
@@ -756,7 +756,7 @@ namespace NordaVex
                         {
                             dataTable38.Rows[i][12] = false;
                         }
-                        if ((((int*)(Config868W + 5668))[0] & (1 << i)) != 0)
+                        if ((((int*)((byte*)Config868W + 5668))[0] & (1 << i)) != 0)
                         {
                             dataTable38.Rows[i][13] = true;
                         }
@@ -777,7 +777,7 @@ namespace NordaVex
                 if (fw1 > 1)
                 {
                     checkBox95.Visible = true;
-                    if (Config868W[4213] == 0)
+                    if (((byte*)Config868W)[4213] == 0)
                     {
                         checkBox95.Checked = true;
                     }
@@ -808,7 +808,7 @@ namespace NordaVex
                         { 
                             unsafe
                                 {
-                                    dataTable43.Rows[j][1] = new string((sbyte*)(Config868W + 2608 + j * 24));
+                                    dataTable43.Rows[j][1] = new string((sbyte*)((byte*)Config868W + 2608 + j * 24));
                                 }
 
                         }
@@ -816,14 +816,14 @@ namespace NordaVex
                         {
                             unsafe
                                 {
-                                    dataTable43.Rows[j][1] = new string((sbyte*)(Config868W + 5452 + j * 17));
+                                    dataTable43.Rows[j][1] = new string((sbyte*)((byte*)Config868W + 5452 + j * 17));
                                 }
                         }
-                        if (Config868W[2743 + j * 20] != 35)
+                        if (((byte*)Config868W)[2743 + j * 20] != 35)
                         {
                             unsafe
                                 {
-                                    dataTable43.Rows[j][2] = new string((sbyte*)(Config868W + 2743 + j * 20));
+                                    dataTable43.Rows[j][2] = new string((sbyte*)((byte*)Config868W + 2743 + j * 20));
                                 }
 
                         }
@@ -831,7 +831,7 @@ namespace NordaVex
                         {
                             dataTable43.Rows[j][2] = "";
                         }
-                        if ((Config868W[4197] & (1 << j)) != 0)
+                        if ((((byte*)Config868W)[4197] & (1 << j)) != 0)
                         {
                             dataTable43.Rows[j][3] = true;
                         }
@@ -839,7 +839,7 @@ namespace NordaVex
                         {
                             dataTable43.Rows[j][3] = false;
                         }
-                        if ((Config868W[4196] & (1 << j)) != 0)
+                        if ((((byte*)Config868W)[4196] & (1 << j)) != 0)
                         {
                             dataTable43.Rows[j][4] = true;
                         }
@@ -858,11 +858,11 @@ namespace NordaVex
                 
                 unsafe
                     {
-                        textBox208.Text = new string((sbyte*)(Config868W + 2738));
-                        textBox207.Text = new string((sbyte*)(Config868W + 4144));
-                        textBox206.Text = new string((sbyte*)(Config868W + 4168));
+                        textBox208.Text = new string((sbyte*)((byte*)Config868W + 2738));
+                        textBox207.Text = new string((sbyte*)((byte*)Config868W + 4144));
+                        textBox206.Text = new string((sbyte*)((byte*)Config868W + 4168));
                     }
-                if (Config868W[2944] == 0)
+                if (((byte*)Config868W)[2944] == 0)
                     {
                         comboBox197.Text = OFFPIR_check;
                         comboBox196.Text = ONPIR_check;
@@ -874,7 +874,7 @@ namespace NordaVex
                     }
                 if (fw1 < 2)
                     {
-                        if (Config868W[2733] == 0)
+                        if (((byte*)Config868W)[2733] == 0)
                             {
                                 comboBox194.Text = ONPIR_check;
                             }
@@ -885,7 +885,7 @@ namespace NordaVex
                     }
                 else
                     {
-                        if (Config868W[5894] != 0)
+                        if (((byte*)Config868W)[5894] != 0)
                             {
                                 comboBox194.Text = ONPIR_check;
                             }
@@ -894,7 +894,7 @@ namespace NordaVex
                                 comboBox194.Text = OFFPIR_check;
                             }
                     }
-                if (Config868W[3924] == 0)
+                if (((byte*)Config868W)[3924] == 0)
                     {
                         comboBox195.Text = ONPIR_check;
                     }
@@ -902,9 +902,9 @@ namespace NordaVex
                     {
                         comboBox195.Text = OFFPIR_check;
                     }
-                value = (uint)(((int*)(Config868W + 4192))[0]);
+                value = (uint)(((int*)((byte*)Config868W + 4192))[0]);
                 textBox231.Text = value.ToString();
-                if (Config868W[3925] == 0)
+                if (((byte*)Config868W)[3925] == 0)
                     {
                         comboBox198.Text = ONPIR_check;
                     }
@@ -912,7 +912,7 @@ namespace NordaVex
                     {
                         comboBox198.Text = OFFPIR_check;
                     }
-                if (Config868W[4198] == 0)
+                if (((byte*)Config868W)[4198] == 0)
                     {
                         comboBox193.Text = ONPIR_check;
                         checkBox92.Checked = true;
@@ -923,7 +923,7 @@ namespace NordaVex
                         checkBox92.Checked = false;
                     }
 
-                if (Config868W[4199] == 1)
+                if (((byte*)Config868W)[4199] == 1)
                     {
                         checkBox93.Checked = true;
                         checkBox92.Checked = false;
@@ -932,7 +932,7 @@ namespace NordaVex
                     {
                         checkBox93.Checked = false;
                     }
-                if (Config868W[4200] == 1)
+                if (((byte*)Config868W)[4200] == 1)
                     {
                         checkBox94.Checked = true;
                         checkBox92.Checked = false;
@@ -944,19 +944,19 @@ namespace NordaVex
 
                 if (fw1 < 2)
                 {
-                    textBox229.Text = string.Format("{0:00}", Config868W[2729]);
-                    textBox210.Text = string.Format("{0:00}", Config868W[2730]);
+                    textBox229.Text = string.Format("{0:00}", ((byte*)Config868W)[2729]);
+                    textBox210.Text = string.Format("{0:00}", ((byte*)Config868W)[2730]);
                 }
                 else
                 {
-                    textBox229.Text = string.Format("{0:00}", Config868W[5893]);
-                    textBox210.Text = string.Format("{0:00}", Config868W[5892]);
+                    textBox229.Text = string.Format("{0:00}", ((byte*)Config868W)[5893]);
+                    textBox210.Text = string.Format("{0:00}", ((byte*)Config868W)[5892]);
                 }
-                tmp_bt = Config868W[3933];
+                tmp_bt = ((byte*)Config868W)[3933];
                 textBox230.Text = tmp_bt.ToString();
                 unsafe
                         {
-                            SetBitFromCheckBox_cid((CheckBox)checkBox96, ((uint*)(Config868W + 3033)), 0);
+                            SetBitFromCheckBox_cid((CheckBox)checkBox96, ((uint*)((byte*)Config868W + 3033)), 0);
                         }
                 if (fw1 < 3)
                     {
@@ -965,7 +965,7 @@ namespace NordaVex
                 else
                     {
                         checkBox27.Visible = true;
-                        if (Config868W[5896] != 0)
+                        if (((byte*)Config868W)[5896] != 0)
                         {
                             checkBox27.Checked = true;
                         }

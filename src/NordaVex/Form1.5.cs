@@ -17,7 +17,7 @@ namespace NordaVex
         /// row when the last column marks it disabled. Exceptions are logged and swallowed, so a
         /// failure can leave a row half updated.
         /// </summary>
-        private void dataGridView17_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private unsafe void dataGridView17_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             int z1;
             int x;
@@ -270,7 +270,7 @@ namespace NordaVex
         /// Same type rules as the dataGridView17 handler, but delay is in column 8 and alarm time
         /// in column 17.
         /// </summary>
-        private void dataGridView19_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private unsafe void dataGridView19_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             int z1A;
             int x;
@@ -378,7 +378,7 @@ namespace NordaVex
         /// Same rules as dataGridView19, for the second zone table. Both the delay and the
         /// alarm-time values are written as strings.
         /// </summary>
-        private void dataGridView40_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private unsafe void dataGridView40_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             int z1A;
             int x;
@@ -762,7 +762,7 @@ namespace NordaVex
         /// Zone table with the delay in column 4, the alarm time in column 12 and the disable flag
         /// in column 15.
         /// </summary>
-        private void dataGridView27_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private unsafe void dataGridView27_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             int z1;
             int x;

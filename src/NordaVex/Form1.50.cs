@@ -225,14 +225,14 @@ namespace NordaVex {
                         file.Close();
                     } catch (Exception ex) {
                         Exception ex2 = ex;
-                        this.ErrorToFile("TextFromFile_110: " + ex2.Message);
+                        ErrorToFile("TextFromFile_110: " + ex2.Message);
                     }
                 }
 
                 this.UpdateText_110();
             } catch (Exception ex) {
                 Exception ex3 = ex;
-                this.ErrorToFile("TextFromFile_110: " + ex3.Message);
+                ErrorToFile("TextFromFile_110: " + ex3.Message);
             }
         }
 

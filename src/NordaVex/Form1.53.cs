@@ -339,7 +339,7 @@ unsafe public void UpdateText_messages()
             // The type byte is read from buf99 at a per-page offset. For example, page 2 gives
             // 163956 + 2 * 29484 + 5 = 222929. SelectedDevicePage must keep that index inside
             // buf99, or the read throws.
-            type = buf99[163956 + SelectedDevicePage * 29484 + 5];
+            type = ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5];
             // The EWK sentences are loaded here with entries 49 and 50 already set. They are
             // loaded again further down, after entry 51.
             LoadEwkSentences(SelectedDevicePage, type);
@@ -569,7 +569,7 @@ unsafe public void UpdateText_messages()
                 // The second load happens after EWKToolStrings[51] is set, so the sentences built
                 // from it see all three new entries. Removing either call changes which entries
                 // the loaded sentences use.
-                type = buf99[163956 + SelectedDevicePage * 29484 + 5];
+                type = ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5];
                 LoadEwkSentences(SelectedDevicePage, type);
 
                 info_sel_out_disable = DeviceTextBuf[116];

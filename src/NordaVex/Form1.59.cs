@@ -80,7 +80,7 @@ namespace NordaVex
                                     // 1 the slot index, bytes 2..9 the eight-byte sensor ID, and
                                     // the name starts at byte 10. Record 3 starts at 12580 + 3*26
                                     // = 12658.
-                                    if (Config364[12580 + i * 26 + 0] == 4)//temperature type
+                                    if (((sbyte*)Config364)[12580 + i * 26 + 0] == 4)//temperature type
                                     {
                                         parsed = new Object[8] { ((byte*)Config364)[12580 + i * 26 + 2], ((byte*)Config364)[12580 + i * 26 + 3], ((byte*)Config364)[12580 + i * 26 + 4], ((byte*)Config364)[12580 + i * 26 + 5], ((byte*)Config364)[12580 + i * 26 + 6], ((byte*)Config364)[12580 + i * 26 + 7], ((byte*)Config364)[12580 + i * 26 + 8], ((byte*)Config364)[12580 + i * 26 + 9] };
                                         rfs = string.Format("{0:X2}{1:X2}{2:X2}{3:X2}{4:X2}{5:X2}{6:X2}{7:X2}", parsed);
@@ -108,8 +108,8 @@ namespace NordaVex
                                                 // null-terminated UTF-16 string. The two lines must
                                                 // stay in this order, with nothing writing to that
                                                 // buffer between them.
-                                                ZoneNameUnicode(Config364 + 12580 + i * 26 + 10);
-                                                name = new string((char*)(buf99 + 163840));
+                                                ZoneNameUnicode((sbyte*)Config364 + 12580 + i * 26 + 10);
+                                                name = new string((char*)((byte*)buf99 + 163840));
                                             }
                                             break;
                                         }
@@ -127,7 +127,7 @@ namespace NordaVex
                                 {
                                     for (int i = 0; i < 32; i++)
                                     {
-                                        if (Config364[12580 + i * 26 + 0] == 4)//temperature type
+                                        if (((sbyte*)Config364)[12580 + i * 26 + 0] == 4)//temperature type
                                         {
                                             // Read through byte* because the (sbyte) stores show
                                             // Config364 holds signed bytes, where 255 would read
@@ -146,14 +146,14 @@ namespace NordaVex
                                                     for (int a = 0; a < 8; a++)
                                                     {
                                                         string res = theName.Substring(a * 2, 2);
-                                                        Config364[12580 + i * 26 + 2 + a] = (sbyte)Convert.ToInt32(res, 16);
+                                                        ((sbyte*)Config364)[12580 + i * 26 + 2 + a] = (sbyte)Convert.ToInt32(res, 16);
                                                     }
 
-                                                    Config364[12580 + i * 26 + 0] = 4;//type 4
-                                                    Config364[12580 + i * 26 + 1] = (sbyte)id;//correct slot
+                                                    ((sbyte*)Config364)[12580 + i * 26 + 0] = 4;//type 4
+                                                    ((sbyte*)Config364)[12580 + i * 26 + 1] = (sbyte)id;//correct slot
 
-                                                    ZoneNameUnicode(Config364 + 12580 + i * 26 + 10);
-                                                    name = new string((char*)(buf99 + 163840));
+                                                    ZoneNameUnicode((sbyte*)Config364 + 12580 + i * 26 + 10);
+                                                    name = new string((char*)((byte*)buf99 + 163840));
 
                                                     // The new name goes into the first of the eight name
                                                     // columns (4..11) of the rfid row that still holds
@@ -216,7 +216,7 @@ namespace NordaVex
                             // when byte 5 of its 29484-byte block is non-zero; otherwise name
                             // stays empty. For connection 2 the block starts at 163956 + 2*29484 =
                             // 222924.
-                            if (connectionId == SelectedDevicePage && buf99[163956 + connectionId * 29484 + 5] != 0)//if this connection is showing now temperature list
+                            if (connectionId == SelectedDevicePage && ((byte*)buf99)[163956 + connectionId * 29484 + 5] != 0)//if this connection is showing now temperature list
                             {
                                 if (dataTable5.Rows.Count != 0)
                                 {
@@ -248,15 +248,15 @@ namespace NordaVex
                                         // Cast to byte so 255 can match; the signed view would
                                         // read it as -1.
                                         if (((byte*)Config364)[p * 64 + 57] != 255)
-                                            if (Config364[p * 64 + 59] == 2)//rf
+                                            if (((sbyte*)Config364)[p * 64 + 59] == 2)//rf
                                             {
                                                 int index = ((byte*)Config364)[p * 64 + 57];//index of rf
                                                 parsed = new Object[4] { ((byte*)Config364)[6892 + index * 32 + 0], ((byte*)Config364)[6892 + index * 32 + 1], ((byte*)Config364)[6892 + index * 32 + 2], ((byte*)Config364)[6892 + index * 32 + 3] };
                                                 rfs = string.Format("{0:X2}{1:X2}{2:X2}{3:X2}", parsed);
                                                 if (rfs == rfid)
                                                 {
-                                                    ZoneNameUnicode(Config364 + p * 64 + 0);
-                                                    name = new string((char*)(buf99 + 163840));
+                                                    ZoneNameUnicode((sbyte*)Config364 + p * 64 + 0);
+                                                    name = new string((char*)((byte*)buf99 + 163840));
                                                     if (skip == 0)
                                                     {
                                                         break;
@@ -473,7 +473,7 @@ namespace NordaVex
                 tmpEwd2 = (ewd2_management)ewd2ParamList[nID];
                 // Only managers of the shown connection whose device type equals byte 5 of its
                 // block are told to disable zone 2.
-                if (tmpEwd2.DeviceTipas == buf99[163956 + SelectedDevicePage * 29484 + 5] && tmpEwd2.ConnectionId == SelectedDevicePage)
+                if (tmpEwd2.DeviceTipas == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] && tmpEwd2.ConnectionId == SelectedDevicePage)
                 {
                     tmpEwd2.DisableEwdZone2(rfig);
                 }
@@ -691,7 +691,7 @@ namespace NordaVex
                     founded = (LightSensorManager)Lightlist[lId];
                     // The owner is compared with byte 4 of the shown connection's block, while the
                     // zone 2 code above compares device type with byte 5.
-                    if (founded.DeviceOwner == buf99[163956 + SelectedDevicePage * 29484 + 4] && founded.DeviceOwnerConnectionType == SelectedDevicePage)
+                    if (founded.DeviceOwner == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 4] && founded.DeviceOwnerConnectionType == SelectedDevicePage)
                     {
                         founded.Visible = isVisible;
                     }
@@ -755,7 +755,7 @@ namespace NordaVex
                             // Settings are read from Config364 + 16433 + 583 = 17016 and from the
                             // table at 6892. SaveLightSensorSettings writes to the same two
                             // places, so the offsets must change together in both methods.
-                            founded.LoadSettings(4, (LightSensorCfg_t*)(Config364 + 16433 + 583), (paramInt*)(Config364 + 6892));
+                            founded.LoadSettings(4, (LightSensorCfg_t*)((byte*)Config364 + 16433 + 583), (paramInt*)((byte*)Config364 + 6892));
 
                         }
                     }
@@ -789,7 +789,7 @@ namespace NordaVex
                         if (deviceId == 14)
                         {
                             // Must mirror the pointers used in LoadLightSensorSettings.
-                            tmpLightSensorManager.SaveSettings(4, (LightSensorCfg_t*)(Config364 + 16433 + 583), (paramInt*)(Config364 + 6892));
+                            tmpLightSensorManager.SaveSettings(4, (LightSensorCfg_t*)((byte*)Config364 + 16433 + 583), (paramInt*)((byte*)Config364 + 6892));
                         }
                     }
                 }
@@ -836,7 +836,7 @@ namespace NordaVex
             }
             else
             {
-                int deviceID = buf99[163956 + connectionId * 29484 + 4];
+                int deviceID = ((byte*)buf99)[163956 + connectionId * 29484 + 4];
                 for (nID = 0; nID < Lightlist.Count; nID++)
                 {
                     manager = (LightSensorManager)Lightlist[nID];
@@ -872,7 +872,7 @@ namespace NordaVex
                     for (idx = 0; idx < Lightlist.Count; idx++)
                     {
                         ldr = (LightSensorManager)Lightlist[idx];
-                        if (ldr.DeviceOwner == buf99[163956 + SelectedDevicePage * 29484 + 4] && ldr.DeviceOwnerConnectionType == SelectedDevicePage)
+                        if (ldr.DeviceOwner == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 4] && ldr.DeviceOwnerConnectionType == SelectedDevicePage)
                         {
                             return ldr.GetLightByIndex(lightIndex);
                         }
@@ -1209,12 +1209,12 @@ namespace NordaVex
         {
             // The target tab depends on byte 5 of the shown connection's block: 14 or 7 opens
             // tabPage109, 19 or 16 opens tabPage133, and other values do nothing.
-            if ((buf99[163956 + SelectedDevicePage * 29484 + 5] == 14 || buf99[163956 + SelectedDevicePage * 29484 + 5] == 7))
+            if ((((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] == 14 || ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] == 7))
             {
                 tabControl9.SelectedTab = tabPage41;
                 tabControl23.SelectedTab = tabPage109;
             }
-            else if ((buf99[163956 + SelectedDevicePage * 29484 + 5] == 19 || buf99[163956 + SelectedDevicePage * 29484 + 5] == 16))
+            else if ((((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] == 19 || ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] == 16))
             {
                 tabControl8.SelectedTab = tabPage47;
                 tabControl31.SelectedTab = tabPage133;
@@ -1267,7 +1267,7 @@ namespace NordaVex
             }
             RedrawUserTable364Items();
             //if connected mu_s
-            if (buf99[163956 + SelectedDevicePage * 29484 + 5] == 14 && checkBox263.Checked)
+            if (((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] == 14 && checkBox263.Checked)
             {
                 // Shown only for device byte 14 while checkBox263 is checked; Color.Empty returns
                 // the box to the inherited background.

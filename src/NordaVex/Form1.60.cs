@@ -800,7 +800,7 @@ namespace NordaVex
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.Message, this.information_str, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                this.ErrorToFile(ex.Message + ": " + ex.StackTrace);
+                                ErrorToFile(ex.Message + ": " + ex.StackTrace);
                             }
                         }
                     }
@@ -813,7 +813,7 @@ namespace NordaVex
             catch (Exception ex2)
             {
                 MessageBox.Show(ex2.Message, this.information_str, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.ErrorToFile(ex2.Message + ": " + ex2.StackTrace);
+                ErrorToFile(ex2.Message + ": " + ex2.StackTrace);
             }
         }
 
@@ -920,7 +920,7 @@ namespace NordaVex
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, this.information_str, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.ErrorToFile(ex.Message + ": " + ex.StackTrace);
+                ErrorToFile(ex.Message + ": " + ex.StackTrace);
             }
         }
 
@@ -979,7 +979,7 @@ namespace NordaVex
             catch (Exception ex2)
             {
                 ex = ex2;
-                this.ErrorToFile(ex.Message + ": " + ex.StackTrace);
+                ErrorToFile(ex.Message + ": " + ex.StackTrace);
             }
         }
 

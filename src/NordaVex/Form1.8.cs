@@ -31,7 +31,7 @@ namespace NordaVex
             // 29484 bytes apart and start 116 bytes into the region at buf99 + 160 KB. Every
             // Sec264_* method reads it the same way, so a layout change must be made in all of
             // them.
-            mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
 
             // Tab pages are added or removed only after a Contains check, so repeated calls never
             // duplicate a page. A page that is added again goes to the end of the tab order.
@@ -96,7 +96,7 @@ namespace NordaVex
                             // ZoneNameUnicode leaves its result as a null-terminated UTF-16 string
                             // at buf99 + 160 KB. It has to be copied out right away, before the
                             // next call overwrites it.
-                            dataTable19.Rows[datarowCounter][1] = new string((char*)(buf99 + 160 * 1024));
+                            dataTable19.Rows[datarowCounter][1] = new string((char*)((byte*)buf99 + 160 * 1024));
                             dataTable19.Rows[datarowCounter][6] = false;
                             if (mode >= 9)
                             {
@@ -198,7 +198,7 @@ namespace NordaVex
         public unsafe void Sec264_OutputsOnBoard()
         {
             int i;
-            Int32 mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            Int32 mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             if (mode < 1)
             {
                 armedONDataGridViewCheckBoxColumn.Visible = true;
@@ -247,7 +247,7 @@ namespace NordaVex
 
         public unsafe void Sec264_OutputsEPGM1()
         {
-            Int32 mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            Int32 mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             if (mode < 6)
             {
                 if (tabControl25.Controls.Contains(tabPage116))
@@ -267,7 +267,7 @@ namespace NordaVex
 
         public unsafe void Sec264_OutputsWireless()
         {
-            Int32 mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            Int32 mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             if (mode < 1)
             {
                 if (tabControl25.Controls.Contains(tabPage117))
@@ -286,7 +286,7 @@ namespace NordaVex
 
         public unsafe void Sec264_Control()
         {
-            Int32 mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            Int32 mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             if (mode < 2)
             {
                 if (tabControl9.Controls.Contains(tabPage48))
@@ -326,7 +326,7 @@ namespace NordaVex
 
         public unsafe void Sec264_Wireless()
         {
-            Int32 mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            Int32 mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             if (mode < 1)
             {
                 if (tabControl9.Controls.Contains(tabPage45))
@@ -381,7 +381,7 @@ namespace NordaVex
             userException = null;
             // 30 user codes for level 12 and up, except level 14, which keeps 10.
             maxUsers = 30;
-            Int32 mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            Int32 mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             
             if (mode < 4)
             {
@@ -569,13 +569,13 @@ namespace NordaVex
         {
             String[] items = null;
             String[] tamper_items = null;
-            Int32 mode = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            Int32 mode = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             ZoneNameUnicode((SByte*)Config264 + 3897);
-            textBox279.Text = new String((char*)(buf99 + 160 * 1024));
+            textBox279.Text = new String((char*)((byte*)buf99 + 160 * 1024));
             ZoneNameUnicode((SByte*)Config264 + 3929);
-            textBox278.Text = new String((char*)(buf99 + 160 * 1024));
+            textBox278.Text = new String((char*)((byte*)buf99 + 160 * 1024));
             ZoneNameUnicode((SByte*)Config264 + 3961);
-            textBox277.Text = new String((char*)(buf99 + 160 * 1024));
+            textBox277.Text = new String((char*)((byte*)buf99 + 160 * 1024));
             // new String(SByte*) reads ANSI bytes up to the first zero, so each field relies on a
             // terminator inside its slot.
             textBox276.Text = new String((SByte*)Config264 + 3801);
@@ -592,17 +592,17 @@ namespace NordaVex
                 // The flag at record offset 0x72FC is only rewritten when it is already nonzero
                 // and no configuration load is in progress. It becomes 2 or 3 depending on byte
                 // 0xF99.
-                if (*(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) != 0 && FlLoadingConfig == 0)
+                if (*(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) != 0 && FlLoadingConfig == 0)
                 {
-                    *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) = 0x2;
+                    *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) = 0x2;
                 }
             }
             else
             {
                 radioButton73.Checked = true;
-                if (*(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) != 0 && FlLoadingConfig == 0)
+                if (*(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) != 0 && FlLoadingConfig == 0)
                 {
-                    *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) = 0x3;
+                    *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x72FC) = 0x3;
                 }
             }
             if (mode < 15)
@@ -651,8 +651,8 @@ namespace NordaVex
         {
             // The flag at record offset 0x7300 is cleared first on every call. It stays 0 unless
             // the branch below sets it, so levels outside 11/13/14/16 always leave it at 0.
-            Int32 mode = (*(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8));
-            *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x7300) = 0x0;            
+            Int32 mode = (*(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8));
+            *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x7300) = 0x0;            
             switch (mode)
             {
                 case 11:
@@ -707,7 +707,7 @@ namespace NordaVex
                         // written above.
                         if (mode < 16 && FlLoadingConfig == 0)
                         {
-                            *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x7300) = (Int32)(*((SByte*)Config264 + 0x1B78));
+                            *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 0x7300) = (Int32)(*((SByte*)Config264 + 0x1B78));
                         }
 
                         textBox90.Text = new String((SByte*)Config264 + 6966);
@@ -744,7 +744,7 @@ namespace NordaVex
             e = null;
 
 
-            Int32 mode2 = (*(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8));
+            Int32 mode2 = (*(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8));
             
 
             // Mode 0 always rebuilds. Otherwise, when the row count already equals zkiekis, the
@@ -837,9 +837,9 @@ namespace NordaVex
                     // this one succeeded.
                     dataTable4.Rows[z][0] = String.Format("Z{0}", z + 1);
                     ZoneNameUnicode((SByte*)Config264 + z * 64);
-                    dataTable4.Rows[z][1] = new string((char*)(buf99 + 160 * 1024));
+                    dataTable4.Rows[z][1] = new string((char*)((byte*)buf99 + 160 * 1024));
                     ZoneNameUnicode((SByte*)Config264 + z * 64 + 25);
-                    dataTable4.Rows[z][6] = new string((char*)(buf99 + 160 * 1024));
+                    dataTable4.Rows[z][6] = new string((char*)((byte*)buf99 + 160 * 1024));
                     // This is Int32 index z*16 + 12, which is byte offset z*64 + 48 of the zone
                     // record, multiplied by 100 for display. For example, a stored 5 shows as 500.
                     UInt32 stp = (UInt32)(*((Int32*)Config264 + z * 16 + 12) * 100);
@@ -949,7 +949,7 @@ namespace NordaVex
             Exception ee;
             e = null;
             ee = null;
-            mode2 = *(Int32*)((buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
+            mode2 = *(Int32*)(((byte*)buf99 + 160 * 1024) + 116 + (int)SelectedDevicePage * 29484 + 8);
             int datarowCounter = 0;
             // This follows the same rebuild/append/trim rule as the zones, but trims to 4 rows and
             // appends from the current row count. For example, 4 rows + okiekis 12 adds C5–C12.
@@ -1034,7 +1034,7 @@ namespace NordaVex
                         dataTable7.Rows.Add(datatablerow);
                         dataTable7.Rows[z][0] = String.Format("C{0}", z + 1);
                         ZoneNameUnicode((SByte*)Config264 + 0x11BC + z * 0x16);
-                        dataTable7.Rows[z][1] = new string((char*)(buf99 + 160 * 1024));
+                        dataTable7.Rows[z][1] = new string((char*)((byte*)buf99 + 160 * 1024));
                         if (*((Byte*)Config264 + 0x11BC + z * 0x16 + 18) == 8)
                         {
                             dataTable7.Rows[z][2] = OFF_check;

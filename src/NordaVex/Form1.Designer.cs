@@ -65,7 +65,7 @@ namespace NordaVex
         public string GSMfailed_str, GSMantennaFailed_str;
         public string SecondPassHID;
         public int FlLoadingConfig;
-        public static string[] ToolStrings;
+        public string[] ToolStrings = new string[415];
 
         // S364 Control tab
         public void Sec364_Control()

@@ -74,9 +74,9 @@ namespace NordaVex
                 // Block sizes passed to Module1.@new must match the layouts the native structs
                 // expect; a short block lets later pointer writes at fixed offsets run past its
                 // end.
-                buf99 = (buffer*)Module1.@new(222924u);
-                *(byte*)((uint)buf99 + 163940u) = 0;
-                *(int*)((uint)buf99 + 163952u) = 0;
+                Module1.buf99 = buf99 = (buffer*)Module1.@new(222924u);
+                *(byte*)((byte*)buf99 + 163940u) = 0;
+                *(int*)((byte*)buf99 + 163952u) = 0;
                 // Every block allocated here is released in doq through Module1.dnj, so a new
                 // allocation needs a matching release there. Config364 is 17220 bytes, the largest
                 // of the device configs.
@@ -218,7 +218,7 @@ namespace NordaVex
                 {
                     IsPendingHIDpacketParse = true;
 
-                    num = *(byte*)((uint)buf99 + 163960u);
+                    num = *(byte*)((byte*)buf99 + 163960u);
                     num = num - 6;
 
                     // Cases 5 and 14 (model codes 11 and 20) and unknown codes are ignored on
@@ -280,7 +280,7 @@ namespace NordaVex
                 catch (Exception ex)
                 {
                     // Parser exceptions are only logged, so a bad packet never reaches the caller.
-                    this.ErrorToFile(ex.Message + ": " + ex.StackTrace);
+                    ErrorToFile(ex.Message + ": " + ex.StackTrace);
                 }
 
                 // Cleared outside the try, so a parser that throws still leaves later packets able
@@ -293,7 +293,7 @@ namespace NordaVex
         {
             // The int at offset 213972 in buf99 must be non-zero before the remote device page can
             // open. A zero value only brings up the message.
-            if (*(int*)((uint)buf99 + 213972u) != 0)
+            if (*(int*)((byte*)buf99 + 213972u) != 0)
             {
                 SelectedDevicePage = 1;
                 ShowTCPdeviceTab((uint)SelectedDevicePage);
@@ -441,11 +441,11 @@ namespace NordaVex
                 {
                     case (int)ConnectionManagement.ConnectionState.Ethernet:
                     case (int)ConnectionManagement.ConnectionState.Open:
-                        *(int*)((uint)buf99 + 193440u) = 1;
+                        *(int*)((byte*)buf99 + 193440u) = 1;
                         break;
 
                     default:
-                        *(int*)((uint)buf99 + 193440u) = 0;
+                        *(int*)((byte*)buf99 + 193440u) = 0;
                         break;
                 }
 
@@ -467,8 +467,8 @@ namespace NordaVex
                 // them.
                 if (stateId == (int)ConnectionManagement.ConnectionState.GPRS)
                 {
-                    *(int*)((uint)buf99 + 213996u) = 60;
-                    *(int*)((uint)buf99 + 213992u) = 1;
+                    *(int*)((byte*)buf99 + 213996u) = 60;
+                    *(int*)((byte*)buf99 + 213992u) = 1;
                 }
             }
         }

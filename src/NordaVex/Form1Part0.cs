@@ -91,7 +91,7 @@ namespace NordaVex
         /// Holds RFManagement windows. Each refresh uses only the first one with DeviceOwner 6 and
         /// DeviceOwnerConnectionType equal to SelectedDevicePage.
         /// </summary>
-        public ArrayList RFlist = null;
+        public static ArrayList RFlist = new ArrayList();
 
         /// <summary>
         /// Rebuilds RF state for the selected device page. The int at block offset 20564 picks the

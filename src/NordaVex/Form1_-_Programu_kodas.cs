@@ -493,7 +493,7 @@ namespace NordaVex
             catch (Exception ex)
             {
                 e = ex;
-                this.ErrorToFile(e.Message + ": " + e.StackTrace);
+                ErrorToFile(e.Message + ": " + e.StackTrace);
             }
         }
 
@@ -523,7 +523,7 @@ namespace NordaVex
             catch (Exception ex)
             {
                 e = ex;
-                this.ErrorToFile(e.Message + ": " + e.StackTrace);
+                ErrorToFile(e.Message + ": " + e.StackTrace);
             }
         }
 
@@ -553,7 +553,7 @@ namespace NordaVex
             catch (Exception ex)
             {
                 e = ex;
-                this.ErrorToFile(e.Message + ": " + e.StackTrace);
+                ErrorToFile(e.Message + ": " + e.StackTrace);
             }
         }
 
@@ -896,7 +896,7 @@ namespace NordaVex
             catch (Exception e)
             {
                 ex = e;
-                this.ErrorToFile(ex.Message + ": " + ex.StackTrace);
+                ErrorToFile(ex.Message + ": " + ex.StackTrace);
             }
             #endregion
 
@@ -970,7 +970,7 @@ namespace NordaVex
             {
                 // A null or too-short rfid throws here, is logged, and ends in "-Unknown-".
                 ex = e;
-                this.ErrorToFile(ex.Message + ": " + ex.StackTrace);
+                ErrorToFile(ex.Message + ": " + ex.StackTrace);
             }
             #endregion
 

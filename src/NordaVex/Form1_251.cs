@@ -34,62 +34,62 @@ namespace NordaVex
 			
 			IntPtr up12_1 = Marshal.StringToHGlobalAnsi(textBox422.Text);
 			pBTemp1 = (sbyte*)up12_1.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+25) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+25) , pBTemp1);
 
 			IntPtr up13_1 = Marshal.StringToHGlobalAnsi(textBox426.Text);
 			pBTemp1 = (sbyte*)up13_1.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+50) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+50) , pBTemp1);
 
 			IntPtr up14_1 = Marshal.StringToHGlobalAnsi(textBox430.Text);
 			pBTemp1 = (sbyte*)up14_1.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+75) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+75) , pBTemp1);
 			
 			IntPtr up15_1 = Marshal.StringToHGlobalAnsi(textBox434.Text);
 			pBTemp1 = (sbyte*)up15_1.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+100) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+100) , pBTemp1);
 
 			IntPtr up21_2 = Marshal.StringToHGlobalAnsi(textBox417.Text);
 			pBTemp1 = (sbyte*)up21_2.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+125) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+125) , pBTemp1);
 
 			IntPtr up22_2 = Marshal.StringToHGlobalAnsi(textBox421.Text);
 			pBTemp1 = (sbyte*)up22_2.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+150) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+150) , pBTemp1);
 
 			IntPtr up23_2 = Marshal.StringToHGlobalAnsi(textBox425.Text);
 			pBTemp1 = (sbyte*)up23_2.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+175) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+175) , pBTemp1);
 
 			IntPtr up24_2 = Marshal.StringToHGlobalAnsi(textBox429.Text);
 			pBTemp1 = (sbyte*)up24_2.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+200) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+200) , pBTemp1);
 			
 			IntPtr up25_2 = Marshal.StringToHGlobalAnsi(textBox433.Text);
 			pBTemp1 = (sbyte*)up25_2.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+225) , pBTemp1);
+			Module1.strcpy((sbyte*)((byte*)Config251+225) , pBTemp1);
 
 			// Each enable flag takes a whole byte, offsets 272 to 276, and is always exactly 0 or
 			// 1.
 			if(checkBox449.Checked)
-				*(sbyte*)(Config251+272) = 1;
+				*(sbyte*)((byte*)Config251+272) = 1;
 			else
-				*(sbyte*)(Config251+272) = 0;
+				*(sbyte*)((byte*)Config251+272) = 0;
 			if(checkBox450.Checked)
-				*(sbyte*)(Config251+273) = 1;
+				*(sbyte*)((byte*)Config251+273) = 1;
 			else
-				*(sbyte*)(Config251+273) = 0;			
+				*(sbyte*)((byte*)Config251+273) = 0;			
 			if(checkBox451.Checked)
-				*(sbyte*)(Config251+274) = 1;
+				*(sbyte*)((byte*)Config251+274) = 1;
 			else
-				*(sbyte*)(Config251+274) = 0;			
+				*(sbyte*)((byte*)Config251+274) = 0;			
 			if(checkBox452.Checked)
-				*(sbyte*)(Config251+275) = 1;
+				*(sbyte*)((byte*)Config251+275) = 1;
 			else
-				*(sbyte*)(Config251+275) = 0;			
+				*(sbyte*)((byte*)Config251+275) = 0;			
 			if(checkBox453.Checked)
-				*(sbyte*)(Config251+276) = 1;
+				*(sbyte*)((byte*)Config251+276) = 1;
 			else
-				*(sbyte*)(Config251+276) = 0;			
+				*(sbyte*)((byte*)Config251+276) = 0;			
 	
 	
 			// With cnt equal to 2, each time is divided by 20, so 100 is stored as 5. Zero,
@@ -99,41 +99,41 @@ namespace NordaVex
 				IntPtr up31_3_1 = Marshal.StringToHGlobalAnsi(textBox419.Text);
 				pBTemp1 = (sbyte*)up31_3_1.ToPointer();
 				if(Module1.atoi(pBTemp1)>0)
-				*(int*)(Config251+252) = Module1.atoi(pBTemp1)/20;
+				*(int*)((byte*)Config251+252) = Module1.atoi(pBTemp1)/20;
 				else
-				*(int*)(Config251+252) = 30;	
+				*(int*)((byte*)Config251+252) = 30;	
 
 				
 				IntPtr up31_3_2 = Marshal.StringToHGlobalAnsi(textBox423.Text);
 				pBTemp1 = (sbyte*)up31_3_2.ToPointer();
 				if(Module1.atoi(pBTemp1)>0)
-				*(int*)(Config251+256) = Module1.atoi(pBTemp1)/20;
+				*(int*)((byte*)Config251+256) = Module1.atoi(pBTemp1)/20;
 				else
-				*(int*)(Config251+256)  = 30;
+				*(int*)((byte*)Config251+256)  = 30;
 				
 				
 				IntPtr up31_3_3 = Marshal.StringToHGlobalAnsi(textBox427.Text);
 				pBTemp1 = (sbyte*)up31_3_3.ToPointer();
 				if(Module1.atoi(pBTemp1)>0)
-				*(int*)(Config251+260) = Module1.atoi(pBTemp1)/20;
+				*(int*)((byte*)Config251+260) = Module1.atoi(pBTemp1)/20;
 				else
-				*(int*)(Config251+260) = 30;
+				*(int*)((byte*)Config251+260) = 30;
 
 
 				IntPtr up31_3_4 = Marshal.StringToHGlobalAnsi(textBox431.Text);
 				pBTemp1 = (sbyte*)up31_3_4.ToPointer();
 				if(Module1.atoi(pBTemp1)>0)
-				*(int*)(Config251+264) = Module1.atoi(pBTemp1)/20;
+				*(int*)((byte*)Config251+264) = Module1.atoi(pBTemp1)/20;
 				else
-				*(int*)(Config251+264) = 30;
+				*(int*)((byte*)Config251+264) = 30;
 
 
 				IntPtr up31_3_5 = Marshal.StringToHGlobalAnsi(textBox435.Text);
 				pBTemp1 = (sbyte*)up31_3_5.ToPointer();
 				if(Module1.atoi(pBTemp1)>0)
-				*(int*)(Config251+268) = Module1.atoi(pBTemp1)/20;
+				*(int*)((byte*)Config251+268) = Module1.atoi(pBTemp1)/20;
 				else
-				*(int*)(Config251+268) = 30;	
+				*(int*)((byte*)Config251+268) = 30;	
 			}
 			else
 			{
@@ -141,27 +141,27 @@ namespace NordaVex
 				// as 2. Empty text stores 0, because there is no fallback in this branch.
 				IntPtr up31_3 = Marshal.StringToHGlobalAnsi(textBox419.Text);
 				pBTemp1 = (sbyte*)up31_3.ToPointer();
-				*(int*)(Config251+252) = Module1.atoi(pBTemp1)/100;
+				*(int*)((byte*)Config251+252) = Module1.atoi(pBTemp1)/100;
 
 				
 				IntPtr up32_3 = Marshal.StringToHGlobalAnsi(textBox423.Text);
 				pBTemp1 = (sbyte*)up32_3.ToPointer();
-				*(int*)(Config251+256) = Module1.atoi(pBTemp1)/100;
+				*(int*)((byte*)Config251+256) = Module1.atoi(pBTemp1)/100;
 				
 				
 				IntPtr up33_3 = Marshal.StringToHGlobalAnsi(textBox427.Text);
 				pBTemp1 = (sbyte*)up33_3.ToPointer();
-				*(int*)(Config251+260) = Module1.atoi(pBTemp1)/100;
+				*(int*)((byte*)Config251+260) = Module1.atoi(pBTemp1)/100;
 
 
 				IntPtr up34_3 = Marshal.StringToHGlobalAnsi(textBox431.Text);
 				pBTemp1 = (sbyte*)up34_3.ToPointer();
-				*(int*)(Config251+264) = Module1.atoi(pBTemp1)/100;
+				*(int*)((byte*)Config251+264) = Module1.atoi(pBTemp1)/100;
 
 
 				IntPtr up35_3 = Marshal.StringToHGlobalAnsi(textBox435.Text);
 				pBTemp1 = (sbyte*)up35_3.ToPointer();
-				*(int*)(Config251+268) = Module1.atoi(pBTemp1)/100;			
+				*(int*)((byte*)Config251+268) = Module1.atoi(pBTemp1)/100;			
 			}
 			
 			//##############
@@ -169,91 +169,91 @@ namespace NordaVex
 			IntPtr up41_4 = Marshal.StringToHGlobalAnsi(textBox416.Text);
 			// These five values go in unscaled, as ints at offsets 444 to 460.
 			pBTemp1 = (sbyte*)up41_4.ToPointer();
-			*(int*)(Config251+444) = Module1.atoi(pBTemp1);
+			*(int*)((byte*)Config251+444) = Module1.atoi(pBTemp1);
 
 
 			IntPtr up42_4 = Marshal.StringToHGlobalAnsi(textBox420.Text);
 			pBTemp1 = (sbyte*)up42_4.ToPointer();
-			*(int*)(Config251+448) = Module1.atoi(pBTemp1);
+			*(int*)((byte*)Config251+448) = Module1.atoi(pBTemp1);
 
 			
 			IntPtr up43_4 = Marshal.StringToHGlobalAnsi(textBox424.Text);
 			pBTemp1 = (sbyte*)up43_4.ToPointer();
-			*(int*)(Config251+452) = Module1.atoi(pBTemp1);
+			*(int*)((byte*)Config251+452) = Module1.atoi(pBTemp1);
 
 
 			IntPtr up44_4 = Marshal.StringToHGlobalAnsi(textBox428.Text);
 			pBTemp1 = (sbyte*)up44_4.ToPointer();
-			*(int*)(Config251+456) = Module1.atoi(pBTemp1);
+			*(int*)((byte*)Config251+456) = Module1.atoi(pBTemp1);
 
 
 			IntPtr up45_4 = Marshal.StringToHGlobalAnsi(textBox432.Text);
 			pBTemp1 = (sbyte*)up45_4.ToPointer();
-			*(int*)(Config251+460) = Module1.atoi(pBTemp1);
+			*(int*)((byte*)Config251+460) = Module1.atoi(pBTemp1);
 
 
 			//			AC
-			GetBitFromCheckBox(checkBox344,(byte*)(Config251+439),1);
+			GetBitFromCheckBox(checkBox344,(byte*)((byte*)Config251+439),1);
 			// This writes bit 1 of bytes 439 to 443. Bit 0 is set by the radio buttons below,
 			// which run afterwards and change only that bit.
-			GetBitFromCheckBox(checkBox365,(byte*)(Config251+440),1);
-			GetBitFromCheckBox(checkBox386,(byte*)(Config251+441),1);
-			GetBitFromCheckBox(checkBox407,(byte*)(Config251+442),1);
-			GetBitFromCheckBox(checkBox428,(byte*)(Config251+443),1);
+			GetBitFromCheckBox(checkBox365,(byte*)((byte*)Config251+440),1);
+			GetBitFromCheckBox(checkBox386,(byte*)((byte*)Config251+441),1);
+			GetBitFromCheckBox(checkBox407,(byte*)((byte*)Config251+442),1);
+			GetBitFromCheckBox(checkBox428,(byte*)((byte*)Config251+443),1);
 
 
 			// Clearing and then setting leaves bit 0 set and keeps the other bits. Only bit 0
 			// reflects the radio choice.
 			if(radioButton99.Checked)			
 			{
-				*(sbyte*)(Config251+439) = (sbyte)(*(byte*)(Config251+439) & 0xFE);
-				*(sbyte*)(Config251+439) = (sbyte)(*(byte*)(Config251+439) | 0x01);
+				*(sbyte*)((byte*)Config251+439) = (sbyte)(*(byte*)((byte*)Config251+439) & 0xFE);
+				*(sbyte*)((byte*)Config251+439) = (sbyte)(*(byte*)((byte*)Config251+439) | 0x01);
 			}
 			else
 			{
-				*(sbyte*)(Config251+439) = (sbyte)(*(byte*)(Config251+439) & 0xFE);
+				*(sbyte*)((byte*)Config251+439) = (sbyte)(*(byte*)((byte*)Config251+439) & 0xFE);
 			
 			}
 			// For this byte the polarity is the reverse of the neighbouring groups: checked clears
 			// bit 0 and unchecked sets it.
 			if(radioButton101.Checked)
 			{
-				*(sbyte*)(Config251+440) = (sbyte)(*(byte*)(Config251+440) & 0xFE);
+				*(sbyte*)((byte*)Config251+440) = (sbyte)(*(byte*)((byte*)Config251+440) & 0xFE);
 			}
 			else
 			{			
-				*(sbyte*)(Config251+440) = (sbyte)(*(byte*)(Config251+440) & 0xFE);
-				*(sbyte*)(Config251+440) = (sbyte)(*(byte*)(Config251+440) | 0x01);			
+				*(sbyte*)((byte*)Config251+440) = (sbyte)(*(byte*)((byte*)Config251+440) & 0xFE);
+				*(sbyte*)((byte*)Config251+440) = (sbyte)(*(byte*)((byte*)Config251+440) | 0x01);			
 			}
 			            			
 			if(radioButton103.Checked)
 			{
-				*(sbyte*)(Config251+441) = (sbyte)(*(byte*)(Config251+441) & 0xFE);
-				*(sbyte*)(Config251+441) = (sbyte)(*(byte*)(Config251+441) | 0x01);
+				*(sbyte*)((byte*)Config251+441) = (sbyte)(*(byte*)((byte*)Config251+441) & 0xFE);
+				*(sbyte*)((byte*)Config251+441) = (sbyte)(*(byte*)((byte*)Config251+441) | 0x01);
 			}
 			else
 			{
-				*(sbyte*)(Config251+441) = (sbyte)(*(byte*)(Config251+441) & 0xFE);			
+				*(sbyte*)((byte*)Config251+441) = (sbyte)(*(byte*)((byte*)Config251+441) & 0xFE);			
 			}
 			            			
 			if(radioButton105.Checked)
 			{
-				*(sbyte*)(Config251+442) = (sbyte)(*(byte*)(Config251+442) & 0xFE);
-				*(sbyte*)(Config251+442) = (sbyte)(*(byte*)(Config251+442) | 0x01);
+				*(sbyte*)((byte*)Config251+442) = (sbyte)(*(byte*)((byte*)Config251+442) & 0xFE);
+				*(sbyte*)((byte*)Config251+442) = (sbyte)(*(byte*)((byte*)Config251+442) | 0x01);
 			}
 			else
 			{
-				*(sbyte*)(Config251+442) = (sbyte)(*(byte*)(Config251+442) & 0xFE);			
+				*(sbyte*)((byte*)Config251+442) = (sbyte)(*(byte*)((byte*)Config251+442) & 0xFE);			
 			}
 			            			
 			if(radioButton107.Checked)
 			{
-				*(sbyte*)(Config251+443) = (sbyte)(*(byte*)(Config251+443) & 0xFE);
-				*(sbyte*)(Config251+443) = (sbyte)(*(byte*)(Config251+443) | 0x01);
+				*(sbyte*)((byte*)Config251+443) = (sbyte)(*(byte*)((byte*)Config251+443) & 0xFE);
+				*(sbyte*)((byte*)Config251+443) = (sbyte)(*(byte*)((byte*)Config251+443) | 0x01);
 			}
 			else
 			{
-				*(sbyte*)(Config251+443) = (sbyte)(*(byte*)(Config251+443) & 0xFE);			
+				*(sbyte*)((byte*)Config251+443) = (sbyte)(*(byte*)((byte*)Config251+443) & 0xFE);			
 			}			
 			
 			// Byte 1001 holds one bit per input, bits 0 to 4. A checked button clears its bit and
@@ -262,43 +262,43 @@ namespace NordaVex
 			{
 				if(radioButton132.Checked)
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) & 0xFE);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) & 0xFE);
 				}
 				else
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) | 0x01);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) | 0x01);
 				}
 				if(radioButton135.Checked)
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) & 0xFD);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) & 0xFD);
 				}
 				else
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) | 0x02);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) | 0x02);
 				}
 				if(radioButton137.Checked)
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) & 0xFB);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) & 0xFB);
 				}
 				else
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) | 0x04);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) | 0x04);
 				}
 				if(radioButton139.Checked)
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) & 0xF7);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) & 0xF7);
 				}
 				else
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) | 0x08);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) | 0x08);
 				}
 				if(radioButton141.Checked)
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) & 0xEF);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) & 0xEF);
 				}
 				else
 				{
-					*(sbyte*)(Config251+1001) = (sbyte)(*(byte*)(Config251+1001) | 0x10);
+					*(sbyte*)((byte*)Config251+1001) = (sbyte)(*(byte*)((byte*)Config251+1001) | 0x10);
 				}
 			}
 			    
@@ -310,10 +310,10 @@ namespace NordaVex
 			// its checkboxes are ignored. With cnt of 1 or less, the checkboxes are always used.
 			if ((radioButton133.Checked == true) && cnt>1)
 			{
-				*(sbyte*)(Config251+409) = 0;
-				*(sbyte*)(Config251+414) = 0;
-				*(sbyte*)(Config251+419) = 0;
-				*(sbyte*)(Config251+424) = 0;			
+				*(sbyte*)((byte*)Config251+409) = 0;
+				*(sbyte*)((byte*)Config251+414) = 0;
+				*(sbyte*)((byte*)Config251+419) = 0;
+				*(sbyte*)((byte*)Config251+424) = 0;			
 			}
 			else
 			{
@@ -326,7 +326,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox351.Checked,3);
 				s251 = GetBits(s251,checkBox350.Checked,4);
 				            			
-				*(byte*)(Config251+409) = s251;
+				*(byte*)((byte*)Config251+409) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox349.Checked,0);
@@ -335,7 +335,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox346.Checked,3);
 				s251 = GetBits(s251,checkBox345.Checked,4);
 				            			
-				*(byte*)(Config251+414) = s251;
+				*(byte*)((byte*)Config251+414) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox364.Checked,0);
@@ -344,7 +344,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox361.Checked,3);
 				s251 = GetBits(s251,checkBox360.Checked,4);
 				            			
-				*(byte*)(Config251+419) = s251;
+				*(byte*)((byte*)Config251+419) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox359.Checked,0);
@@ -353,14 +353,14 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox356.Checked,3);
 				s251 = GetBits(s251,checkBox355.Checked,4);
 				            			
-				*(byte*)(Config251+424) = s251;			
+				*(byte*)((byte*)Config251+424) = s251;			
 			}
 			if ((radioButton134.Checked == true) && cnt>1)
 			{
-				*(sbyte*)(Config251+410) = 0;
-				*(sbyte*)(Config251+415) = 0;
-				*(sbyte*)(Config251+420) = 0;
-				*(sbyte*)(Config251+425) = 0;			
+				*(sbyte*)((byte*)Config251+410) = 0;
+				*(sbyte*)((byte*)Config251+415) = 0;
+				*(sbyte*)((byte*)Config251+420) = 0;
+				*(sbyte*)((byte*)Config251+425) = 0;			
 			}
 			else
 			{			
@@ -371,7 +371,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox372.Checked,3);
 				s251 = GetBits(s251,checkBox371.Checked,4);
 				            			
-				*(byte*)(Config251+410) = s251;
+				*(byte*)((byte*)Config251+410) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox370.Checked,0);
@@ -380,7 +380,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox367.Checked,3);
 				s251 = GetBits(s251,checkBox366.Checked,4);
 				            			
-				*(byte*)(Config251+415) = s251;
+				*(byte*)((byte*)Config251+415) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox385.Checked,0);
@@ -389,7 +389,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox382.Checked,3);
 				s251 = GetBits(s251,checkBox381.Checked,4);
 				            			
-				*(byte*)(Config251+420) = s251;
+				*(byte*)((byte*)Config251+420) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox380.Checked,0);
@@ -398,14 +398,14 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox377.Checked,3);
 				s251 = GetBits(s251,checkBox376.Checked,4);
 				            			
-				*(byte*)(Config251+425) = s251;
+				*(byte*)((byte*)Config251+425) = s251;
 			}			
 			if ((radioButton136.Checked == true) && cnt>1)
 			{
-				*(sbyte*)(Config251+411) = 0;
-				*(sbyte*)(Config251+416) = 0;
-				*(sbyte*)(Config251+421) = 0;
-				*(sbyte*)(Config251+426) = 0;			
+				*(sbyte*)((byte*)Config251+411) = 0;
+				*(sbyte*)((byte*)Config251+416) = 0;
+				*(sbyte*)((byte*)Config251+421) = 0;
+				*(sbyte*)((byte*)Config251+426) = 0;			
 			}
 			else
 			{
@@ -416,7 +416,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox393.Checked,3);
 				s251 = GetBits(s251,checkBox392.Checked,4);
 				            			
-				*(byte*)(Config251+411) = s251;
+				*(byte*)((byte*)Config251+411) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox391.Checked,0);
@@ -425,7 +425,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox388.Checked,3);
 				s251 = GetBits(s251,checkBox387.Checked,4);
 				            			
-				*(byte*)(Config251+416) = s251;
+				*(byte*)((byte*)Config251+416) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox406.Checked,0);
@@ -434,7 +434,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox403.Checked,3);
 				s251 = GetBits(s251,checkBox402.Checked,4);
 				            			
-				*(byte*)(Config251+421) = s251;
+				*(byte*)((byte*)Config251+421) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox401.Checked,0);
@@ -443,14 +443,14 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox398.Checked,3);
 				s251 = GetBits(s251,checkBox397.Checked,4);
 				            			
-				*(byte*)(Config251+426) = s251;
+				*(byte*)((byte*)Config251+426) = s251;
 			}			
 			if ((radioButton138.Checked == true) && cnt>1)
 			{
-				*(sbyte*)(Config251+412) = 0;
-				*(sbyte*)(Config251+417) = 0;
-				*(sbyte*)(Config251+422) = 0;
-				*(sbyte*)(Config251+427) = 0;			
+				*(sbyte*)((byte*)Config251+412) = 0;
+				*(sbyte*)((byte*)Config251+417) = 0;
+				*(sbyte*)((byte*)Config251+422) = 0;
+				*(sbyte*)((byte*)Config251+427) = 0;			
 			}
 			else
 			{
@@ -461,7 +461,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox414.Checked,3);
 				s251 = GetBits(s251,checkBox413.Checked,4);
 				            			
-				*(byte*)(Config251+412) = s251;
+				*(byte*)((byte*)Config251+412) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox412.Checked,0);
@@ -470,7 +470,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox409.Checked,3);
 				s251 = GetBits(s251,checkBox408.Checked,4);
 				            			
-				*(byte*)(Config251+417) = s251;
+				*(byte*)((byte*)Config251+417) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox427.Checked,0);
@@ -479,7 +479,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox424.Checked,3);
 				s251 = GetBits(s251,checkBox423.Checked,4);
 				            			
-				*(byte*)(Config251+422) = s251;
+				*(byte*)((byte*)Config251+422) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox422.Checked,0);
@@ -488,14 +488,14 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox419.Checked,3);
 				s251 = GetBits(s251,checkBox418.Checked,4);
 				            			
-				*(byte*)(Config251+427) = s251;
+				*(byte*)((byte*)Config251+427) = s251;
 			}		
 			if (radioButton140.Checked == true && cnt>1)
 			{
-				*(sbyte*)(Config251+413) = 0;
-				*(sbyte*)(Config251+418) = 0;
-				*(sbyte*)(Config251+423) = 0;
-				*(sbyte*)(Config251+428) = 0;			
+				*(sbyte*)((byte*)Config251+413) = 0;
+				*(sbyte*)((byte*)Config251+418) = 0;
+				*(sbyte*)((byte*)Config251+423) = 0;
+				*(sbyte*)((byte*)Config251+428) = 0;			
 			}
 			else
 			{
@@ -506,7 +506,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox435.Checked,3);
 				s251 = GetBits(s251,checkBox434.Checked,4);
 				            			
-				*(byte*)(Config251+413) = s251;
+				*(byte*)((byte*)Config251+413) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox433.Checked,0);
@@ -515,7 +515,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox430.Checked,3);
 				s251 = GetBits(s251,checkBox429.Checked,4);
 				            			
-				*(byte*)(Config251+418) = s251;
+				*(byte*)((byte*)Config251+418) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox448.Checked,0);
@@ -524,7 +524,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox445.Checked,3);
 				s251 = GetBits(s251,checkBox444.Checked,4);
 				            			
-				*(byte*)(Config251+423) = s251;
+				*(byte*)((byte*)Config251+423) = s251;
 				//
 				s251 = 0x00;
 				s251 = GetBits(s251,checkBox443.Checked,0);
@@ -533,7 +533,7 @@ namespace NordaVex
 				s251 = GetBits(s251,checkBox440.Checked,3);
 				s251 = GetBits(s251,checkBox439.Checked,4);
 				            			
-				*(byte*)(Config251+428) = s251;
+				*(byte*)((byte*)Config251+428) = s251;
 			}					
 				    			
 		}
@@ -556,26 +556,26 @@ namespace NordaVex
 			sbyte *pBTemp1;
 			IntPtr out11 = Marshal.StringToHGlobalAnsi(textBox437.Text);
 			pBTemp1 = (sbyte*)out11.ToPointer();
-			Module1.strcpy((sbyte*)(Config251+277) , pBTemp1);        			
+			Module1.strcpy((sbyte*)((byte*)Config251+277) , pBTemp1);        			
 
 			// Byte 289 holds 0x08 when the OFF text is selected and 0 otherwise.
 			if(comboBox119.Text == OFF251_check)
-			*(sbyte*)(Config251+289) = 0x08;
+			*(sbyte*)((byte*)Config251+289) = 0x08;
 			else
-			*(sbyte*)(Config251+289) = 0;
+			*(sbyte*)((byte*)Config251+289) = 0;
 
-			*(byte*)(Config251+476) = GetOutputOption( comboBox136.Text );
-			*(byte*)(Config251+477) = GetOutputOption( comboBox135.Text );
-			*(byte*)(Config251+478) = GetOutputOption( comboBox134.Text );
-			*(byte*)(Config251+479) = GetOutputOption( comboBox133.Text );
-			*(byte*)(Config251+480) = GetOutputOption( comboBox132.Text );
+			*(byte*)((byte*)Config251+476) = GetOutputOption( comboBox136.Text );
+			*(byte*)((byte*)Config251+477) = GetOutputOption( comboBox135.Text );
+			*(byte*)((byte*)Config251+478) = GetOutputOption( comboBox134.Text );
+			*(byte*)((byte*)Config251+479) = GetOutputOption( comboBox133.Text );
+			*(byte*)((byte*)Config251+480) = GetOutputOption( comboBox132.Text );
 			
 
-			*(byte*)(Config251+476) = GetBytes( *(byte*)(Config251+476),checkBox486.Checked);
-			*(byte*)(Config251+477) = GetBytes( *(byte*)(Config251+477),checkBox485.Checked);
-			*(byte*)(Config251+478) = GetBytes( *(byte*)(Config251+478),checkBox484.Checked);
-			*(byte*)(Config251+479) = GetBytes( *(byte*)(Config251+479),checkBox483.Checked);
-			*(byte*)(Config251+480) = GetBytes( *(byte*)(Config251+480),checkBox482.Checked);
+			*(byte*)((byte*)Config251+476) = GetBytes( *(byte*)((byte*)Config251+476),checkBox486.Checked);
+			*(byte*)((byte*)Config251+477) = GetBytes( *(byte*)((byte*)Config251+477),checkBox485.Checked);
+			*(byte*)((byte*)Config251+478) = GetBytes( *(byte*)((byte*)Config251+478),checkBox484.Checked);
+			*(byte*)((byte*)Config251+479) = GetBytes( *(byte*)((byte*)Config251+479),checkBox483.Checked);
+			*(byte*)((byte*)Config251+480) = GetBytes( *(byte*)((byte*)Config251+480),checkBox482.Checked);
 
 
 			
@@ -592,7 +592,7 @@ namespace NordaVex
 			
 			int time_sum1 = (int)(time1*3600)+(time2*60)+(time3);
 	
-			(*(int*)(Config251+492) ) = (int)time_sum1;
+			(*(int*)((byte*)Config251+492) ) = (int)time_sum1;
 			
 			IntPtr pBTemp13 = Marshal.StringToHGlobalAnsi(textBox503.Text);		//at1
 			time1 = (byte)(Module1.atoi((sbyte*)pBTemp13.ToPointer()));
@@ -605,7 +605,7 @@ namespace NordaVex
 			
 			int time_sum2 = (int)(time1*3600)+(time2*60)+(time3);
 	
-			(*(int*)(Config251+496) ) = (int)time_sum2;
+			(*(int*)((byte*)Config251+496) ) = (int)time_sum2;
 			
 			
 			
@@ -620,7 +620,7 @@ namespace NordaVex
 			
 			int time_sum3 = (int)(time1*3600)+(time2*60)+(time3);
 	
-			(*(int*)(Config251+500) ) = (int)time_sum3;
+			(*(int*)((byte*)Config251+500) ) = (int)time_sum3;
 			
 						
 			
@@ -635,7 +635,7 @@ namespace NordaVex
 			
 			int time_sum4 = (int)(time1*3600)+(time2*60)+(time3);
 	
-			(*(int*)(Config251+504) ) = (int)time_sum4;
+			(*(int*)((byte*)Config251+504) ) = (int)time_sum4;
 			
 			
 			IntPtr pBTemp16 = Marshal.StringToHGlobalAnsi(textBox500.Text);		//at1
@@ -649,90 +649,90 @@ namespace NordaVex
 			
 			int time_sum5 = (int)(time1*3600)+(time2*60)+(time3);
 	
-			(*(int*)(Config251+508) ) = (int)time_sum5;
+			(*(int*)((byte*)Config251+508) ) = (int)time_sum5;
 			
 			// Bytes 512 and 513 each take five flags in bits 0 to 4, one per output.
-			GetBitFromCheckBox(checkBox481,(byte*)(Config251+512),0);
-			GetBitFromCheckBox(checkBox480,(byte*)(Config251+512),1);
-			GetBitFromCheckBox(checkBox479,(byte*)(Config251+512),2);
-			GetBitFromCheckBox(checkBox478,(byte*)(Config251+512),3);
-			GetBitFromCheckBox(checkBox477,(byte*)(Config251+512),4);
+			GetBitFromCheckBox(checkBox481,(byte*)((byte*)Config251+512),0);
+			GetBitFromCheckBox(checkBox480,(byte*)((byte*)Config251+512),1);
+			GetBitFromCheckBox(checkBox479,(byte*)((byte*)Config251+512),2);
+			GetBitFromCheckBox(checkBox478,(byte*)((byte*)Config251+512),3);
+			GetBitFromCheckBox(checkBox477,(byte*)((byte*)Config251+512),4);
 
-			GetBitFromCheckBox(checkBox476,(byte*)(Config251+513),0);
-			GetBitFromCheckBox(checkBox475,(byte*)(Config251+513),1);
-			GetBitFromCheckBox(checkBox474,(byte*)(Config251+513),2);
-			GetBitFromCheckBox(checkBox473,(byte*)(Config251+513),3);
-			GetBitFromCheckBox(checkBox472,(byte*)(Config251+513),4);
+			GetBitFromCheckBox(checkBox476,(byte*)((byte*)Config251+513),0);
+			GetBitFromCheckBox(checkBox475,(byte*)((byte*)Config251+513),1);
+			GetBitFromCheckBox(checkBox474,(byte*)((byte*)Config251+513),2);
+			GetBitFromCheckBox(checkBox473,(byte*)((byte*)Config251+513),3);
+			GetBitFromCheckBox(checkBox472,(byte*)((byte*)Config251+513),4);
 
 
 			// The per-output values are one byte each, at offsets 515 to 524.
-			GetIntFromEdit(textBox489,(byte*)(Config251+515));
-			GetIntFromEdit(textBox487,(byte*)(Config251+516));
-			GetIntFromEdit(textBox486,(byte*)(Config251+517));
-			GetIntFromEdit(textBox485,(byte*)(Config251+518));
-			GetIntFromEdit(textBox484,(byte*)(Config251+519));
-			GetIntFromEdit(textBox488,(byte*)(Config251+520));
-			GetIntFromEdit(textBox483,(byte*)(Config251+521));
-			GetIntFromEdit(textBox482,(byte*)(Config251+522));
-			GetIntFromEdit(textBox481,(byte*)(Config251+523));
-			GetIntFromEdit(textBox480,(byte*)(Config251+524));
+			GetIntFromEdit(textBox489,(byte*)((byte*)Config251+515));
+			GetIntFromEdit(textBox487,(byte*)((byte*)Config251+516));
+			GetIntFromEdit(textBox486,(byte*)((byte*)Config251+517));
+			GetIntFromEdit(textBox485,(byte*)((byte*)Config251+518));
+			GetIntFromEdit(textBox484,(byte*)((byte*)Config251+519));
+			GetIntFromEdit(textBox488,(byte*)((byte*)Config251+520));
+			GetIntFromEdit(textBox483,(byte*)((byte*)Config251+521));
+			GetIntFromEdit(textBox482,(byte*)((byte*)Config251+522));
+			GetIntFromEdit(textBox481,(byte*)((byte*)Config251+523));
+			GetIntFromEdit(textBox480,(byte*)((byte*)Config251+524));
 	
 			
-			GetBitFromCheckBox(checkBox488,(byte*)(Config251+514),0);
-			GetBitFromCheckBox(checkBox487,(byte*)(Config251+514),1);
+			GetBitFromCheckBox(checkBox488,(byte*)((byte*)Config251+514),0);
+			GetBitFromCheckBox(checkBox487,(byte*)((byte*)Config251+514),1);
 
 	
-			GetIntFromEdit(textBox506,(byte*)(Config251+525));			
-			GetIntFromEdit(textBox505,(byte*)(Config251+526));
+			GetIntFromEdit(textBox506,(byte*)((byte*)Config251+525));			
+			GetIntFromEdit(textBox505,(byte*)((byte*)Config251+526));
 
 			
 			IntPtr pBTemp48 = Marshal.StringToHGlobalAnsi(textBox512.Text);
 			pBTemp1 = (sbyte*)pBTemp48.ToPointer();
-			*(sbyte*)(Config251+481) = (sbyte)Module1.atoi(pBTemp1);
+			*(sbyte*)((byte*)Config251+481) = (sbyte)Module1.atoi(pBTemp1);
 
 			IntPtr pBTemp47 = Marshal.StringToHGlobalAnsi(textBox511.Text);
 			pBTemp1 = (sbyte*)pBTemp47.ToPointer();
-			*(sbyte*)(Config251+482) = (sbyte)Module1.atoi(pBTemp1);
+			*(sbyte*)((byte*)Config251+482) = (sbyte)Module1.atoi(pBTemp1);
 
 			// Byte 483 has the opposite sense to byte 289: 0 when the ON text is selected and 0x08
 			// otherwise.
 			if(comboBox137.Text == ON251_check)
-			*(sbyte*)(Config251+483) = 0;
+			*(sbyte*)((byte*)Config251+483) = 0;
 			else
-			*(sbyte*)(Config251+483) = 0x08;
+			*(sbyte*)((byte*)Config251+483) = 0x08;
 			
 			
 			IntPtr pBTemp45 = Marshal.StringToHGlobalAnsi(textBox510.Text);
 			pBTemp1 = (sbyte*)pBTemp45.ToPointer();
-			*(sbyte*)(Config251+484) = (sbyte)Module1.atoi(pBTemp1);
+			*(sbyte*)((byte*)Config251+484) = (sbyte)Module1.atoi(pBTemp1);
 			
 			IntPtr pBTemp44 = Marshal.StringToHGlobalAnsi(textBox509.Text);
 			pBTemp1 = (sbyte*)pBTemp44.ToPointer();
-			*(sbyte*)(Config251+485) = (sbyte)Module1.atoi(pBTemp1);
+			*(sbyte*)((byte*)Config251+485) = (sbyte)Module1.atoi(pBTemp1);
 
 
-			GetBitFromCheckBox(checkBox492,(byte*)(Config251+486),0);
-			GetBitFromCheckBox(checkBox490,(byte*)(Config251+486),1);
-			GetBitFromCheckBox(checkBox491,(byte*)(Config251+486),2);
-			GetBitFromCheckBox(checkBox489,(byte*)(Config251+486),3);
+			GetBitFromCheckBox(checkBox492,(byte*)((byte*)Config251+486),0);
+			GetBitFromCheckBox(checkBox490,(byte*)((byte*)Config251+486),1);
+			GetBitFromCheckBox(checkBox491,(byte*)((byte*)Config251+486),2);
+			GetBitFromCheckBox(checkBox489,(byte*)((byte*)Config251+486),3);
 			
 			
-			GetIntFromEdit(textBox508,(byte*)(Config251+488));
-			GetIntFromEdit(textBox507,(byte*)(Config251+489));
+			GetIntFromEdit(textBox508,(byte*)((byte*)Config251+488));
+			GetIntFromEdit(textBox507,(byte*)((byte*)Config251+489));
 			
 	
 			// The radio choice is stored as an index from 0 to 4 in the order 113 down to 109. If
 			// none is checked, byte 487 keeps its earlier value.
 			if(radioButton113.Checked)
-			*(sbyte*)(Config251+487) = 0;
+			*(sbyte*)((byte*)Config251+487) = 0;
 			else if(radioButton112.Checked)
-			*(sbyte*)(Config251+487) = 1;
+			*(sbyte*)((byte*)Config251+487) = 1;
 			else if(radioButton111.Checked)
-			*(sbyte*)(Config251+487) = 2;
+			*(sbyte*)((byte*)Config251+487) = 2;
 			else if(radioButton110.Checked)
-			*(sbyte*)(Config251+487) = 3;
+			*(sbyte*)((byte*)Config251+487) = 3;
 			else if(radioButton109.Checked)
-			*(sbyte*)(Config251+487) = 4;
+			*(sbyte*)((byte*)Config251+487) = 4;
 			
 
 			

@@ -261,19 +261,19 @@ namespace NordaVex {
                     eparaName = this.mainObj.EWP1_str;
 
                     this.pictureBox2.Image = this.pictureBox16.Image;
-                    opisText = Form1.RfToolStrings[62];
+                    opisText = mainObj.RfToolStrings[62];
                 } else if (rfid.Substring(0, 2) == "10") {
                     this.rftype = 15;
                     eparaName = this.mainObj.EWP2_str;
 
                     this.pictureBox2.Image = this.pictureBox40.Image;
-                    opisText = Form1.RfToolStrings[62];
+                    opisText = mainObj.RfToolStrings[62];
                 } else if (rfid.Substring(0, 2) == "1B") {
                     this.rftype = 24;
                     eparaName = "EWP3";
 
                     this.pictureBox2.Image = this.pictureBox40.Image;
-                    opisText = Form1.RfToolStrings[62];
+                    opisText = mainObj.RfToolStrings[62];
                 } else if (rfid.Substring(0, 2) == "14") {
                     this.rftype = 17;
                     eparaName = "EWM1";
@@ -285,31 +285,31 @@ namespace NordaVex {
                     eparaName = this.mainObj.EW1_str;
 
                     this.pictureBox2.Image = this.pictureBox22.Image;
-                    opisText = Form1.RfToolStrings[63];
+                    opisText = mainObj.RfToolStrings[63];
                 } else if (rfid.Substring(0, 2) == "13") {
                     this.rftype = 14;
                     eparaName = this.mainObj.EW2_str;
 
                     this.pictureBox2.Image = this.pictureBox39.Image;
-                    opisText = Form1.RfToolStrings[63];
+                    opisText = mainObj.RfToolStrings[63];
                 } else if (rfid.Substring(0, 2) == "03") {
                     this.rftype = 3;
                     eparaName = this.mainObj.EKB3W_str;
 
                     this.pictureBox2.Image = this.pictureBox23.Image;
-                    opisText = Form1.RfToolStrings[64];
+                    opisText = mainObj.RfToolStrings[64];
                 } else if (rfid.Substring(0, 2) == "1A") {
                     this.rftype = 23;
                     eparaName = "EWKB4";
 
                     this.pictureBox2.Image = this.pictureBox23.Image;
-                    opisText = Form1.RfToolStrings[64];
+                    opisText = mainObj.RfToolStrings[64];
                 } else if (rfid.Substring(0, 2) == "18") {
                     this.rftype = 21;
                     eparaName = "EKB5W";
 
                     this.pictureBox2.Image = this.pictureBox23.Image;
-                    opisText = Form1.RfToolStrings[64];
+                    opisText = mainObj.RfToolStrings[64];
                 } else if (rfid.Substring(0, 2) == "07") {
                     this.rftype = 4;
                     eparaName = this.mainObj.EWD1_str;
@@ -318,33 +318,33 @@ namespace NordaVex {
                     this.label79.Text = "- " + Form1.WizardEpirStrings[68].Replace("EWDx", eparaName);
 
                     this.pictureBox2.Image = this.pictureBox21.Image;
-                    opisText = Form1.RfToolStrings[77];
+                    opisText = mainObj.RfToolStrings[77];
                 } else if (rfid.Substring(0, 2) == "0E") {
                     this.rftype = 5;
                     eparaName = this.mainObj.EWD2_str ;
                     this.label79.Text = "- " + Form1.WizardEpirStrings[68].Replace("EWDx", eparaName);
 
                     this.pictureBox2.Image = this.pictureBox20.Image;
-                    opisText = Form1.RfToolStrings[65];
+                    opisText = mainObj.RfToolStrings[65];
                 } else if (rfid.Substring(0, 2) == "19") {
                     this.rftype = 22;
                     eparaName = "EWD3";
                     this.label79.Text = "- " + Form1.WizardEpirStrings[68].Replace("EWDx", eparaName);
 
                     this.pictureBox2.Image = this.pictureBox20.Image;
-                    opisText = Form1.RfToolStrings[65];
+                    opisText = mainObj.RfToolStrings[65];
                 } else if (rfid.Substring(0, 2) == "0B") {
                     this.rftype = 6;
                     eparaName = this.mainObj.EWF1_str;
 
                     this.pictureBox2.Image = this.pictureBox13.Image;
-                    opisText = Form1.RfToolStrings[66];
+                    opisText = mainObj.RfToolStrings[66];
                 } else if (rfid.Substring(0, 2) == "15") {
                     this.rftype = 18;
                     eparaName = this.mainObj.EWF1CO_str;
 
                     this.pictureBox2.Image = this.pictureBox13.Image;
-                    opisText = Form1.RfToolStrings[66];
+                    opisText = mainObj.RfToolStrings[66];
                 } else if (rfid.Substring(0, 2) == "09") {
                     this.rftype = 7;
                     eparaName = this.mainObj.EWK1_str;
@@ -356,7 +356,7 @@ namespace NordaVex {
                     this.pictureBox3.Image = this.pictureBox9.Image;
 
                     this.pictureBox2.Image = this.pictureBox14.Image;
-                    opisText = Form1.RfToolStrings[67];
+                    opisText = mainObj.RfToolStrings[67];
                 } else if (rfid.Substring(0, 2) == "0C") {
                     this.rftype = 8;
                     eparaName = this.mainObj.EWK2_str;
@@ -366,7 +366,7 @@ namespace NordaVex {
                     this.pictureBox3.Image = this.pictureBox8.Image;
 
                     this.pictureBox2.Image = this.pictureBox15.Image;
-                    opisText = Form1.RfToolStrings[67];
+                    opisText = mainObj.RfToolStrings[67];
                 } else if (rfid.Substring(0, 2) == "12") {
                     this.rftype = 13;
                     // This type has no name of its own and is shown as the EWK2 name with "A"
@@ -378,37 +378,37 @@ namespace NordaVex {
                     this.pictureBox3.Image = this.pictureBox8.Image;
 
                     this.pictureBox2.Image = this.pictureBox32.Image;
-                    opisText = Form1.RfToolStrings[67];
+                    opisText = mainObj.RfToolStrings[67];
                 } else if (rfid.Substring(0, 2) == "06") {
                     this.rftype = 9;
                     eparaName = this.mainObj.EWS1_str;
 
                     this.pictureBox2.Image = this.pictureBox17.Image;
-                    opisText = Form1.RfToolStrings[68];
+                    opisText = mainObj.RfToolStrings[68];
                 } else if (rfid.Substring(0, 2) == "0A") {
                     this.rftype = 10;
                     eparaName = this.mainObj.EWS2_str;
 
                     this.pictureBox2.Image = this.pictureBox18.Image;
-                    opisText = Form1.RfToolStrings[69];
+                    opisText = mainObj.RfToolStrings[69];
                 } else if (rfid.Substring(0, 2) == "0D") {
                     this.rftype = 11;
                     eparaName = this.mainObj.EWS3_str;
 
                     this.pictureBox2.Image = this.pictureBox19.Image;
-                    opisText = Form1.RfToolStrings[68];
+                    opisText = mainObj.RfToolStrings[68];
                 } else if (rfid.Substring(0, 2) == "17") {
                     this.rftype = 20;
                     eparaName = "EWS4";
 
                     this.pictureBox2.Image = this.pictureBox19.Image;
-                    opisText = Form1.RfToolStrings[68];
+                    opisText = mainObj.RfToolStrings[68];
                 } else if (rfid.Substring(0, 2) == "11") {
                     this.rftype = 16;
                     eparaName = this.mainObj.EW2RF_str;
 
                     this.pictureBox2.Image = this.pictureBox38.Image;
-                    opisText = Form1.RfToolStrings[70];
+                    opisText = mainObj.RfToolStrings[70];
                 }
 
                 if (value != 3) {
@@ -492,7 +492,7 @@ namespace NordaVex {
                         this.label69.Text = Form1.WizardEpirStrings[66];
                     } else if (value == 3) {
                         this.label69.ForeColor = Color.FromArgb(44, 76, 126);
-                        this.label69.Text = Form1.RfToolStrings[48];
+                        this.label69.Text = mainObj.RfToolStrings[48];
                     }
 
                     ControlHelper.SuspendDrawing(this.WirelessDevManPanel);

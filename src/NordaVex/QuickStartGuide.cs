@@ -602,10 +602,10 @@ namespace NordaVex {
             this.ValidateAlarm1Text();
             check = false;
             bool showSecCogServer = false;
-            if ((this.mainObj.buf99[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] == 6)) {
-                int cogOn = *((int*)(this.mainObj.buf99 + ((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 20532)));
+            if ((((byte*)this.mainObj.buf99)[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] == 6)) {
+                int cogOn = *((int*)((byte*)this.mainObj.buf99 + ((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 20532)));
                 if ((cogOn != 0)) {
-                    uint rftype = ((uint)(*((int*)(this.mainObj.buf99 + ((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 8)))));
+                    uint rftype = ((uint)(*((int*)((byte*)this.mainObj.buf99 + ((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 8)))));
                     switch (rftype) {
                         case ((uint)(7)):
                             
@@ -619,14 +619,14 @@ namespace NordaVex {
                 }
             }
             else {
-                if ((this.mainObj.buf99[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] == 16)) {
+                if ((((byte*)this.mainObj.buf99)[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] == 16)) {
                     check = true;
                 }
                 else {
-                    if ((this.mainObj.buf99[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] == 19)) {
+                    if ((((byte*)this.mainObj.buf99)[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] == 19)) {
                         check = true;
                         if (((this.mainObj.SelectedDevicePage == 0) 
-                                    && (*((int*)(this.mainObj.buf99 + (163956 + (this.mainObj.SelectedDevicePage * 29484)))) == 1))) {
+                                    && (*((int*)((byte*)this.mainObj.buf99 + (163956 + (this.mainObj.SelectedDevicePage * 29484)))) == 1))) {
                             showSecCogServer = true;
                         }
                     }
@@ -646,7 +646,7 @@ namespace NordaVex {
                 bool smartOn = ((bool)(epirParams["SmartSecOn"]));
                 this.UpdateSmartSec(smartOn, epirParams);
             }
-            this.mainObj.buf99[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 29460)] = (System.Byte)(1);
+            ((byte*)this.mainObj.buf99)[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 29460)] = (System.Byte)(1);
             this.IsParamLoading = false;
         }
         

@@ -1,5 +1,6 @@
 namespace UDatabase {
     using System;
+    using NordaVex;
     using System.Collections;
     using System.Runtime.InteropServices;
 

@@ -1,4 +1,5 @@
 using System;
+using NordaVex;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;

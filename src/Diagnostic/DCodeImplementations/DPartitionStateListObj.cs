@@ -82,5 +82,10 @@ namespace Diagnostic.DCodeImplementations
 			this.WorkGround_panel.Controls.Add(this.state_label);
 			this.WorkGround_panel.Controls.Add(this.changestate_label);
 		}
+
+		public unsafe string DataParser( sbyte* buffer, sbyte answerType )
+		{
+			throw new NotImplementedException( "Device tools: set the clock, device info, diagnostics, event log" );
+		}
 	}
 }

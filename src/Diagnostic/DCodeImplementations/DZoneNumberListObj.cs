@@ -81,5 +81,10 @@ namespace Diagnostic.DCodeImplementations
                 return this.Types;
             }
         }
+
+        public unsafe string DataParser(sbyte* buffer, sbyte answerType)
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
     }
 }

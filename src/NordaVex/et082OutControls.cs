@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+
+namespace NordaVex
+{
+    /// <summary>
+    /// ET082 output controls (Form1.OutputControls).
+    /// </summary>
+    public class et082OutControls : UserControl
+    {
+        public void UploadText(int index, string[] texts)
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+    }
+}

@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/NordaVex.Tests/NordaVex.Tests.csproj -c Release -nologo -v:q
+runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+out=tests/NordaVex.Tests/bin/Release/net48
+set +e
+( cd "$out" && MONO_IOMAP=all xvfb-run -a mono "$runner" NordaVex.Tests.dll -parallel none ) 2>&1 | tee /tmp/nordavex-tests.log
+rc=${PIPESTATUS[0]}
+set -e
+totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/nordavex-tests.log | tail -1)
+if [ -z "$totals" ]; then
+    echo "0 passed, 1 failed"
+    exit 1
+fi
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$totals")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$totals")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$totals")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$totals")
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+exit "$rc"
