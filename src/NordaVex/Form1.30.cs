@@ -48,7 +48,7 @@ namespace NordaVex
             string ST4118 = null;
             IntPtr ip;
             Regex MacAdrChk = null;
-            Protocol = buf99[SelectedDevicePage].GPRS_TYPE;
+            Protocol = ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->GPRS_TYPE;
             if (Protocol >= 5)
             {
                 if (checkBox54.Checked) ConfigET082->port3_enable = 1; else ConfigET082->port3_enable = 0;

@@ -50,7 +50,7 @@ namespace NordaVex {
             // The switch case is DeviceId minus one, so case 0 is DeviceId 1. Cases 10 and 19
             // (DeviceId 11 and 20) have no loader and fall to the error box, as does DeviceId 0
             // (case -1). Unlike saving, loading does not check Constatus first.
-            k = buf99[SelectedDevicePage].Device_info.DeviceId - 1;
+            k = ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.DeviceId - 1;
             switch (k)
             {
                 case 0:
@@ -126,12 +126,12 @@ namespace NordaVex {
 
             // Only DeviceId 18 runs diagnostics through its own DeviceManagement object. If no
             // entry in DeviceList matches both the page and the DeviceId, the click does nothing.
-            if(buf99[SelectedDevicePage].Device_info.DeviceId == 18) {
+            if(((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.DeviceId == 18) {
                 for(i=0; i<DeviceList.Count; i++) {
                     dev = (DeviceManagement) DeviceList[i];
                     // Both the connection page and the device id must match, because entries from
                     // other pages or from earlier devices can stay in the list.
-                    if(dev.ConnectionId == SelectedDevicePage && dev.DeviceId == buf99[SelectedDevicePage].Device_info.DeviceId) {
+                    if(dev.ConnectionId == SelectedDevicePage && dev.DeviceId == ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.DeviceId) {
                         dev.StartDiagnostic();
                         break;
                     }
@@ -148,7 +148,7 @@ namespace NordaVex {
         private unsafe void CommandSAVEFILE_Click(object sender, EventArgs e)
         {
             //If connected
-            if (buf99[SelectedDevicePage].Constatus == 0)
+            if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Constatus == 0)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to save to file: no configuration is detected.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -157,7 +157,7 @@ namespace NordaVex {
                 int k;
                 // Uses the same DeviceId-minus-one mapping as loading, with the same gaps at cases
                 // 10 and 19. It is reached only when Constatus is nonzero.
-                k = buf99[SelectedDevicePage].Device_info.DeviceId - 1;
+                k = ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.DeviceId - 1;
                 switch (k)
                 {
                     case 0:
@@ -231,11 +231,11 @@ namespace NordaVex {
         {
             ClockSettings setupclock = null;
 
-            if (buf99[SelectedDevicePage].Device_info.ConnectionStatus == 1)
+            if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.ConnectionStatus == 1)
             {
                 // This tests DeviceIndex, not DeviceId. Index 17 opens the clock only when
                 // fClockIsEnabled is set; otherwise it shows ToolStrings[38].
-                if (buf99[SelectedDevicePage].Device_info.DeviceIndex == 17 && fClockIsEnabled == false) {
+                if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.DeviceIndex == 17 && fClockIsEnabled == false) {
                     MessageBox.Show(ToolStrings[38], information_str, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else {
@@ -251,18 +251,18 @@ namespace NordaVex {
         {
             ConnectionManagement.RemoteManager man = null;
             //If connected
-            if (buf99[SelectedDevicePage].Device_info.ConnectionStatus == 1) {
+            if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.ConnectionStatus == 1) {
                 //Check if local connection
                 if (SelectedDevicePage == 0) {
                     // Page 0 is the local link. A local disconnect only changes state here: status
                     // 2 is written before the indication bars are renewed, then the icon and load
                     // flag are set.
-                    buf99[SelectedDevicePage].Device_info.ConnectionStatus = 2;
+                    ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.ConnectionStatus = 2;
                     RenewDevIndicationBars();
 
                     // local signals_icons_loc number 19 = disconnected
-                    buf99[SelectedDevicePage].FrmMainCtool.signals_icons_loc = 19;
-                    buf99[SelectedDevicePage].FrmMainCtool.fLoadSt = 1;
+                    ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->FrmMainCtool.signals_icons_loc = 19;
+                    ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->FrmMainCtool.fLoadSt = 1;
                     MessageBox.Show(deviceDisconnected_str, information_str, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else {  // stop remote connection

@@ -45,11 +45,11 @@ namespace NordaVex
                                     // Only these two fill in a value.
                                     if (g_eTip == 7)
                                     {
-                                        dataGridView17.Rows[e.RowIndex].Cells[7].Value = (uint)Config264[w - 1].c00;
+                                        dataGridView17.Rows[e.RowIndex].Cells[7].Value = (uint)((ConfigStructureMAIN_264*)((byte*)Config264 + (w - 1) * 64))->c00;
                                     }
                                     else if (g_eTip == 14)
                                     {
-                                        dataGridView17.Rows[e.RowIndex].Cells[7].Value = (uint)Config364[w - 1].e21;
+                                        dataGridView17.Rows[e.RowIndex].Cells[7].Value = (uint)((ConfigStructureMAIN_364*)((byte*)Config364 + (w - 1) * 64))->e21;
                                     }
                                     dataGridView17.Rows[e.RowIndex].Cells[7].ReadOnly = false;
                                 }
@@ -68,12 +68,12 @@ namespace NordaVex
                                 {
                                     if (g_eTip == 7)
                                     {
-                                        uint uintA = (uint)Config264[w - 1].c15;
+                                        uint uintA = (uint)((ConfigStructureMAIN_264*)((byte*)Config264 + (w - 1) * 64))->c15;
                                         dataGridView17.Rows[e.RowIndex].Cells[16].Value = uintA.ToString();
                                     }
                                     else if (g_eTip == 14)
                                     {
-                                        byte byteA = Config364[w - 1].e25;
+                                        byte byteA = ((ConfigStructureMAIN_364*)((byte*)Config364 + (w - 1) * 64))->e25;
                                         dataGridView17.Rows[e.RowIndex].Cells[16].Value = byteA.ToString();
                                     }
                                     dataGridView17.Rows[e.RowIndex].Cells[16].ReadOnly = false;
@@ -221,29 +221,29 @@ namespace NordaVex
                         // The stored value must be read before the next line overwrites it with
                         // -1. z1 is that value as a byte plus one, so a stored 3 gives 4 and adds
                         // the item "Z4" below.
-                        z1 = (uint)((byte)Config364[x1A - 1].e18 + 1);
-                        Config364[x1A - 1].e18 = -1;
-                        Config364[x1A - 1].e19 = unchecked((sbyte)255);
-                        Config364[x1A - 1].e20 = unchecked((sbyte)255);
+                        z1 = (uint)((byte)((ConfigStructureMAIN_364*)((byte*)Config364 + (x1A - 1) * 64))->e18 + 1);
+                        ((ConfigStructureMAIN_364*)((byte*)Config364 + (x1A - 1) * 64))->e18 = -1;
+                        ((ConfigStructureMAIN_364*)((byte*)Config364 + (x1A - 1) * 64))->e19 = unchecked((sbyte)255);
+                        ((ConfigStructureMAIN_364*)((byte*)Config364 + (x1A - 1) * 64))->e20 = unchecked((sbyte)255);
                         // Below 11 the whole byte is cleared. From 11 up only bit 0 is cleared and
                         // the other bits are kept, so 0x07 becomes 0x06.
                         if ((uint)g_ePages[SelectedDevicePage].eTNS32u1 < 11)
                         {
-                            Config364[x1A - 1].e2 = 0;
+                            ((ConfigStructureMAIN_364*)((byte*)Config364 + (x1A - 1) * 64))->e2 = 0;
                         }
                         else
                         {
-                            Config364[x1A - 1].e2 = (sbyte)(Config364[x1A - 1].e2 & (byte)254);
+                            ((ConfigStructureMAIN_364*)((byte*)Config364 + (x1A - 1) * 64))->e2 = (sbyte)(((ConfigStructureMAIN_364*)((byte*)Config364 + (x1A - 1) * 64))->e2 & (byte)254);
                         }
                     }
                     else
                     {
                         // The stored value must be read before c14 is overwritten with 255.
-                        z1 = (uint)((byte)Config264[x1A - 1].c14 + 1);
-                        Config264[x1A - 1].c14 = 255;
-                        Config264[x1A - 1].c15 = 255;
-                        Config264[x1A - 1].c16 = 255;
-                        Config264[x1A - 1].c2 = 0;
+                        z1 = (uint)((byte)((ConfigStructureMAIN_264*)((byte*)Config264 + (x1A - 1) * 64))->c14 + 1);
+                        ((ConfigStructureMAIN_264*)((byte*)Config264 + (x1A - 1) * 64))->c14 = 255;
+                        ((ConfigStructureMAIN_264*)((byte*)Config264 + (x1A - 1) * 64))->c15 = 255;
+                        ((ConfigStructureMAIN_264*)((byte*)Config264 + (x1A - 1) * 64))->c16 = 255;
+                        ((ConfigStructureMAIN_264*)((byte*)Config264 + (x1A - 1) * 64))->c2 = 0;
                     }
                     // A stored byte of 254 gives 255 here, and that zone adds nothing to the combo
                     // box.
@@ -289,11 +289,11 @@ namespace NordaVex
                                 {
                                     if (g_eTip == 7)
                                     {
-                                        dataGridView19.Rows[e.RowIndex].Cells[8].Value = (uint)Config264[x - 1].c00;
+                                        dataGridView19.Rows[e.RowIndex].Cells[8].Value = (uint)((ConfigStructureMAIN_264*)((byte*)Config264 + (x - 1) * 64))->c00;
                                     }
                                     else if (g_eTip == 14)
                                     {
-                                        dataGridView19.Rows[e.RowIndex].Cells[8].Value = (uint)Config364[x - 1].e21;
+                                        dataGridView19.Rows[e.RowIndex].Cells[8].Value = (uint)((ConfigStructureMAIN_364*)((byte*)Config364 + (x - 1) * 64))->e21;
                                     }
                                     dataGridView19.Rows[e.RowIndex].Cells[8].ReadOnly = false;
                                 }
@@ -309,12 +309,12 @@ namespace NordaVex
                                 {
                                     if (g_eTip == 7)
                                     {
-                                        uint uintA = (uint)Config264[x - 1].c15;
+                                        uint uintA = (uint)((ConfigStructureMAIN_264*)((byte*)Config264 + (x - 1) * 64))->c15;
                                         dataGridView19.Rows[e.RowIndex].Cells[17].Value = uintA.ToString();
                                     }
                                     else if (g_eTip == 14)
                                     {
-                                        byte byteA = Config364[x - 1].e25;
+                                        byte byteA = ((ConfigStructureMAIN_364*)((byte*)Config364 + (x - 1) * 64))->e25;
                                         dataGridView19.Rows[e.RowIndex].Cells[17].Value = byteA.ToString();
                                     }
                                     dataGridView19.Rows[e.RowIndex].Cells[17].ReadOnly = false;
@@ -398,12 +398,12 @@ namespace NordaVex
                                 {
                                     if (g_eTip == 7)
                                     {
-                                         uintA = (uint)Config264[x - 1].c00;
+                                         uintA = (uint)((ConfigStructureMAIN_264*)((byte*)Config264 + (x - 1) * 64))->c00;
                                         dataGridView40.Rows[e.RowIndex].Cells[8].Value = uintA.ToString();
                                     }
                                     else if (g_eTip == 14)
                                     {
-                                         uintA = (uint)Config364[x - 1].e21;
+                                         uintA = (uint)((ConfigStructureMAIN_364*)((byte*)Config364 + (x - 1) * 64))->e21;
                                         dataGridView40.Rows[e.RowIndex].Cells[8].Value = uintA.ToString();
                                     }
                                     dataGridView40.Rows[e.RowIndex].Cells[8].ReadOnly = false;
@@ -420,12 +420,12 @@ namespace NordaVex
                                 {
                                     if (g_eTip == 7)
                                     {
-                                        uintA = (uint)Config264[x - 1].c15;
+                                        uintA = (uint)((ConfigStructureMAIN_264*)((byte*)Config264 + (x - 1) * 64))->c15;
                                         dataGridView40.Rows[e.RowIndex].Cells[17].Value = uintA.ToString();
                                     }
                                     else if (g_eTip == 14)
                                     {
-                                        byte byteA = Config364[x - 1].e25;
+                                        byte byteA = ((ConfigStructureMAIN_364*)((byte*)Config364 + (x - 1) * 64))->e25;
                                         dataGridView40.Rows[e.RowIndex].Cells[17].Value = byteA.ToString();
                                     }
                                     dataGridView40.Rows[e.RowIndex].Cells[17].ReadOnly = false;
@@ -801,12 +801,12 @@ namespace NordaVex
                                 {
                                     if (g_eTip == 7)
                                     {
-                                        uint uintA = (uint)Config264[zbA - 1].c15;
+                                        uint uintA = (uint)((ConfigStructureMAIN_264*)((byte*)Config264 + (zbA - 1) * 64))->c15;
                                         dataGridView27.Rows[e.RowIndex].Cells[12].Value = uintA.ToString();
                                     }
                                     else if (g_eTip == 14)
                                     {
-                                        byte byteA = Config364[zbA - 1].e25;
+                                        byte byteA = ((ConfigStructureMAIN_364*)((byte*)Config364 + (zbA - 1) * 64))->e25;
                                         dataGridView27.Rows[e.RowIndex].Cells[12].Value = byteA.ToString();
                                     }
                                     dataGridView27.Rows[e.RowIndex].Cells[12].ReadOnly = false;

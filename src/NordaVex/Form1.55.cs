@@ -28,7 +28,7 @@ namespace NordaVex {
 
             // SelectedDevicePage indexes buf99 unchecked, so it must lie within the buffer's
             // bounds before this runs.
-            buf99[SelectedDevicePage].page = devices.ESIM416;
+            ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->page = devices.ESIM416;
 
             loadConfigToolStripMenuItem.Enabled = true;
             saveConfigToolStripMenuItem.Enabled = true;
@@ -38,11 +38,11 @@ namespace NordaVex {
                 indManag.HeaderDevName = ESIM4_str;
                 // A dev_flags value of zero shows "--" instead of firmware_str followed by the
                 // device's fw_ver characters.
-                if (buf99[SelectedDevicePage].dev_flags != 0)
-                    indManag.HeaderDevFw = firmware_str + new string(buf99[SelectedDevicePage].fw_ver);
+                if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->dev_flags != 0)
+                    indManag.HeaderDevFw = firmware_str + new string(((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->fw_ver);
                 else
                     indManag.HeaderDevFw = "--";
-                indManag.HeaderDevState = (uint)buf99[SelectedDevicePage].dev_state_bits;
+                indManag.HeaderDevState = (uint)((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->dev_state_bits;
                 indManag.HeaderRemoteConfig = SelectedDevicePage;
                 indManag.HeaderVisible = true;
             }
@@ -99,8 +99,8 @@ namespace NordaVex {
                             // returns nonzero. The loop does not stop at the first match, so every
                             // matching entry writes to the same file.
                             if (device.SaveConfigToFile(saveFileDialog1.FileName.ToString()) != 0) {
-                                buf99[SelectedDevicePage].download_config_stage = 21;//Config saved to a file 
-                                buf99[SelectedDevicePage].file_operation_result = 1;
+                                ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->download_config_stage = 21;//Config saved to a file 
+                                ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->file_operation_result = 1;
                             }
                         }
                     }
@@ -125,8 +125,8 @@ namespace NordaVex {
                             if (device.LoadConfigFromFile(openFileDialog1.FileName.ToString()) != 0) {
                                 // Stage 22 is set, like 21 on save, only when LoadConfigFromFile
                                 // returns nonzero.
-                                buf99[SelectedDevicePage].download_config_stage = 22;
-                                buf99[SelectedDevicePage].file_operation_result = 1;
+                                ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->download_config_stage = 22;
+                                ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->file_operation_result = 1;
                             }
                         }
                     }

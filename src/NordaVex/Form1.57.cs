@@ -25,7 +25,7 @@ namespace NordaVex
 			{
 				// connectionMode is used directly as an index into buf99, so it has to be a valid
 				// index for that array.
-				if (buf99[connectionMode].PType == (uint)ParamType.SENDER)
+				if (((buffer*)((byte*)buf99 + connectionMode * 29484))->PType == (uint)ParamType.SENDER)
 				{
 					// Every key is checked with ContainsKey before use, so a list that holds only
 					// some items just skips the missing fields. An empty list leaves the method
@@ -1346,7 +1346,7 @@ namespace NordaVex
 					if (list.ContainsKey(643))
 						list[643].setData((void*)((IntPtr)ConfigET083 + 5737), list[643].getDataSize());
 				}
-				else if (buf99[connectionMode].PType == (uint)ParamType.RECEIVER)
+				else if (((buffer*)((byte*)buf99 + connectionMode * 29484))->PType == (uint)ParamType.RECEIVER)
 				{
 					if (list.ContainsKey(0x20001005))
 						list[0x20001005].setData(ConfigET083, list[0x20001005].getDataSize());

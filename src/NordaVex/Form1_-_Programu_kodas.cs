@@ -18,7 +18,7 @@ namespace NordaVex
         /// <summary>
         /// Patikrina, ar garso įrašas nenaudojamas lentelėse, ir jei naudojamas, paklausia, ar tęsti.
         /// </summary>
-        public int LetAudioToDelete(int audioId)
+        public unsafe int LetAudioToDelete(int audioId)
         {
             #region Variable
             int i;
@@ -28,7 +28,7 @@ namespace NordaVex
             #region Uždarbis
             // Only a device with ID 14 is checked. For any other device the method goes straight
             // to the final return and allows the deletion without asking.
-            if (buf99.DeviceConnected[this.SelectedDevicePage].deviceId == 14)
+            if (buf99->DeviceConnected[this.SelectedDevicePage].deviceId == 14)
             {
                 foundList = new ArrayList();
 
@@ -184,7 +184,7 @@ namespace NordaVex
             #endregion
         }
 
-        public void RenewAudioList(int action, int audioId, int connectionId)
+        public unsafe void RenewAudioList(int action, int audioId, int connectionId)
         {
             #region Variable
             int i;
@@ -195,7 +195,7 @@ namespace NordaVex
             #region Uždarbis
             // Only devices with ID 14 keep an audio list. For any other device the method returns
             // before touching any list or table.
-            if (buf99.DeviceConnected[connectionId].deviceId != 14)
+            if (buf99->DeviceConnected[connectionId].deviceId != 14)
                 return;
 
             try
@@ -497,7 +497,7 @@ namespace NordaVex
             }
         }
 
-        public void UDatabaseDeleteAllRecords()
+        public unsafe void UDatabaseDeleteAllRecords()
         {
             int i;
             UDatabase.UDatabaseManagement dbControl = null;
@@ -511,7 +511,7 @@ namespace NordaVex
                 for (i = 0; i < this.DatabaseRecordsList.Count; i++)
                 {
                     dbControl = (UDatabase.UDatabaseManagement)this.DatabaseRecordsList[i];
-                    if (dbControl.DeviceTipas == buf99.DeviceConnected[this.SelectedDevicePage].deviceId &&
+                    if (dbControl.DeviceTipas == buf99->DeviceConnected[this.SelectedDevicePage].deviceId &&
                         dbControl.ConnectionId == this.SelectedDevicePage)
                     {
                         dbControl.DeleteAllRecords();
@@ -527,7 +527,7 @@ namespace NordaVex
             }
         }
 
-        public void UDatabaseSaveRecordsToDevice()
+        public unsafe void UDatabaseSaveRecordsToDevice()
         {
             int i;
             UDatabase.UDatabaseManagement dbControl = null;
@@ -539,7 +539,7 @@ namespace NordaVex
                 for (i = 0; i < this.DatabaseRecordsList.Count; i++)
                 {
                     dbControl = (UDatabase.UDatabaseManagement)this.DatabaseRecordsList[i];
-                    if (dbControl.DeviceTipas == buf99.DeviceConnected[this.SelectedDevicePage].deviceId &&
+                    if (dbControl.DeviceTipas == buf99->DeviceConnected[this.SelectedDevicePage].deviceId &&
                         dbControl.ConnectionId == this.SelectedDevicePage)
                     {
                         // Sets the panel's status to 4 instead of writing directly. Saving to the
@@ -561,7 +561,7 @@ namespace NordaVex
         /// Incoming data goes only to the panel for the selected page. If no panel matches, the
         /// message is dropped.
         /// </summary>
-        public void UDatabaseMsgReceived(string data, int delay)
+        public unsafe void UDatabaseMsgReceived(string data, int delay)
         {
             int i;
             UDatabase.UDatabaseManagement dbControl = null;
@@ -569,7 +569,7 @@ namespace NordaVex
             for (i = 0; i < this.DatabaseRecordsList.Count; i++)
             {
                 dbControl = (UDatabase.UDatabaseManagement)this.DatabaseRecordsList[i];
-                if (dbControl.DeviceTipas == buf99.DeviceConnected[this.SelectedDevicePage].deviceId &&
+                if (dbControl.DeviceTipas == buf99->DeviceConnected[this.SelectedDevicePage].deviceId &&
                     dbControl.ConnectionId == this.SelectedDevicePage)
                 {
                     dbControl.ParseMsg(data, delay);
@@ -582,7 +582,7 @@ namespace NordaVex
         /// Loads the file into the selected page's panel only. If no panel matches, nothing is
         /// loaded.
         /// </summary>
-        public void LoadUDatabase(string filename)
+        public unsafe void LoadUDatabase(string filename)
         {
             int i;
             UDatabase.UDatabaseManagement dbControl = null;
@@ -590,7 +590,7 @@ namespace NordaVex
             for (i = 0; i < this.DatabaseRecordsList.Count; i++)
             {
                 dbControl = (UDatabase.UDatabaseManagement)this.DatabaseRecordsList[i];
-                if (dbControl.DeviceTipas == buf99.DeviceConnected[this.SelectedDevicePage].deviceId &&
+                if (dbControl.DeviceTipas == buf99->DeviceConnected[this.SelectedDevicePage].deviceId &&
                     dbControl.ConnectionId == this.SelectedDevicePage)
                 {
                     dbControl.LoadFromFile(filename);
@@ -713,36 +713,36 @@ namespace NordaVex
         }
         #endregion
 
-        public bool UpdateRFModeState(bool savingState)
+        public unsafe bool UpdateRFModeState(bool savingState)
         {
             #region Ipirsname ikrauna
             // Only devices with ID 16 or 19 have a wireless mode flag. For other devices nothing
             // is changed, but a connected device is still written.
-            if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].deviceId == 16)
+            if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].deviceId == 16)
             {
                 unsafe
                 {
                     if (savingState)
-                        Module1.buf99.Config868W.bWirelessMode = 1;
+                        this.Config868W->bWirelessMode = 1;
                     else
-                        Module1.buf99.Config868W.bWirelessMode = 0;
+                        this.Config868W->bWirelessMode = 0;
 
                     // Marking the configuration as unsaved lets the change be noticed even if the
                     // device is not connected now.
-                    Module1.buf99.DeviceConnected[this.SelectedDevicePage].hasUnsavedConfiguration = 1;
+                    Module1.buf99->DeviceConnected[this.SelectedDevicePage].hasUnsavedConfiguration = 1;
                 }
             }
 
-            else if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].deviceId == 19)
+            else if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].deviceId == 19)
             {
                 unsafe
                 {
                     if (savingState)
-                        Module1.buf99.ConfigPir3.bWirelessMode = 1;
+                        this.ConfigPir3->bWirelessMode = 1;
                     else
-                        Module1.buf99.ConfigPir3.bWirelessMode = 0;
+                        this.ConfigPir3->bWirelessMode = 0;
 
-                    Module1.buf99.DeviceConnected[this.SelectedDevicePage].hasUnsavedConfiguration = 1;
+                    Module1.buf99->DeviceConnected[this.SelectedDevicePage].hasUnsavedConfiguration = 1;
                 }
             }
             #endregion
@@ -752,7 +752,7 @@ namespace NordaVex
             {
                 // Settings are written only when the device is connected. The return value tells
                 // the caller whether a write happened, not whether the mode was changed.
-                if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].connected == 1)
+                if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].connected == 1)
                 {
                     this.main_write_settings();
                     return true;
@@ -773,44 +773,44 @@ namespace NordaVex
             this.FlShowSmartNotification = 0;
             unsafe
             {
-                if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].deviceId == 16)
+                if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].deviceId == 16)
                 {
                     unsafe
                     {
                         if (state)
-                            Module1.buf99.Config868W.bSmartSecurityEnabled = 1;
+                            this.Config868W->bSmartSecurityEnabled = 1;
                         else
                         {
-                            Module1.buf99.Config868W.bSmartSecurityEnabled = 0;
+                            this.Config868W->bSmartSecurityEnabled = 0;
 
-                            if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].noOfWlSens != 0)
+                            if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].noOfWlSens != 0)
                                 this.FlShowSmartNotification = 1;
                         }
                     }
                 }
 
-                else if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].deviceId == 19)
+                else if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].deviceId == 19)
                 {
                     unsafe
                     {
                         if (state)
-                            Module1.buf99.ConfigPir3.bSmartSecurityEnabled = 1;
+                            this.ConfigPir3->bSmartSecurityEnabled = 1;
                         else
-                            Module1.buf99.ConfigPir3.bSmartSecurityEnabled = 0;
+                            this.ConfigPir3->bSmartSecurityEnabled = 0;
                     }
                 }
 
-                else if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].deviceId == 6)
+                else if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].deviceId == 6)
                 {
                     unsafe
                     {
                         if (state)
-                            Module1.buf99.Config868.bSmartSecurityEnabled = 1;
+                            this.Config868->bSmartSecurityEnabled = 1;
                         else
                         {
-                            Module1.buf99.Config868.bSmartSecurityEnabled = 0;
+                            this.Config868->bSmartSecurityEnabled = 0;
 
-                            if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].noOfWlSens != 0)
+                            if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].noOfWlSens != 0)
                                 this.FlShowSmartNotification = 1;
                         }
                     }
@@ -819,7 +819,7 @@ namespace NordaVex
 
             // Unlike UpdateRFModeState, the unsaved marker is set to 2 and is set for every device
             // type, including ones whose flags were not changed.
-            unsafe { Module1.buf99.DeviceConnected[this.SelectedDevicePage].hasUnsavedConfiguration = 2; }
+            unsafe { Module1.buf99->DeviceConnected[this.SelectedDevicePage].hasUnsavedConfiguration = 2; }
             #endregion
 
             #region Ikraunam i prietaisa
@@ -827,7 +827,7 @@ namespace NordaVex
             {
                 // Returns true only after a write to a connected device. Otherwise the change
                 // stays in the buffer and false is returned.
-                if (Module1.buf99.DeviceConnected[this.SelectedDevicePage].connected == 1)
+                if (Module1.buf99->DeviceConnected[this.SelectedDevicePage].connected == 1)
                 {
                     this.main_write_settings();
                     return true;
@@ -871,10 +871,10 @@ namespace NordaVex
                             // high byte first. For example, bytes 2, 171, 0, 1 give "02AB0001".
                             rfid = string.Format(
                                     "{0:X2}{1:X2}{2:X2}{3:X2}",
-                                    Module1.buf99.Config364.rfControls[index].cAddress[0],
-                                    Module1.buf99.Config364.rfControls[index].cAddress[1],
-                                    Module1.buf99.Config364.rfControls[index].cAddress[2],
-                                    Module1.buf99.Config364.rfControls[index].cAddress[3]);
+                                    this.Config364->rfControls[index].cAddress[0],
+                                    this.Config364->rfControls[index].cAddress[1],
+                                    this.Config364->rfControls[index].cAddress[2],
+                                    this.Config364->rfControls[index].cAddress[3]);
                         }
                         break;
                     case 19:
@@ -882,10 +882,10 @@ namespace NordaVex
                         {
                             rfid = string.Format(
                                 "{0:X2}{1:X2}{2:X2}{3:X2}",
-                                Module1.buf99.ConfigPir3.RF[index].cAddress[0],
-                                Module1.buf99.ConfigPir3.RF[index].cAddress[1],
-                                Module1.buf99.ConfigPir3.RF[index].cAddress[2],
-                                Module1.buf99.ConfigPir3.RF[index].cAddress[3]);
+                                this.ConfigPir3->RF[index].cAddress[0],
+                                this.ConfigPir3->RF[index].cAddress[1],
+                                this.ConfigPir3->RF[index].cAddress[2],
+                                this.ConfigPir3->RF[index].cAddress[3]);
                         }
                         break;
 

@@ -18,7 +18,7 @@ namespace NordaVex
 
             unsafe public void Sec151_OutputsSAVE()
             {
-                int SelectedDeviceType = buf99[SelectedDevicePage].handle[0].DeviceType;
+                int SelectedDeviceType = buf99->handle[SelectedDevicePage].DeviceType;
 
                 IntPtr ptr = Marshal.StringToHGlobalAnsi(this.textBox437.Text);
                 sbyte* buf = (sbyte*)ptr.ToPointer();
@@ -180,7 +180,7 @@ namespace NordaVex
             unsafe public void Sec151_SystemSAVE()
             {
                 sbyte* buf;
-                int SelectedDeviceType = buf99[SelectedDevicePage].handle[0].DeviceType;
+                int SelectedDeviceType = buf99->handle[SelectedDevicePage].DeviceType;
 
                 IntPtr ptr = Marshal.StringToHGlobalAnsi(this.textBox454.Text);
                 buf = (sbyte*)ptr.ToPointer();
@@ -240,10 +240,10 @@ namespace NordaVex
                     tmpIndControl = (IndicationManagement)this.controlsList[ID_indication_control];
                     // The header is refreshed only when the indication control has been registered
                     // under key 2. Without it, the firmware string is never shown.
-                    tmpIndControl.HeaderDevFw = firmware_str + new String(buf99[SelectedDevicePage].handle[0].DeviceFirmware);
+                    tmpIndControl.HeaderDevFw = firmware_str + new String(buf99->handle[SelectedDevicePage].DeviceFirmware);
                 }
 
-                int SelectedDeviceType = buf99[SelectedDevicePage].handle[0].DeviceType;
+                int SelectedDeviceType = buf99->handle[SelectedDevicePage].DeviceType;
                 // The remote-access page exists only for device type 3. For other types it is
                 // removed from the tab control, and the Contains checks stop it being added or
                 // removed twice.
@@ -262,7 +262,7 @@ namespace NordaVex
                 // The visibility and indication logic runs only when no configuration is being
                 // loaded, or when the device type is 0. Otherwise the labels and
                 // FlInternationalIndication keep their current state.
-                if (FlLoadingConfig == 0 || buf99[SelectedDevicePage].handle[0].DeviceType == 0)
+                if (FlLoadingConfig == 0 || buf99->handle[SelectedDevicePage].DeviceType == 0)
                 {
 
                     // Types below 4 take the international indication from checkBox66 and force
@@ -280,11 +280,11 @@ namespace NordaVex
                     // The flag is the inverse of the label visibility. When checkBox66 is checked,
                     // the labels are hidden and international indication is set to 1.
                     if (flag == false)
-                        buf99[SelectedDevicePage].handle[0].FlInternationalIndication = 0x01;
+                        buf99->handle[SelectedDevicePage].FlInternationalIndication = 0x01;
                     else
-                        buf99[SelectedDevicePage].handle[0].FlInternationalIndication = 0x00;
+                        buf99->handle[SelectedDevicePage].FlInternationalIndication = 0x00;
 
-                    if (buf99[SelectedDevicePage].handle[0].FlInternationalIndication == 0x00)
+                    if (buf99->handle[SelectedDevicePage].FlInternationalIndication == 0x00)
                         this.label207.Text = this.supportedOnlyInternat_str;
                     else
                         this.label207.Text = this.telNumNotification_str + ". " + warnDueToNational_str;
@@ -300,7 +300,7 @@ namespace NordaVex
                         label590.Visible = false;
                         label589.Visible = false;
                         label588.Visible = false;
-                        buf99[SelectedDevicePage].handle[0].FlInternationalIndication = 0x01;
+                        buf99->handle[SelectedDevicePage].FlInternationalIndication = 0x01;
                     }
                     else
                     {
@@ -309,9 +309,9 @@ namespace NordaVex
                         label590.Visible = true;
                         label589.Visible = true;
                         label588.Visible = true;
-                        buf99[SelectedDevicePage].handle[0].FlInternationalIndication = 0x00;
+                        buf99->handle[SelectedDevicePage].FlInternationalIndication = 0x00;
                     }
-                    if (buf99[SelectedDevicePage].handle[0].FlInternationalIndication == 0x00)
+                    if (buf99->handle[SelectedDevicePage].FlInternationalIndication == 0x00)
                         this.label207.Text = this.supportedOnlyInternat_str;
                     else
                         this.label207.Text = this.telNumNotification_str;
@@ -322,27 +322,27 @@ namespace NordaVex
                 // content is formatted by ParseTelNumber, using the international flag set above.
                 // That is why this block must run after the flag is decided.
                 if (Config251->Tel1[0] != '#')
-                    this.textBox415.Text = ParseTelNumber(this.buf99[SelectedDevicePage].handle[0].FlInternationalIndication != 0x00, new String(Config251->Tel1));
+                    this.textBox415.Text = ParseTelNumber(this.buf99->handle[SelectedDevicePage].FlInternationalIndication != 0x00, new String(Config251->Tel1));
                 else
                     this.textBox415.Text = "";
 
                 if (Config251->Tel2[0] != '#')
-                    this.textBox414.Text = ParseTelNumber(this.buf99[SelectedDevicePage].handle[0].FlInternationalIndication != 0x00, new String(Config251->Tel2));
+                    this.textBox414.Text = ParseTelNumber(this.buf99->handle[SelectedDevicePage].FlInternationalIndication != 0x00, new String(Config251->Tel2));
                 else
                     this.textBox414.Text = "";
 
                 if (Config251->Tel3[0] != '#')
-                    this.textBox413.Text = ParseTelNumber(this.buf99[SelectedDevicePage].handle[0].FlInternationalIndication != 0x00, new String(Config251->Tel3));
+                    this.textBox413.Text = ParseTelNumber(this.buf99->handle[SelectedDevicePage].FlInternationalIndication != 0x00, new String(Config251->Tel3));
                 else
                     this.textBox413.Text = "";
 
                 if (Config251->Tel4[0] != '#')
-                    this.textBox412.Text = ParseTelNumber(this.buf99[SelectedDevicePage].handle[0].FlInternationalIndication != 0x00, new String(Config251->Tel4));
+                    this.textBox412.Text = ParseTelNumber(this.buf99->handle[SelectedDevicePage].FlInternationalIndication != 0x00, new String(Config251->Tel4));
                 else
                     this.textBox412.Text = "";
 
                 if (Config251->Tel5[0] != '#')
-                    this.textBox411.Text = ParseTelNumber(this.buf99[SelectedDevicePage].handle[0].FlInternationalIndication != 0x00, new String(Config251->Tel5));
+                    this.textBox411.Text = ParseTelNumber(this.buf99->handle[SelectedDevicePage].FlInternationalIndication != 0x00, new String(Config251->Tel5));
                 else
                     this.textBox411.Text = "";
 
@@ -412,7 +412,7 @@ namespace NordaVex
                 SetBitFromCheckBox(checkBox341, &Config251->Gph3DflashInfo, 0x00);
                  // The second flash-info bit is shown and applied only for device types above 4
                  // whose FirmwareUpgraded value is 2. Otherwise its checkbox is hidden.
-                 if(SelectedDeviceType > 4 && buf99[SelectedDevicePage].handle[0].FirmwareUpgraded == 2)
+                 if(SelectedDeviceType > 4 && buf99->handle[SelectedDevicePage].FirmwareUpgraded == 2)
                 {
                     checkBox102.Visible = true;
                     SetBitFromCheckBox(checkBox102, &Config251->Gph3DflashInfo, 0x01);

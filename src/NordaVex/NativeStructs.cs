@@ -851,7 +851,7 @@ namespace NordaVex
     // ConfigStructureMAIN_264: the fields of one 64-byte zone record at its zone-0 offsets, as the
     // zone fill in Form1.8.cs/Form1.9.cs reads them (a zone's copy is at zone * 64): +0 name,
     // +42 on/off, +43 zone kind, +44 contact delay, +53 sub-unit, +54/+55 kinds, +56 partition,
-    // +60 timer. ZoneRVName/ZoneRVOnStatus: the virtual zone records at 4540 (22 bytes each).
+    // +60 timer, +25 second name, +48 pulse duration, +52 its on/off flag.
     [StructLayout(LayoutKind.Explicit, Size = 7060)]
     public unsafe partial struct ConfigStructureMAIN_264
     {
@@ -868,9 +868,9 @@ namespace NordaVex
         [FieldOffset(56)] public byte Partition;
         [FieldOffset(56)] public byte c2;
         [FieldOffset(60)] public uint TimerValue;
-        [FieldOffset(4540)] public fixed sbyte ZoneRVName[18];
-        [FieldOffset(4558)] public sbyte ZoneRVOnStatus;
-        [FieldOffset(6604)] public uint PulseDuration;
+        [FieldOffset(25)] public fixed sbyte ZoneRVName[17];
+        [FieldOffset(48)] public uint PulseDuration;
+        [FieldOffset(52)] public sbyte ZoneRVOnStatus;
     }
 
     // ConfigStructure252_MAIN: no raw code reads the two output blocks; they sit in 480..639,

@@ -68,7 +68,7 @@ namespace NordaVex
             // Byte 8 of the selected device buffer gates every feature below: 2 or more gives 76
             // zone slots, 3 a partition bitmask, 6 column 14, 7 the track column, 11 Follow bit
             // flags, 13 three extra zone types, 14 the second track column.
-            int config_fw_ver = (int)buf99[SelectedDevicePage].buf[8];
+            int config_fw_ver = (int)((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[8];
 
             // Rows are cleared so a reload does not append to the last one; i starts at 0 to
             // match.
@@ -83,7 +83,7 @@ namespace NordaVex
             new_items3 = new object[6] { follow_check, instant_check, s24_check, delay_check, fire_check, silent_check };
             zoneTypeDataGridViewTextBoxColumn7.Items.AddRange(new_items3);
 
-            if (buf99[SelectedDevicePage].buf[8] >= 13)
+            if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[8] >= 13)
             {
                 zoneTypeDataGridViewTextBoxColumn7.Items.Add(ToolStrings[249]);
                 zoneTypeDataGridViewTextBoxColumn7.Items.Add(ToolStrings[293]);
@@ -94,7 +94,7 @@ namespace NordaVex
 
             // 19*4 gives 76 slots, 11*4 gives 44, so the loop never reads keyboard entries past
             // those counts.
-            if (buf99[SelectedDevicePage].buf[8] >= 2)
+            if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[8] >= 2)
             {
                 Z_MAX = 19 * 4;
             }
@@ -105,7 +105,7 @@ namespace NordaVex
 
             // When buf[0] is 1, or below version 7, the track lists keep their previous items, and
             // the Contains checks in the loop run against those.
-            if (config_fw_ver >= 7 && buf99[SelectedDevicePage].buf[0] != 1)
+            if (config_fw_ver >= 7 && ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[0] != 1)
             {
                 TrackT13.Items.Clear();
 
@@ -150,10 +150,10 @@ namespace NordaVex
                         // string, so each ZoneNameUnicode call must come directly before its read;
                         // the second call replaces the first name.
                         ZoneNameUnicode(Config364->keyboard[z].NAME);
-                        dataTable13.Rows[i][1] = new String((char*)buf99[SelectedDevicePage].buf);
+                        dataTable13.Rows[i][1] = new String((char*)buf99->Tx_uni);
 
                         ZoneNameUnicode(Config364->keyboard[z].szZoneName);
-                        dataTable13.Rows[i][5] = new String((char*)buf99[SelectedDevicePage].buf);
+                        dataTable13.Rows[i][5] = new String((char*)buf99->Tx_uni);
 
                         dataTable13.Rows[i][7] = false;
                         // The force flag is looked up by slot index z, not by row index i.
@@ -460,7 +460,7 @@ namespace NordaVex
             row = null;
             e = null;
             object[] new_items2 = { partition0, partition1 };
-            int config_fw_ver = (int)buf99[SelectedDevicePage].buf[8];
+            int config_fw_ver = (int)((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[8];
 
             dataTable12.Rows.Clear();
 
@@ -472,7 +472,7 @@ namespace NordaVex
             new_items1 = new object[6] { follow_check, instant_check, s24_check, delay_check, fire_check, silent_check };
             zoneTypeDataGridViewTextBoxColumn6.Items.AddRange(new_items1);
 
-            if (buf99[SelectedDevicePage].buf[8] >= 13)
+            if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[8] >= 13)
             {
                 zoneTypeDataGridViewTextBoxColumn6.Items.Add(ToolStrings[249]);
                 zoneTypeDataGridViewTextBoxColumn6.Items.Add(ToolStrings[293]);
@@ -482,7 +482,7 @@ namespace NordaVex
             int Z_MAX = 0;
 
             // 76 slots from version 2, 44 before.
-            if (buf99[SelectedDevicePage].buf[8] >= 2)
+            if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[8] >= 2)
             {
                 Z_MAX = 19 * 4;
             }
@@ -492,7 +492,7 @@ namespace NordaVex
             }
 
             // Below version 7, or when buf[0] is 1, the T12 track lists keep their previous items.
-            if (config_fw_ver >= 7 && buf99[SelectedDevicePage].buf[0] != 1)
+            if (config_fw_ver >= 7 && ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->buf[0] != 1)
             {
                 TrackT12.Items.Clear();
 
@@ -529,10 +529,10 @@ namespace NordaVex
                         // Each read must come straight after its ZoneNameUnicode call, because
                         // both names pass through the same device buffer.
                         ZoneNameUnicode(Config364->keyboard[z].NAME);
-                        dataTable12.Rows[i][1] = (new String((char*)buf99[SelectedDevicePage].buf));
+                        dataTable12.Rows[i][1] = (new String((char*)buf99->Tx_uni));
 
                         ZoneNameUnicode(Config364->keyboard[z].szZoneName);
-                        dataTable12.Rows[i][5] = (new String((char*)buf99[SelectedDevicePage].buf));
+                        dataTable12.Rows[i][5] = (new String((char*)buf99->Tx_uni));
 
                         dataTable12.Rows[i][7] = (false);
 

@@ -1,0 +1,106 @@
+using System;
+
+namespace NordaVex
+{
+    /// <summary>
+    /// Form1 methods that the existing code calls and that issue #10 writes; until then each
+    /// throws NotImplementedException with the issue's title.
+    /// </summary>
+    public partial class Form1
+    {
+        public void Sec07_MessagingSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void Sec07_System()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void Sec07_MessagingSettingsSAVE()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void Sec07_SystemSAVE()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void et07_com_vertion()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void et07_com_data()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public int com_port()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecET08_SMSsettingsSAVE()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecET08_SystemSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecET08_SystemParameters()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecET08_SystemGSMSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecET08_GPRS_CSD_settings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecET083_SystemSettingsSAVE()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecET083_SMSsettingsSAVE()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SaveOutControlsSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void LoadSecurityPanelSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void SecurityPanelWindow(bool show, int deviceType)
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void OutControlsWindow(bool show)
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+
+        public void LoadOutControlsSettings(int hwVersion)
+        {
+            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+
+namespace NordaVex
+{
+    /// <summary>
+    /// Form1 methods that the existing code calls and that issue #13 writes; until then each
+    /// throws NotImplementedException with the issue's title.
+    /// </summary>
+    public partial class Form1
+    {
+        public void SetClockHID(string Year, string Month, string Day, string Hour, string Minute, int connectionId, bool remote)
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
+
+        public void ResetDeviceInfo(int connectionId)
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
+
+        public void ShowControlInfo(int controlSlot)
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
+
+        public void RequestDiagnosticAssocTree()
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
+
+        public void ShowDiagnosticWindow()
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
+
+        public void FillCIDdataTable(int from, int count)
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
+
+        public void FillCIDdataTable364(byte from, byte count)
+        {
+            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+        }
+    }
+}

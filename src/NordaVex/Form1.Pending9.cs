@@ -1,0 +1,96 @@
+using System;
+
+namespace NordaVex
+{
+    /// <summary>
+    /// Form1 methods that the existing code calls and that issue #9 writes; until then each
+    /// throws NotImplementedException with the issue's title.
+    /// </summary>
+    public partial class Form1
+    {
+        public void Sec364_MainSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void Sec364_Management()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void Sec364_ZonesOnBoard()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void Sec364_System()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void Sec264_MainSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void Sec264_MSSettings()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void e252_RefreshValuesC1()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void e252_RefreshValuesC2()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void e252_RefreshValuesC3()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void e252_RefreshValuesC4()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void keyboard1_zonos()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void ControlTableUpdate()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void E364ControlTableUpdate()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void E364RFlistRefresh()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void RF_modul_save()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void SaveRFinfo()
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+
+        public void ShowSchedulersInfo110(int scheduler)
+        {
+            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
+        }
+    }
+}
