@@ -215,7 +215,7 @@ namespace NordaVex
                     {
                         dataTable26.Rows[j][0] = ToolStrings[168] + (j + 1).ToString();
                     }
-                    dataTable26.Rows[j][1] = new string((sbyte*)&Config364->Zone_Name[j][17]);
+                    dataTable26.Rows[j][1] = new string((sbyte*)&Config364->Zone_Name[j] + 17);
                     if (machine >= 3)
                     {
                         ZoneNameUnicode((sbyte*)&Config364->Zone_Name[j]);

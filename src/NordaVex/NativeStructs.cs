@@ -604,6 +604,10 @@ namespace NordaVex
         [FieldOffset(0)] public W868WifiDevice WifiDevice;
         [FieldOffset(0)] public W868Sec Sec868W_config;
         [FieldOffset(0)] public W868TameChanges TameChanges;
+        // No raw twin: 4420 lies in 4417..5277, which no raw code or named member uses.
+        [FieldOffset(4420)] public byte bSmartSecurityEnabled;
+        // The RF-mode flag Form1_106.cs and Form1.38.cs read at +5355.
+        [FieldOffset(5355)] public byte bWirelessMode;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 5916)]
@@ -735,6 +739,7 @@ namespace NordaVex
     public unsafe partial struct ConfigStructureMAIN_364
     {
         [FieldOffset(0)] private byte _keyboard;
+        [FieldOffset(6892)] private byte _rfControls;
         [FieldOffset(0)] public fixed byte WRESDCG2_MBPI1_SERTYP00CNTFG[4864];
         [FieldOffset(52)] public uint e21;
         [FieldOffset(57)] public sbyte e18;
@@ -803,6 +808,19 @@ namespace NordaVex
                 fixed (byte* p = &this._Zone_Name)
                 {
                     return (ZoneName364*)p;
+                }
+            }
+        }
+
+        // 32 RF node records of 32 bytes from offset 6892 (Form1.59.cs passes Config364 + 6892 as
+        // the paramInt table; the next raw offset is 7916 = 6892 + 32 * 32).
+        public paramInt* rfControls
+        {
+            get
+            {
+                fixed (byte* p = &this._rfControls)
+                {
+                    return (paramInt*)p;
                 }
             }
         }
@@ -942,10 +960,6 @@ namespace NordaVex
         [FieldOffset(100016)] public int lPanelCode;
         [FieldOffset(100020)] public int mode099;
         [FieldOffset(100024)] public int Block13s;
-        [FieldOffset(100032)] public BufRfView Config868W;
-        [FieldOffset(100096)] public BufRfView Config868;
-        [FieldOffset(100160)] public BufRfView ConfigPir3;
-        [FieldOffset(100224)] public BufRfView Config364;
         [FieldOffset(163840)] public fixed byte Tx_uni[116];
         [FieldOffset(163956)] public fixed byte buf[64];
         [FieldOffset(163956)] public fixed byte dt9[16];
@@ -1156,45 +1170,6 @@ namespace NordaVex
         [FieldOffset(0)] public fixed byte deviceID[2];
     }
 
-    [StructLayout(LayoutKind.Explicit, Size = 64)]
-    public unsafe partial struct BufRfView
-    {
-        [FieldOffset(0)] public byte bWirelessMode;
-        [FieldOffset(1)] public byte bSmartSecurityEnabled;
-        [FieldOffset(4)] private byte _rfControls;
-        [FieldOffset(4)] private byte _RF;
-
-        // 15 records of 4 bytes from offset 4.
-        public RfAddress* rfControls
-        {
-            get
-            {
-                fixed (byte* p = &this._rfControls)
-                {
-                    return (RfAddress*)p;
-                }
-            }
-        }
-
-        // 15 records of 4 bytes from offset 4.
-        public RfAddress* RF
-        {
-            get
-            {
-                fixed (byte* p = &this._RF)
-                {
-                    return (RfAddress*)p;
-                }
-            }
-        }
-    }
-
-    [StructLayout(LayoutKind.Explicit, Size = 4)]
-    public unsafe partial struct RfAddress
-    {
-        [FieldOffset(0)] public fixed byte cAddress[4];
-    }
-
     [StructLayout(LayoutKind.Explicit, Size = 1124)]
     public unsafe partial struct CIDMsgObj
     {
@@ -1245,14 +1220,35 @@ namespace NordaVex
     {
     }
 
+    // ConfigStructureMAIN_868: no raw twin for the smart-security flag; 3400 lies in 3364..3843,
+    // after the 16 RF records of 32 bytes from 2852 (Form1Part0.cs), which no raw code uses.
     [StructLayout(LayoutKind.Explicit, Size = 4408)]
     public unsafe partial struct ConfigStructureMAIN_868
     {
+        [FieldOffset(3400)] public byte bSmartSecurityEnabled;
     }
 
+    // ConfigStructureMAIN_PIR3: bWirelessMode is the RF-mode flag Form1.38.cs reads at +4851. RF and
+    // bSmartSecurityEnabled have no raw twin: RF takes 16 records of 32 bytes from 3060 (as in
+    // 868W) in 3049..3604, and the flag 4030 lies in 3992..4850; no raw code uses either range.
     [StructLayout(LayoutKind.Explicit, Size = 5484)]
     public unsafe partial struct ConfigStructureMAIN_PIR3
     {
+        [FieldOffset(3060)] private byte _RF;
+        [FieldOffset(4030)] public byte bSmartSecurityEnabled;
+        [FieldOffset(4851)] public byte bWirelessMode;
+
+        // 16 RF node records of 32 bytes from offset 3060.
+        public paramInt* RF
+        {
+            get
+            {
+                fixed (byte* p = &this._RF)
+                {
+                    return (paramInt*)p;
+                }
+            }
+        }
     }
 
     // LightSensorCfg_t: one light sensor entry, 19 bytes (LightSensorManager reads +0 name, +16 limit,
@@ -1270,5 +1266,6 @@ namespace NordaVex
     [StructLayout(LayoutKind.Explicit, Size = 32)]
     public unsafe partial struct paramInt
     {
+        [FieldOffset(0)] public fixed byte cAddress[4];
     }
 }
