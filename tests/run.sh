@@ -3,13 +3,16 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/NordaVex.Tests/NordaVex.Tests.csproj -c Release -nologo -v:q
-runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')xunit.runner.console/2.9.3/tools/net48"
 out=tests/NordaVex.Tests/bin/Release/net48
+# The runner sits beside the program, so Application.StartupPath is the folder that holds Resources.
+cp "$runner"/xunit.console.exe "$runner"/xunit.console.exe.config "$runner"/xunit.runner.*.dll "$out"/
+log=$(mktemp)
 set +e
-( cd "$out" && MONO_IOMAP=all xvfb-run -a mono "$runner" NordaVex.Tests.dll -parallel none ) 2>&1 | tee /tmp/nordavex-tests.log
+( cd "$out" && MONO_IOMAP=all xvfb-run -a mono xunit.console.exe NordaVex.Tests.dll -parallel none -noappdomain ) 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
-totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/nordavex-tests.log | tail -1)
+totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)
 if [ -z "$totals" ]; then
     echo "0 passed, 1 failed"
     exit 1
