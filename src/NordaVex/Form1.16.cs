@@ -64,7 +64,7 @@ namespace NordaVex
             int number;
             sbyte* textPtr;
             int inRow4, outRow4, inRow33, inRow14, inRow13, inRow12, inRow11, inRow10, inRow19, inRow5, outRow19, outRow10, outRow11, outRow12, outRow13, outRow5, outRow33, outRow14, zone13, zone12, zone11, zone10, value33, value14, value13, value12, value11, value10, value19, value5, value4;
-            int deviceVersion = *(int*)(&buf99[0].dt9[0] + SelectedDevicePage * 49256 + 8);
+            int deviceVersion = *(int*)(&buf99[0].dt9[0] + SelectedDevicePage * 29484 + 8);
             while (deviceVersion >= 11)
             {
                 for (inRow4 = 0; inRow4 < dataTable4.Rows.Count; inRow4++)

@@ -76,7 +76,7 @@ namespace NordaVex
         // S364 Wireless tab
         public unsafe void Sec364_Wireless()
         {
-            int machine = buf99->m_DevicemachineETAA[SelectedDevicePage];
+            int machine = buf99->devices[SelectedDevicePage].verNr;
             textBox353.Text = Config364->TamperOutputSec.ToString();
             textBox353.Enabled = false;
             pictureBox53.Visible = true;
@@ -99,7 +99,7 @@ namespace NordaVex
         // S364 Keyboards tab
         public unsafe void Sec364_Keyboards()
         {
-            int machine = buf99->m_DevicemachineETAA[SelectedDevicePage];
+            int machine = buf99->devices[SelectedDevicePage].verNr;
             if (machine >= 9)
             {
                 groupBox24.Visible = true;

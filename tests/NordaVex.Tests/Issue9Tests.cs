@@ -1,0 +1,130 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using NordaVex;
+using Xunit;
+
+namespace NordaVex.Tests
+{
+    /// <summary>
+    /// Issue 9: the ESIM models' configuration from the device's image into the page and back.
+    /// </summary>
+    public class Issue9Tests
+    {
+        private const int Page0 = 163956;
+
+        // The device's image as the connection leaves it: model at +4/+5, version at +8, the
+        // image at the start of buf99 and its length at page+20560.
+        private static unsafe void PutImage(Form1 form, byte model, int version, byte[] image)
+        {
+            form.SelectedDevicePage = 0;
+            byte* b = (byte*)form.buf99;
+            b[Page0 + 4] = model;
+            b[Page0 + 5] = model;
+            *(int*)(b + Page0 + 8) = version;
+            *(int*)(b + Page0 + 20560) = image.Length;
+            for (int i = 0; i < image.Length; i++)
+            {
+                b[i] = image[i];
+            }
+        }
+
+        private static unsafe byte[] Sent(Form1 form, int length)
+        {
+            byte[] data = new byte[length];
+            System.Runtime.InteropServices.Marshal.Copy(new IntPtr((byte*)form.buf99 + 20480), data, 0, length);
+            return data;
+        }
+
+        // Closes the first modal message box that opens and returns its text.
+        private static string CloseNextMessageBox(Action action)
+        {
+            string text = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal)
+                    {
+                        // Mono's message box keeps its text in a private field.
+                        var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        text = field == null ? f.Text : (string)field.GetValue(f);
+                        timer.Stop();
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return text;
+        }
+
+        [Fact]
+        public unsafe void Esim251WritePassesValidationAndCarriesAChange()
+        {
+            using (var form = new Form1())
+            {
+                byte[] image = new byte[1248];
+                BitConverter.GetBytes(7).CopyTo(image, 252);            // first input delay, x100
+                PutImage(form, 9, 0, image);
+                Assert.Equal(0, form.EsimImageToBlock(form.Config251, 1248));
+
+                form.Field<TextBox>("textBox410").Text = "1234";       // SMS password, checked first
+                form.Field<TextBox>("textBox419").Text = "900";
+                Assert.Equal(1248u, (uint)form.Call("esim251_RenewVariables"));
+                Assert.Equal(9, BitConverter.ToInt32(Sent(form, 1248), 252));
+            }
+        }
+
+        [Fact]
+        public unsafe void Esim364MainSettingsFillAndSaveAreInverse()
+        {
+            using (var form = new Form1())
+            {
+                byte[] image = new byte[17220];
+                Encoding.ASCII.GetBytes("Hall").CopyTo(image, 5643);
+                image[4881] = 0; image[4882] = 0; image[17094] = 0;
+                PutImage(form, 14, 2, image);
+                // The whole 364 page needs its texts (esim364_page); its main settings alone:
+                Assert.Equal(0, form.EsimImageToBlock(form.Config364, 17220));
+                form.Call("Sec364_MainSettings");
+                Assert.Equal("Hall", form.Field<TextBox>("textBox234").Text);
+                Assert.True(form.Field<RadioButton>("radioButton11").Checked);
+
+                form.Field<TextBox>("textBox234").Text = "Gate";
+                Assert.Equal(17220u, (uint)form.Call("esim364_RenewVariables"));
+                Assert.Equal("Gate", Encoding.ASCII.GetString(Sent(form, 17220), 5643, 4));
+            }
+        }
+
+        [Fact]
+        public void ImageLongerThanTheBlockIsACorruptedStructure()
+        {
+            using (var form = new Form1())
+            {
+                PutImage(form, 13, 0, new byte[877]);
+                string shown = CloseNextMessageBox(() => Assert.Equal(1, (int)form.Call("GetConfig_120", 0u)));
+                Assert.Contains("(876)", shown);
+            }
+        }
+
+        [Fact]
+        public void Esim120PasswordLeftAt0000IsRefusedAndNotWritten()
+        {
+            using (var form = new Form1())
+            {
+                form.Show();
+                PutImage(form, 13, 0, new byte[876]);
+                form.Field<TextBox>("textBox158").Text = "0000";
+                uint written = 1;
+                string shown = CloseNextMessageBox(() => written = (uint)form.Call("esim120_RenewVariables"));
+                Assert.Equal(0u, written);
+                Assert.Equal(form.Field<string>("necessaryToChangePass_str"), shown);
+                Assert.Equal(0, Sent(form, 876)[0]);
+            }
+        }
+    }
+}
