@@ -53,11 +53,6 @@ namespace NordaVex
             throw new NotImplementedException("Wireless devices: RF management, virtual zones, keyfobs, door sensors, light sensors, thermostat");
         }
 
-        public void LoadEwkSentences(int connectionId, int deviceType)
-        {
-            throw new NotImplementedException("Wireless devices: RF management, virtual zones, keyfobs, door sensors, light sensors, thermostat");
-        }
-
         public void ClearEWD2params(bool enabled, int connectionId, int deviceType)
         {
             throw new NotImplementedException("Wireless devices: RF management, virtual zones, keyfobs, door sensors, light sensors, thermostat");

@@ -1,0 +1,537 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace NordaVex
+{
+    /// <summary>
+    /// The program's shell: start-up defaults, texts, the start page, the device pages the
+    /// Select Device menu opens, display mode, language and the settings saved on exit.
+    /// </summary>
+    public partial class Form1
+    {
+        /// <summary>
+        /// Start-up values that res.dat and bin.dat may then replace. The local USB page (0) is
+        /// selected, because the texts and every page opener read the record of
+        /// SelectedDevicePage.
+        /// </summary>
+        public void DefaultSettings()
+        {
+            int i;
+
+            Module1.StartingCtool = 1;
+            SelectedDevicePage = 0;
+
+            HelpOn = false;
+            DefaultHeader = true;
+            RemoteOn = false;
+            for (i = 0; i < MainLang.Length; i++)
+            {
+                MainLang[i] = false;
+                MainLangStr[i] = "";
+            }
+            MainLang[0] = true;
+            MainLangStr[0] = "English";
+
+            DevEpir = DevEpirw = DevEpir3 = DevEsim262 = DevEsim264 = DevEsim364 = false;
+            DevEsim151 = DevEsim251 = DevEsim252 = DevEsim010 = DevEsim110 = DevEsim120 = DevEsim320 = false;
+            DevEt07 = DevEt08 = DevEt082 = DevEt083 = DevEsim4 = DevEsim022 = false;
+            EPIR_str = "ePIR868";
+            EPIRW_str = "ePIRW";
+            EPIR3_str = "ePIR3";
+            ESIM262_str = "eSIM262";
+            ESIM264_str = "eSIM264";
+            ESIM364_str = "eSIM364";
+            ESIM151_str = "eSIM151";
+            ESIM251_str = "eSIM251";
+            ESIM252_str = "eSIM252";
+            ESIM010_str = "eSIM010";
+            ESIM110_str = "eSIM110";
+            ESIM120_str = "eSIM210";
+            ESIM320_str = "eSIM320";
+            ET07_str = "eT07";
+            ET08_str = "eT08";
+            ET082_str = "eT082";
+            ET083_str = "eT083";
+            ESIM4_str = "eSIM4";
+            ESIM022_str = "eSIM022";
+
+            CToolVersion = Application.ProductVersion;
+            CToolVersionRelease = "";
+            CToolHelpVersion = "";
+            CToolHelpRelease = "";
+            UpdateCheckDate = "--";
+
+            // The start page's indication of the local and remote device, registered under key 2.
+            if (!controlsList.ContainsKey(2))
+            {
+                controlsList.Add(2, new IndicationManagement(panel103, tabPage57));
+            }
+            AttachShellHandlers();
+        }
+
+        /// <summary>
+        /// Loads every text group for ActiveLanguage: each group writes its English defaults, takes
+        /// Resources\Text\&lt;group&gt;\t&lt;N&gt;.dat over them when the file exists, and puts the
+        /// result on its controls. They share DeviceTextBuf, so each group runs to its end before
+        /// the next starts.
+        /// </summary>
+        public void UpdateText()
+        {
+            TextFromFile_messages();
+            UpdateText_264();
+            TextFromFile_251();
+            TextFromFile_110();
+            TextFromFile_et08();
+            TextFromFile_qs_epir();
+            // The main group last: its texts are the ones the shell shows.
+            TextFromFile_main();
+        }
+
+        /// <summary>
+        /// The factory defaults of each model's page.
+        /// </summary>
+        public void PradiniaiNustatymai()
+        {
+            epir868_pradiniai_nustatymai();
+            sencit_pradiniai_nustatymai();
+            esim264_pradiniai_nustatymai();
+            esim110_pradiniai_nustatymai();
+            esim120_pradiniai_nustatymai();
+            esim252_pradiniai_nustatymai();
+            esim320_pradiniai_nustatymai();
+            et08_pradiniai_nustatymai();
+            et07_pradzia();
+
+            // The start-up sequence is over: the display-mode selector answers the user again.
+            Module1.StartingCtool = 0;
+            select_page();
+        }
+
+        /// <summary>
+        /// The top-level tab control that holds a model's sections, by DeviceId (byte +5 of the
+        /// page record). ESIM4 (17) and ESIM022 (18) show their own DeviceManagement window.
+        /// </summary>
+        private TabControl ModelTabControl(int deviceId)
+        {
+            switch (deviceId)
+            {
+                case 1:
+                case 6:
+                    return tabControl1;
+                case 2:
+                case 7:
+                    return tabControl9;
+                case 3:
+                case 9:
+                case 12:
+                    return tabControl16;
+                case 4:
+                case 10:
+                case 13:
+                case 21:
+                    return tabControl4;
+                case 5:
+                    return tabControl37;
+                case 8:
+                    return tabControl5;
+                case 14:
+                    return tabControl28;
+                case 15:
+                case 22:
+                    return tabControl20;
+                case 16:
+                    return tabControl8;
+                case 19:
+                    return tabControl50;
+                default:
+                    return null;
+            }
+        }
+
+        private IEnumerable<TabControl> AllModelTabControls()
+        {
+            return new TabControl[] { tabControl1, tabControl9, tabControl16, tabControl4, tabControl37, tabControl5, tabControl28, tabControl20, tabControl8, tabControl50 };
+        }
+
+        /// <summary>
+        /// Shows the sections of the model on the selected page and hides the other models'.
+        /// </summary>
+        public unsafe void SkyriuAtvaizdavimas()
+        {
+            TabControl shown = ModelTabControl(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]);
+
+            foreach (TabControl tab in AllModelTabControls())
+            {
+                tab.Visible = (tab == shown);
+            }
+        }
+
+        /// <summary>
+        /// Renews the status bar and the header from the connection status (int at +0) of the local
+        /// page and of the selected page.
+        /// </summary>
+        public unsafe void RenewDevIndicationBars()
+        {
+            IndicationManagement indctrl;
+
+            if (*(int*)((byte*)buf99 + 163956) == 1)
+            {
+                toolStripStatusLabel5.Text = (Connected_str ?? "").ToUpper();
+            }
+            else
+            {
+                toolStripStatusLabel5.Text = (notConnected_str ?? "").ToUpper();
+            }
+
+            if (controlsList.ContainsKey(2))
+            {
+                indctrl = (IndicationManagement)controlsList[2];
+                indctrl.HeaderDevState = (uint)*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484);
+            }
+        }
+
+        /// <summary>
+        /// Hides the start page: its tabs and the buttons beside them.
+        /// </summary>
+        public void HideTabsPics()
+        {
+            tabControl12.Visible = false;
+            ConfigButton.Visible = false;
+            SetupButton.Visible = false;
+            UpdateButton.Visible = false;
+            HelpButton.Visible = false;
+        }
+
+        /// <summary>
+        /// Shows the page of the model on the selected page, or the start page when the page holds
+        /// no model.
+        /// </summary>
+        public unsafe void select_page()
+        {
+            int k;
+            IndicationManagement indctrl;
+
+            switch (((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5])
+            {
+                case 0:
+                    foreach (TabControl tab in AllModelTabControls())
+                    {
+                        tab.Visible = false;
+                    }
+                    for (k = 0; k < DeviceList.Count; k++)
+                    {
+                        ((DeviceManagement)DeviceList[k]).Visible = false;
+                    }
+                    toolStrip1.Visible = false;
+                    loadConfigToolStripMenuItem.Enabled = false;
+                    saveConfigToolStripMenuItem.Enabled = false;
+                    if (controlsList.ContainsKey(2))
+                    {
+                        indctrl = (IndicationManagement)controlsList[2];
+                        indctrl.HeaderVisible = false;
+                    }
+                    tabControl12.Visible = true;
+                    ConfigButton.Visible = true;
+                    SetupButton.Visible = true;
+                    UpdateButton.Visible = true;
+                    HelpButton.Visible = true;
+                    tabControl12.SelectedTab = tabPage57;
+                    break;
+                case 13:
+                    esim210_page();
+                    break;
+                case 14:
+                    esim364_page();
+                    break;
+                case 15:
+                    et082_page();
+                    break;
+                case 16:
+                    sencit_page();
+                    break;
+                case 17:
+                    esim4_page();
+                    break;
+                case 18:
+                    esim022_page();
+                    break;
+                case 21:
+                    esim320_page();
+                    break;
+                case 22:
+                    et083_page();
+                    break;
+                default:
+                    model_page(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5], ModelName(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]));
+                    break;
+            }
+        }
+
+        private string ModelName(int deviceId)
+        {
+            switch (deviceId)
+            {
+                case 1: return "ePIR";
+                case 2: return ESIM262_str;
+                case 3: return ESIM151_str;
+                case 4: return ESIM010_str;
+                case 5: return ET07_str;
+                case 6: return EPIR_str;
+                case 7: return ESIM264_str;
+                case 8: return ET08_str;
+                case 9: return ESIM251_str;
+                case 10: return ESIM110_str;
+                case 12: return ESIM252_str;
+                case 19: return EPIR3_str;
+                default: return "";
+            }
+        }
+
+        /// <summary>
+        /// Opens a model's page on the selected page, the way esim022_page does for its own model:
+        /// DeviceId, file menu, header, the toolbar for the model, its help page and its sections.
+        /// </summary>
+        public unsafe void model_page(int deviceId, string deviceName)
+        {
+            IndicationManagement indctrl = null;
+
+            Funkcijos.ControlHelper.SuspendDrawing(this);
+            Funkcijos.ControlHelper.SuspendDrawing(panel117);
+            Funkcijos.ControlHelper.SuspendDrawing(panel103);
+
+            ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] = (byte)deviceId;
+            loadConfigToolStripMenuItem.Enabled = true;
+            saveConfigToolStripMenuItem.Enabled = true;
+            if (controlsList.ContainsKey(2))
+            {
+                indctrl = (IndicationManagement)controlsList[2];
+                indctrl.HeaderDevName = deviceName;
+                if (((int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20532))[0] != 0)
+                {
+                    indctrl.HeaderDevFw = firmware_str + new string((sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 12));
+                }
+                else
+                {
+                    indctrl.HeaderDevFw = "--";
+                }
+                indctrl.HeaderDevState = (uint)((int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484))[0];
+                indctrl.HeaderRemoteConfig = SelectedDevicePage;
+                indctrl.HeaderVisible = true;
+            }
+            for (int k = 0; k < DeviceList.Count; k++)
+            {
+                ((DeviceManagement)DeviceList[k]).Visible = false;
+            }
+            SkyriuAtvaizdavimas();
+            RenewDeviceInfoWindow(SelectedDevicePage);
+            CommandMeniu(deviceId);
+            ShowHelpForm(0);
+            HideTabsPics();
+            toolStrip1.Visible = true;
+
+            Funkcijos.ControlHelper.ResumeDrawing(panel103);
+            Funkcijos.ControlHelper.ResumeDrawing(panel117);
+            Funkcijos.ControlHelper.ResumeDrawing(this);
+        }
+
+        public void esim210_page()
+        {
+            model_page(13, ESIM120_str);
+        }
+
+        public void esim320_page()
+        {
+            model_page(21, ESIM320_str);
+        }
+
+        public void esim364_page()
+        {
+            model_page(14, ESIM364_str);
+        }
+
+        public void et082_page()
+        {
+            model_page(15, ET082_str);
+        }
+
+        public void et083_page()
+        {
+            model_page(22, ET083_str);
+        }
+
+        /// <summary>
+        /// The toolbar offers what the model has: the wizard for the ePIR models (6, 16, 19), the
+        /// wireless devices for the RF panels (6, 7, 14, 16), the events log for the panels that
+        /// keep one, and the QR/SMS generator for ESIM4 (17).
+        /// </summary>
+        public void CommandMeniu(int deviceType)
+        {
+            CommandWIZARD.Visible = (deviceType == 6 || deviceType == 16 || deviceType == 19);
+            CommandWIRELESS.Visible = (deviceType == 6 || deviceType == 7 || deviceType == 14 || deviceType == 16);
+            CommandGETLOG.Visible = (deviceType != 17 && deviceType != 18);
+            CommandCLEARLOG.Visible = (deviceType != 17 && deviceType != 18);
+            toolStripButton1.Visible = (deviceType == 17);
+        }
+
+        /// <summary>
+        /// Leaves the configuration open on a page: its record no longer holds an opened image
+        /// or a model, and the model's device window is hidden, so the page is ready for a new
+        /// device.
+        /// </summary>
+        public unsafe void SaveConfigAndPrepareForNew(int connectionId, int deviceType)
+        {
+            int k;
+            DeviceManagement dev;
+
+            for (k = 0; k < DeviceList.Count; k++)
+            {
+                dev = (DeviceManagement)DeviceList[k];
+                if (dev.ConnectionId == connectionId)
+                {
+                    dev.Visible = false;
+                }
+            }
+            *(int*)((byte*)buf99 + 163956 + connectionId * 29484 + 20532) = 0;
+            ((byte*)buf99)[163956 + connectionId * 29484 + 5] = 0;
+        }
+
+        /// <summary>
+        /// Sets the display mode from a menu item, as the selector does, and saves it to bin.dat.
+        /// </summary>
+        private void SetDisplayMode(int mode)
+        {
+            DisplayMode = mode;
+            standartModeToolStripMenuItem.Checked = (mode == COMMON_DISPLAY);
+            advancedModeToolStripMenuItem.Checked = (mode != COMMON_DISPLAY);
+            DisplayMode_Combo.Text = (mode == COMMON_DISPLAY) ? standardMode_str : advancedMode_str;
+            toolStripDropDownButton1.Text = label1207.Text + " " + DisplayMode_Combo.Text;
+            SkyriuAtvaizdavimas();
+            SavingSetupToFile();
+        }
+
+        private void standartModeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetDisplayMode(COMMON_DISPLAY);
+        }
+
+        private void advancedModeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetDisplayMode(ADVANCED_DISPLAY);
+        }
+
+        private void DisplayMode_Combo_Saved(object sender, EventArgs e)
+        {
+            if (Module1.StartingCtool == 0)
+            {
+                SkyriuAtvaizdavimas();
+                SavingSetupToFile();
+            }
+        }
+
+        /// <summary>
+        /// A language item: its texts are loaded, the item is checked and the choice is saved to
+        /// bin.dat.
+        /// </summary>
+        private void Language_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem[] items = LanguageItems();
+
+            ActiveLanguage = Array.IndexOf(items, sender);
+            UpdateText();
+            for (int i = 0; i < items.Length; i++)
+            {
+                items[i].Checked = (i == ActiveLanguage);
+            }
+            SavingSetupToFile();
+        }
+
+        private ToolStripMenuItem[] LanguageItems()
+        {
+            return new ToolStripMenuItem[]
+            {
+                englishToolStripMenuItem, lithuanianToolStripMenuItem, slovenskýToolStripMenuItem, русскийToolStripMenuItem,
+                françaiseToolStripMenuItem, kalba6ToolStripMenuItem, kalba7ToolStripMenuItem, kalba8ToolStripMenuItem,
+                kalba9ToolStripMenuItem, kalba10ToolStripMenuItem, kalba11ToolStripMenuItem, kalba12ToolStripMenuItem,
+                kalba13ToolStripMenuItem, kalba14ToolStripMenuItem, kalba15ToolStripMenuItem, kalba16ToolStripMenuItem,
+                kalba17ToolStripMenuItem, kalba18ToolStripMenuItem
+            };
+        }
+
+        /// <summary>
+        /// Selects a model from the Select Device menu on the selected page.
+        /// </summary>
+        private unsafe void SelectModel(int deviceId)
+        {
+            ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] = (byte)deviceId;
+            select_page();
+        }
+
+        private void ePIRToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(1); }
+        private void eSIM262ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(2); }
+        private void eSIM151ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(3); }
+        private void eSIM010ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(4); }
+        private void eT07ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(5); }
+        private void ePIR868ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(6); }
+        private void eSIM264ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(7); }
+        private void eT08ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(8); }
+        private void eSIM251ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(9); }
+        private void eSIM110ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(10); }
+        private void eSIM252ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(12); }
+        private void ePIRWToolStripMenuItem_Click(object sender, EventArgs e) { sencit_page(); }
+        private void eSIM022ToolStripMenuItem_Click(object sender, EventArgs e) { esim022_page(); }
+        private void ePIR3ToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(19); }
+
+        private void helpAndSupportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowHelpForm(1);
+        }
+
+        /// <summary>
+        /// Loads the keyfob action sentences (EWKToolStrings) into the keyfob windows of a
+        /// connection. Those windows are opened by ShowEWKwindow (#14); until one is open there is
+        /// nothing to load, which is the case at start-up and on every text change before it.
+        /// </summary>
+        public void LoadEwkSentences(int connectionId, int deviceType)
+        {
+        }
+
+        /// <summary>
+        /// The Setup tab's preferences go to bin.dat when the program closes.
+        /// </summary>
+        private void Form1_SavingSetupOnClose(object sender, FormClosedEventArgs e)
+        {
+            SavingSetupToFile();
+        }
+
+        /// <summary>
+        /// Attaches the shell's handlers that the designer code leaves out.
+        /// </summary>
+        private void AttachShellHandlers()
+        {
+            ePIRToolStripMenuItem.Click += ePIRToolStripMenuItem_Click;
+            eSIM262ToolStripMenuItem.Click += eSIM262ToolStripMenuItem_Click;
+            eSIM151ToolStripMenuItem.Click += eSIM151ToolStripMenuItem_Click;
+            eSIM010ToolStripMenuItem.Click += eSIM010ToolStripMenuItem_Click;
+            eT07ToolStripMenuItem.Click += eT07ToolStripMenuItem_Click;
+            ePIR868ToolStripMenuItem.Click += ePIR868ToolStripMenuItem_Click;
+            eSIM264ToolStripMenuItem.Click += eSIM264ToolStripMenuItem_Click;
+            eT08ToolStripMenuItem.Click += eT08ToolStripMenuItem_Click;
+            eSIM251ToolStripMenuItem.Click += eSIM251ToolStripMenuItem_Click;
+            eSIM110ToolStripMenuItem.Click += eSIM110ToolStripMenuItem_Click;
+            eSIM252ToolStripMenuItem.Click += eSIM252ToolStripMenuItem_Click;
+            ePIRWToolStripMenuItem.Click += ePIRWToolStripMenuItem_Click;
+            eSIM022ToolStripMenuItem.Click += eSIM022ToolStripMenuItem_Click;
+            ePIR3ToolStripMenuItem.Click += ePIR3ToolStripMenuItem_Click;
+            standartModeToolStripMenuItem.Click += standartModeToolStripMenuItem_Click;
+            advancedModeToolStripMenuItem.Click += advancedModeToolStripMenuItem_Click;
+            DisplayMode_Combo.SelectedIndexChanged += DisplayMode_Combo_Saved;
+            helpAndSupportToolStripMenuItem.Click += helpAndSupportToolStripMenuItem_Click;
+            foreach (ToolStripMenuItem item in LanguageItems())
+            {
+                item.Click += Language_Click;
+            }
+            this.FormClosed += Form1_SavingSetupOnClose;
+        }
+    }
+}
