@@ -74,13 +74,13 @@ namespace NordaVex
         /// Loads every text group for ActiveLanguage: each group writes its English defaults, takes
         /// Resources\Text\&lt;group&gt;\t&lt;N&gt;.dat over them when the file exists, and puts the
         /// result on its controls. They share DeviceTextBuf, so each group runs to its end before
-        /// the next starts.
+        /// the next starts. Not here yet: the epir and sencit groups (they end in UpdateText_epir,
+        /// #8), the 264 group (the tree has no DefaultText_264, so UpdateText_264 finds empty
+        /// slots) and the 251 group (it lists gprsNet_str, which only the 264 group sets).
         /// </summary>
         public void UpdateText()
         {
             TextFromFile_messages();
-            UpdateText_264();
-            TextFromFile_251();
             TextFromFile_110();
             TextFromFile_et08();
             TextFromFile_qs_epir();
@@ -101,7 +101,6 @@ namespace NordaVex
             esim252_pradiniai_nustatymai();
             esim320_pradiniai_nustatymai();
             et08_pradiniai_nustatymai();
-            et07_pradzia();
 
             // The start-up sequence is over: the display-mode selector answers the user again.
             Module1.StartingCtool = 0;
@@ -204,15 +203,16 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// Shows the page of the model on the selected page, or the start page when the page holds
-        /// no model.
+        /// Shows the page of the model whose configuration is open on the selected page, or the
+        /// start page when no configuration is open there.
         /// </summary>
         public unsafe void select_page()
         {
             int k;
             IndicationManagement indctrl;
 
-            switch (((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5])
+            // Without an opened configuration the page holds no device: the start page is shown.
+            switch (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20532) != 0 ? ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] : 0)
             {
                 case 0:
                     foreach (TabControl tab in AllModelTabControls())
@@ -461,10 +461,9 @@ namespace NordaVex
         /// <summary>
         /// Selects a model from the Select Device menu on the selected page.
         /// </summary>
-        private unsafe void SelectModel(int deviceId)
+        private void SelectModel(int deviceId)
         {
-            ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] = (byte)deviceId;
-            select_page();
+            model_page(deviceId, ModelName(deviceId));
         }
 
         private void ePIRToolStripMenuItem_Click(object sender, EventArgs e) { SelectModel(1); }
