@@ -1,0 +1,59 @@
+// Stand-in for the USB HID device NordaVex configures: run as its own process,
+//   mono DeviceStandIn.exe [--port 5077] [--model 8] [--version 5] [--fw "ET08 5.00"] [--password 1234]
+//                          [--cfg saved.CFG]
+// and point the program at it with the line "usb device=127.0.0.1:5077" in Resources\res.dat.
+using System;
+
+namespace DeviceStandIn
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            int port = 5077;
+            int model = 8;
+            int version = -1;
+            string firmware = null;
+            string password = "";
+            string cfg = null;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--port": port = int.Parse(args[i + 1]); break;
+                    case "--model": model = int.Parse(args[i + 1]); break;
+                    case "--version": version = int.Parse(args[i + 1]); break;
+                    case "--fw": firmware = args[i + 1]; break;
+                    case "--password": password = args[i + 1]; break;
+                    case "--cfg": cfg = args[i + 1]; break;
+                    default:
+                        Console.Error.WriteLine("unknown option " + args[i]);
+                        return 2;
+                }
+            }
+            if (!DeviceModels.ImageSizes.ContainsKey(model))
+            {
+                Console.Error.WriteLine("model " + model + " is not one the program dispatches");
+                return 2;
+            }
+            StandInDevice device = cfg != null ? StandInDevice.FromCfgFile(cfg)
+                : new StandInDevice(model, version >= 0 ? version : DeviceModels.LatestVersion(model));
+            if (firmware != null)
+            {
+                device.Firmware = firmware;
+            }
+            device.Password = password;
+            using (var server = new StandInServer(device, port))
+            {
+                Console.WriteLine("device stand-in: model " + device.Model + " version " + device.Version + " ("
+                    + device.Image.Length + " bytes) on 127.0.0.1:" + server.Port + "; Enter stops it");
+                // Without a console (started in the background) it runs until it is killed.
+                if (Console.ReadLine() == null)
+                {
+                    System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+                }
+            }
+            return 0;
+        }
+    }
+}

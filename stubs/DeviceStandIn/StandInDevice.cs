@@ -1,0 +1,286 @@
+// Stand-in for the device (alarm panel / GSM unit of any model NordaVex dispatches) that the program
+// reaches over USB HID through ConnectionManagement.HIDControl. It keeps the device's state and answers
+// the program's requests from it, so a read after a write returns what was written.
+//
+// The protocol. The code fixes only its edges (the cfgpsw: answer, the text replies its parsers accept,
+// the escape rules of encodeParamConfigData / decodeParamConfigData); the rest, marked (P), is this
+// project's own.
+//
+// Transport: 65-byte HID reports, [0] report id 0, [1] payload length n (1..63), [2..2+n) payload.
+// A packet is the payload of consecutive reports up to its terminator.
+//   host -> device: a line ending in CR (0x0D); binary inside it is escaped by the host's
+//                   encodeParamConfigData (0x0D -> F5 F6, 0xF5 -> F5 F5).
+//   device -> host: a line ending in LF (0x0A, text lines end CR LF); binary inside it is escaped by
+//                   the device (0x0A -> F5 F6, 0xF5 -> F5 F5), which decodeParamConfigData undoes.
+// Requests and answers:
+//   info\r (P)                          -> dev=<model>;ver=<version>;verFw=<firmware>;\r\n
+//   status\r (P)                        -> RTTEMP:<t>\r\n  usernst:<n>\r\n  gsmlevel=<n>\r\n
+//   smartid\r (P)                       -> SmartSecurity ID: <id>\r\n
+//   cfgread\r (P)                       -> cfg:<len>:<escaped image>\n, or cfgpsw?\r\n while locked
+//   cfgpsw:<pw>[;<second>]\r            -> cfgpsw:OK\r\n and the request that waited for it is
+//                                          answered; cfgpsw:ERR\r\n when the password is wrong
+//   cfgwrite:<len>:<escaped image>\r (P) -> cfgwrite:OK\r\n when len is the image size of the
+//                                          device's version (the image is stored), else cfgwrite:ERR\r\n;
+//                                          cfgpsw?\r\n while locked
+//   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n (ET083 parameter packet, kept as received)
+//   getlog:<server>\r (P)               -> log:<server>:2560:<escaped 256 records of 10 bytes>\n
+//   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
+// Anything else -> Err:<line>\r\n.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace DeviceStandIn
+{
+    public class StandInDevice
+    {
+        public const byte HostTerminator = 0x0D;
+        public const byte DeviceTerminator = 0x0A;
+
+        public int Model;
+        public int Version;
+        public string Firmware;
+        public byte[] Image;
+        // Empty: the device asks for no password.
+        public string Password = "";
+        public string Temperature = "23.5";
+        public int Nst = -71000;
+        public int GsmLevel = 3;
+        public string SmartId = "";
+        // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
+        public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
+        public byte[] LastParamPacket;
+        // The requests this device received, in order (each line without its terminator).
+        public readonly List<string> Received = new List<string>();
+
+        private bool unlocked;
+        private byte[] waitingRequest;
+
+        public StandInDevice(int model, int version)
+        {
+            int size = DeviceModels.ImageSize(model, version);
+            if (size == 0)
+            {
+                throw new ArgumentException("no image size for model " + model + " version " + version);
+            }
+            Model = model;
+            Version = version;
+            Firmware = DeviceModels.Names[model] + " " + version + ".00";
+            Image = new byte[size];
+        }
+
+        /// <summary>
+        /// A device seeded from a .CFG file as the program saves it: dev=, ver=, verFw= lines, then
+        /// con= followed by the raw image.
+        /// </summary>
+        public static StandInDevice FromCfgFile(string path)
+        {
+            byte[] data = File.ReadAllBytes(path);
+            string text = Encoding.ASCII.GetString(data);
+            int con = text.IndexOf("con=", StringComparison.Ordinal);
+            string head = text.Substring(0, con);
+            var device = new StandInDevice(int.Parse(Field(head, "dev=")), int.Parse(Field(head, "ver=")));
+            device.Firmware = Field(head, "verFw=");
+            int length = Math.Min(device.Image.Length, data.Length - con - 4);
+            Array.Copy(data, con + 4, device.Image, 0, length);
+            return device;
+        }
+
+        private static string Field(string text, string key)
+        {
+            int start = text.IndexOf(key, StringComparison.Ordinal) + key.Length;
+            return text.Substring(start, text.IndexOf(';', start) - start);
+        }
+
+        /// <summary>A new connection: the device is locked again.</summary>
+        public void Connected()
+        {
+            lock (this)
+            {
+                unlocked = false;
+                waitingRequest = null;
+            }
+        }
+
+        /// <summary>Answers one request line (without its CR); returns the packets to send back.</summary>
+        public List<byte[]> Handle(byte[] line)
+        {
+            lock (this)
+            {
+                var replies = new List<byte[]>();
+                string text = Encoding.ASCII.GetString(line);
+                Received.Add(text);
+                if (text.StartsWith("cfgpsw:", StringComparison.Ordinal))
+                {
+                    string[] passwords = text.Substring(7).Split(';');
+                    if (passwords[0] == Password)
+                    {
+                        unlocked = true;
+                        replies.Add(Line("cfgpsw:OK"));
+                        if (waitingRequest != null)
+                        {
+                            byte[] request = waitingRequest;
+                            waitingRequest = null;
+                            replies.AddRange(Handle(request));
+                        }
+                    }
+                    else
+                    {
+                        replies.Add(Line("cfgpsw:ERR"));
+                    }
+                }
+                else if (text == "info")
+                {
+                    replies.Add(Line("dev=" + Model + ";ver=" + Version + ";verFw=" + Firmware + ";"));
+                }
+                else if (text == "status")
+                {
+                    replies.Add(Line("RTTEMP:" + Temperature));
+                    replies.Add(Line("usernst:" + Nst.ToString(CultureInfo.InvariantCulture)));
+                    replies.Add(Line("gsmlevel=" + GsmLevel));
+                }
+                else if (text == "smartid")
+                {
+                    replies.Add(Line("SmartSecurity ID: " + SmartId));
+                }
+                else if (text == "cfgread" || text.StartsWith("cfgwrite:", StringComparison.Ordinal))
+                {
+                    if (Password != "" && !unlocked)
+                    {
+                        waitingRequest = line;
+                        replies.Add(Line("cfgpsw?"));
+                    }
+                    else if (text == "cfgread")
+                    {
+                        replies.Add(Binary("cfg:" + Image.Length + ":", Image));
+                    }
+                    else
+                    {
+                        byte[] image = Payload(line, "cfgwrite:");
+                        if (image != null && image.Length == DeviceModels.ImageSize(Model, Version))
+                        {
+                            Image = image;
+                            replies.Add(Line("cfgwrite:OK"));
+                        }
+                        else
+                        {
+                            replies.Add(Line("cfgwrite:ERR"));
+                        }
+                    }
+                }
+                else if (text.StartsWith("cfgparam:", StringComparison.Ordinal))
+                {
+                    LastParamPacket = Payload(line, "cfgparam:");
+                    replies.Add(Line(LastParamPacket != null ? "cfgparam:OK" : "cfgparam:ERR"));
+                }
+                else if (text.StartsWith("getlog:", StringComparison.Ordinal))
+                {
+                    int server = int.Parse(text.Substring(7));
+                    replies.Add(Binary("log:" + server + ":" + EventLog[server].Length + ":", EventLog[server]));
+                }
+                else if (text == "clearlog:events.log")
+                {
+                    foreach (byte[] log in EventLog)
+                    {
+                        Array.Clear(log, 0, log.Length);
+                    }
+                    replies.Add(Line("clearlog:OK"));
+                }
+                else
+                {
+                    replies.Add(Line("Err:" + text));
+                }
+                return replies;
+            }
+        }
+
+        /// <summary>
+        /// Adds an event record (b0 event+1, b1 zone/user, b2 qualifier, b3 partition, b4..9 date)
+        /// at the first free slot of a server's log.
+        /// </summary>
+        public void AddEvent(int server, byte eventCode, byte zone, byte qualifier, byte partition, DateTime time)
+        {
+            lock (this)
+            {
+                byte[] log = EventLog[server];
+                for (int i = 0; i < log.Length; i += 10)
+                {
+                    if (log[i] == 0)
+                    {
+                        byte[] record = { (byte)(eventCode + 1), zone, qualifier, partition, (byte)(time.Year - 2000),
+                            (byte)time.Month, (byte)time.Day, (byte)time.Hour, (byte)time.Minute, (byte)time.Second };
+                        Array.Copy(record, 0, log, i, 10);
+                        return;
+                    }
+                }
+            }
+        }
+
+        private static byte[] Line(string text)
+        {
+            return Encoding.ASCII.GetBytes(text + "\r\n");
+        }
+
+        /// <summary>Header text, the data escaped the device's way, LF.</summary>
+        private static byte[] Binary(string header, byte[] data)
+        {
+            var output = new MemoryStream();
+            byte[] head = Encoding.ASCII.GetBytes(header);
+            output.Write(head, 0, head.Length);
+            foreach (byte b in data)
+            {
+                if (b == DeviceTerminator)
+                {
+                    output.WriteByte(0xF5);
+                    output.WriteByte(0xF6);
+                }
+                else if (b == 0xF5)
+                {
+                    output.WriteByte(0xF5);
+                    output.WriteByte(0xF5);
+                }
+                else
+                {
+                    output.WriteByte(b);
+                }
+            }
+            output.WriteByte(DeviceTerminator);
+            return output.ToArray();
+        }
+
+        /// <summary>
+        /// The data of "&lt;key&gt;&lt;len&gt;:&lt;escaped data&gt;" unescaped the host's way
+        /// (F5 F6 -> 0x0D, F5 F5 -> 0xF5); null when it does not hold len bytes.
+        /// </summary>
+        private static byte[] Payload(byte[] line, string key)
+        {
+            int colon = Array.IndexOf(line, (byte)':', key.Length);
+            int length;
+            if (colon < 0 || !int.TryParse(Encoding.ASCII.GetString(line, key.Length, colon - key.Length), out length))
+            {
+                return null;
+            }
+            var data = new MemoryStream();
+            for (int i = colon + 1; i < line.Length; i++)
+            {
+                if (line[i] == 0xF5 && i + 1 < line.Length && line[i + 1] == 0xF6)
+                {
+                    data.WriteByte(HostTerminator);
+                    i++;
+                }
+                else if (line[i] == 0xF5 && i + 1 < line.Length && line[i + 1] == 0xF5)
+                {
+                    data.WriteByte(0xF5);
+                    i++;
+                }
+                else
+                {
+                    data.WriteByte(line[i]);
+                }
+            }
+            return data.Length == length ? data.ToArray() : null;
+        }
+    }
+}
