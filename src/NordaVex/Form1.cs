@@ -143,6 +143,7 @@ namespace NordaVex
 
                 InitializeComponent();
                 InitializeComponentMine();
+                StartUsbTool();
 
                 this.controlsList = new Dictionary<int, object>();
                 m_usbParamList = new Dictionary<uint, ParamItem>();

@@ -1,0 +1,487 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+
+namespace NordaVex
+{
+    /// <summary>
+    /// The USB device link (usbtool) and what Form1 does with the device's packets: the identify
+    /// step, the nine model parsers SwitchToDeviceParsers calls, the configuration read and write,
+    /// the password answer. Requests and answers are described in ConnectionManagement.HIDControl and
+    /// stubs/DeviceStandIn/StandInDevice.cs. Page 0 is the USB page.
+    /// </summary>
+    public partial class Form1
+    {
+        private const int UsbPage = 163956;
+
+        /// <summary>Creates usbtool; the link opens once the window exists.</summary>
+        private void StartUsbTool()
+        {
+            usbtool = new ConnectionManagement.HIDControl(this, HidPacketReceived, HidConnectionChanged);
+            toolStripButton2.Click += toolStripButton2_Click;
+            toolStripButton3.Click += toolStripButton3_Click;
+        }
+
+        private unsafe void HidSend(string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            fixed (byte* p = bytes)
+            {
+                WriteToHid((sbyte*)p, (uint)bytes.Length);
+            }
+        }
+
+        /// <summary>Runs on the I/O thread: a device opened asks it who it is; a lost one is shown gone.</summary>
+        private unsafe void HidConnectionChanged(bool connected)
+        {
+            if (connected)
+            {
+                HidSend("info\r");
+            }
+            else if (*(int*)((byte*)buf99 + UsbPage) == 1)
+            {
+                *(int*)((byte*)buf99 + UsbPage) = 2;
+                Invoke(new MethodInvoker(RenewDevIndicationBars));
+            }
+        }
+
+        /// <summary>Runs on the I/O thread with a NUL-terminated packet from the device.</summary>
+        private unsafe void HidPacketReceived(byte[] packet)
+        {
+            fixed (byte* p = packet)
+            {
+                if (packet.Length > 4 && packet[0] == 'd' && packet[1] == 'e' && packet[2] == 'v' && packet[3] == '=')
+                {
+                    HidDeviceInfo(new string((sbyte*)p));
+                }
+                else
+                {
+                    SwitchToDeviceParsers((sbyte*)p);
+                }
+            }
+        }
+
+        /// <summary>
+        /// "dev=&lt;model&gt;;ver=&lt;version&gt;;verFw=&lt;firmware&gt;;": the page-0 record gets status 1,
+        /// the model code (+4), version (+8), firmware text (+12) and "device info known" (+20532).
+        /// </summary>
+        private unsafe void HidDeviceInfo(string data)
+        {
+            byte* record = (byte*)buf99 + UsbPage;
+            string[] fields = data.TrimEnd('\r', '\n').Split(';');
+            foreach (string field in fields)
+            {
+                string value = field.Substring(field.IndexOf("=") + 1);
+                if (field.StartsWith("dev="))
+                {
+                    record[4] = (byte)int.Parse(value);
+                }
+                else if (field.StartsWith("ver="))
+                {
+                    *(int*)(record + 8) = int.Parse(value);
+                }
+                else if (field.StartsWith("verFw="))
+                {
+                    // +12 up to the backup image at +52: 39 characters and the NUL.
+                    byte[] fw = Encoding.ASCII.GetBytes(value);
+                    int n = Math.Min(fw.Length, 39);
+                    Marshal.Copy(fw, 0, (IntPtr)(record + 12), n);
+                    record[12 + n] = 0;
+                }
+            }
+            *(int*)record = 1;
+            *(int*)(record + 20532) = 1;
+            Invoke(new MethodInvoker(RenewDevIndicationBars));
+            HidSend("status\r");
+        }
+
+        /// <summary>
+        /// The answers every model shares: its configuration image ("cfg:&lt;len&gt;:" and the data
+        /// escaped by the device, up to LF), the password request, the write acknowledgements.
+        /// Returns true when the packet was one of them.
+        /// </summary>
+        private unsafe bool HidCommonAnswer(sbyte* buffer)
+        {
+            string data = new string(buffer);
+            if (data.StartsWith("cfg:"))
+            {
+                int colon = data.IndexOf(':', 4);
+                byte* input = (byte*)buffer + colon + 1;
+                int inLength = 0;
+                while (input[inLength] != 0x0A)
+                {
+                    inLength++;
+                }
+                int length = decodeParamConfigData(input, (byte*)buf99, inLength);
+                *(int*)((byte*)buf99 + UsbPage + 20560) = length;
+                Invoke(new MethodInvoker(HidReadConfig));
+                return true;
+            }
+            if (data.StartsWith("cfgpsw?"))
+            {
+                Invoke(new MethodInvoker(() => AnswerToHIDPasswordRequest(FirstPassHID ?? "", SecondPassHID ?? "")));
+                return true;
+            }
+            if (data.StartsWith("cfgpsw:"))
+            {
+                if (!data.StartsWith("cfgpsw:OK"))
+                {
+                    Invoke(new MethodInvoker(() => DevicePageStatus(true)));
+                }
+                return true;
+            }
+            if (data.StartsWith("cfgwrite:") || data.StartsWith("cfgparam:"))
+            {
+                Invoke(new MethodInvoker(() => DevicePageStatus(true)));
+                return true;
+            }
+            return false;
+        }
+
+        private void HidUDatabase(string data)
+        {
+            Invoke(new MethodInvoker(() => UDatabaseMsgReceived(data, 0)));
+        }
+
+        public unsafe void HidDataParser(sbyte* buffer)
+        {
+            if (HidCommonAnswer(buffer))
+            {
+                return;
+            }
+            string data = new string(buffer);
+            ParseSmartId(data, 0);
+            ParseTemperatureInfo(data, 0);
+            ParseNstPacket(data, 0);
+            Invoke(new MethodInvoker(() => ParseFWManagerResponse(data, 0)));
+            HidUDatabase(data);
+        }
+
+        public unsafe void HidDataParser264(sbyte* buffer)
+        {
+            if (HidCommonAnswer(buffer))
+            {
+                return;
+            }
+            string data = new string(buffer);
+            ParseSmartId(data, 0);
+            ParseTemperatureInfo(data, 0);
+            ParseNstPacket(data, 0);
+            ParseLightPacket(data, 0);
+            HidUDatabase(data);
+        }
+
+        public unsafe void HidDataParserET08(sbyte* buffer)
+        {
+            if (HidCommonAnswer(buffer))
+            {
+                return;
+            }
+            string data = new string(buffer);
+            // ParseETGsmLevel takes whatever follows the first "=", so only the level answer goes to it.
+            if (data.StartsWith("gsmlevel="))
+            {
+                ParseETGsmLevel(data.TrimEnd('\r', '\n'));
+            }
+            ParseTemperatureInfo(data, 0);
+        }
+
+        public unsafe void HidDataParserESIM251(sbyte* buffer)
+        {
+            HidDataParserESIM(buffer);
+        }
+
+        public unsafe void HidDataParserESIM010(sbyte* buffer)
+        {
+            HidDataParserESIM(buffer);
+        }
+
+        public unsafe void HidDataParserESIM252(sbyte* buffer)
+        {
+            HidDataParserESIM(buffer);
+        }
+
+        public unsafe void HidDataParserESIM210(sbyte* buffer)
+        {
+            HidDataParserESIM(buffer);
+        }
+
+        private unsafe void HidDataParserESIM(sbyte* buffer)
+        {
+            if (HidCommonAnswer(buffer))
+            {
+                return;
+            }
+            string data = new string(buffer);
+            ParseSmartId(data, 0);
+            ParseTemperatureInfo(data, 0);
+            HidUDatabase(data);
+        }
+
+        public unsafe void HidDataParserE4(sbyte* buffer)
+        {
+            HidDeviceWindowMessage(buffer, 17);
+        }
+
+        public unsafe void HidDataParserE022(sbyte* buffer)
+        {
+            HidDeviceWindowMessage(buffer, 18);
+        }
+
+        /// <summary>Models 17 and 18 parse their packets in their own window (DeviceManagement).</summary>
+        private unsafe void HidDeviceWindowMessage(sbyte* buffer, int model)
+        {
+            IntPtr packet = (IntPtr)buffer;
+            Invoke(new MethodInvoker(() =>
+            {
+                foreach (DeviceManagement device in DeviceList)
+                {
+                    if (device.ConnectionId == 0 && device.DeviceId == model)
+                    {
+                        device.ParseMessage((sbyte*)packet);
+                        break;
+                    }
+                }
+            }));
+        }
+
+        /// <summary>
+        /// On the UI thread, with the image at buf99 and its length at page+20560: the connected
+        /// model's read path for its version.
+        /// </summary>
+        private unsafe void HidReadConfig()
+        {
+            byte* record = (byte*)buf99 + UsbPage;
+            uint version = *(uint*)(record + 8);
+            switch (record[4])
+            {
+                case 6:
+                    GetConfig_868(version);
+                    break;
+                case 16:
+                    GetConfig_868W(version);
+                    break;
+                case 19:
+                    GetConfig_pir3(version);
+                    break;
+                case 12:
+                    e252_VarOut(version);
+                    break;
+                case 8:
+                    switch (version)
+                    {
+                        case 5:
+                            et08_RefreshValuesC5();
+                            break;
+                        case 6:
+                            et08_RefreshValuesC6();
+                            break;
+                        case 7:
+                            et08_RefreshValuesC7();
+                            break;
+                        case 8:
+                            et08_RefreshValuesC8();
+                            break;
+                    }
+                    break;
+                case 7:
+                    e264_VarOut(version);
+                    break;
+                case 14:
+                    e364_VarOut(version);
+                    break;
+                case 9:
+                    e251_VarOut(version);
+                    break;
+                case 10:
+                    e110_VarOut(version);
+                    break;
+                case 13:
+                    e120_VarOut(version);
+                    break;
+                case 21:
+                    e320_VarOut(version);
+                    break;
+                case 15:
+                    et082_VarOut(version);
+                    break;
+                case 22:
+                    et083_VarOut(version);
+                    break;
+            }
+            DevicePageStatus(true);
+        }
+
+        /// <summary>Read Settings: the selected page's device sends its configuration.</summary>
+        private unsafe void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            if (SelectedDevicePage != 0)
+            {
+                ReadSettingsFromRemote(0);
+                return;
+            }
+            switch (*((byte*)buf99 + UsbPage + 5))
+            {
+                case 5:
+                    et07_read_settings();
+                    break;
+                case 17:
+                    e4_read_settings();
+                    break;
+                case 18:
+                    e022_read_settings();
+                    break;
+                default:
+                    if (CheckHidConnection() != 0)
+                    {
+                        DevicePageStatus(false);
+                        HidSend("cfgread\r");
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>Write Settings: the page goes to the selected page's device.</summary>
+        private unsafe void toolStripButton3_Click(object sender, EventArgs e)
+        {
+            switch (*((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5))
+            {
+                case 17:
+                    e4_write_settings();
+                    break;
+                case 18:
+                    e022_write_settings();
+                    break;
+                default:
+                    main_write_settings();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The common write path: the connected model's pack method builds the image in buf99's
+        /// outgoing area (+20480) for the device's version, and it goes to the device as
+        /// "cfgwrite:&lt;len&gt;:&lt;escaped image&gt;\r". ET083 sends its parameter packet
+        /// (prepareWriteableET083Params, built at buf99+0) as "cfgparam:" instead.
+        /// </summary>
+        public unsafe void main_write_settings()
+        {
+            if (SelectedDevicePage != 0)
+            {
+                WriteSettingsToRemote();
+                return;
+            }
+            if (CheckHidConnection() == 0)
+            {
+                return;
+            }
+            byte* record = (byte*)buf99 + UsbPage;
+            uint version = *(uint*)(record + 8);
+            byte* image = (byte*)buf99 + 20480;
+            string command = "cfgwrite:";
+            int length = 0;
+            switch (record[4])
+            {
+                case 6:
+                    if (version == 0)
+                    {
+                        epir868_RenewVariables1();
+                        length = 1644;
+                    }
+                    else if (version == 1)
+                    {
+                        epir868_RenewVariables2();
+                        length = 3176;
+                    }
+                    else
+                    {
+                        length = (int)epir868_VarIn(version);
+                    }
+                    break;
+                case 16:
+                    length = (int)epirw_VarIn(version);
+                    break;
+                case 19:
+                    length = (int)epir3_VarIn(version);
+                    break;
+                case 12:
+                    length = (int)e252_VarIn(version);
+                    break;
+                case 8:
+                    switch (version)
+                    {
+                        case 5:
+                            et08_RenewVariablesC5();
+                            length = 2236;
+                            break;
+                        case 6:
+                            et08_RenewVariablesC6();
+                            length = 2236;
+                            break;
+                        case 7:
+                            et08_RenewVariablesC7();
+                            length = 2276;
+                            break;
+                        case 8:
+                            et08_RenewVariablesC8();
+                            length = 2296;
+                            break;
+                        case 9:
+                            et08_RenewVariablesC9();
+                            length = 2540;
+                            break;
+                    }
+                    break;
+                case 7:
+                    length = (int)e264_VarIn(version);
+                    break;
+                case 14:
+                    length = (int)e364_VarIn(version);
+                    break;
+                case 9:
+                    length = (int)e251_VarIn(version);
+                    break;
+                case 10:
+                    length = (int)e110_VarIn(version);
+                    break;
+                case 13:
+                    length = (int)e120_VarIn(version);
+                    break;
+                case 21:
+                    length = (int)e320_VarIn(version);
+                    break;
+                case 15:
+                    length = (int)et082_VarIn(version);
+                    break;
+                case 22:
+                    SecET083_SystemSettingsSAVE();
+                    SecET083_SystemParametersSAVE();
+                    SecET083_SystemGSMSettingsSAVE();
+                    SecET083_SMSsettingsSAVE();
+                    SecET083_GPRS_CSDsettingsSAVE();
+                    SecET083_InOutSettingsSAVE();
+                    SecET083_CallSettingsSAVE();
+                    setET083ConfigStructToParams(m_usbParamList, 0);
+                    length = prepareWriteableET083Params(0);
+                    image = (byte*)buf99;
+                    command = "cfgparam:";
+                    break;
+            }
+            if (length == 0)
+            {
+                return;
+            }
+            byte[] header = Encoding.ASCII.GetBytes(command + length + ":");
+            byte[] packet = new byte[header.Length + 2 * length + 1];
+            Array.Copy(header, packet, header.Length);
+            fixed (byte* p = packet)
+            {
+                int encoded = encodeParamConfigData(image, p + header.Length, length);
+                p[header.Length + encoded] = 0x0D;
+                DevicePageStatus(false);
+                WriteToHid((sbyte*)p, (uint)(header.Length + encoded + 1));
+            }
+        }
+    }
+}
