@@ -13,7 +13,8 @@ namespace ConnectionManagement
     /// <summary>
     /// The USB HID link to a device (Form1.usbtool). Outgoing packets are queued in
     /// outgoingMessages by Form1.WriteToHid; one I/O thread writes them to the device and hands
-    /// every packet the device sends, NUL-terminated, to Form1 (which runs SwitchToDeviceParsers).
+    /// every packet the device sends, without its LF and NUL-terminated, to Form1 (which runs
+    /// SwitchToDeviceParsers).
     ///
     /// The device is read and written as a Stream of 65-byte HID reports:
     ///   [0] report id 0, [1] payload length n (1..63), [2..2+n) payload.
@@ -56,7 +57,7 @@ namespace ConnectionManagement
         private Button saveButton;
         private Dictionary<string, string> texts = new Dictionary<string, string>();
 
-        /// <param name="packetReceived">gets each packet from the device, NUL-terminated</param>
+        /// <param name="packetReceived">gets each packet from the device, its LF replaced by a NUL</param>
         /// <param name="connectionChanged">gets true when the device is opened, false when it is lost</param>
         public HIDControl(NordaVex.Form1 mainObj, Action<byte[]> packetReceived, Action<bool> connectionChanged)
         {
@@ -208,11 +209,14 @@ namespace ConnectionManagement
                     }
                     for (int i = 0; i < report[1] && i < report.Length - 2; i++)
                     {
-                        packet.WriteByte(report[2 + i]);
                         if (report[2 + i] == 0x0A)
                         {
                             Deliver(packet.ToArray());
                             packet.SetLength(0);
+                        }
+                        else
+                        {
+                            packet.WriteByte(report[2 + i]);
                         }
                     }
                 }
@@ -304,6 +308,11 @@ namespace ConnectionManagement
             disposed = true;
             Close();
             HidConnected = false;
+            // The owner frees buf99 after this, so a packet being parsed is let finish first.
+            if (ioThread != null)
+            {
+                ioThread.Join(1000);
+            }
             if (managerWindow != null)
             {
                 managerWindow.Dispose();

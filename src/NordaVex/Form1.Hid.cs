@@ -97,9 +97,9 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// The answers every model shares: its configuration image ("cfg:&lt;len&gt;:" and the data
-        /// escaped by the device, up to LF), the password request, the write acknowledgements.
-        /// Returns true when the packet was one of them.
+        /// The answers every model shares: its configuration image ("cfg:&lt;len&gt;:" and len bytes
+        /// escaped by the device, which may hold NULs), the password request, the write
+        /// acknowledgements. Returns true when the packet was one of them.
         /// </summary>
         private unsafe bool HidCommonAnswer(sbyte* buffer)
         {
@@ -107,11 +107,13 @@ namespace NordaVex
             if (data.StartsWith("cfg:"))
             {
                 int colon = data.IndexOf(':', 4);
+                int expected = int.Parse(data.Substring(4, colon - 4));
                 byte* input = (byte*)buffer + colon + 1;
+                // The escaped length: F5 F6 and F5 F5 stand for one byte each.
                 int inLength = 0;
-                while (input[inLength] != 0x0A)
+                for (int n = 0; n < expected; n++)
                 {
-                    inLength++;
+                    inLength += input[inLength] == 0xF5 && (input[inLength + 1] == 0xF6 || input[inLength + 1] == 0xF5) ? 2 : 1;
                 }
                 int length = decodeParamConfigData(input, (byte*)buf99, inLength);
                 *(int*)((byte*)buf99 + UsbPage + 20560) = length;
