@@ -174,13 +174,16 @@ namespace NordaVex
         {
             IndicationManagement indctrl;
 
-            if (*(int*)((byte*)buf99 + 163956) == 1)
+            byte* record = (byte*)buf99 + 163956;
+            if (*(int*)record == 1)
             {
                 toolStripStatusLabel5.Text = (Connected_str ?? "").ToUpper();
+                toolStripStatusLabel9.Text = DeviceModelName(record[4]) + " " + firmware_str + new string((sbyte*)(record + 12));
             }
             else
             {
                 toolStripStatusLabel5.Text = (notConnected_str ?? "").ToUpper();
+                toolStripStatusLabel9.Text = "";
             }
 
             if (controlsList.ContainsKey(2))
@@ -188,6 +191,33 @@ namespace NordaVex
                 indctrl = (IndicationManagement)controlsList[2];
                 indctrl.HeaderDevState = (uint)*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484);
             }
+        }
+
+        /// <summary>
+        /// The model's name as the Select Device menu shows it.
+        /// </summary>
+        private string DeviceModelName(int model)
+        {
+            switch (model)
+            {
+                case 5: return ET07_str;
+                case 6: return EPIR_str;
+                case 7: return ESIM264_str;
+                case 8: return ET08_str;
+                case 9: return ESIM251_str;
+                case 10: return ESIM110_str;
+                case 12: return ESIM252_str;
+                case 13: return ESIM120_str;
+                case 14: return ESIM364_str;
+                case 15: return ET082_str;
+                case 16: return EPIRW_str;
+                case 17: return ESIM4_str;
+                case 18: return ESIM022_str;
+                case 19: return EPIR3_str;
+                case 21: return ESIM320_str;
+                case 22: return ET083_str;
+            }
+            return "";
         }
 
         /// <summary>
