@@ -145,6 +145,7 @@ namespace NordaVex
                 InitializeComponentMine();
 
                 this.controlsList = new Dictionary<int, object>();
+                this.controlsList.Add((int)ControlsTag.RemoteManager, new ConnectionManagement.RemoteManager(this));
                 m_usbParamList = new Dictionary<uint, ParamItem>();
                 m_remoteParamList = new Dictionary<uint, ParamItem>();
 
