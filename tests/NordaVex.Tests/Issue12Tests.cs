@@ -141,9 +141,11 @@ namespace NordaVex.Tests
             using (var link = new Link(device))
             {
                 link.Request(() => link.Form.Call("ReadSettingsFromRemote", 0));
-                int before = link.Device.Requests.Count;
+                // A change on the page: textBox528 is ConfigET08 byte 1992, image byte 1768.
+                link.Form.Field<TextBox>("textBox528").Text = "9";
                 link.Request(() => link.Form.Call("WriteSettingsToRemote"));
                 Assert.Equal(18, link.Device.Requests.Last());
+                Assert.Equal(9, device.Config[1768]);
                 byte* image = (byte*)link.Form.buf99 + 20480;
                 Assert.True(Enumerable.Range(0, 2236).All(i => image[i] == device.Config[i]));
                 Assert.Equal(2, link.Page1Int(20556));
