@@ -687,7 +687,7 @@ namespace NordaVex
 				IntPtr ptr_6 = Marshal.StringToHGlobalAnsi(textBox230.Text);
 				DATA = (sbyte*)ptr_6.ToPointer();
 				Config868W->SecuritySC_config.Block_counts = (sbyte)Module1.atoi(DATA);
-				GetBitFromCheckBox_cid(checkBox96, (uint*)(Config868W->SecuritySC_config.SOS_config), 0);
+				GetBitFromCheckBox_cid(checkBox96, (uint*)(&Config868W->SecuritySC_config.SOS_config), 0);
 				if (DEVICE_TYPE >= 3)
 				{
 					if (checkBox27.Checked)

@@ -228,7 +228,7 @@ namespace NordaVex
         /// The SAVE calls run first, so that Config868W holds the edited values before the image of
         /// the version's size is copied to the outgoing area at buf99 + 20480.
         /// </summary>
-        private unsafe uint Epir868WPack(int length)
+        private unsafe int Epir868WPack(int length)
         {
             if (length == 0)
             {
@@ -240,23 +240,23 @@ namespace NordaVex
             SecSC_WirelessSAVE();
             SecSC_KeyfobsSAVE();
             CopyBytes((byte*)buf99 + ConfigFromFileOffset, (byte*)Config868W, length);
-            return (uint)length;
+            return length;
         }
 
         /// <summary>
         /// Packs the ePIRW page for writing; returns the image length, 0 for an unknown version.
         /// </summary>
-        public unsafe uint epirw_RenewVariables(uint VertionIndex)
+        public unsafe int PutConfig_868W(uint VertionIndex)
         {
             return Epir868WPack(Epir868WImageLength(VertionIndex));
         }
 
-        public unsafe uint sencit_RenewVariables(uint VertionIndex)
+        public unsafe int sencit_VarIn(uint VertionIndex)
         {
             return Epir868WPack(SencitImageLength(VertionIndex));
         }
 
-        public unsafe uint epir3_RenewVariables(uint VertionIndex)
+        public unsafe int PutConfig_pir3(uint VertionIndex)
         {
             int length = Epir3ImageLength(VertionIndex);
             if (length == 0)
@@ -265,7 +265,7 @@ namespace NordaVex
             }
             SecPir3_MSSettingsSAVE();
             CopyBytes((byte*)buf99 + ConfigFromFileOffset, (byte*)ConfigPir3, length);
-            return (uint)length;
+            return length;
         }
 
         /// <summary>

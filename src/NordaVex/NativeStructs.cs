@@ -659,7 +659,7 @@ namespace NordaVex
         [FieldOffset(182)] public sbyte KEENPAD_config;
         [FieldOffset(183)] public sbyte KickOffSMS_config;
         [FieldOffset(184)] public sbyte LoudSpeaker_switch;
-        [FieldOffset(185)] public byte SOS_config;
+        [FieldOffset(3033)] public byte SOS_config;
         [FieldOffset(186)] public sbyte ZonnesExitDelay_status;
         [FieldOffset(187)] public fixed sbyte ZonnesSC_namesMSG[136];
         [FieldOffset(323)] public fixed sbyte Zonnes_configurationMSG[160];
