@@ -77,5 +77,36 @@ namespace NordaVex.Tests
                 Assert.Equal(1, image[4 * 56 + 45]);
             }
         }
+    
+
+        [Fact]
+        public unsafe void Pir3_ImageOfTheWrongSizeShowsTheCorruptedStructureMessage()
+        {
+            using (var form = new Form1())
+            {
+                SetPage(form, 19, 12);
+                *(int*)((byte*)form.buf99 + PageBase + 20560) = 5000;
+                string caption = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form)
+                        {
+                            caption = open.Text;
+                            timer.Stop();
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                int result = (int)form.Call("GetConfig_pir3", 12u);
+                timer.Dispose();
+                Assert.Equal(1, result);
+                Assert.Equal("Error", caption);
+            }
+        }
     }
 }
