@@ -43,30 +43,10 @@ namespace NordaVex
             throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
         }
 
-        public void SecET08_SMSsettingsSAVE()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void SecET08_SystemSettings()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void SecET08_SystemParameters()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void SecET08_SystemGSMSettings()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void SecET08_GPRS_CSD_settings()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
         public void SecET083_SystemSettingsSAVE()
         {
