@@ -48,15 +48,7 @@ namespace NordaVex
 
 
 
-        public void SecET083_SystemSettingsSAVE()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void SecET083_SMSsettingsSAVE()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
         public void SaveOutControlsSettings()
         {
