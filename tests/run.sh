@@ -9,7 +9,9 @@ out=tests/NordaVex.Tests/bin/Release/net48
 cp "$runner"/xunit.console.exe "$runner"/xunit.console.exe.config "$runner"/xunit.runner.*.dll "$out"/
 log=$(mktemp)
 set +e
-( cd "$out" && MONO_IOMAP=all xvfb-run -a mono xunit.console.exe NordaVex.Tests.dll -parallel none -noappdomain ) 2>&1 | tee "$log"
+# The ET07 test opens a pty as its serial port; libptyline.so stands in for the modem lines a pty lacks.
+ptyline="$PWD/stubs/ET07StandIn/bin/Release/net48/libptyline.so"
+( cd "$out" && MONO_IOMAP=all LD_PRELOAD="$ptyline" xvfb-run -a mono xunit.console.exe NordaVex.Tests.dll -parallel none -noappdomain ) 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)

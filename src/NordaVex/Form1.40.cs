@@ -137,6 +137,10 @@ namespace NordaVex
                             remoteFTPaddress = textLine.Substring((textLine.IndexOf("=") + 1));
 
                         }
+                        else if (String.Compare(textLine, 0, "com port=", 0, 9) == 0)
+                        {
+                            Et07PortName = textLine.Substring((textLine.IndexOf("=") + 1));
+                        }
 
                         // ini release date 
                         else if (String.Compare(textLine, 0, "release date=", 0, 12) == 0)

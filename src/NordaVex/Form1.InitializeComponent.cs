@@ -5399,6 +5399,7 @@ namespace NordaVex
             this.dataTableGG.Columns.Add("c0", typeof(string));
             this.dataTableGG.Columns.Add("c1", typeof(string));
             this.dataTableGG.Columns.Add("c2", typeof(string));
+            this.dataTableQ.Columns.Add("c0", typeof(string));
             this.dataTableSMS.Columns.Add("c0", typeof(string));
             this.dataTableSMS.Columns.Add("c1", typeof(bool));
             this.dataTableSMS.Columns.Add("c2", typeof(bool));

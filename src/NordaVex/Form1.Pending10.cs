@@ -8,40 +8,12 @@ namespace NordaVex
     /// </summary>
     public partial class Form1
     {
-        public void Sec07_MessagingSettings()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void Sec07_System()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void Sec07_MessagingSettingsSAVE()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void Sec07_SystemSAVE()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void et07_com_vertion()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public void et07_com_data()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
-        public int com_port()
-        {
-            throw new NotImplementedException("Read and write the configuration of the ET models: ET07 over a serial port (5), ET08 (8), ET082 (15), ET083 (22) with its parameter-list write");
-        }
 
 
 
