@@ -36,6 +36,8 @@ namespace NordaVex.Tests
                 socat.Kill();
                 standIn.WaitForExit();
                 socat.WaitForExit();
+                File.Delete(ProgramEnd);
+                File.Delete(ProgramEnd + "dev");
             }
         }
 
