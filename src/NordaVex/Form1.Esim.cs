@@ -6,9 +6,9 @@ namespace NordaVex
 {
     /// <summary>
     /// Reading and writing the configuration of the ESIM models (issue #9): the read entry points
-    /// GetConfig_264/364/151/251/110/120/320 (e252_VarOut for the ESIM252) take the device's image
+    /// e264/364/151/251/110/120/320_VarOut (e252_VarOut for the ESIM252) take the device's image
     /// from buf99 into the model's block and fill the page; the write entry points
-    /// esim264/364/151/251/252/010/110/120/320_RenewVariables run the validation and the SAVE
+    /// e264/364/151/251/252/010/110/120/320_VarIn run the validation and the SAVE
     /// methods and put the block into buf99's outgoing area (+20480), returning its length (0 when
     /// a refused value stops the write).
     /// </summary>
@@ -91,7 +91,7 @@ namespace NordaVex
         // ---- read entry points: image in buf99 -> block -> page ----
 
         /// <summary>ESIM264 (model 7): image into Config264, then the page.</summary>
-        public unsafe int GetConfig_264(uint VertionIndex)
+        public unsafe int e264_VarOut(uint VertionIndex)
         {
             int result = EsimImageToBlock(this.Config264, 7060);
             if (result == 0)
@@ -121,7 +121,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM364 (model 14): image into Config364, then the page.</summary>
-        public unsafe int GetConfig_364(uint VertionIndex)
+        public unsafe int e364_VarOut(uint VertionIndex)
         {
             int result = EsimImageToBlock(this.Config364, 17220);
             if (result == 0)
@@ -151,7 +151,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM151 (model 3): image into Config151, then the page.</summary>
-        public unsafe int GetConfig_151(uint VertionIndex)
+        public unsafe int e151_VarOut(uint VertionIndex)
         {
             int result = EsimImageToBlock(this.Config151, 556);
             if (result == 0)
@@ -165,7 +165,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM251 (model 9): image into Config251, then the page.</summary>
-        public unsafe int GetConfig_251(uint VertionIndex)
+        public unsafe int e251_VarOut(uint VertionIndex)
         {
             int result = EsimImageToBlock(this.Config251, 1248);
             if (result == 0)
@@ -180,7 +180,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM110 (model 10): image into Config110, then the page.</summary>
-        public unsafe int GetConfig_110(uint VertionIndex)
+        public unsafe int e110_VarOut(uint VertionIndex)
         {
             int result = EsimImageToBlock(this.Config110, 900);
             if (result == 0)
@@ -195,7 +195,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM120, menu "ESIM210" (model 13): image into Config120, then the page.</summary>
-        public unsafe int GetConfig_120(uint VertionIndex)
+        public unsafe int e120_VarOut(uint VertionIndex)
         {
             int result = EsimImageToBlock(this.Config120, 876);
             if (result == 0)
@@ -207,7 +207,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM320 (model 21): image into Config320, then the page.</summary>
-        public unsafe int GetConfig_320(uint VertionIndex)
+        public unsafe int e320_VarOut(uint VertionIndex)
         {
             int result = EsimImageToBlock(this.Config320, 896);
             if (result == 0)
@@ -224,18 +224,18 @@ namespace NordaVex
         // ---- write entry points: page -> block (SAVE) -> buf99 + 20480; 0 = not written ----
 
         /// <summary>ESIM264: the page's handlers keep Config264 current; it goes out as is.</summary>
-        public unsafe uint esim264_RenewVariables()
+        public unsafe uint e264_VarIn(uint VertionIndex)
         {
             return EsimBlockToImage(this.Config264, 7060);
         }
 
-        public unsafe uint esim364_RenewVariables()
+        public unsafe uint e364_VarIn(uint VertionIndex)
         {
             Sec364_MainSettingsSAVE();
             return EsimBlockToImage(this.Config364, 17220);
         }
 
-        public unsafe uint esim151_RenewVariables()
+        public unsafe uint e151_VarIn(uint VertionIndex)
         {
             Sec151_MainSettingsSAVE();
             Sec151_InputsSAVE();
@@ -245,7 +245,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM251: E251ConfigValidation first; a refused value writes nothing.</summary>
-        public unsafe uint esim251_RenewVariables()
+        public unsafe uint e251_VarIn(uint VertionIndex)
         {
             if (!E251ConfigValidation())
             {
@@ -257,7 +257,7 @@ namespace NordaVex
             return EsimBlockToImage(this.Config251, 1248);
         }
 
-        public unsafe uint esim252_RenewVariables()
+        public unsafe uint e252_VarIn(uint VertionIndex)
         {
             WarningId = 0;
             Array.Clear(WarningsList, 0, WarningsList.Length);
@@ -272,7 +272,7 @@ namespace NordaVex
             return EsimBlockToImage(this.Config252, 1296);
         }
 
-        public unsafe uint esim010_RenewVariables()
+        public unsafe uint e010_VarIn(uint VertionIndex)
         {
             Sec010_MainSettingsSAVE();
             Sec010_InOutSettingsSAVE();
@@ -280,7 +280,7 @@ namespace NordaVex
             return EsimBlockToImage(this.Config010, 440);
         }
 
-        public unsafe uint esim110_RenewVariables()
+        public unsafe uint e110_VarIn(uint VertionIndex)
         {
             Sec110_MainSettingsSAVE();
             Sec110_GprsSettingsSAVE();
@@ -293,7 +293,7 @@ namespace NordaVex
         }
 
         /// <summary>ESIM120: E120ConfigValidation first, then the SAVE warnings.</summary>
-        public unsafe uint esim120_RenewVariables()
+        public unsafe uint e120_VarIn(uint VertionIndex)
         {
             if (!E120ConfigValidation())
             {
@@ -310,7 +310,7 @@ namespace NordaVex
             return EsimBlockToImage(this.Config120, 876);
         }
 
-        public unsafe uint esim320_RenewVariables()
+        public unsafe uint e320_VarIn(uint VertionIndex)
         {
             Sec320_MainSettingsSAVE();
             Sec320_InOutSettingsSAVE();

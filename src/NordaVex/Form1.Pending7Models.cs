@@ -26,70 +26,18 @@ namespace NordaVex
             throw new NotImplementedException("Read and write the configuration of the ePIR models over USB: ePIR (1), ePIR868 (6), ePIRW \"sencit\" (16), ePIR3 (19)");
         }
 
-        public uint e252_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public int e264_VarOut(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public uint e264_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public int e364_VarOut(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public uint e364_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public int e251_VarOut(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public uint e251_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public int e110_VarOut(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public uint e110_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public int e120_VarOut(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public uint e120_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public int e320_VarOut(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
-        public uint e320_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
-        }
 
         public int et082_VarOut(uint VertionIndex)
         {

@@ -74,7 +74,7 @@ namespace NordaVex.Tests
 
                 form.Field<TextBox>("textBox410").Text = "1234";       // SMS password, checked first
                 form.Field<TextBox>("textBox419").Text = "900";
-                Assert.Equal(1248u, (uint)form.Call("esim251_RenewVariables"));
+                Assert.Equal(1248u, (uint)form.Call("e251_VarIn", 0u));
                 Assert.Equal(9, BitConverter.ToInt32(Sent(form, 1248), 252));
             }
         }
@@ -95,7 +95,7 @@ namespace NordaVex.Tests
                 Assert.True(form.Field<RadioButton>("radioButton11").Checked);
 
                 form.Field<TextBox>("textBox234").Text = "Gate";
-                Assert.Equal(17220u, (uint)form.Call("esim364_RenewVariables"));
+                Assert.Equal(17220u, (uint)form.Call("e364_VarIn", 3u));
                 Assert.Equal("Gate", Encoding.ASCII.GetString(Sent(form, 17220), 5643, 4));
             }
         }
@@ -106,7 +106,7 @@ namespace NordaVex.Tests
             using (var form = new Form1())
             {
                 PutImage(form, 13, 0, new byte[877]);
-                string shown = CloseNextMessageBox(() => Assert.Equal(1, (int)form.Call("GetConfig_120", 0u)));
+                string shown = CloseNextMessageBox(() => Assert.Equal(1, (int)form.Call("e120_VarOut", 0u)));
                 Assert.Contains("(876)", shown);
             }
         }
@@ -120,7 +120,7 @@ namespace NordaVex.Tests
                 PutImage(form, 13, 0, new byte[876]);
                 form.Field<TextBox>("textBox158").Text = "0000";
                 uint written = 1;
-                string shown = CloseNextMessageBox(() => written = (uint)form.Call("esim120_RenewVariables"));
+                string shown = CloseNextMessageBox(() => written = (uint)form.Call("e120_VarIn", 0u));
                 Assert.Equal(0u, written);
                 Assert.Equal(form.Field<string>("necessaryToChangePass_str"), shown);
                 Assert.Equal(0, Sent(form, 876)[0]);
