@@ -17268,6 +17268,8 @@ namespace NordaVex
             this.CommandLOADFILE.Click += this.CommandLOADFILE_Click;
             this.CommandLOG.Click += this.CommandLOG_Click;
             this.CommandSAVEFILE.Click += this.CommandSAVEFILE_Click;
+            this.loadConfigToolStripMenuItem.Click += this.CommandLOADFILE_Click;
+            this.saveConfigToolStripMenuItem.Click += this.CommandSAVEFILE_Click;
             this.CommandWIZARD.Click += this.CommandWIZARD_Click;
             this.ConfigButton.Click += this.ConfigButton_Click;
             this.HelpButton.Click += this.HelpButton_Click;
