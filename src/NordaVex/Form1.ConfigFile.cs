@@ -12,8 +12,9 @@ namespace NordaVex
     /// and the raw image). Saving packs the page with the model's write entry point for the page's
     /// version and copies the image to the page's backup area (+52), as ConfigToDataBuf252 and
     /// ConfigToDataBufPir3 do; loading puts the file's image where the read path takes it (buf99+0,
-    /// its length at page+20560) and fills the page with the model's read entry point for the file's
-    /// version, which refuses an image of the wrong size.
+    /// its length at page+20560) and fills the page with the model's read entry point for the page's
+    /// version (+8, which the page's fill and SAVE methods read), which refuses an image of another
+    /// size.
     /// ePIR (1), ESIM262 (2), ESIM151 (3) and ESIM010 (4) have no read or write path of their own:
     /// they show the pages of ePIR868, ESIM264, ESIM251 and ESIM110 (ModelTabControl), and use
     /// those models' entry points.
@@ -98,7 +99,7 @@ namespace NordaVex
 
         /// <summary>
         /// Loads a .CFG file into the selected page. A file of another model (or without the
-        /// header) is refused with CfgNotUploaded; fill gets the file's version with the image at
+        /// header) is refused with CfgNotUploaded; fill gets the page's version with the image at
         /// buf99+0 and its length at +20560, and returns nonzero when it refuses the image. A
         /// filled page is marked as loaded from file (+20556 = 22, +20552 = 1).
         /// </summary>
@@ -106,7 +107,6 @@ namespace NordaVex
         {
             byte* record = (byte*)buf99 + ConfigFileRecord + SelectedDevicePage * ConfigFileRecordSize;
             int model = -1;
-            uint version = 0;
 
             openFileDialog1.Filter = "Config Files (*.CFG)|*.CFG|All Files (*.*)|*.*";
             openFileDialog1.FileName = "";
@@ -123,8 +123,6 @@ namespace NordaVex
                         {
                             if (line.StartsWith("dev="))
                                 int.TryParse(line.Substring(4), out model);
-                            else if (line.StartsWith("ver="))
-                                uint.TryParse(line.Substring(4), out version);
                         }
                     }
                     if (model != record[4])
@@ -140,7 +138,10 @@ namespace NordaVex
                     }
                     Marshal.Copy(data, start + 4, (IntPtr)buf99, length);
                     *(int*)(record + 20560) = length;
-                    if (fill(version) == 0)
+                    // Raised while the page is filled, as while a stored configuration is
+                    // restored, so the fill's sections do not take the values for edits.
+                    FlLoadingConfig = 1;
+                    if (fill((uint)*(int*)(record + 8)) == 0)
                     {
                         *(int*)(record + 20556) = 22;
                         *(int*)(record + 20552) = 1;
@@ -150,6 +151,10 @@ namespace NordaVex
                 {
                     MessageBox.Show("Error: " + e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     ErrorToFile(e.Message + ": " + e.StackTrace);
+                }
+                finally
+                {
+                    FlLoadingConfig = 0;
                 }
             }
         }
