@@ -48,7 +48,7 @@ namespace NordaVex
 
         /// <summary>
         /// Writes the selected page to a .CFG file: pack builds the image at image for the page's
-        /// version and returns its length. The page is marked as saved to file (+20556 = 21,
+        /// version and returns its length, 0 when it writes none. The page is marked as saved to file (+20556 = 21,
         /// +20552 = 1) only when the file is written.
         /// </summary>
         private unsafe void SaveConfigFile(Func<uint, int> pack, IntPtr image)
@@ -63,6 +63,10 @@ namespace NordaVex
                 {
                     uint version = (uint)*(int*)(record + 8);
                     uint length = ConfigToDataBuf(image, pack(version), SelectedDevicePage);
+                    // 0: the pack refused the page (its own message said why) or knows no such
+                    // version; there is nothing to save.
+                    if (length == 0)
+                        return;
                     string firmware = new string((sbyte*)(record + 12));
                     if (firmware.Contains("\r\n"))
                         firmware = firmware.Replace("\r\n", "");
