@@ -21,7 +21,7 @@ namespace NordaVex
             {
                 components.Dispose();
             }
-            if (disposing)
+            if (disposing && !IsDisposed)
             {
                 doq();
             }
