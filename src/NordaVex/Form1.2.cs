@@ -566,6 +566,9 @@ namespace NordaVex
                         label141.Text = string.Format("{0} {1}", values[1], label278.Text);
                     else
                         label141.Text = "N/A";
+                    // The thermostats whose sensor is on board show the same reading.
+                    OnBoardTemperature = intValue.ToString();
+                    RenewThermostatOnBoard();
                 }
                 else
                 {

@@ -156,6 +156,7 @@ namespace NordaVex
             ParseSmartId(data, 0);
             ParseTemperatureInfo(data, 0);
             ParseNstPacket(data, 0);
+            HidRFAnswer(data);
             Invoke(new MethodInvoker(() => ParseFWManagerResponse(data, 0)));
             HidUDatabase(data);
         }
@@ -171,6 +172,7 @@ namespace NordaVex
             ParseTemperatureInfo(data, 0);
             ParseNstPacket(data, 0);
             ParseLightPacket(data, 0);
+            HidRFAnswer(data);
             HidUDatabase(data);
         }
 

@@ -17050,6 +17050,7 @@ namespace NordaVex
             this.CommandCLEARLOG.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStrip1.Items.Add(this.CommandCLEARLOG);
             this.CommandWIRELESS.Text = "Add/Remove Wireless Devices";
+            this.CommandWIRELESS.Click += new System.EventHandler(this.CommandWIRELESS_Click);
             this.CommandWIRELESS.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStrip1.Items.Add(this.CommandWIRELESS);
             this.CommandWIZARD.Text = "Launch Quick Start Guide";

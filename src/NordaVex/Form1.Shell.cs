@@ -517,15 +517,6 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// Loads the keyfob action sentences (EWKToolStrings) into the keyfob windows of a
-        /// connection. Those windows are opened by ShowEWKwindow (#14); until one is open there is
-        /// nothing to load, which is the case at start-up and on every text change before it.
-        /// </summary>
-        public void LoadEwkSentences(int connectionId, int deviceType)
-        {
-        }
-
-        /// <summary>
         /// The Setup tab's preferences go to bin.dat when the program closes.
         /// </summary>
         private void Form1_SavingSetupOnClose(object sender, FormClosedEventArgs e)

@@ -46,6 +46,22 @@ namespace NordaVex
             *((byte*)paramsStruct + 1) = sensSel;
         }
 
+        /// <summary>Byte offset 0: the type of the sensor's second zone (0 = not used).</summary>
+        public unsafe byte Zone2Type { get { return *(byte*)paramsStruct; } }
+
+        public unsafe byte SensSel { get { return *((byte*)paramsStruct + 1); } }
+
+        public unsafe void setZone2Type(byte type)
+        {
+            *(byte*)paramsStruct = type;
+        }
+
+        /// <summary>Copies the 11 bytes back to buffer.</summary>
+        public unsafe void SaveParams(byte* buffer)
+        {
+            Module1.memcpy(buffer, paramsStruct, 11);
+        }
+
         #region IDisposable Support
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool a)
