@@ -149,6 +149,7 @@ namespace NordaVex
                     this.dataTableActions.Rows.Add((int)ac[0], (int)ac[1], ac[2] | (ac[3] << 8), (int)ac[4], (int)ac[5]);
                     this.dataTableBind.Rows.Add((int)block[BindsAt + i * 2], (int)block[BindsAt + i * 2 + 1]);
                 }
+                this.MarkUnusedFree();
             }
             this.comboBox107.Enabled = this.comboBox107.Items.Count != 0;
             this.comboBox1.Enabled = this.comboBox1.Items.Count != 0;
@@ -168,6 +169,44 @@ namespace NordaVex
             if (this.comboBox1.Items.Count != 0)
             {
                 this.comboBox1.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// A binding is in use when it names an event of type 3 or 4 and an action of type 2 to 8;
+        /// every other binding, and every event and action no binding in use names, is marked free
+        /// (255), as a block never written (all zeros) holds none.
+        /// </summary>
+        private void MarkUnusedFree()
+        {
+            bool[] eventUsed = new bool[Slots];
+            bool[] actionUsed = new bool[Slots];
+            foreach (DataRow bind in this.dataTableBind.Rows)
+            {
+                int ev = (int)bind[0];
+                int ac = (int)bind[1];
+                if (ev < Slots && ac < Slots && ((int)this.dataTableEvents.Rows[ev][0] == 3 || (int)this.dataTableEvents.Rows[ev][0] == 4)
+                    && (int)this.dataTableActions.Rows[ac][0] >= 2 && (int)this.dataTableActions.Rows[ac][0] <= 8
+                    && (int)this.dataTableEvents.Rows[ev][1] < this.rfList.Count)
+                {
+                    eventUsed[ev] = true;
+                    actionUsed[ac] = true;
+                }
+                else
+                {
+                    bind.ItemArray = new object[] { 255, 255 };
+                }
+            }
+            for (int i = 0; i < Slots; i++)
+            {
+                if (!eventUsed[i])
+                {
+                    this.dataTableEvents.Rows[i][0] = 255;
+                }
+                if (!actionUsed[i])
+                {
+                    this.dataTableActions.Rows[i][0] = 255;
+                }
             }
         }
 
@@ -354,28 +393,12 @@ namespace NordaVex
             this.BindingsChanged();
         }
 
-        /// <summary>The first row whose column is 255 (free) and no binding uses; -1 when none.</summary>
+        /// <summary>The first free row (255 in column 0) of a table; -1 when none.</summary>
         private int FreeRow(DataTable table, int column)
         {
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                if ((int)table.Rows[i][column] != 255)
-                {
-                    continue;
-                }
-                if (table == this.dataTableBind)
-                {
-                    return i;
-                }
-                bool used = false;
-                foreach (DataRow bind in this.dataTableBind.Rows)
-                {
-                    if ((int)bind[table == this.dataTableEvents ? 0 : 1] == i)
-                    {
-                        used = true;
-                    }
-                }
-                if (!used)
+                if ((int)table.Rows[i][column] == 255)
                 {
                     return i;
                 }

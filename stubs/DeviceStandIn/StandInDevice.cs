@@ -25,6 +25,13 @@
 //   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n (ET083 parameter packet, kept as received)
 //   getlog:<server>\r (P)               -> log:<server>:2560:<escaped 256 records of 10 bytes>\n
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
+// Wireless devices (P; the answers are the lines Form1.ParseRFpacket reads from a remote device):
+//   rfadd:<id>:<type>\r                 -> rfadd:<id>:OK\r\n when <id> (8 hex digits) is not paired and
+//                                          fewer than 16 are (it is paired), else rfadd:<id>:ERR\r\n
+//   rfremove:<id>\r                     -> rfremove:<id>:OK|ERR\r\n
+//   rftest:<id>\r                       -> rftest:<id>:OK\r\n, or rftest:<id>:not found\r\n
+//   rflist\r                            -> rfnode:<id>:<type>\r\n per paired device
+//   status\r also answers LIGHTM:<id>;<lux>;\r\n per paired device with a light level (LightLevels).
 // Anything else -> Err:<line>\r\n.
 using System;
 using System.Collections.Generic;
@@ -52,6 +59,9 @@ namespace DeviceStandIn
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
         public byte[] LastParamPacket;
+        // Paired wireless devices (ID -> type) and the light level each light sensor measures.
+        public readonly Dictionary<string, int> RfDevices = new Dictionary<string, int>();
+        public readonly Dictionary<string, string> LightLevels = new Dictionary<string, string>();
         // The requests this device received, in order (each line without its terminator).
         public readonly List<string> Received = new List<string>();
 
@@ -140,6 +150,45 @@ namespace DeviceStandIn
                     replies.Add(Line("RTTEMP:" + Temperature));
                     replies.Add(Line("usernst:" + Nst.ToString(CultureInfo.InvariantCulture)));
                     replies.Add(Line("gsmlevel=" + GsmLevel));
+                    foreach (KeyValuePair<string, string> light in LightLevels)
+                    {
+                        if (RfDevices.ContainsKey(light.Key))
+                        {
+                            replies.Add(Line("LIGHTM:" + light.Key + ";" + light.Value + ";"));
+                        }
+                    }
+                }
+                else if (text.StartsWith("rfadd:", StringComparison.Ordinal))
+                {
+                    string[] f = text.Substring(6).Split(':');
+                    uint id;
+                    int type = 0;
+                    bool ok = f[0].Length == 8 && uint.TryParse(f[0], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out id)
+                        && !RfDevices.ContainsKey(f[0]) && RfDevices.Count < 16 && (f.Length < 2 || int.TryParse(f[1], out type));
+                    if (ok)
+                    {
+                        RfDevices[f[0]] = type;
+                    }
+                    replies.Add(Line("rfadd:" + f[0] + ":" + (ok ? "OK" : "ERR")));
+                }
+                else if (text.StartsWith("rfremove:", StringComparison.Ordinal))
+                {
+                    string id = text.Substring(9);
+                    bool ok = RfDevices.Remove(id);
+                    LightLevels.Remove(id);
+                    replies.Add(Line("rfremove:" + id + ":" + (ok ? "OK" : "ERR")));
+                }
+                else if (text.StartsWith("rftest:", StringComparison.Ordinal))
+                {
+                    string id = text.Substring(7);
+                    replies.Add(Line("rftest:" + id + ":" + (RfDevices.ContainsKey(id) ? "OK" : "not found")));
+                }
+                else if (text == "rflist")
+                {
+                    foreach (KeyValuePair<string, int> node in RfDevices)
+                    {
+                        replies.Add(Line("rfnode:" + node.Key + ":" + node.Value));
+                    }
                 }
                 else if (text == "smartid")
                 {
