@@ -142,6 +142,9 @@ namespace NordaVex
                     }
                     Marshal.Copy(data, start + 4, (IntPtr)buf99, length);
                     *(int*)(record + 20560) = length;
+                    // A whole configuration: the ePIR fills refresh every section in mode 1
+                    // (+20564), only the RF devices in the RF edit modes.
+                    *(int*)(record + 20564) = 1;
                     // Raised while the page is filled, as while a stored configuration is
                     // restored, so the fill's sections do not take the values for edits.
                     FlLoadingConfig = 1;

@@ -81,30 +81,30 @@ namespace NordaVex.Tests
             return Path.Combine(Path.GetTempPath(), "nordavex-i11-" + Guid.NewGuid().ToString("N") + ".CFG");
         }
 
-        [Fact(Skip = "The ePIR models' fill runs FillCIDdataTable (issue 13, ePIR3) or the RF list (issue 14, ePIR868/ePIRW): drop this Skip when they land")]
-        public void Pir3PageSavedAndLoadedAfterARestartShowsTheSameValues()
+        [Fact]
+        public void Epir868PageSavedAndLoadedAfterARestartShowsTheSameValues()
         {
             string file = TempFile();
             try
             {
-                using (Form1 form = StartWithDevice(19, 12))
+                using (Form1 form = StartWithDevice(6, 10))
                 {
-                    form.Field<TextBox>("textBox220").Text = "37060000001";
-                    form.Field<TextBox>("textBox221").Text = "7";
+                    form.Field<TextBox>("textBox203").Text = "4321";
+                    form.Field<TextBox>("textBox581").Text = "GUARD";
                     Assert.Null(Run(form, "CommandSAVEFILE_Click", file));
                     Assert.Equal(21, PageInt(form, 20556));
                 }
                 byte[] data = File.ReadAllBytes(file);
-                string header = "dev=19;\nver=12;\nverFw=FW 12.00;\ncon=";
+                string header = "dev=6;\nver=10;\nverFw=FW 10.00;\ncon=";
                 Assert.Equal(header, Encoding.ASCII.GetString(data, 0, header.Length));
-                Assert.Equal(header.Length + 5476, data.Length);
+                Assert.Equal(header.Length + 4400, data.Length);
 
-                using (Form1 form = StartWithDevice(19, 12))
+                using (Form1 form = StartWithDevice(6, 10))
                 {
-                    Assert.NotEqual("37060000001", form.Field<TextBox>("textBox220").Text);
+                    Assert.NotEqual("GUARD", form.Field<TextBox>("textBox581").Text);
                     Assert.Null(Run(form, "CommandLOADFILE_Click", file));
-                    Assert.Equal("37060000001", form.Field<TextBox>("textBox220").Text);
-                    Assert.Equal("7", form.Field<TextBox>("textBox221").Text);
+                    Assert.Equal("4321", form.Field<TextBox>("textBox203").Text);
+                    Assert.Equal("GUARD", form.Field<TextBox>("textBox581").Text);
                     Assert.Equal(22, PageInt(form, 20556));
                     Assert.Equal(1, PageInt(form, 20552));
                 }
