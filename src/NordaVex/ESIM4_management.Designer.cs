@@ -101,6 +101,10 @@ namespace NordaVex
         private System.Windows.Forms.TextBox textBox108;
         private System.Windows.Forms.TextBox textBox135;
         private System.Windows.Forms.TextBox textBox195;
+        private System.Windows.Forms.TextBox textBox88;
+        private System.Windows.Forms.TextBox textBox89;
+        private System.Windows.Forms.TabPage tabPage22;
+        private System.Windows.Forms.TextBox textBox1;
         private System.Data.DataColumn dataTable1Column1;
         private System.Data.DataColumn dataTable1Column2;
         private System.Data.DataColumn dataTable1Column3;
@@ -182,6 +186,10 @@ namespace NordaVex
             this.panel8 = new System.Windows.Forms.Panel();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tabPage21 = new System.Windows.Forms.TabPage();
+            this.tabPage22 = new System.Windows.Forms.TabPage();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox88 = new System.Windows.Forms.TextBox();
+            this.textBox89 = new System.Windows.Forms.TextBox();
             this.textBox2 = new System.Windows.Forms.TextBox();
             this.textBox3 = new System.Windows.Forms.TextBox();
             this.textBox4 = new System.Windows.Forms.TextBox();
@@ -245,6 +253,7 @@ namespace NordaVex
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage21);
+            this.tabControl2.Controls.Add(this.tabPage22);
             this.tabControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
@@ -361,8 +370,27 @@ namespace NordaVex
             this.panel7.Size = new System.Drawing.Size(280, 90);
             this.panel7.TabIndex = 1;
             // 
-            // panel8
+            // tabPage22: the device's diagnostic answer
             // 
+            this.tabPage22.Controls.Add(this.textBox1);
+            this.tabPage22.Name = "tabPage22";
+            this.tabPage22.UseVisualStyleBackColor = true;
+            this.textBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBox1.Multiline = true;
+            this.textBox1.ReadOnly = true;
+            this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBox1.Name = "textBox1";
+            // 
+            // panel8: periodic test period and time (offsets 988 and 989)
+            // 
+            this.panel8.Controls.Add(this.textBox88);
+            this.panel8.Controls.Add(this.textBox89);
+            this.textBox88.Location = new System.Drawing.Point(10, 10);
+            this.textBox88.Name = "textBox88";
+            this.textBox88.Size = new System.Drawing.Size(100, 20);
+            this.textBox89.Location = new System.Drawing.Point(10, 40);
+            this.textBox89.Name = "textBox89";
+            this.textBox89.Size = new System.Drawing.Size(100, 20);
             this.panel8.Location = new System.Drawing.Point(300, 540);
             this.panel8.Name = "panel8";
             this.panel8.Size = new System.Drawing.Size(280, 90);

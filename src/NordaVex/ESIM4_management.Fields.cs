@@ -10,7 +10,7 @@ namespace NordaVex
         // up to 989.
         private const int ConfigE4Size = 1024;
 
-        private Form1 MainObj;
+        protected Form1 MainObj;
         private int connectionId;
         // The device's configuration image, allocated zeroed by Module1.@new.
         private byte* ConfigE4;
