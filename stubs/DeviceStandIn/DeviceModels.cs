@@ -10,8 +10,8 @@ namespace DeviceStandIn
     /// Sizes are the ones the program checks or copies:
     ///  6 GetConfig_868 (v0/v1: epir868_RefreshValues/2 copy 1644/3176 bytes; v2 has no size in the code),
     ///  8 et08_RefreshValuesC5..C8 and et08_RenewVariablesC9, 12 e252_VarOut, 16 GetConfig_868W,
-    ///  19 GetConfig_pir3 (v6 is not handled there), 17 ESIM4_management.ConfigE4Size (18, ESIM022, has no
-    ///  block in the code and takes its twin ESIM4's size).
+    ///  19 GetConfig_pir3 (v6 is not handled there), 17 ESIM4_management.ConfigE4Size for the layouts its VertionIndex tells apart, 0 to 4 (18, ESIM022, has no
+    ///  block in the code and takes its twin ESIM4's sizes).
     /// Models whose read path has no size check in the code get the size of the block Form1 allocates
     /// for them (Config264, Config251, ...): one version, index 0.
     /// </summary>
@@ -36,8 +36,8 @@ namespace DeviceStandIn
             { 14, new Dictionary<int, int> { { 0, 17220 } } },
             { 15, new Dictionary<int, int> { { 0, 5380 } } },
             { 16, new Dictionary<int, int> { { 0, 4660 }, { 1, 4768 }, { 2, 4772 }, { 3, 4780 } } },
-            { 17, new Dictionary<int, int> { { 0, 1024 } } },
-            { 18, new Dictionary<int, int> { { 0, 1024 } } },
+            { 17, new Dictionary<int, int> { { 0, 1024 }, { 1, 1024 }, { 2, 1024 }, { 3, 1024 }, { 4, 1024 } } },
+            { 18, new Dictionary<int, int> { { 0, 1024 }, { 1, 1024 }, { 2, 1024 }, { 3, 1024 }, { 4, 1024 } } },
             { 19, new Dictionary<int, int> { { 0, 4780 }, { 1, 4956 }, { 2, 4964 }, { 3, 4964 }, { 4, 4968 }, { 5, 5240 }, { 7, 5428 }, { 8, 5468 }, { 9, 5468 }, { 10, 5468 }, { 11, 5472 }, { 12, 5476 }, { 13, 5476 } } },
             { 21, new Dictionary<int, int> { { 0, 896 } } },
             { 22, new Dictionary<int, int> { { 0, 5748 } } },

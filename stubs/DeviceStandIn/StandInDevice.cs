@@ -25,6 +25,9 @@
 //   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n (ET083 parameter packet, kept as received)
 //   getlog:<server>\r (P)               -> log:<server>:2560:<escaped 256 records of 10 bytes>\n
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
+//   setclock:<YYYY>:<MM>:<DD>:<hh>:<mm>\r (P) -> setclock:OK\r\n, the device's clock is set (the fields
+//                                          in RemoteSetClock's order); setclock:ERR\r\n for a bad date
+//   diag\r (P)                          -> diag:gsmlevel=<n>;temp=<t>;clock=<YYYY-MM-DD hh:mm>;\r\n
 // Anything else -> Err:<line>\r\n.
 using System;
 using System.Collections.Generic;
@@ -52,6 +55,9 @@ namespace DeviceStandIn
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
         public byte[] LastParamPacket;
+        // The device's clock; set by setclock:, it runs on from then with the host's time.
+        public DateTime Clock = new DateTime(2000, 1, 1);
+        private DateTime clockSetAt = DateTime.Now;
         // The requests this device received, in order (each line without its terminator).
         public readonly List<string> Received = new List<string>();
 
@@ -179,6 +185,25 @@ namespace DeviceStandIn
                 {
                     int server = int.Parse(text.Substring(7));
                     replies.Add(Binary("log:" + server + ":" + EventLog[server].Length + ":", EventLog[server]));
+                }
+                else if (text.StartsWith("setclock:", StringComparison.Ordinal))
+                {
+                    DateTime clock;
+                    if (DateTime.TryParseExact(text.Substring(9), "yyyy:MM:dd:HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out clock))
+                    {
+                        Clock = clock;
+                        clockSetAt = DateTime.Now;
+                        replies.Add(Line("setclock:OK"));
+                    }
+                    else
+                    {
+                        replies.Add(Line("setclock:ERR"));
+                    }
+                }
+                else if (text == "diag")
+                {
+                    replies.Add(Line("diag:gsmlevel=" + GsmLevel + ";temp=" + Temperature + ";clock="
+                        + (Clock + (DateTime.Now - clockSetAt)).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + ";"));
                 }
                 else if (text == "clearlog:events.log")
                 {
