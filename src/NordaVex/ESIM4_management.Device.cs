@@ -367,13 +367,15 @@ namespace NordaVex
                 this.WInOutSettingsSAVE();
                 this.WSystemSAVE();
                 string password = this.GetSMSPassword();
+                Dictionary<string, CheckBox> flags = this.FlagKeys();
                 foreach (string line in this.ConfigFileBuffer)
                 {
                     if (row == list.GetLength(0))
                     {
                         break;
                     }
-                    int colon = line.LastIndexOf(':');
+                    // An on/off line ends in its value; a text line's value may hold colons.
+                    int colon = flags.ContainsKey(line.Substring(0, line.LastIndexOf(':'))) ? line.LastIndexOf(':') : line.IndexOf(':');
                     list[row, 0] = line.Substring(0, colon);
                     list[row, 1] = line.Substring(colon + 1);
                     list[row, 2] = password + " " + this.MainObj.KeyWord[34] + " " + line;
