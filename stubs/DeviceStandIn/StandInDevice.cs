@@ -32,6 +32,9 @@
 //   rftest:<id>\r                       -> rftest:<id>:OK\r\n, or rftest:<id>:not found\r\n
 //   rflist\r                            -> rfnode:<id>:<type>\r\n per paired device
 //   status\r also answers LIGHTM:<id>;<lux>;\r\n per paired device with a light level (LightLevels).
+//   setclock:<YYYY>:<MM>:<DD>:<hh>:<mm>\r (P) -> setclock:OK\r\n, the device's clock is set (the fields
+//                                          in RemoteSetClock's order); setclock:ERR\r\n for a bad date
+//   diag\r (P)                          -> diag:gsmlevel=<n>;temp=<t>;clock=<YYYY-MM-DD hh:mm>;\r\n
 // Anything else -> Err:<line>\r\n.
 using System;
 using System.Collections.Generic;
@@ -62,6 +65,9 @@ namespace DeviceStandIn
         // Paired wireless devices (ID -> type) and the light level each light sensor measures.
         public readonly Dictionary<string, int> RfDevices = new Dictionary<string, int>();
         public readonly Dictionary<string, string> LightLevels = new Dictionary<string, string>();
+        // The device's clock; set by setclock:, it runs on from then with the host's time.
+        public DateTime Clock = new DateTime(2000, 1, 1);
+        private DateTime clockSetAt = DateTime.Now;
         // The requests this device received, in order (each line without its terminator).
         public readonly List<string> Received = new List<string>();
 
@@ -228,6 +234,25 @@ namespace DeviceStandIn
                 {
                     int server = int.Parse(text.Substring(7));
                     replies.Add(Binary("log:" + server + ":" + EventLog[server].Length + ":", EventLog[server]));
+                }
+                else if (text.StartsWith("setclock:", StringComparison.Ordinal))
+                {
+                    DateTime clock;
+                    if (DateTime.TryParseExact(text.Substring(9), "yyyy:MM:dd:HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out clock))
+                    {
+                        Clock = clock;
+                        clockSetAt = DateTime.Now;
+                        replies.Add(Line("setclock:OK"));
+                    }
+                    else
+                    {
+                        replies.Add(Line("setclock:ERR"));
+                    }
+                }
+                else if (text == "diag")
+                {
+                    replies.Add(Line("diag:gsmlevel=" + GsmLevel + ";temp=" + Temperature + ";clock="
+                        + (Clock + (DateTime.Now - clockSetAt)).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + ";"));
                 }
                 else if (text == "clearlog:events.log")
                 {
