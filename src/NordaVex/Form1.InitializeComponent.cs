@@ -17050,6 +17050,7 @@ namespace NordaVex
             this.CommandCLEARLOG.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStrip1.Items.Add(this.CommandCLEARLOG);
             this.CommandWIRELESS.Text = "Add/Remove Wireless Devices";
+            this.CommandWIRELESS.Click += new System.EventHandler(this.CommandWIRELESS_Click);
             this.CommandWIRELESS.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStrip1.Items.Add(this.CommandWIRELESS);
             this.CommandWIZARD.Text = "Launch Quick Start Guide";
@@ -17268,6 +17269,8 @@ namespace NordaVex
             this.CommandLOADFILE.Click += this.CommandLOADFILE_Click;
             this.CommandLOG.Click += this.CommandLOG_Click;
             this.CommandSAVEFILE.Click += this.CommandSAVEFILE_Click;
+            this.loadConfigToolStripMenuItem.Click += this.CommandLOADFILE_Click;
+            this.saveConfigToolStripMenuItem.Click += this.CommandSAVEFILE_Click;
             this.CommandWIZARD.Click += this.CommandWIZARD_Click;
             this.ConfigButton.Click += this.ConfigButton_Click;
             this.HelpButton.Click += this.HelpButton_Click;
