@@ -183,6 +183,11 @@ namespace NordaVex
                 return;
             }
             string data = new string(buffer);
+            if (data.StartsWith("cfgparams:"))
+            {
+                Invoke(new MethodInvoker(() => ET083ParamList(data, m_usbParamList, 0)));
+                return;
+            }
             // ParseETGsmLevel takes whatever follows the first "=", so only the level answer goes to it.
             if (data.StartsWith("gsmlevel="))
             {
@@ -311,7 +316,10 @@ namespace NordaVex
                     et082_VarOut(version);
                     break;
                 case 22:
-                    et083_VarOut(version);
+                    if (et083_VarOut(version) == 0)
+                    {
+                        ET083ParamsFromConfig(m_usbParamList, 0);
+                    }
                     break;
             }
             DevicePageStatus(true);
@@ -320,6 +328,8 @@ namespace NordaVex
         /// <summary>Read Settings: the selected page's device sends its configuration.</summary>
         private unsafe void toolStripButton2_Click(object sender, EventArgs e)
         {
+            // A whole configuration: the fills refresh every section (NST mode 1, as on loading a file).
+            *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20564) = 1;
             if (SelectedDevicePage != 0)
             {
                 ReadSettingsFromRemote(0);
@@ -388,26 +398,13 @@ namespace NordaVex
             switch (record[4])
             {
                 case 6:
-                    if (version == 0)
-                    {
-                        epir868_RenewVariables1();
-                        length = 1644;
-                    }
-                    else if (version == 1)
-                    {
-                        epir868_RenewVariables2();
-                        length = 3176;
-                    }
-                    else
-                    {
-                        length = (int)epir868_VarIn(version);
-                    }
+                    length = PutConfig_868(version);
                     break;
                 case 16:
-                    length = (int)epirw_VarIn(version);
+                    length = PutConfig_868W(version);
                     break;
                 case 19:
-                    length = (int)epir3_VarIn(version);
+                    length = PutConfig_pir3(version);
                     break;
                 case 12:
                     length = (int)e252_VarIn(version);

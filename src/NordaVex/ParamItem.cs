@@ -13,6 +13,21 @@ namespace NordaVex
         private uint dataSize;
         private bool modified;
 
+        /// <summary>An item of size zero bytes, not modified: the device's list gives the sizes.</summary>
+        public ParamItem(uint size)
+        {
+            if (size > 0)
+            {
+                data = Marshal.AllocHGlobal((IntPtr)(long)size);
+                byte* d = (byte*)data.ToPointer();
+                for (uint i = 0; i < size; i++)
+                {
+                    d[i] = 0;
+                }
+            }
+            dataSize = size;
+        }
+
         ~ParamItem()
         {
             if (data != IntPtr.Zero)
@@ -81,6 +96,12 @@ namespace NordaVex
         public bool isModified()
         {
             return modified;
+        }
+
+        /// <summary>The bytes held are the device's own again.</summary>
+        public void clearModified()
+        {
+            modified = false;
         }
     }
 }
