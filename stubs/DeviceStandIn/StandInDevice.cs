@@ -22,7 +22,11 @@
 //   cfgwrite:<len>:<escaped image>\r (P) -> cfgwrite:OK\r\n when len is the image size of the
 //                                          device's version (the image is stored), else cfgwrite:ERR\r\n;
 //                                          cfgpsw?\r\n while locked
-//   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n (ET083 parameter packet, kept as received)
+//                                          ET083 (22) sends its parameter list first:
+//                                          cfgparams:<format>:<key>:<id>=<size>,...\r\n (P, ET083Params.cs)
+//   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n when the ET083 parameter packet passes
+//                                          ET083Params.Apply (it is then applied to the image), else
+//                                          cfgparam:ERR\r\n
 //   getlog:<server>\r (P)               -> log:<server>:2560:<escaped 256 records of 10 bytes>\n
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
 // Wireless devices (P; the answers are the lines Form1.ParseRFpacket reads from a remote device):
@@ -62,6 +66,8 @@ namespace DeviceStandIn
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
         public byte[] LastParamPacket;
+        // ET083: the key its parameter packets must carry.
+        public uint ParamKey = (uint)new Random().Next();
         // Paired wireless devices (ID -> type) and the light level each light sensor measures.
         public readonly Dictionary<string, int> RfDevices = new Dictionary<string, int>();
         public readonly Dictionary<string, string> LightLevels = new Dictionary<string, string>();
@@ -209,6 +215,10 @@ namespace DeviceStandIn
                     }
                     else if (text == "cfgread")
                     {
+                        if (Model == 22)
+                        {
+                            replies.Add(Line(ET083Params.ListLine(ParamKey)));
+                        }
                         replies.Add(Binary("cfg:" + Image.Length + ":", Image));
                     }
                     else
@@ -228,7 +238,8 @@ namespace DeviceStandIn
                 else if (text.StartsWith("cfgparam:", StringComparison.Ordinal))
                 {
                     LastParamPacket = Payload(line, "cfgparam:");
-                    replies.Add(Line(LastParamPacket != null ? "cfgparam:OK" : "cfgparam:ERR"));
+                    bool applied = Model == 22 && ET083Params.Apply(LastParamPacket, ParamKey, Image);
+                    replies.Add(Line(applied ? "cfgparam:OK" : "cfgparam:ERR"));
                 }
                 else if (text.StartsWith("getlog:", StringComparison.Ordinal))
                 {
