@@ -17,7 +17,7 @@ namespace NordaVex
 
         public string GprsNotSet_str;
         public UInt32 FlagReadOrWriteRemote;
-        public ArrayList AudioList;
+        public ArrayList AudioList = new ArrayList();
         
         private ComboBox comboBox203;
         private PictureBox pictureBox41;

@@ -172,6 +172,7 @@ namespace NordaVex
             ParseNstPacket(data, 0);
             ParseLightPacket(data, 0);
             HidUDatabase(data);
+            Invoke(new MethodInvoker(() => AudioMsgReceived(data, 0)));
         }
 
         public unsafe void HidDataParserET08(sbyte* buffer)
@@ -219,6 +220,7 @@ namespace NordaVex
             ParseSmartId(data, 0);
             ParseTemperatureInfo(data, 0);
             HidUDatabase(data);
+            Invoke(new MethodInvoker(() => AudioMsgReceived(data, 0)));
         }
 
         public unsafe void HidDataParserE4(sbyte* buffer)

@@ -8,11 +8,6 @@ namespace NordaVex
     /// </summary>
     public partial class Form1
     {
-        public void ShowAudioWindow(int connectionId, int deviceType)
-        {
-            throw new NotImplementedException("Voice messages, user database, device firmware update, and SMS/QR of parameters");
-        }
-
         public void FirmwareReflashState(int state)
         {
             throw new NotImplementedException("Voice messages, user database, device firmware update, and SMS/QR of parameters");

@@ -109,6 +109,7 @@ namespace NordaVex
                     case 12:
                     case 13:
                         RemoteDoneOrFailed(text, code == 12 ? AudioDeleteOK_str : AudioWriteOK_str, code == 12 ? AudioDeleteErr_str : AudioWriteErr_str);
+                        AudioMsgReceived((code == 12 ? "audiodelete:" : "audiowrite:") + (text.StartsWith("OK") ? "OK" : "ERR"), RemotePage);
                         break;
                     case 14:
                         UploadRemoteDeviceNodeInfo(data);

@@ -25,6 +25,20 @@
 //   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n (ET083 parameter packet, kept as received)
 //   getlog:<server>\r (P)               -> log:<server>:2560:<escaped 256 records of 10 bytes>\n
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
+//   audiolist\r (P)                     -> audiolist:<address>:<size>;...\r\n, the voice tracks kept
+//   audiowrite:<address>:<len>:<escaped data>\r (P) -> audiowrite:OK\r\n (track kept), else audiowrite:ERR\r\n
+//   audiodelete:<address>\r (P)         -> audiodelete:OK\r\n, audiodelete:ERR\r\n when no such track
+//   udbread\r (P)                       -> for each user record udb:<index>:<offset>:<hex of 16 bytes>\r\n
+//                                          (offsets 0, 16, 32, 48; the record's byte 48 is its crc8 over
+//                                          bytes 0..47), then udbend:<count>\r\n
+//   udbwrite:<index>:<104 hex chars>\r (P) -> udbwrite:<index>:OK\r\n when byte 48 is the crc8 of
+//                                          bytes 0..47 (the record is kept), else udbwrite:<index>:ERR\r\n
+//   udbclear\r (P)                      -> udbclear:OK\r\n, every record gone
+//   ptstatus\r (P)                      -> ptstatus:<0|1>\r\n
+//   datafw:<offset>:<len>:<escaped data>\r (P) -> datafw:<offset>:OK\r\n (kept at offset), else datafw:<offset>:ERR\r\n
+//   writefw:<len>\r (P)                 -> writefw:OK\r\n when len bytes were received: the firmware is
+//                                          installed, which leaves the configuration image cleared;
+//                                          else writefw:ERR\r\n
 // Anything else -> Err:<line>\r\n.
 using System;
 using System.Collections.Generic;
@@ -52,6 +66,14 @@ namespace DeviceStandIn
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
         public byte[] LastParamPacket;
+        // Voice tracks by address.
+        public SortedDictionary<int, byte[]> Audio = new SortedDictionary<int, byte[]>();
+        // User database records (52 bytes each, byte 48 their crc8) by index.
+        public SortedDictionary<int, byte[]> Users = new SortedDictionary<int, byte[]>();
+        public bool PTStatus;
+        // Firmware being received and the last one installed.
+        public MemoryStream FirmwareUpload = new MemoryStream();
+        public byte[] InstalledFirmware;
         // The requests this device received, in order (each line without its terminator).
         public readonly List<string> Received = new List<string>();
 
@@ -188,6 +210,97 @@ namespace DeviceStandIn
                     }
                     replies.Add(Line("clearlog:OK"));
                 }
+                else if (text == "audiolist")
+                {
+                    var list = new StringBuilder("audiolist:");
+                    foreach (KeyValuePair<int, byte[]> track in Audio)
+                    {
+                        list.Append(track.Key + ":" + track.Value.Length + ";");
+                    }
+                    replies.Add(Line(list.ToString()));
+                }
+                else if (text.StartsWith("audiowrite:", StringComparison.Ordinal))
+                {
+                    int colon = text.IndexOf(':', 11);
+                    int address;
+                    byte[] data = colon > 0 && int.TryParse(text.Substring(11, colon - 11), out address)
+                        ? Payload(line, text.Substring(0, colon + 1)) : null;
+                    if (data != null)
+                    {
+                        Audio[int.Parse(text.Substring(11, colon - 11))] = data;
+                    }
+                    replies.Add(Line(data != null ? "audiowrite:OK" : "audiowrite:ERR"));
+                }
+                else if (text.StartsWith("audiodelete:", StringComparison.Ordinal))
+                {
+                    int address;
+                    replies.Add(Line(int.TryParse(text.Substring(12), out address) && Audio.Remove(address) ? "audiodelete:OK" : "audiodelete:ERR"));
+                }
+                else if (text == "udbread")
+                {
+                    foreach (KeyValuePair<int, byte[]> user in Users)
+                    {
+                        for (int offset = 0; offset < user.Value.Length; offset += 16)
+                        {
+                            int n = Math.Min(16, user.Value.Length - offset);
+                            replies.Add(Line("udb:" + user.Key + ":" + offset + ":" + BitConverter.ToString(user.Value, offset, n).Replace("-", "")));
+                        }
+                    }
+                    replies.Add(Line("udbend:" + Users.Count));
+                }
+                else if (text.StartsWith("udbwrite:", StringComparison.Ordinal))
+                {
+                    string[] f = text.Split(':');
+                    byte[] record = f.Length == 3 && f[2].Length == 104 ? new byte[52] : null;
+                    for (int i = 0; record != null && i < 52; i++)
+                    {
+                        record[i] = Convert.ToByte(f[2].Substring(i * 2, 2), 16);
+                    }
+                    bool ok = record != null && record[48] == Crc8(record, 48);
+                    if (ok)
+                    {
+                        Users[int.Parse(f[1])] = record;
+                    }
+                    replies.Add(Line("udbwrite:" + f[1] + (ok ? ":OK" : ":ERR")));
+                }
+                else if (text == "udbclear")
+                {
+                    Users.Clear();
+                    replies.Add(Line("udbclear:OK"));
+                }
+                else if (text == "ptstatus")
+                {
+                    replies.Add(Line("ptstatus:" + (PTStatus ? 1 : 0)));
+                }
+                else if (text.StartsWith("datafw:", StringComparison.Ordinal))
+                {
+                    int colon = text.IndexOf(':', 7);
+                    int offset = int.Parse(text.Substring(7, colon - 7));
+                    byte[] data = Payload(line, text.Substring(0, colon + 1));
+                    if (data != null && offset == FirmwareUpload.Length)
+                    {
+                        FirmwareUpload.Write(data, 0, data.Length);
+                        replies.Add(Line("datafw:" + offset + ":OK"));
+                    }
+                    else
+                    {
+                        replies.Add(Line("datafw:" + offset + ":ERR"));
+                    }
+                }
+                else if (text.StartsWith("writefw:", StringComparison.Ordinal))
+                {
+                    if (text.Substring(8) == FirmwareUpload.Length.ToString())
+                    {
+                        InstalledFirmware = FirmwareUpload.ToArray();
+                        Image = new byte[Image.Length];
+                        replies.Add(Line("writefw:OK"));
+                    }
+                    else
+                    {
+                        replies.Add(Line("writefw:ERR"));
+                    }
+                    FirmwareUpload = new MemoryStream();
+                }
                 else
                 {
                     replies.Add(Line("Err:" + text));
@@ -216,6 +329,21 @@ namespace DeviceStandIn
                     }
                 }
             }
+        }
+
+        /// <summary>CRC-8, polynomial 0x07, initial 0, as the program's AudioCenter.crc8.</summary>
+        public static byte Crc8(byte[] data, int length)
+        {
+            byte crc = 0;
+            for (int i = 0; i < length; i++)
+            {
+                crc ^= data[i];
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = (byte)((crc & 0x80) != 0 ? (crc << 1) ^ 0x07 : crc << 1);
+                }
+            }
+            return crc;
         }
 
         private static byte[] Line(string text)
