@@ -95,7 +95,7 @@ namespace AudioManagement
         public void RequestList()
         {
             if (this.ConnectionId == 0)
-                this.MainObj.HidAudioRequest("audiolist\r");
+                this.MainObj.HidRequest("audiolist\r");
             else
                 this.MainObj.RemoteCheckAudio();
         }
@@ -182,7 +182,7 @@ namespace AudioManagement
                 {
                     this.busyTrack = i;
                     if (this.ConnectionId == 0)
-                        this.MainObj.HidAudioRequest("audiodelete:" + (i * SlotSize).ToString() + "\r");
+                        this.MainObj.HidRequest("audiodelete:" + (i * SlotSize).ToString() + "\r");
                     else if (!this.MainObj.RemoteDeleteAudio(i * SlotSize))
                         this.busyTrack = -1;
                     break;

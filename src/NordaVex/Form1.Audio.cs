@@ -34,7 +34,7 @@ namespace NordaVex
             found.Show();
         }
 
-        public void HidAudioRequest(string text)
+        public void HidRequest(string text)
         {
             HidSend(text);
         }

@@ -356,6 +356,10 @@ namespace NordaVex
             SkyriuAtvaizdavimas();
             RenewDeviceInfoWindow(SelectedDevicePage);
             CommandMeniu(deviceId);
+            if (deviceId == 10 || deviceId == 13 || deviceId == 21)
+            {
+                PrepareUDatabase(SelectedDevicePage, deviceId);
+            }
             ShowHelpForm(0);
             HideTabsPics();
             toolStrip1.Visible = true;
