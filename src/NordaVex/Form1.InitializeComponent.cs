@@ -17414,6 +17414,7 @@ namespace NordaVex
             this.radioButton94.CheckedChanged += this.radioButton94_CheckedChanged;
             this.textBox351.TextChanged += this.textBox351_TextChanged;
             this.toolStripButton1.Click += this.toolStripButton1_Click;
+            this.checkFirmwareUpdatesToolStripMenuItem.Click += this.checkFirmwareUpdatesToolStripMenuItem_Click;
             this.DTmenuItem.Click += this.DTmenuItem_Click;
             this.eSIM210ToolStripMenuItem.Click += this.eSIM210ToolStripMenuItem_Click;
             this.eSIM320ToolStripMenuItem.Click += this.eSIM320ToolStripMenuItem_Click;

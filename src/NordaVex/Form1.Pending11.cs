@@ -178,10 +178,6 @@ namespace NordaVex
             throw new NotImplementedException("Save a configuration to a file and load it back, for every model");
         }
 
-        public uint ConfigToDataBufPir3(uint version, int connectionId)
-        {
-            throw new NotImplementedException("Save a configuration to a file and load it back, for every model");
-        }
 
         public uint ConfigToDataBuf252(uint version, int connectionId)
         {
