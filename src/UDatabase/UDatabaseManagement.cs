@@ -157,8 +157,9 @@ namespace UDatabase
         /// <summary>Adds the records of a database file (udb: lines) to the ones here, to be written.</summary>
         public void LoadFromFile(string filename)
         {
+            int first = this.records.Count;
             foreach (string line in File.ReadAllLines(filename))
-                this.ParseChunk(line, 1, this.records.Count, true);
+                this.ParseChunk(line, 1, first, true);
             this.RenewTable();
         }
 
