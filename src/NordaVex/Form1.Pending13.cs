@@ -32,15 +32,5 @@ namespace NordaVex
         {
             throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
         }
-
-        public void FillCIDdataTable(int from, int count)
-        {
-            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
-        }
-
-        public void FillCIDdataTable364(byte from, byte count)
-        {
-            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
-        }
     }
 }
