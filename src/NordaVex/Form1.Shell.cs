@@ -74,9 +74,8 @@ namespace NordaVex
         /// Loads every text group for ActiveLanguage: each group writes its English defaults, takes
         /// Resources\Text\&lt;group&gt;\t&lt;N&gt;.dat over them when the file exists, and puts the
         /// result on its controls. They share DeviceTextBuf, so each group runs to its end before
-        /// the next starts. Not here yet: the epir and sencit groups (they end in UpdateText_epir,
-        /// #8), the 264 group (the tree has no DefaultText_264, so UpdateText_264 finds empty
-        /// slots) and the 251 group (it lists gprsNet_str, which only the 264 group sets).
+        /// the next starts. The 251 group lists gprsNet_str, which the 264 group sets, so it runs
+        /// after it.
         /// </summary>
         public void UpdateText()
         {
@@ -84,6 +83,12 @@ namespace NordaVex
             TextFromFile_110();
             TextFromFile_et08();
             TextFromFile_qs_epir();
+            // DefaultText_sencit applies the epir group's English texts first, so the epir group
+            // with its language file comes after it.
+            TextFromFile_sencit();
+            TextFromFile_epir();
+            TextFromFile_264();
+            TextFromFile_251();
             // The main group last: its texts are the ones the shell shows.
             TextFromFile_main();
         }

@@ -115,5 +115,39 @@ namespace NordaVex.Tests
             Assert.True(form.IsDisposed);
             Assert.Contains("Display=advanced", File.ReadAllLines(binDat));
         }
+
+        [Fact]
+        public void HelpPageIsTheOneOfTheOpenedModel()
+        {
+            using (var form = Start())
+            {
+                form.Call("eSIM264ToolStripMenuItem_Click", null, EventArgs.Empty);
+                string page = form.Field<HelpProvider>("helpProvider1").HelpNamespace;
+                Assert.EndsWith(@"\Docs\en\ELD_IP_Config_eas_FUM241_260_1500K.htm", page);
+                Assert.True(File.Exists(page));
+            }
+        }
+
+        [Fact]
+        public void LanguageFileOfTheEsim264GroupReachesItsControls()
+        {
+            string dir = Path.Combine(Application.StartupPath, "Resources", "Text", "264");
+            string t1 = Path.Combine(dir, "t1.dat");
+            Directory.CreateDirectory(dir);
+            // Line 665 of the 264 group is label757's text.
+            File.WriteAllLines(t1, Enumerable.Repeat("", 665).Concat(new[] { "Kartotuvas" }));
+            try
+            {
+                using (var form = Start())
+                {
+                    form.Call("Language_Click", form.Field<ToolStripMenuItem>("lithuanianToolStripMenuItem"), EventArgs.Empty);
+                    Assert.Equal("Kartotuvas", form.Field<Label>("label757").Text);
+                }
+            }
+            finally
+            {
+                File.Delete(t1);
+            }
+        }
     }
 }
