@@ -174,6 +174,7 @@ namespace NordaVex
             ParseLightPacket(data, 0);
             HidRFAnswer(data);
             HidUDatabase(data);
+            Invoke(new MethodInvoker(() => AudioMsgReceived(data, 0)));
         }
 
         public unsafe void HidDataParserET08(sbyte* buffer)
@@ -226,6 +227,7 @@ namespace NordaVex
             ParseSmartId(data, 0);
             ParseTemperatureInfo(data, 0);
             HidUDatabase(data);
+            Invoke(new MethodInvoker(() => AudioMsgReceived(data, 0)));
         }
 
         public unsafe void HidDataParserE4(sbyte* buffer)
