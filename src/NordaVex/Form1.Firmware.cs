@@ -32,11 +32,5 @@ namespace NordaVex
         {
             HidFirmwareIsReflashingStateId = state;
         }
-
-        /// <summary>The ePIR3 write path of main_write_settings: the page packed into buf99+20480.</summary>
-        public uint epir3_VarIn(uint VertionIndex)
-        {
-            return (uint)PutConfig_pir3(VertionIndex);
-        }
     }
 }

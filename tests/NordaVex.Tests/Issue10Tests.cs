@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DeviceStandIn;
 using NordaVex;
 using Xunit;
 
@@ -41,7 +43,7 @@ namespace NordaVex.Tests
             }
         }
 
-        [Fact(Skip = "et07_read_settings runs ResetDeviceInfo (issue 13), RenewDevIndicationBars and SkyriuAtvaizdavimas (issue 6): drop this Skip when they land")]
+        [Fact(Skip = "et07_pradzia and et07_read_settings run ShowDiagnosticWindow and ResetDeviceInfo (issue 13, not on main yet): drop this Skip when they land")]
         public unsafe void Et07PageIsReadOverTheSerialPortAndAChangeReadsBack()
         {
             using (var line = new Et07Line(3))
@@ -64,7 +66,7 @@ namespace NordaVex.Tests
             }
         }
 
-        [Fact(Skip = "et07_read_settings runs ResetDeviceInfo (issue 13), RenewDevIndicationBars and SkyriuAtvaizdavimas (issue 6): drop this Skip when they land")]
+        [Fact(Skip = "et07_pradzia and et07_read_settings run ShowDiagnosticWindow and ResetDeviceInfo (issue 13, not on main yet): drop this Skip when they land")]
         public unsafe void Et07WithoutItsDeviceShowsNotConnected()
         {
             using (var form = new Form1())
@@ -93,6 +95,38 @@ namespace NordaVex.Tests
                 Assert.Equal(0, *(int*)page);
                 Assert.Equal(3, form.ValueChangeAuto);
             }
+        }
+    
+
+        [Fact]
+        public void Et08ReadChangedWrittenAndReadBack()
+        {
+            // textBox360: ConfigET08 + 2378, image + 2130 in version 8.
+            var device = new StandInDevice(8, 8);
+            Issue8cTests.Put(device.Image, 2130, "login1");
+            Issue8cTests.ReadChangeWriteReadBack(device, "textBox360", image => Issue8cTests.Text(image, 2130), "login7");
+        }
+
+        [Fact]
+        public void Et082ReadChangedWrittenAndReadBack()
+        {
+            // textBox528: the byte at 2888 of the shared ET082/ET083 layout.
+            var device = new StandInDevice(15, 0);
+            device.Image[2888] = 7;
+            Issue8cTests.ReadChangeWriteReadBack(device, "textBox528", image => image[2888].ToString(), "12");
+        }
+
+        [Fact]
+        public void Et083ChangeTravelsAsACheckedParameterPacket()
+        {
+            var device = new StandInDevice(22, 0);
+            device.Image[2888] = 7;
+            Issue8cTests.ReadChangeWriteReadBack(device, "textBox528", image => image[2888].ToString(), "12");
+            Assert.DoesNotContain(device.Received, r => r.StartsWith("cfgwrite:"));
+            // Parameter 222 (offset 2888) is among the records of the packet the stand-in took.
+            byte[] packet = device.LastParamPacket;
+            Assert.Equal(device.ParamKey, BitConverter.ToUInt32(packet, 0));
+            Assert.Contains(Enumerable.Range(0, packet.Length - 19), i => BitConverter.ToUInt32(packet, 16 + i) == 222 && packet[20 + i] == 12);
         }
     }
 }
