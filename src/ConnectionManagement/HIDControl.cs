@@ -308,10 +308,16 @@ namespace ConnectionManagement
             disposed = true;
             Close();
             HidConnected = false;
-            // The owner frees buf99 after this, so a packet being parsed is let finish first.
+            // The owner frees buf99 after this, so a packet being parsed is let finish first. Its
+            // parser may be waiting in Invoke for this (the UI) thread, so the calls it queued run
+            // here while the form still exists; else they would run later on the freed blocks.
             if (ioThread != null)
             {
-                ioThread.Join(1000);
+                while (!ioThread.Join(10))
+                {
+                    Application.DoEvents();
+                }
+                Application.DoEvents();
             }
             if (managerWindow != null)
             {
