@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace ConnectionManagement
 {
@@ -703,6 +704,28 @@ namespace ConnectionManagement
                 {
                     SetServerState(ConnectionState.Closed);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Stops the link when its form is disposed and waits for its thread, which writes into
+        /// the form's buf99. It may be waiting in Invoke for this (the UI) thread, so its calls
+        /// run here while the form still exists.
+        /// </summary>
+        public void Close()
+        {
+            Thread thread = worker;
+            if (ServerState != ConnectionState.Closed)
+            {
+                StopRemoteConnection(true);
+            }
+            if (thread != null)
+            {
+                while (!thread.Join(10))
+                {
+                    Application.DoEvents();
+                }
+                Application.DoEvents();
             }
         }
 

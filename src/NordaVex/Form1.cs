@@ -167,6 +167,11 @@ namespace NordaVex
         /// </summary>
         private unsafe void doq()
         {
+            if (controlsList.ContainsKey((int)ControlsTag.RemoteManager))
+            {
+                ((ConnectionManagement.RemoteManager)controlsList[(int)ControlsTag.RemoteManager]).Close();
+            }
+
             if (usbtool != null)
             {
                 usbtool.Dispose();
