@@ -127,9 +127,9 @@ namespace NordaVex.Tests
             {
                 PumpUntil(() => PageInt(form, 0) == 1);
                 server.Dispose();
-                PumpUntil(() => PageInt(form, 0) == 2);
+                // The I/O thread marks the page gone, then redraws the status bar through Invoke.
+                PumpUntil(() => PageInt(form, 0) == 2 && form.Field<ToolStripStatusLabel>("toolStripStatusLabel9").Text == "");
                 Assert.False(form.usbtool.HidConnected);
-                Assert.Equal("", form.Field<ToolStripStatusLabel>("toolStripStatusLabel9").Text);
             }
         }
 
