@@ -136,6 +136,7 @@ namespace NordaVex
             if (data.StartsWith("cfgwrite:") || data.StartsWith("cfgparam:"))
             {
                 Invoke(new MethodInvoker(() => DevicePageStatus(true)));
+                Invoke(new MethodInvoker(() => WizardWriteAnswer(data.StartsWith("cfgwrite:OK"))));
                 return true;
             }
             return false;

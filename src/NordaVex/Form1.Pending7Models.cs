@@ -21,11 +21,6 @@ namespace NordaVex
             throw new NotImplementedException("Read and write the configuration of the ePIR models over USB: ePIR (1), ePIR868 (6), ePIRW \"sencit\" (16), ePIR3 (19)");
         }
 
-        public uint epir3_VarIn(uint VertionIndex)
-        {
-            throw new NotImplementedException("Read and write the configuration of the ePIR models over USB: ePIR (1), ePIR868 (6), ePIRW \"sencit\" (16), ePIR3 (19)");
-        }
-
         public uint e252_VarIn(uint VertionIndex)
         {
             throw new NotImplementedException("Read and write the configuration of the ESIM models over USB: 262 (2), 151 (3), 010 (4), 264 (7), 251 (9), 110 (10), 252 (12), 120 \"210\" (13), 364 (14), 320 (21)");
