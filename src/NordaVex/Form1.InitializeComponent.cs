@@ -17377,6 +17377,7 @@ namespace NordaVex
             this.dataGridView47.CellValueChanged += this.dataGridView47_CellValueChanged;
             this.dataGridView54.CellValueChanged += this.dataGridView54_CellValueChanged;
             this.FormClosed += this.Form1_FormClosed;
+            this.Shown += this.Form1_Shown;
             this.label372.Click += this.Link_Click;
             this.label373.Click += this.Link_Click;
             this.OpenHelp_label.Click += this.OpenHelp_label_Click;
