@@ -24,11 +24,19 @@ setup = os.path.join(root, "update_setup.exe")
 if not os.path.exists(setup):
     subprocess.check_call(["mcs", "-nologo", "-out:" + setup, os.path.join(here, "update_setup.cs")])
 
+
+
+class Handler(FTPHandler):
+    # Sessions start in binary mode, so SIZE is answered without a TYPE command first: Mono's
+    # FtpWebRequest sends none before SIZE (the download window asks it for the progress bar).
+    def on_login(self, username):
+        self._current_type = 'i'
+
+
 authorizer = DummyAuthorizer()
 authorizer.add_anonymous(root)
-handler = FTPHandler
+handler = Handler
 handler.authorizer = authorizer
-handler.passive_ports = None
 server = FTPServer(("127.0.0.1", port), handler)
 print("update server on 127.0.0.1:%d over %s" % (port, root), flush=True)
 server.serve_forever()
