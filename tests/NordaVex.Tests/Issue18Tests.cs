@@ -92,16 +92,10 @@ namespace NordaVex.Tests
         private static Form1 NewForm()
         {
             Form1 form = new Form1();
-            form.DefaultText_messages();
-            // The message texts UpdateText_messages takes from these slots (it cannot run whole yet).
-            form.VerIniNotFoundMsg_str = form.DeviceTextBuf[(int)UTIL_Class.text_messages.en_ERROR_file_version_ini_not_found];
-            form.newCtoolNotAvailable_str = form.DeviceTextBuf[(int)UTIL_Class.text_messages.en_UpdateNoNewVerAv];
-            form.newCtoolAvailable_str = form.DeviceTextBuf[(int)UTIL_Class.text_messages.en_UpdateNewVerFound1];
-            form.donwloadAndStartInstall_str = form.DeviceTextBuf[(int)UTIL_Class.text_messages.en_UpdateNewVerFound2];
-            if (form.CToolVersion == null)
-            {
-                form.CToolVersion = "1.0";
-            }
+            form.PreparingCTool();
+            // The start takes Application.ProductVersion, which under the test runner names the
+            // runner; the program's own is its assembly's.
+            form.CToolVersion = typeof(Form1).Assembly.GetName().Version.ToString();
             return form;
         }
 
