@@ -49,8 +49,8 @@ namespace NordaVex
         /// <summary>
         /// Indexed by zone number 1..44, so index 0 is never written by these loads.
         /// </summary>
-        public static string[] ZoneList264;
-        public static string[] OutputList264;
+        public static string[] ZoneList264 = new string[77];
+        public static string[] OutputList264 = new string[77];
         #endregion
 
 
