@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
+using DeviceStandIn;
 using NordaVex;
 using Xunit;
 
@@ -60,6 +62,95 @@ namespace NordaVex.Tests
             action();
             timer.Stop();
             return text;
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        // The program as it starts, its USB connection at the stand-in, the model's page opened
+        // (opener: the Select Device menu's handler or page method), then Read Settings.
+        private static unsafe Form1 ReadFromDevice(StandInServer server, StandInDevice device, string opener)
+        {
+            Form1.RFlist.Clear();
+            var form = new Form1();
+            form.PreparingCTool();
+            form.usbtool.DeviceAddress = "127.0.0.1:" + server.Port;
+            form.Show();
+            byte* page = (byte*)form.buf99 + Page0;
+            PumpUntil(() => *(int*)page == 1);
+            if (opener.EndsWith("_Click"))
+            {
+                form.Call(opener, null, EventArgs.Empty);
+            }
+            else
+            {
+                form.Call(opener);
+            }
+            ReadSettings(form, device);
+            return form;
+        }
+
+        private static void ReadSettings(Form1 form, StandInDevice device)
+        {
+            int reads = device.Received.FindAll(r => r == "cfgread").Count;
+            form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+            PumpUntil(() => device.Received.FindAll(r => r == "cfgread").Count > reads && form.Field<ToolStripButton>("toolStripButton2").Enabled);
+        }
+
+        private static void WriteSettings(Form1 form, StandInDevice device)
+        {
+            int writes = device.Received.FindAll(r => r.StartsWith("cfgwrite:")).Count;
+            form.Call("toolStripButton3_Click", null, EventArgs.Empty);
+            PumpUntil(() => device.Received.FindAll(r => r.StartsWith("cfgwrite:")).Count > writes && form.Field<ToolStripButton>("toolStripButton3").Enabled);
+        }
+
+        [Fact]
+        public void Esim364ReadWriteReadThroughTheDevice()
+        {
+            var device = new StandInDevice(14, 0);
+            Encoding.ASCII.GetBytes("Hall").CopyTo(device.Image, 5643);
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "esim364_page"))
+            {
+                Assert.Equal("Hall", form.Field<TextBox>("textBox234").Text);
+                form.Field<TextBox>("textBox234").Text = "Gate";
+                WriteSettings(form, device);
+                Assert.Equal("Gate", Encoding.ASCII.GetString(device.Image, 5643, 4));
+                form.Field<TextBox>("textBox234").Text = "";
+                ReadSettings(form, device);
+                Assert.Equal("Gate", form.Field<TextBox>("textBox234").Text);
+            }
+        }
+
+        [Fact]
+        public void Esim252ReadWriteReadThroughTheDevice()
+        {
+            var device = new StandInDevice(12, 4);
+            Encoding.ASCII.GetBytes("Door").CopyTo(device.Image, 0);
+            device.Image[560 + 48] = 0x10;                                  // output 2 starts at 3600 s (01:00:00)
+            device.Image[560 + 49] = 0x0E;
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM252ToolStripMenuItem_Click"))
+            {
+                Assert.Equal("Door", form.Field<TextBox>("textBox418").Text);
+                Assert.Equal("1", form.Field<TextBox>("textBox459").Text);
+                form.Field<TextBox>("textBox418").Text = "Gate";
+                // Empty texts elsewhere are warnings only: the write goes on once it is closed.
+                CloseNextMessageBox(() => WriteSettings(form, device));
+                Assert.Equal("Gate", Encoding.ASCII.GetString(device.Image, 0, 4));
+                Assert.Equal(3600, BitConverter.ToInt32(device.Image, 560 + 48));
+                form.Field<TextBox>("textBox418").Text = "";
+                ReadSettings(form, device);
+                Assert.Equal("Gate", form.Field<TextBox>("textBox418").Text);
+            }
         }
 
         [Fact]
