@@ -27,6 +27,7 @@ namespace NordaVex.Tests
             public Link(RemoteDevice device, bool waitReady = true)
             {
                 Form = new Form1();
+                Form.PreparingCTool();
                 IntPtr handle = Form.Handle;
                 Manager = (RemoteManager)Form.controlsList[0];
                 Manager.OpenManagerWindow(Form);

@@ -17,6 +17,7 @@ namespace NordaVex.Tests
         private static Form1 FormWithDevice(StandInServer server)
         {
             var form = new Form1();
+            form.PreparingCTool();
             // The start page selects the USB page, as the start-up does.
             typeof(Form1).GetField("SelectedDevicePage").SetValue(form, 0);
             if (server != null)
