@@ -462,7 +462,8 @@ namespace NordaVex
             DeviceTextBuf[448] = "";
             DeviceTextBuf[449] = "";
             DeviceTextBuf[450] = "";
-            DeviceTextBuf[451] = "";
+            // event_str: the word CIDEventShow364 removes from each description, so never empty.
+            DeviceTextBuf[451] = "Event";
             DeviceTextBuf[452] = "";
             DeviceTextBuf[453] = "";
             DeviceTextBuf[454] = "";
