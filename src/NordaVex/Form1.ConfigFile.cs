@@ -15,9 +15,9 @@ namespace NordaVex
     /// its length at page+20560) and fills the page with the model's read entry point for the page's
     /// version (+8, which the page's fill and SAVE methods read), which refuses an image of another
     /// size.
-    /// ePIR (1), ESIM262 (2), ESIM151 (3) and ESIM010 (4) have no read or write path of their own:
-    /// they show the pages of ePIR868, ESIM264, ESIM251 and ESIM110 (ModelTabControl), and use
-    /// those models' entry points.
+    /// ePIR (1), ESIM262 (2) and ESIM010 (4) have no read path of their own: they show the pages of
+    /// ePIR868, ESIM264 and ESIM110 (ModelTabControl), and use those models' entry points. ESIM151
+    /// (3), on the ESIM251 page, has its own (e151_VarOut / e151_VarIn).
     /// </summary>
     public partial class Form1
     {
@@ -231,12 +231,12 @@ namespace NordaVex
 
         public void save_config_151()
         {
-            SaveConfigFile(v => (int)e251_VarIn(v));
+            SaveConfigFile(v => (int)e151_VarIn(v));
         }
 
         public void load_config_151()
         {
-            LoadConfigFile(v => e251_VarOut(v));
+            LoadConfigFile(v => e151_VarOut(v));
         }
 
         public void save_config_010()
