@@ -940,6 +940,7 @@ namespace NordaVex
             object[] file_tmp1214 = { ON251_check, OFF251_check };
             comboBox138.Items.AddRange(file_tmp1214);  
 
+            FillLanguageList(comboBox128, 7);
         }
     }
 

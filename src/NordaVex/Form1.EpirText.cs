@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 
@@ -95,6 +96,7 @@ namespace NordaVex
             tabPage47.Text = DeviceTextBuf[2];
             tabPage132.Text = DeviceTextBuf[72];
             tabPage134.Text = DeviceTextBuf[74];
+            FillLanguageList(comboBox219, Array.LastIndexOf(MainLang, true) + 1);
         }
 
         /// <summary>

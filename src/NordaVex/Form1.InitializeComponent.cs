@@ -8187,6 +8187,7 @@ namespace NordaVex
             this.dataGridViewPirCodes.Location = new Point(6, 234);
             this.dataGridViewPirCodes.Size = new Size(730, 200);
             this.tabPage5.Controls.Add(this.dataGridViewPirCodes);
+            this.comboBox224.Items.AddRange(new object[] { "00:00", "01:00", "02:00", "03:00", "04:00", "05:00", "06:00", "07:00", "08:00", "09:00", "10:00", "11:00", "12:00", "13:00", "14:00", "15:00", "16:00", "17:00", "18:00", "19:00", "20:00", "21:00", "22:00", "23:00" });
             this.comboBox224.Location = new Point(6, 438);
             this.comboBox224.Size = new Size(170, 21);
             this.tabPage5.Controls.Add(this.comboBox224);
@@ -9897,6 +9898,7 @@ namespace NordaVex
             this.numericUpDown5.Location = new Point(368, 6);
             this.numericUpDown5.Size = new Size(170, 20);
             this.tabPage63.Controls.Add(this.numericUpDown5);
+            this.comboBox96.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11" });
             this.comboBox96.Location = new Point(542, 6);
             this.comboBox96.Size = new Size(170, 21);
             this.tabPage63.Controls.Add(this.comboBox96);
@@ -11668,6 +11670,7 @@ namespace NordaVex
             this.textBox609.Location = new Point(364, 6);
             this.textBox609.Size = new Size(170, 20);
             this.tabPage93.Controls.Add(this.textBox609);
+            this.comboBox192.Items.AddRange(new object[] { "-12", "-11", "-10", "-9", "-8", "-7", "-6", "-5", "-4", "-3", "-2", "-1", "0", "+1", "+2", "+3", "+4", "+5", "+6", "+7", "+8", "+9", "+10", "+11", "+12" });
             this.comboBox192.Location = new Point(538, 6);
             this.comboBox192.Size = new Size(170, 21);
             this.tabPage93.Controls.Add(this.comboBox192);
@@ -16207,6 +16210,7 @@ namespace NordaVex
             this.checkBox114.Location = new Point(190, 31);
             this.checkBox114.Size = new Size(180, 20);
             this.tabPage184.Controls.Add(this.checkBox114);
+            this.comboBox92.Items.AddRange(new object[] { "EGR100", "Kronos" });
             this.comboBox92.Location = new Point(374, 31);
             this.comboBox92.Size = new Size(170, 21);
             this.tabPage184.Controls.Add(this.comboBox92);
@@ -16241,6 +16245,7 @@ namespace NordaVex
             this.textBox134.Location = new Point(180, 106);
             this.textBox134.Size = new Size(170, 20);
             this.tabPage184.Controls.Add(this.textBox134);
+            this.comboBox93.Items.AddRange(new object[] { "EGR100", "Kronos" });
             this.comboBox93.Location = new Point(354, 106);
             this.comboBox93.Size = new Size(170, 21);
             this.tabPage184.Controls.Add(this.comboBox93);
@@ -16278,6 +16283,7 @@ namespace NordaVex
             this.textBox223.Location = new Point(354, 181);
             this.textBox223.Size = new Size(170, 20);
             this.tabPage184.Controls.Add(this.textBox223);
+            this.comboBox94.Items.AddRange(new object[] { "EGR100", "Kronos" });
             this.comboBox94.Location = new Point(528, 181);
             this.comboBox94.Size = new Size(170, 21);
             this.tabPage184.Controls.Add(this.comboBox94);
@@ -16507,6 +16513,7 @@ namespace NordaVex
             this.label164.Location = new Point(6, 6);
             this.label164.Size = new Size(180, 20);
             this.tabPage190.Controls.Add(this.label164);
+            this.comboBox67.Items.AddRange(new object[] { "-12", "-11", "-10", "-9", "-8", "-7", "-6", "-5", "-4", "-3", "-2", "-1", "0", "+1", "+2", "+3", "+4", "+5", "+6", "+7", "+8", "+9", "+10", "+11", "+12" });
             this.comboBox67.Location = new Point(190, 6);
             this.comboBox67.Size = new Size(170, 21);
             this.tabPage190.Controls.Add(this.comboBox67);
