@@ -154,20 +154,59 @@ namespace NordaVex.Tests
         }
 
         [Fact]
-        public unsafe void Esim251WritePassesValidationAndCarriesAChange()
+        public void Esim251ReadWriteReadThroughTheDevice()
         {
-            using (var form = new Form1())
+            var device = new StandInDevice(9, 0);
+            Encoding.ASCII.GetBytes("1234").CopyTo(device.Image, 396);     // SMS password
+            BitConverter.GetBytes(7).CopyTo(device.Image, 252);            // first input delay, x100
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM251ToolStripMenuItem_Click"))
             {
-                byte[] image = new byte[1248];
-                BitConverter.GetBytes(7).CopyTo(image, 252);            // first input delay, x100
-                PutImage(form, 9, 0, image);
-                Assert.Equal(0, form.EsimImageToBlock(form.Config251, 1248));
-
-                form.Field<TextBox>("textBox410").Text = "1234";       // SMS password, checked first
+                Assert.Equal("700", form.Field<TextBox>("textBox419").Text);
                 form.Field<TextBox>("textBox419").Text = "900";
-                Assert.Equal(1248u, (uint)form.Call("e251_VarIn", 0u));
-                Assert.Equal(9, BitConverter.ToInt32(Sent(form, 1248), 252));
+                WriteSettings(form, device);
+                Assert.Equal(9, BitConverter.ToInt32(device.Image, 252));
+                form.Field<TextBox>("textBox419").Text = "";
+                ReadSettings(form, device);
+                Assert.Equal("900", form.Field<TextBox>("textBox419").Text);
             }
+        }
+
+        // The 110/320 page: Read Settings fills the text box with the text at offset, the
+        // changed text is written and read back. The read shows no administrator's number, SMS
+        // password or GPRS profile (these pages have no fill of them): the user enters them, or
+        // the write is refused.
+        private static void GsmPageRoundTrip(int model, string opener, string box, int offset)
+        {
+            var device = new StandInDevice(model, 0);
+            Encoding.ASCII.GetBytes("apn.one").CopyTo(device.Image, offset);
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, opener))
+            {
+                Assert.Equal("apn.one", form.Field<TextBox>(box).Text);
+                form.Field<TextBox>(box).Text = "apn.two";
+                form.Field<TextBox>("textBox157").Text = "37060000000";
+                form.Field<TextBox>("textBox158").Text = "1234";
+                form.Field<TextBox>("textBox186").Text = "1";
+                form.Field<TextBox>("textBox190").Text = "1";
+                CloseNextMessageBox(() => WriteSettings(form, device));
+                Assert.Equal("apn.two", Encoding.ASCII.GetString(device.Image, offset, 7));
+                form.Field<TextBox>(box).Text = "";
+                ReadSettings(form, device);
+                Assert.Equal("apn.two", form.Field<TextBox>(box).Text);
+            }
+        }
+
+        [Fact]
+        public void Esim110ReadWriteReadThroughTheDevice()
+        {
+            GsmPageRoundTrip(10, "eSIM110ToolStripMenuItem_Click", "textBox187", 334);
+        }
+
+        [Fact]
+        public void Esim320ReadWriteReadThroughTheDevice()
+        {
+            GsmPageRoundTrip(21, "eSIM320ToolStripMenuItem_Click", "textBox187", 306);
         }
 
         [Fact]
