@@ -142,6 +142,32 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Esim364PageSavedAndLoadedAfterARestartShowsTheSameValues()
+        {
+            string file = TempFile();
+            try
+            {
+                using (Form1 form = StartWithDevice(14, 0))
+                {
+                    form.Call("esim364_page");
+                    form.Field<TextBox>("textBox234").Text = "Hall";
+                    Assert.Null(Run(form, "CommandSAVEFILE_Click", file));
+                }
+                using (Form1 form = StartWithDevice(14, 0))
+                {
+                    form.Call("esim364_page");
+                    Assert.Null(Run(form, "CommandLOADFILE_Click", file));
+                    Assert.Equal("Hall", form.Field<TextBox>("textBox234").Text);
+                    Assert.Equal(22, PageInt(form, 20556));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void FileOfAnotherModelIsRefused()
         {
             string file = TempFile();
