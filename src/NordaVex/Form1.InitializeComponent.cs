@@ -8867,6 +8867,7 @@ namespace NordaVex
             this.textBox542.Location = new Point(354, 56);
             this.textBox542.Size = new Size(170, 20);
             this.tabPage20.Controls.Add(this.textBox542);
+            this.comboBox170.Items.AddRange(new object[] { "User1", "User2", "User3", "User4", "User5" });
             this.comboBox170.Location = new Point(528, 56);
             this.comboBox170.Size = new Size(170, 21);
             this.tabPage20.Controls.Add(this.comboBox170);
@@ -10766,6 +10767,7 @@ namespace NordaVex
             this.comboBox158.Location = new Point(528, 30);
             this.comboBox158.Size = new Size(170, 21);
             this.tabPage76.Controls.Add(this.comboBox158);
+            this.comboBox159.Items.AddRange(new object[] { "PERIOD", "HOUR", "THRESHOLD ONLY" });
             this.comboBox159.Location = new Point(6, 55);
             this.comboBox159.Size = new Size(170, 21);
             this.tabPage76.Controls.Add(this.comboBox159);

@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using DeviceStandIn;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using NordaVex;
@@ -106,6 +110,37 @@ namespace NordaVex.Tests
                 timer.Dispose();
                 Assert.Equal(1, result);
                 Assert.Equal("Error", caption);
+            }
+        }
+
+        [Fact]
+        public unsafe void Pir3_ReadThroughTheDeviceFillsThePage()
+        {
+            var device = new StandInDevice(19, 13);
+            Encoding.ASCII.GetBytes("10.1.2.3").CopyTo(device.Image, 3605);
+            device.Image[5168] = 1;
+            string log = Path.Combine(Application.StartupPath, "error.log");
+            long logLength = File.Exists(log) ? new FileInfo(log).Length : 0;
+            Form1.RFlist.Clear();
+            using (var server = new StandInServer(device, 0))
+            using (var form = new Form1())
+            {
+                form.PreparingCTool();
+                form.usbtool.DeviceAddress = "127.0.0.1:" + server.Port;
+                form.Show();
+                var watch = Stopwatch.StartNew();
+                while (*(int*)((byte*)form.buf99 + PageBase + 20532) != 1 && watch.ElapsedMilliseconds < 10000)
+                {
+                    Application.DoEvents();
+                }
+                form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+                while (form.Field<TextBox>("textBox305").Text == "" && watch.ElapsedMilliseconds < 20000)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal("10.1.2.3", form.Field<TextBox>("textBox305").Text);
+                Assert.Equal("Kronos", form.Field<ComboBox>("comboBox92").Text);
+                Assert.Equal(logLength, File.Exists(log) ? new FileInfo(log).Length : 0);
             }
         }
     }
