@@ -94,7 +94,7 @@ namespace NordaVex.Tests
             ReadChangeWriteReadBack(Device(16, 3, 4385, "HOME1"), "textBox306", image => Text(image, 4385), "HOME2");
         }
 
-        [Fact(Skip = "SecPir3_MSSettings selects comboBox92's entry 0 or 1, and the designer code gives comboBox92 (nor 93, 94) no items: drop this Skip when they have them")]
+        [Fact]
         public void Epir3ReadChangedWrittenAndReadBack()
         {
             // The server address of the version 12 image (Issue8bTests).
