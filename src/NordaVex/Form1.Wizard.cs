@@ -340,5 +340,30 @@ namespace NordaVex
             *(sbyte*)(record + (WizardPageModel == 6 ? 43 : 46)) = (sbyte)type;
             Module1.buf99->DeviceConnected[SelectedDevicePage].hasUnsavedConfiguration = 1;
         }
+
+        /// <summary>
+        /// The wireless keypad's user codes, ten slots in the order ConfirmRFsettingChanges hands
+        /// them back. None of the ePIR blocks keeps keypad codes: Sec868_Keyboards and its SAVE
+        /// twin have no controls or offsets, and no SecSC_*, SecPir3_* code or member of
+        /// ConfigStructureMAIN_868/868W/PIR3 holds one. So every slot is empty, and the wizard's
+        /// keypad step shows no code rows (LoadKeypadPassword shows rows up to the last code).
+        /// </summary>
+        public System.Collections.ArrayList GetKeypadPasswords()
+        {
+            ArrayList passwords = new ArrayList();
+            for (int i = 0; i < 10; i++)
+            {
+                passwords.Add("");
+            }
+            return passwords;
+        }
+
+        /// <summary>
+        /// The keypad step's codes back to the page: as GetKeypadPasswords says, the ePIR blocks
+        /// have no place for them, so nothing is written and the configuration stays unchanged.
+        /// </summary>
+        public void SetKeypadPasswords(System.Collections.ArrayList passwords)
+        {
+        }
     }
 }
