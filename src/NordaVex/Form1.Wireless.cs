@@ -399,6 +399,11 @@ namespace NordaVex
         {
             RFManagement rf = SelectedRFManagement(connectionId);
             string[] f = line.Split(':');
+            // A pairing the Quick Start Guide started ends with this answer too.
+            if (f[0] == "rfadd" && f.Length >= 3 && controlsList.ContainsKey(3))
+            {
+                ((QuickStartGuide)controlsList[3]).RfAddAnswer(f[1], f[2] == "OK");
+            }
             if (rf == null || f.Length < 3)
             {
                 return;

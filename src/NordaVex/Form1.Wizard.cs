@@ -236,6 +236,12 @@ namespace NordaVex
             return -1;
         }
 
+        /// <summary>Whether the page's RF table holds rfid.</summary>
+        public bool IsRfPaired(string rfid)
+        {
+            return WizardRfIndex(rfid) >= 0;
+        }
+
         /// <summary>
         /// The index-th zone record (34 of 56 bytes) linked to the RF device: for model 6 byte +51
         /// is 2 and +49 the node (Form1Part0), for the others +53 is 2 and +51 the node

@@ -256,6 +256,7 @@ namespace NordaVex
             this.button12.Text = s[125];
             this.button5.Text = s[96];
             this.button11.Text = s[97];
+            this.button10.Text = s[58];
             for (int i = 0; i < 10; i++)
             {
                 ((Label)this.UserNumberLabels()[i]).Text = s[37].Replace("XX", (i + 1).ToString());
