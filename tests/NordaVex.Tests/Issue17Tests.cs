@@ -127,5 +127,26 @@ namespace NordaVex.Tests
                 Assert.Equal(Form1.WizardEpirStrings[14], Get<Label>(wizard, "label109").Text);
             }
         }
+    
+
+        [Fact]
+        public void WirelessStepPairsTheTypedDevice()
+        {
+            var device = new StandInDevice(19, 12);
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ConnectedForm(server))
+            {
+                form.RunWizardNew(false);
+                var wizard = (QuickStartGuide)form.controlsList[3];
+                wizard.Call("ShowWirelessSection");
+                Get<TextBox>(wizard, "rfidBox").Text = "0212ab34";
+                wizard.Call("button8_Click", null, EventArgs.Empty);
+                Assert.True(Get<Panel>(wizard, "WirelessDevManPanel").Visible);
+                Label result = Get<Label>(wizard, "label69");
+                PumpUntil(() => result.Text == Form1.WizardEpirStrings[66]);
+                Assert.True(device.RfDevices.ContainsKey("0212AB34"));
+                Assert.True(Get<Panel>(wizard, "panel9").Visible);
+            }
+        }
     }
 }
