@@ -87,8 +87,9 @@ namespace NordaVex
                     else
                     {
                         byte index = (byte)((record[0] & 0x7F) - 1);
-                        row[0] = family364 ? CIDEventShow364(index) : CIDEventShow(index);
-                        row[4] = CIDcode;
+                        // A name or code the texts have not set stays empty (DBNull).
+                        row[0] = (object)(family364 ? CIDEventShow364(index) : CIDEventShow(index)) ?? DBNull.Value;
+                        row[4] = (object)CIDcode ?? DBNull.Value;
                         bool noZone = family364 && (index == 8 || index == 9 || index == 10 || index == 11 || index == 29 || index == 3);
                         if (noZone)
                         {
@@ -112,7 +113,7 @@ namespace NordaVex
                             {
                                 row[2] = $"{record[2]:000}";
                             }
-                            row[5] = CIDdescription;
+                            row[5] = (object)CIDdescription ?? DBNull.Value;
                         }
                         row[3] = CIDrecordDate(record);
                     }
@@ -123,6 +124,126 @@ namespace NordaVex
                 }
                 table.Rows.Add(row);
             }
+        }
+
+        /// <summary>
+        /// Get Events Log: the USB device sends the log of each of its servers ("getlog:n\r"),
+        /// a remote device the log of server 0 (one request at a time).
+        /// </summary>
+        private unsafe void CommandGETLOG_Click(object sender, EventArgs e)
+        {
+            if (SelectedDevicePage != 0)
+            {
+                RemoteReadCIDlog(0);
+                return;
+            }
+            if (CheckHidConnection() != 0)
+            {
+                DevicePageStatus(false);
+                for (int server = 0; server < CIDserverCount(0); server++)
+                {
+                    HidSend("getlog:" + server + "\r");
+                }
+            }
+        }
+
+        /// <summary>Clear Events Log: the device empties its event log.</summary>
+        private void CommandCLEARLOG_Click(object sender, EventArgs e)
+        {
+            if (SelectedDevicePage != 0)
+            {
+                RemoteClearLog(1, 0);
+                return;
+            }
+            if (CheckHidConnection() != 0)
+            {
+                DevicePageStatus(false);
+                HidSend("clearlog:events.log\r");
+            }
+        }
+
+        /// <summary>
+        /// The servers a page's device keeps a log for, as its page fill reads them: ePIR3 from
+        /// version 7 and the 364 family from version 11 have three, the others one.
+        /// </summary>
+        private unsafe int CIDserverCount(int page)
+        {
+            byte* record = (byte*)buf99 + 163956 + page * 29484;
+            int version = *(int*)(record + 8);
+            if ((record[4] == 19 && version >= 7) || (record[4] == 14 && version >= 11))
+            {
+                return 3;
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// The USB device's log answers (on the I/O thread): "log:&lt;server&gt;:&lt;len&gt;:" and len
+        /// record bytes escaped by the device go to the server's block and its table;
+        /// "clearlog:OK" empties the blocks and the tables. True when the packet was one of them.
+        /// </summary>
+        private unsafe bool HidEventLogAnswer(sbyte* buffer)
+        {
+            string data = new string(buffer);
+            if (data.StartsWith("log:"))
+            {
+                string[] head = data.Split(':');
+                int server = int.Parse(head[1]);
+                int expected = int.Parse(head[2]);
+                byte* input = (byte*)buffer + head[0].Length + head[1].Length + head[2].Length + 3;
+                int inLength = 0;
+                for (int n = 0; n < expected; n++)
+                {
+                    inLength += input[inLength] == 0xF5 && (input[inLength + 1] == 0xF6 || input[inLength + 1] == 0xF5) ? 2 : 1;
+                }
+                byte[] log = new byte[expected * 2 + 1];
+                fixed (byte* p = log)
+                {
+                    int length = decodeParamConfigData(input, p, inLength);
+                    byte* block = (byte*)buf99 + UsbPage + 20582 + server * 2560;
+                    Module1.memset(block, 0, 2560);
+                    Marshal.Copy(log, 0, (IntPtr)block, Math.Min(length, 2560));
+                }
+                Invoke(new MethodInvoker(() => ShowCIDlog(server)));
+                return true;
+            }
+            if (data.StartsWith("clearlog:"))
+            {
+                Invoke(new MethodInvoker(() =>
+                {
+                    if (data.StartsWith("clearlog:OK"))
+                    {
+                        Module1.memset((byte*)buf99 + UsbPage + 20582, 0, 3 * 2560);
+                        dataTable23.Rows.Clear();
+                        dataTable15.Rows.Clear();
+                        dataTable16.Rows.Clear();
+                    }
+                    DevicePageStatus(true);
+                }));
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>The page's model fills its table from the server's block.</summary>
+        private unsafe void ShowCIDlog(int server)
+        {
+            switch (*((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 4))
+            {
+                case 6:
+                case 16:
+                case 19:
+                    FillCIDdataTable(server, 100);
+                    break;
+                case 9:
+                case 12:
+                    FillCIDdataTable251(server, 100);
+                    break;
+                default:
+                    FillCIDdataTable364((byte)server, (byte)100);
+                    break;
+            }
+            DevicePageStatus(true);
         }
     }
 }

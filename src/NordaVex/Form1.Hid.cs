@@ -133,6 +133,10 @@ namespace NordaVex
                 }
                 return true;
             }
+            if (HidDeviceToolsAnswer(buffer))
+            {
+                return true;
+            }
             if (data.StartsWith("cfgwrite:") || data.StartsWith("cfgparam:"))
             {
                 Invoke(new MethodInvoker(() => DevicePageStatus(true)));

@@ -17310,6 +17310,8 @@ namespace NordaVex
             this.Name = "Form1";
             this.Text = "Configuration Tool";
             this.CommandCLOCK.Click += this.CommandCLOCK_Click;
+            this.CommandGETLOG.Click += this.CommandGETLOG_Click;
+            this.CommandCLEARLOG.Click += this.CommandCLEARLOG_Click;
             this.CommandDISCON.Click += this.CommandDISCON_Click;
             this.CommandHOME.Click += this.CommandHOME_Click;
             this.CommandINFO.Click += this.CommandINFO_Click;

@@ -8,21 +8,6 @@ namespace NordaVex
     /// </summary>
     public partial class Form1
     {
-        public void SetClockHID(string Year, string Month, string Day, string Hour, string Minute, int connectionId, bool remote)
-        {
-            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
-        }
-
-        public void ResetDeviceInfo(int connectionId)
-        {
-            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
-        }
-
-        public void ShowControlInfo(int controlSlot)
-        {
-            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
-        }
-
         public void RequestDiagnosticAssocTree()
         {
             throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");

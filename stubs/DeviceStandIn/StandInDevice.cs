@@ -25,6 +25,8 @@
 //   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n (ET083 parameter packet, kept as received)
 //   getlog:<server>\r (P)               -> log:<server>:2560:<escaped 256 records of 10 bytes>\n
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
+//   setclock:<Y>:<M>:<D>:<h>:<m>\r (P)  -> setclock:OK:<yyyy.MM.dd HH:mm>\r\n (the device's clock, which runs on
+//                                          from the time set), setclock:ERR\r\n for a date that does not exist
 // Anything else -> Err:<line>\r\n.
 using System;
 using System.Collections.Generic;
@@ -52,6 +54,9 @@ namespace DeviceStandIn
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
         public byte[] LastParamPacket;
+        // The device's clock: the time set and when it was set; it runs on from there.
+        private DateTime clockBase = DateTime.Now;
+        private DateTime clockSetAt = DateTime.Now;
         // The requests this device received, in order (each line without its terminator).
         public readonly List<string> Received = new List<string>();
 
@@ -92,6 +97,18 @@ namespace DeviceStandIn
         {
             int start = text.IndexOf(key, StringComparison.Ordinal) + key.Length;
             return text.Substring(start, text.IndexOf(';', start) - start);
+        }
+
+        /// <summary>The device's clock now.</summary>
+        public DateTime Clock
+        {
+            get
+            {
+                lock (this)
+                {
+                    return clockBase + (DateTime.Now - clockSetAt);
+                }
+            }
         }
 
         /// <summary>A new connection: the device is locked again.</summary>
@@ -179,6 +196,23 @@ namespace DeviceStandIn
                 {
                     int server = int.Parse(text.Substring(7));
                     replies.Add(Binary("log:" + server + ":" + EventLog[server].Length + ":", EventLog[server]));
+                }
+                else if (text.StartsWith("setclock:", StringComparison.Ordinal))
+                {
+                    string[] f = text.Split(':');
+                    int y, mo, d, h, mi;
+                    if (f.Length == 6 && int.TryParse(f[1], out y) && int.TryParse(f[2], out mo) && int.TryParse(f[3], out d)
+                        && int.TryParse(f[4], out h) && int.TryParse(f[5], out mi) && y >= 1 && y <= 9999 && mo >= 1 && mo <= 12
+                        && d >= 1 && d <= DateTime.DaysInMonth(y, mo) && h < 24 && mi < 60 && h >= 0 && mi >= 0)
+                    {
+                        clockBase = new DateTime(y, mo, d, h, mi, 0);
+                        clockSetAt = DateTime.Now;
+                        replies.Add(Line("setclock:OK:" + Clock.ToString("yyyy.MM.dd HH:mm", CultureInfo.InvariantCulture)));
+                    }
+                    else
+                    {
+                        replies.Add(Line("setclock:ERR"));
+                    }
                 }
                 else if (text == "clearlog:events.log")
                 {

@@ -41,7 +41,7 @@ namespace NordaVex.Tests
             }
         }
 
-        [Fact(Skip = "et07_read_settings runs ResetDeviceInfo (issue 13), RenewDevIndicationBars and SkyriuAtvaizdavimas (issue 6): drop this Skip when they land")]
+        [Fact]
         public unsafe void Et07PageIsReadOverTheSerialPortAndAChangeReadsBack()
         {
             using (var line = new Et07Line(3))
@@ -64,7 +64,7 @@ namespace NordaVex.Tests
             }
         }
 
-        [Fact(Skip = "et07_read_settings runs ResetDeviceInfo (issue 13), RenewDevIndicationBars and SkyriuAtvaizdavimas (issue 6): drop this Skip when they land")]
+        [Fact]
         public unsafe void Et07WithoutItsDeviceShowsNotConnected()
         {
             using (var form = new Form1())
