@@ -29,7 +29,8 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// The answers of the device tools (on the I/O thread): the clock set and the event log.
+        /// The answers of the device tools (on the I/O thread): the clock set, the event log and
+        /// the diagnostics.
         /// True when the packet was one of them.
         /// </summary>
         private unsafe bool HidDeviceToolsAnswer(sbyte* buffer)
@@ -53,7 +54,7 @@ namespace NordaVex
                 }));
                 return true;
             }
-            return HidEventLogAnswer(buffer);
+            return HidEventLogAnswer(buffer) || HidDiagnosticAnswer(buffer);
         }
     }
 }

@@ -27,6 +27,13 @@
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
 //   setclock:<Y>:<M>:<D>:<h>:<m>\r (P)  -> setclock:OK:<yyyy.MM.dd HH:mm>\r\n (the device's clock, which runs on
 //                                          from the time set), setclock:ERR\r\n for a date that does not exist
+//   diagtree\r (P)                      -> diagtree:<code>,<section>,<group>;...\r\n, the device's diagnostic codes
+//                                          (hex) with the DiagnosticStrings indexes of their section and
+//                                          group (an empty group for none), from Diagnostics
+//   diag:<code>\r (P)                   -> diag:<code>:<len>:<escaped data>\n, the code's values as typed fields:
+//                                          2-byte count (LE), then per field a type byte and its value:
+//                                          1 bool (1 byte), 2 int (4 bytes LE), 9 float (4 bytes), 3 text (NUL-ended)
+//   diagset:<code>:<index>:<0|1>\r (P)  -> turns output <index> off/on; answered as diag:<code>
 // Anything else -> Err:<line>\r\n.
 using System;
 using System.Collections.Generic;
@@ -54,6 +61,30 @@ namespace DeviceStandIn
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
         public byte[] LastParamPacket;
+        // Diagnostics: the codes the device reports (code, section, group as DiagnosticStrings
+        // indexes, -1 for no group) and the values they read.
+        public List<int[]> Diagnostics = new List<int[]>
+        {
+            new[] { 0x0101, 7, 8 }, new[] { 0x0104, 7, 8 }, new[] { 0x0201, 7, 9 }, new[] { 0x0202, 7, 9 },
+            new[] { 0x0402, 10, 12 }, new[] { 0x0401, 10, 12 }, new[] { 0x0504, 13, -1 }, new[] { 0x0501, 13, -1 },
+            new[] { 0x0801, 17, 52 }, new[] { 0x0901, 18, -1 }, new[] { 0x0701, 15, 16 }, new[] { 0x0702, 15, 16 },
+        };
+        public bool BatteryConnected = true;
+        public int BatteryMillivolts = 13250;
+        public bool MainPower = true;
+        public int MainMillivolts = 14100;
+        // Output and zone types: 0 = not in use.
+        public int[] OutputTypes = { 1, 1 };
+        public bool[] OutputStates = { false, false };
+        public int[] ZoneTypes = { 1, 1, 16, 0 };
+        public bool[] ZoneAlarms = { false, false, false, false };
+        // Per partition: state (0 armed, 1 disarmed, 2 pending to disarm, 3 pending to arm) and
+        // how it last changed (0 not used, 1 iButton, 2 keyboard, 3 zone, 4 call, 5 remote, 6 keyboard 2, 7 SMS, 8 keyfob).
+        public int[] PartitionStates = { 1 };
+        public int[] PartitionModes = { 0 };
+        // Per partition, the trouble bits DParamTroublesList reads (bit 0 AC loss, 1 low battery ...).
+        public uint[] Troubles = { 0 };
+        public string Operator = "LT-TEST";
         // The device's clock: the time set and when it was set; it runs on from there.
         private DateTime clockBase = DateTime.Now;
         private DateTime clockSetAt = DateTime.Now;
@@ -214,6 +245,27 @@ namespace DeviceStandIn
                         replies.Add(Line("setclock:ERR"));
                     }
                 }
+                else if (text == "diagtree")
+                {
+                    var tree = new StringBuilder("diagtree:");
+                    foreach (int[] d in Diagnostics)
+                    {
+                        tree.Append(d[0].ToString("X4") + "," + d[1] + "," + (d[2] >= 0 ? d[2].ToString() : "") + ";");
+                    }
+                    replies.Add(Line(tree.ToString()));
+                }
+                else if (text.StartsWith("diag:", StringComparison.Ordinal))
+                {
+                    int code = int.Parse(text.Substring(5), NumberStyles.HexNumber);
+                    replies.Add(Binary("diag:" + code.ToString("X4") + ":" + DiagnosticValues(code).Length + ":", DiagnosticValues(code)));
+                }
+                else if (text.StartsWith("diagset:", StringComparison.Ordinal))
+                {
+                    string[] f = text.Split(':');
+                    int code = int.Parse(f[1], NumberStyles.HexNumber);
+                    OutputStates[int.Parse(f[2])] = f[3] == "1";
+                    replies.Add(Binary("diag:" + code.ToString("X4") + ":" + DiagnosticValues(code).Length + ":", DiagnosticValues(code)));
+                }
                 else if (text == "clearlog:events.log")
                 {
                     foreach (byte[] log in EventLog)
@@ -250,6 +302,63 @@ namespace DeviceStandIn
                     }
                 }
             }
+        }
+
+        /// <summary>A diagnostic code's values as typed fields (see the list of requests).</summary>
+        private byte[] DiagnosticValues(int code)
+        {
+            var fields = new List<byte[]>();
+            int count;
+            switch (code)
+            {
+                case 0x0101: fields.Add(Bool(BatteryConnected)); break;
+                case 0x0104: fields.Add(Int(BatteryMillivolts)); break;
+                case 0x0201: fields.Add(Bool(MainPower)); break;
+                case 0x0202: fields.Add(Int(MainMillivolts)); break;
+                case 0x0402: foreach (int t in OutputTypes) fields.Add(Int(t)); break;
+                case 0x0401: foreach (bool on in OutputStates) fields.Add(Bool(on)); break;
+                case 0x0504: foreach (int t in ZoneTypes) fields.Add(Int(t)); break;
+                case 0x0501: foreach (bool alarm in ZoneAlarms) fields.Add(Bool(alarm)); break;
+                case 0x0701: fields.Add(Int(GsmLevel * 20)); break;
+                case 0x0702: fields.Add(Text(Operator)); break;
+                case 0x0801:
+                    for (int i = 0; i < PartitionStates.Length; i++)
+                    {
+                        fields.Add(Int(PartitionStates[i]));
+                        fields.Add(Int(PartitionModes[i]));
+                    }
+                    break;
+                case 0x0901: foreach (uint t in Troubles) fields.Add(Int((int)t)); break;
+            }
+            // The partition list counts partitions (two fields each), the others their fields.
+            count = code == 0x0801 ? PartitionStates.Length : fields.Count;
+            var data = new MemoryStream();
+            data.WriteByte((byte)count);
+            data.WriteByte((byte)(count >> 8));
+            foreach (byte[] f in fields)
+            {
+                data.Write(f, 0, f.Length);
+            }
+            return data.ToArray();
+        }
+
+        private static byte[] Bool(bool value)
+        {
+            return new byte[] { 1, (byte)(value ? 1 : 0) };
+        }
+
+        private static byte[] Int(int value)
+        {
+            return new byte[] { 2, (byte)value, (byte)(value >> 8), (byte)(value >> 16), (byte)(value >> 24) };
+        }
+
+        private static byte[] Text(string value)
+        {
+            byte[] text = Encoding.ASCII.GetBytes(value);
+            byte[] field = new byte[text.Length + 2];
+            field[0] = 3;
+            Array.Copy(text, 0, field, 1, text.Length);
+            return field;
         }
 
         private static byte[] Line(string text)

@@ -154,6 +154,63 @@ namespace NordaVex.Tests
             }
             File.Delete(csv);
         }
+
+        private static string[] ShownTexts(Control parent)
+        {
+            return Descendants(parent).Where(c => c.Visible && (c is Label || c is Button)).Select(c => c.Text).ToArray();
+        }
+
+        private static void Select(TreeView tree, string text)
+        {
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == text);
+        }
+
+        [Fact]
+        public void DiagnosticsShowTheDeviceValuesAndRefresh()
+        {
+            var device = new StandInDevice(19, 7);
+            device.ZoneAlarms[1] = true;
+            device.PartitionStates[0] = 0;
+            device.PartitionModes[0] = 2;
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = StartWithDevice(server))
+            {
+                form.Call("DTmenuItem_Click", null, EventArgs.Empty);
+                PumpUntil(() => OpenForm<Diagnostic.DiagnosticWindow>() != null);
+                var window = OpenForm<Diagnostic.DiagnosticWindow>();
+                var tree = (TreeView)window.Get("tree");
+                var panel = (Panel)window.Get("work_panel");
+                string[] d = Form1.DiagnosticStrings;
+                Assert.Equal(new[] { d[7], d[10], d[13], d[17], d[18], d[15] }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+                Select(tree, d[7]);
+                PumpUntil(() => ShownTexts(panel).Contains("14.100 V"));
+                Assert.Contains("13.250 V", ShownTexts(panel));
+                Assert.Equal(2, ShownTexts(panel).Count(t => t == d[45]));
+
+                Select(tree, d[13]);
+                PumpUntil(() => ShownTexts(panel).Contains(d[59]));
+                Assert.Equal(new[] { "Z1", "Z2", "Z3" }, ShownTexts(panel).Where(t => t.StartsWith("Z") && t.Length == 2).ToArray());
+                Assert.Equal(2, ShownTexts(panel).Count(t => t == d[60]));
+                device.ZoneAlarms[0] = true;
+                window.Call("refresh_button_Click", null, EventArgs.Empty);
+                PumpUntil(() => ShownTexts(panel).Count(t => t == d[59]) == 2);
+
+                Select(tree, d[10]);
+                PumpUntil(() => ShownTexts(panel).Count(t => t == d[58]) == 2);
+                Button turnOn = Descendants(panel).OfType<Button>().First(b => b.Visible && b.Text == d[55]);
+                turnOn.Call("OnClick", EventArgs.Empty);
+                PumpUntil(() => ShownTexts(panel).Contains(d[57]));
+                Assert.True(device.OutputStates[0]);
+
+                Select(tree, d[17]);
+                PumpUntil(() => ShownTexts(panel).Contains(d[61]));
+                Assert.Contains(d[68], ShownTexts(panel));
+                Assert.Contains(d[52] + " 1", ShownTexts(panel));
+
+                window.Close();
+            }
+        }
     }
 
     internal static class ObjectAccess

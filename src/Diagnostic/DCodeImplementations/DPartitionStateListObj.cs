@@ -83,9 +83,80 @@ namespace Diagnostic.DCodeImplementations
 			this.WorkGround_panel.Controls.Add(this.changestate_label);
 		}
 
+		/// <summary>
+		/// One row per partition: its name, its state (an int: DiagnosticStrings[61 + state],
+		/// ARMED, DISARMED, PENDING TO DISARM, PENDING TO ARM) and how it last changed (an int:
+		/// DiagnosticStrings[66 + mode], -Not used-, by iButton ... by keyfob); a value past the
+		/// list shows -unknown- (65).
+		/// </summary>
 		public unsafe string DataParser( sbyte* buffer, sbyte answerType )
 		{
-			throw new NotImplementedException( "Device tools: set the clock, device info, diagnostics, event log" );
+			Label name = null;
+			Label state = null;
+			Label change = null;
+			int size = NordaVex.Module1.ParseLen( buffer);
+			int currentdelta = this.name_label.Height + 10;
+			int TempDist = 2;
+
+			for( int i = 0; i < size; i++)
+			{
+				if( i >= this.PartitionNameList.Count - 1)
+				{
+					name = NewRowLabel( 0);
+					this.PartitionNameList.Add( name);
+					state = NewRowLabel( this.WorkGround_panel.Width/3);
+					this.PartitionStateList.Add( state);
+					change = NewRowLabel( this.WorkGround_panel.Width/3*2);
+					this.PartitionChangeStateList.Add( change);
+				}
+				name = (Label)this.PartitionNameList[i + 1];
+				state = (Label)this.PartitionStateList[i + 1];
+				change = (Label)this.PartitionChangeStateList[i + 1];
+				name.Top = currentdelta;
+				state.Top = currentdelta;
+				change.Top = currentdelta;
+				name.Text = NordaVex.Form1.DiagnosticStrings[52] + " " + (i + 1).ToString();
+
+				if( buffer[TempDist] == 2)
+				{
+					uint value = NordaVex.Module1.ParseInt( buffer + TempDist + 1);
+					state.Text = NordaVex.Form1.DiagnosticStrings[value <= 3 ? 61 + (int)value : 65];
+					state.ForeColor = value == 0 ? Color.IndianRed : value == 1 ? Color.Green : SystemColors.ControlDarkDark;
+				}
+				else
+				{
+					state.ForeColor = Color.IndianRed;
+					state.Text = NordaVex.Form1.DiagnosticStrings[6];
+				}
+				TempDist += 5;
+
+				if( buffer[TempDist] == 2)
+				{
+					uint mode = NordaVex.Module1.ParseInt( buffer + TempDist + 1);
+					change.Text = NordaVex.Form1.DiagnosticStrings[mode <= 8 ? 66 + (int)mode : 65];
+				}
+				else
+				{
+					change.Text = NordaVex.Form1.DiagnosticStrings[6];
+				}
+				TempDist += 5;
+				currentdelta += name.Height + 10;
+			}
+
+			this.WorkGround_panel.Height = currentdelta;
+			return "";
+		}
+
+		private Label NewRowLabel( int x)
+		{
+			Label label = new Label();
+			label.AutoSize = false;
+			label.Location = new Point( x, 0);
+			label.Size = new Size( this.WorkGround_panel.Width/3, 13);
+			label.TextAlign = ContentAlignment.MiddleCenter;
+			label.ForeColor = SystemColors.ControlDarkDark;
+			this.WorkGround_panel.Controls.Add( label);
+			return label;
 		}
 	}
 }

@@ -82,9 +82,65 @@ namespace Diagnostic.DCodeImplementations
             }
         }
 
+        /// <summary>
+        /// The zones (or outputs) the device has: one int field each, its type, 0 for one not in
+        /// use. Values keeps which are in use and Types their types, for the lists of the same
+        /// group; the label column shows objId and the number of each one in use.
+        /// </summary>
         public unsafe string DataParser(sbyte* buffer, sbyte answerType)
         {
-            throw new NotImplementedException("Device tools: set the clock, device info, diagnostics, event log");
+            Label number;
+            string output = "";
+            int currentHeightLocalizationInWorkGround = 5;
+            int len = Module1.ParseLen(buffer);
+            int buffOffset = 2;
+
+            this.Values.Clear();
+            this.Types.Clear();
+            number = (Label)this.ZoneList[0];
+            number.Location = new System.Drawing.Point(0, currentHeightLocalizationInWorkGround);
+            number.Visible = true;
+            currentHeightLocalizationInWorkGround = currentHeightLocalizationInWorkGround + (number.Height + 10);
+
+            for (int i = 0; i < len; i++)
+            {
+                if (i >= this.ZoneList.Count - 1)
+                {
+                    number = new Label();
+                    number.AutoSize = false;
+                    number.Size = new System.Drawing.Size(this.WorkGround_panel.Width, 13);
+                    number.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+                    number.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+                    number.Visible = false;
+                    this.WorkGround_panel.Controls.Add(number);
+                    this.ZoneList.Add(number);
+                }
+                number = (Label)this.ZoneList[i + 1];
+                number.Location = new System.Drawing.Point(0, currentHeightLocalizationInWorkGround);
+                if (buffer[buffOffset] == 2)
+                {
+                    uint type = Module1.ParseInt(buffer + buffOffset + 1);
+                    this.Values.Add(type != 0);
+                    this.Types.Add((sbyte)type);
+                    number.Text = this.objId + (i + 1).ToString();
+                    number.Visible = type != 0;
+                    if (type != 0)
+                    {
+                        currentHeightLocalizationInWorkGround = currentHeightLocalizationInWorkGround + (number.Height + 10);
+                    }
+                }
+                else
+                {
+                    output = "Unexpected format";
+                    this.Values.Add(false);
+                    this.Types.Add((sbyte)0);
+                    number.Visible = false;
+                }
+                buffOffset = buffOffset + 5;
+            }
+
+            this.WorkGround_panel.Height = currentHeightLocalizationInWorkGround;
+            return output;
         }
     }
 }
