@@ -78,6 +78,7 @@ namespace NordaVex.Tests
                 // A second click renews the same window.
                 form.Call("CommandINFO_Click", null, EventArgs.Empty);
                 Assert.Same(window, form.controlsList[4]);
+                window.Close();
             }
         }
 
