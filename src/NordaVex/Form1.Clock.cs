@@ -5,8 +5,9 @@ namespace NordaVex
 {
     /// <summary>
     /// The device clock over USB: "setclock:&lt;Year&gt;:&lt;Month&gt;:&lt;Day&gt;:&lt;Hour&gt;:&lt;Minute&gt;\r"
-    /// (the remote request's text), answered "setclock:OK:&lt;the device's clock&gt;" or "setclock:ERR"
-    /// (stubs/DeviceStandIn/StandInDevice.cs).
+    /// (the remote request's text, as ESIM4 sends it), answered "setclock:OK" or "setclock:ERR";
+    /// after a set the clock is read back with "diag\r" ("diag:...;clock=&lt;YYYY-MM-DD hh:mm&gt;;")
+    /// and shown in the clock window (stubs/DeviceStandIn/StandInDevice.cs).
     /// </summary>
     public partial class Form1
     {
@@ -38,23 +39,37 @@ namespace NordaVex
             string data = new string(buffer);
             if (data.StartsWith("setclock:"))
             {
-                string answer = data.TrimEnd('\r', '\n');
-                Invoke(new MethodInvoker(() =>
+                if (data.StartsWith("setclock:OK"))
                 {
-                    DevicePageStatus(true);
-                    string shown = answer.StartsWith("setclock:OK") ? clock_set + " " + answer.Substring(Math.Min(answer.Length, "setclock:OK:".Length)) : SetClockErr_str;
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        ClockSettings clock = open as ClockSettings;
-                        if (clock != null)
-                        {
-                            clock.ShowDeviceClock(shown);
-                        }
-                    }
-                }));
+                    HidSend("diag\r");
+                }
+                else
+                {
+                    Invoke(new MethodInvoker(() => ShowClockAnswer(SetClockErr_str)));
+                }
+                return true;
+            }
+            if (data.StartsWith("diag:") && data.Contains("clock="))
+            {
+                string clock = data.Substring(data.IndexOf("clock=") + 6).Split(';')[0];
+                Invoke(new MethodInvoker(() => ShowClockAnswer(clock_set + " " + clock)));
                 return true;
             }
             return HidEventLogAnswer(buffer) || HidDiagnosticAnswer(buffer);
+        }
+
+        /// <summary>The clock set is over: the clock windows show the device's answer.</summary>
+        private void ShowClockAnswer(string shown)
+        {
+            DevicePageStatus(true);
+            foreach (Form open in Application.OpenForms)
+            {
+                ClockSettings clock = open as ClockSettings;
+                if (clock != null)
+                {
+                    clock.ShowDeviceClock(shown);
+                }
+            }
         }
     }
 }

@@ -9,12 +9,12 @@ namespace NordaVex
 {
     /// <summary>
     /// The diagnostics of the USB device (stubs/DeviceStandIn/StandInDevice.cs):
-    ///   "diagtree\r" -> "diagtree:&lt;code&gt;,&lt;section&gt;,&lt;group&gt;;..." (hex code, DiagnosticStrings
+    ///   "dcodetree\r" -> "diagtree:&lt;code&gt;,&lt;section&gt;,&lt;group&gt;;..." (hex code, DiagnosticStrings
     ///                  indexes of its section and group, an empty group for none);
-    ///   "diag:&lt;code&gt;\r" -> "diag:&lt;code&gt;:&lt;len&gt;:&lt;escaped data&gt;" with the typed fields
+    ///   "dcode:&lt;code&gt;\r" -> "dcode:&lt;code&gt;:&lt;len&gt;:&lt;escaped data&gt;" with the typed fields
     ///                  Module1.ParseLen/ParseInt/ParseBoolean/ParseFloat read;
-    ///   "diagset:&lt;code&gt;:&lt;index&gt;:&lt;0|1&gt;\r" turns an output; the device answers with the
-    ///                  code's new "diag:" data.
+    ///   "dcodeset:&lt;code&gt;:&lt;index&gt;:&lt;0|1&gt;\r" turns an output; the device answers with the
+    ///                  code's new "dcode:" data.
     /// </summary>
     public partial class Form1
     {
@@ -25,7 +25,7 @@ namespace NordaVex
         {
             if (SelectedDevicePage == 0 && CheckHidConnection() != 0)
             {
-                HidSend("diagtree\r");
+                HidSend("dcodetree\r");
             }
         }
 
@@ -54,7 +54,7 @@ namespace NordaVex
             {
                 foreach (int code in codes)
                 {
-                    HidSend("diag:" + code.ToString("X4") + "\r");
+                    HidSend("dcode:" + code.ToString("X4") + "\r");
                 }
             }
         }
@@ -63,7 +63,7 @@ namespace NordaVex
         {
             if (connectionId == 0 && usbtool.HidConnected)
             {
-                HidSend("diagset:" + code.ToString("X4") + ":" + index + ":" + (on ? 1 : 0) + "\r");
+                HidSend("dcodeset:" + code.ToString("X4") + ":" + index + ":" + (on ? 1 : 0) + "\r");
             }
         }
 
@@ -71,10 +71,10 @@ namespace NordaVex
         private unsafe bool HidDiagnosticAnswer(sbyte* buffer)
         {
             string data = new string(buffer);
-            if (data.StartsWith("diagtree:"))
+            if (data.StartsWith("dcodetree:"))
             {
                 List<int[]> associations = new List<int[]>();
-                foreach (string entry in data.Substring(9).TrimEnd('\r', '\n').Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string entry in data.Substring(10).TrimEnd('\r', '\n').Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] f = entry.Split(',');
                     associations.Add(new int[] { int.Parse(f[0], NumberStyles.HexNumber), int.Parse(f[1]), f[2] == "" ? -1 : int.Parse(f[2]) });
@@ -82,7 +82,7 @@ namespace NordaVex
                 Invoke(new MethodInvoker(() => OpenDiagnosticWindow(associations)));
                 return true;
             }
-            if (data.StartsWith("diag:"))
+            if (data.StartsWith("dcode:"))
             {
                 string[] head = data.Split(':');
                 int code = int.Parse(head[1], NumberStyles.HexNumber);

@@ -160,6 +160,7 @@ namespace NordaVex
             ParseSmartId(data, 0);
             ParseTemperatureInfo(data, 0);
             ParseNstPacket(data, 0);
+            HidRFAnswer(data);
             Invoke(new MethodInvoker(() => ParseFWManagerResponse(data, 0)));
             HidUDatabase(data);
         }
@@ -175,7 +176,9 @@ namespace NordaVex
             ParseTemperatureInfo(data, 0);
             ParseNstPacket(data, 0);
             ParseLightPacket(data, 0);
+            HidRFAnswer(data);
             HidUDatabase(data);
+            Invoke(new MethodInvoker(() => AudioMsgReceived(data, 0)));
         }
 
         public unsafe void HidDataParserET08(sbyte* buffer)
@@ -223,6 +226,7 @@ namespace NordaVex
             ParseSmartId(data, 0);
             ParseTemperatureInfo(data, 0);
             HidUDatabase(data);
+            Invoke(new MethodInvoker(() => AudioMsgReceived(data, 0)));
         }
 
         public unsafe void HidDataParserE4(sbyte* buffer)

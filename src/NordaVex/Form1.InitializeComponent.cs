@@ -17098,6 +17098,7 @@ namespace NordaVex
             this.CommandCLEARLOG.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStrip1.Items.Add(this.CommandCLEARLOG);
             this.CommandWIRELESS.Text = "Add/Remove Wireless Devices";
+            this.CommandWIRELESS.Click += new System.EventHandler(this.CommandWIRELESS_Click);
             this.CommandWIRELESS.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStrip1.Items.Add(this.CommandWIRELESS);
             this.CommandWIZARD.Text = "Launch Quick Start Guide";
@@ -17318,6 +17319,8 @@ namespace NordaVex
             this.CommandLOADFILE.Click += this.CommandLOADFILE_Click;
             this.CommandLOG.Click += this.CommandLOG_Click;
             this.CommandSAVEFILE.Click += this.CommandSAVEFILE_Click;
+            this.loadConfigToolStripMenuItem.Click += this.CommandLOADFILE_Click;
+            this.saveConfigToolStripMenuItem.Click += this.CommandSAVEFILE_Click;
             this.CommandWIZARD.Click += this.CommandWIZARD_Click;
             this.ConfigButton.Click += this.ConfigButton_Click;
             this.HelpButton.Click += this.HelpButton_Click;
@@ -17464,6 +17467,7 @@ namespace NordaVex
             this.radioButton94.CheckedChanged += this.radioButton94_CheckedChanged;
             this.textBox351.TextChanged += this.textBox351_TextChanged;
             this.toolStripButton1.Click += this.toolStripButton1_Click;
+            this.checkFirmwareUpdatesToolStripMenuItem.Click += this.checkFirmwareUpdatesToolStripMenuItem_Click;
             this.DTmenuItem.Click += this.DTmenuItem_Click;
             this.eSIM210ToolStripMenuItem.Click += this.eSIM210ToolStripMenuItem_Click;
             this.eSIM320ToolStripMenuItem.Click += this.eSIM320ToolStripMenuItem_Click;

@@ -25,15 +25,37 @@
 //   cfgparam:<len>:<escaped packet>\r (P) -> cfgparam:OK\r\n (ET083 parameter packet, kept as received)
 //   getlog:<server>\r (P)               -> log:<server>:2560:<escaped 256 records of 10 bytes>\n
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
-//   setclock:<Y>:<M>:<D>:<h>:<m>\r (P)  -> setclock:OK:<yyyy.MM.dd HH:mm>\r\n (the device's clock, which runs on
-//                                          from the time set), setclock:ERR\r\n for a date that does not exist
-//   diagtree\r (P)                      -> diagtree:<code>,<section>,<group>;...\r\n, the device's diagnostic codes
+// Wireless devices (P; the answers are the lines Form1.ParseRFpacket reads from a remote device):
+//   rfadd:<id>:<type>\r                 -> rfadd:<id>:OK\r\n when <id> (8 hex digits) is not paired and
+//                                          fewer than 16 are (it is paired), else rfadd:<id>:ERR\r\n
+//   rfremove:<id>\r                     -> rfremove:<id>:OK|ERR\r\n
+//   rftest:<id>\r                       -> rftest:<id>:OK\r\n, or rftest:<id>:not found\r\n
+//   rflist\r                            -> rfnode:<id>:<type>\r\n per paired device
+//   status\r also answers LIGHTM:<id>;<lux>;\r\n per paired device with a light level (LightLevels).
+//   setclock:<YYYY>:<MM>:<DD>:<hh>:<mm>\r (P) -> setclock:OK\r\n, the device's clock is set (the fields
+//                                          in RemoteSetClock's order); setclock:ERR\r\n for a bad date
+//   diag\r (P)                          -> diag:gsmlevel=<n>;temp=<t>;clock=<YYYY-MM-DD hh:mm>;\r\n
+//   audiolist\r (P)                     -> audiolist:<address>:<size>;...\r\n, the voice tracks kept
+//   audiowrite:<address>:<len>:<escaped data>\r (P) -> audiowrite:OK\r\n (track kept), else audiowrite:ERR\r\n
+//   audiodelete:<address>\r (P)         -> audiodelete:OK\r\n, audiodelete:ERR\r\n when no such track
+//   udbread\r (P)                       -> for each user record udb:<index>:<offset>:<hex of 16 bytes>\r\n
+//                                          (offsets 0, 16, 32, 48; the record's byte 48 is its crc8 over
+//                                          bytes 0..47), then udbend:<count>\r\n
+//   udbwrite:<index>:<104 hex chars>\r (P) -> udbwrite:<index>:OK\r\n when byte 48 is the crc8 of
+//                                          bytes 0..47 (the record is kept), else udbwrite:<index>:ERR\r\n
+//   udbclear\r (P)                      -> udbclear:OK\r\n, every record gone
+//   ptstatus\r (P)                      -> ptstatus:<0|1>\r\n
+//   datafw:<offset>:<len>:<escaped data>\r (P) -> datafw:<offset>:OK\r\n (kept at offset), else datafw:<offset>:ERR\r\n
+//   writefw:<len>\r (P)                 -> writefw:OK\r\n when len bytes were received: the firmware is
+//                                          installed, which leaves the configuration image cleared;
+//                                          else writefw:ERR\r\n
+//   dcodetree\r (P)                     -> dcodetree:<code>,<section>,<group>;...\r\n, the device's diagnostic codes
 //                                          (hex) with the DiagnosticStrings indexes of their section and
 //                                          group (an empty group for none), from Diagnostics
-//   diag:<code>\r (P)                   -> diag:<code>:<len>:<escaped data>\n, the code's values as typed fields:
+//   dcode:<code>\r (P)                  -> dcode:<code>:<len>:<escaped data>\n, the code's values as typed fields:
 //                                          2-byte count (LE), then per field a type byte and its value:
 //                                          1 bool (1 byte), 2 int (4 bytes LE), 9 float (4 bytes), 3 text (NUL-ended)
-//   diagset:<code>:<index>:<0|1>\r (P)  -> turns output <index> off/on; answered as diag:<code>
+//   dcodeset:<code>:<index>:<0|1>\r (P) -> turns output <index> off/on; answered as dcode:<code>
 // Anything else -> Err:<line>\r\n.
 using System;
 using System.Collections.Generic;
@@ -61,6 +83,20 @@ namespace DeviceStandIn
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
         public byte[] LastParamPacket;
+        // Paired wireless devices (ID -> type) and the light level each light sensor measures.
+        public readonly Dictionary<string, int> RfDevices = new Dictionary<string, int>();
+        public readonly Dictionary<string, string> LightLevels = new Dictionary<string, string>();
+        // The device's clock; set by setclock:, it runs on from then with the host's time.
+        public DateTime Clock = new DateTime(2000, 1, 1);
+        private DateTime clockSetAt = DateTime.Now;
+        // Voice tracks by address.
+        public SortedDictionary<int, byte[]> Audio = new SortedDictionary<int, byte[]>();
+        // User database records (52 bytes each, byte 48 their crc8) by index.
+        public SortedDictionary<int, byte[]> Users = new SortedDictionary<int, byte[]>();
+        public bool PTStatus;
+        // Firmware being received and the last one installed.
+        public MemoryStream FirmwareUpload = new MemoryStream();
+        public byte[] InstalledFirmware;
         // Diagnostics: the codes the device reports (code, section, group as DiagnosticStrings
         // indexes, -1 for no group) and the values they read.
         public List<int[]> Diagnostics = new List<int[]>
@@ -85,9 +121,6 @@ namespace DeviceStandIn
         // Per partition, the trouble bits DParamTroublesList reads (bit 0 AC loss, 1 low battery ...).
         public uint[] Troubles = { 0 };
         public string Operator = "LT-TEST";
-        // The device's clock: the time set and when it was set; it runs on from there.
-        private DateTime clockBase = DateTime.Now;
-        private DateTime clockSetAt = DateTime.Now;
         // The requests this device received, in order (each line without its terminator).
         public readonly List<string> Received = new List<string>();
 
@@ -128,18 +161,6 @@ namespace DeviceStandIn
         {
             int start = text.IndexOf(key, StringComparison.Ordinal) + key.Length;
             return text.Substring(start, text.IndexOf(';', start) - start);
-        }
-
-        /// <summary>The device's clock now.</summary>
-        public DateTime Clock
-        {
-            get
-            {
-                lock (this)
-                {
-                    return clockBase + (DateTime.Now - clockSetAt);
-                }
-            }
         }
 
         /// <summary>A new connection: the device is locked again.</summary>
@@ -188,6 +209,45 @@ namespace DeviceStandIn
                     replies.Add(Line("RTTEMP:" + Temperature));
                     replies.Add(Line("usernst:" + Nst.ToString(CultureInfo.InvariantCulture)));
                     replies.Add(Line("gsmlevel=" + GsmLevel));
+                    foreach (KeyValuePair<string, string> light in LightLevels)
+                    {
+                        if (RfDevices.ContainsKey(light.Key))
+                        {
+                            replies.Add(Line("LIGHTM:" + light.Key + ";" + light.Value + ";"));
+                        }
+                    }
+                }
+                else if (text.StartsWith("rfadd:", StringComparison.Ordinal))
+                {
+                    string[] f = text.Substring(6).Split(':');
+                    uint id;
+                    int type = 0;
+                    bool ok = f[0].Length == 8 && uint.TryParse(f[0], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out id)
+                        && !RfDevices.ContainsKey(f[0]) && RfDevices.Count < 16 && (f.Length < 2 || int.TryParse(f[1], out type));
+                    if (ok)
+                    {
+                        RfDevices[f[0]] = type;
+                    }
+                    replies.Add(Line("rfadd:" + f[0] + ":" + (ok ? "OK" : "ERR")));
+                }
+                else if (text.StartsWith("rfremove:", StringComparison.Ordinal))
+                {
+                    string id = text.Substring(9);
+                    bool ok = RfDevices.Remove(id);
+                    LightLevels.Remove(id);
+                    replies.Add(Line("rfremove:" + id + ":" + (ok ? "OK" : "ERR")));
+                }
+                else if (text.StartsWith("rftest:", StringComparison.Ordinal))
+                {
+                    string id = text.Substring(7);
+                    replies.Add(Line("rftest:" + id + ":" + (RfDevices.ContainsKey(id) ? "OK" : "not found")));
+                }
+                else if (text == "rflist")
+                {
+                    foreach (KeyValuePair<string, int> node in RfDevices)
+                    {
+                        replies.Add(Line("rfnode:" + node.Key + ":" + node.Value));
+                    }
                 }
                 else if (text == "smartid")
                 {
@@ -230,41 +290,43 @@ namespace DeviceStandIn
                 }
                 else if (text.StartsWith("setclock:", StringComparison.Ordinal))
                 {
-                    string[] f = text.Split(':');
-                    int y, mo, d, h, mi;
-                    if (f.Length == 6 && int.TryParse(f[1], out y) && int.TryParse(f[2], out mo) && int.TryParse(f[3], out d)
-                        && int.TryParse(f[4], out h) && int.TryParse(f[5], out mi) && y >= 1 && y <= 9999 && mo >= 1 && mo <= 12
-                        && d >= 1 && d <= DateTime.DaysInMonth(y, mo) && h < 24 && mi < 60 && h >= 0 && mi >= 0)
+                    DateTime clock;
+                    if (DateTime.TryParseExact(text.Substring(9), "yyyy:MM:dd:HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out clock))
                     {
-                        clockBase = new DateTime(y, mo, d, h, mi, 0);
+                        Clock = clock;
                         clockSetAt = DateTime.Now;
-                        replies.Add(Line("setclock:OK:" + Clock.ToString("yyyy.MM.dd HH:mm", CultureInfo.InvariantCulture)));
+                        replies.Add(Line("setclock:OK"));
                     }
                     else
                     {
                         replies.Add(Line("setclock:ERR"));
                     }
                 }
-                else if (text == "diagtree")
+                else if (text == "dcodetree")
                 {
-                    var tree = new StringBuilder("diagtree:");
+                    var tree = new StringBuilder("dcodetree:");
                     foreach (int[] d in Diagnostics)
                     {
                         tree.Append(d[0].ToString("X4") + "," + d[1] + "," + (d[2] >= 0 ? d[2].ToString() : "") + ";");
                     }
                     replies.Add(Line(tree.ToString()));
                 }
-                else if (text.StartsWith("diag:", StringComparison.Ordinal))
+                else if (text.StartsWith("dcode:", StringComparison.Ordinal))
                 {
-                    int code = int.Parse(text.Substring(5), NumberStyles.HexNumber);
-                    replies.Add(Binary("diag:" + code.ToString("X4") + ":" + DiagnosticValues(code).Length + ":", DiagnosticValues(code)));
+                    int code = int.Parse(text.Substring(6), NumberStyles.HexNumber);
+                    replies.Add(Binary("dcode:" + code.ToString("X4") + ":" + DiagnosticValues(code).Length + ":", DiagnosticValues(code)));
                 }
-                else if (text.StartsWith("diagset:", StringComparison.Ordinal))
+                else if (text.StartsWith("dcodeset:", StringComparison.Ordinal))
                 {
                     string[] f = text.Split(':');
                     int code = int.Parse(f[1], NumberStyles.HexNumber);
                     OutputStates[int.Parse(f[2])] = f[3] == "1";
-                    replies.Add(Binary("diag:" + code.ToString("X4") + ":" + DiagnosticValues(code).Length + ":", DiagnosticValues(code)));
+                    replies.Add(Binary("dcode:" + code.ToString("X4") + ":" + DiagnosticValues(code).Length + ":", DiagnosticValues(code)));
+                }
+                else if (text == "diag")
+                {
+                    replies.Add(Line("diag:gsmlevel=" + GsmLevel + ";temp=" + Temperature + ";clock="
+                        + (Clock + (DateTime.Now - clockSetAt)).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + ";"));
                 }
                 else if (text == "clearlog:events.log")
                 {
@@ -273,6 +335,97 @@ namespace DeviceStandIn
                         Array.Clear(log, 0, log.Length);
                     }
                     replies.Add(Line("clearlog:OK"));
+                }
+                else if (text == "audiolist")
+                {
+                    var list = new StringBuilder("audiolist:");
+                    foreach (KeyValuePair<int, byte[]> track in Audio)
+                    {
+                        list.Append(track.Key + ":" + track.Value.Length + ";");
+                    }
+                    replies.Add(Line(list.ToString()));
+                }
+                else if (text.StartsWith("audiowrite:", StringComparison.Ordinal))
+                {
+                    int colon = text.IndexOf(':', 11);
+                    int address;
+                    byte[] data = colon > 0 && int.TryParse(text.Substring(11, colon - 11), out address)
+                        ? Payload(line, text.Substring(0, colon + 1)) : null;
+                    if (data != null)
+                    {
+                        Audio[int.Parse(text.Substring(11, colon - 11))] = data;
+                    }
+                    replies.Add(Line(data != null ? "audiowrite:OK" : "audiowrite:ERR"));
+                }
+                else if (text.StartsWith("audiodelete:", StringComparison.Ordinal))
+                {
+                    int address;
+                    replies.Add(Line(int.TryParse(text.Substring(12), out address) && Audio.Remove(address) ? "audiodelete:OK" : "audiodelete:ERR"));
+                }
+                else if (text == "udbread")
+                {
+                    foreach (KeyValuePair<int, byte[]> user in Users)
+                    {
+                        for (int offset = 0; offset < user.Value.Length; offset += 16)
+                        {
+                            int n = Math.Min(16, user.Value.Length - offset);
+                            replies.Add(Line("udb:" + user.Key + ":" + offset + ":" + BitConverter.ToString(user.Value, offset, n).Replace("-", "")));
+                        }
+                    }
+                    replies.Add(Line("udbend:" + Users.Count));
+                }
+                else if (text.StartsWith("udbwrite:", StringComparison.Ordinal))
+                {
+                    string[] f = text.Split(':');
+                    byte[] record = f.Length == 3 && f[2].Length == 104 ? new byte[52] : null;
+                    for (int i = 0; record != null && i < 52; i++)
+                    {
+                        record[i] = Convert.ToByte(f[2].Substring(i * 2, 2), 16);
+                    }
+                    bool ok = record != null && record[48] == Crc8(record, 48);
+                    if (ok)
+                    {
+                        Users[int.Parse(f[1])] = record;
+                    }
+                    replies.Add(Line("udbwrite:" + f[1] + (ok ? ":OK" : ":ERR")));
+                }
+                else if (text == "udbclear")
+                {
+                    Users.Clear();
+                    replies.Add(Line("udbclear:OK"));
+                }
+                else if (text == "ptstatus")
+                {
+                    replies.Add(Line("ptstatus:" + (PTStatus ? 1 : 0)));
+                }
+                else if (text.StartsWith("datafw:", StringComparison.Ordinal))
+                {
+                    int colon = text.IndexOf(':', 7);
+                    int offset = int.Parse(text.Substring(7, colon - 7));
+                    byte[] data = Payload(line, text.Substring(0, colon + 1));
+                    if (data != null && offset == FirmwareUpload.Length)
+                    {
+                        FirmwareUpload.Write(data, 0, data.Length);
+                        replies.Add(Line("datafw:" + offset + ":OK"));
+                    }
+                    else
+                    {
+                        replies.Add(Line("datafw:" + offset + ":ERR"));
+                    }
+                }
+                else if (text.StartsWith("writefw:", StringComparison.Ordinal))
+                {
+                    if (text.Substring(8) == FirmwareUpload.Length.ToString())
+                    {
+                        InstalledFirmware = FirmwareUpload.ToArray();
+                        Image = new byte[Image.Length];
+                        replies.Add(Line("writefw:OK"));
+                    }
+                    else
+                    {
+                        replies.Add(Line("writefw:ERR"));
+                    }
+                    FirmwareUpload = new MemoryStream();
                 }
                 else
                 {
@@ -359,6 +512,21 @@ namespace DeviceStandIn
             field[0] = 3;
             Array.Copy(text, 0, field, 1, text.Length);
             return field;
+        }
+
+        /// <summary>CRC-8, polynomial 0x07, initial 0, as the program's AudioCenter.crc8.</summary>
+        public static byte Crc8(byte[] data, int length)
+        {
+            byte crc = 0;
+            for (int i = 0; i < length; i++)
+            {
+                crc ^= data[i];
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = (byte)((crc & 0x80) != 0 ? (crc << 1) ^ 0x07 : crc << 1);
+                }
+            }
+            return crc;
         }
 
         private static byte[] Line(string text)

@@ -51,9 +51,9 @@ namespace NordaVex.Tests
                 ((DateTimePicker)clock.Get("date_picker")).Value = new DateTime(2024, 3, 7, 9, 5, 0);
                 ((DateTimePicker)clock.Get("time_picker")).Value = new DateTime(2024, 3, 7, 9, 5, 0);
                 clock.Call("set_button_Click", null, EventArgs.Empty);
-                PumpUntil(() => ((Label)clock.Get("status_label")).Text.Contains("2024.03.07 09:0"));
+                PumpUntil(() => ((Label)clock.Get("status_label")).Text.Contains("2024-03-07 09:0"));
                 Assert.Contains("setclock:2024:03:07:09:05", device.Received);
-                Assert.InRange(device.Clock, new DateTime(2024, 3, 7, 9, 5, 0), new DateTime(2024, 3, 7, 9, 6, 0));
+                Assert.Equal(new DateTime(2024, 3, 7, 9, 5, 0), device.Clock);
                 clock.Close();
             }
         }
