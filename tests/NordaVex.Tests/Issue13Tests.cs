@@ -47,13 +47,29 @@ namespace NordaVex.Tests
             {
                 form.Call("CommandCLOCK_Click", null, EventArgs.Empty);
                 ClockSettings clock = OpenForm<ClockSettings>();
-                clock.Field("pcClock_checkBox", false);
+                ((CheckBox)clock.Get("pcClock_checkBox")).Checked = false;
                 ((DateTimePicker)clock.Get("date_picker")).Value = new DateTime(2024, 3, 7, 9, 5, 0);
                 ((DateTimePicker)clock.Get("time_picker")).Value = new DateTime(2024, 3, 7, 9, 5, 0);
                 clock.Call("set_button_Click", null, EventArgs.Empty);
                 PumpUntil(() => ((Label)clock.Get("status_label")).Text.Contains("2024-03-07 09:0"));
                 Assert.Contains("setclock:2024:03:07:09:05", device.Received);
                 Assert.Equal(new DateTime(2024, 3, 7, 9, 5, 0), device.Clock);
+                clock.Close();
+            }
+        }
+
+        [Fact]
+        public void WizardClockWithADateThatDoesNotExistShowsTheError()
+        {
+            var device = new StandInDevice(19, 7);
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = StartWithDevice(server))
+            {
+                form.Call("CommandCLOCK_Click", null, EventArgs.Empty);
+                ClockSettings clock = OpenForm<ClockSettings>();
+                form.SetTimeFromWizard("2024", "02", "30", "10", "00");
+                PumpUntil(() => ((Label)clock.Get("status_label")).Text == form.SetClockErr_str);
+                Assert.Equal(new DateTime(2000, 1, 1), device.Clock);
                 clock.Close();
             }
         }
@@ -219,11 +235,6 @@ namespace NordaVex.Tests
         public static object Get(this object target, string name)
         {
             return target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(target);
-        }
-
-        public static void Field(this ClockSettings clock, string name, bool value)
-        {
-            ((CheckBox)clock.Get(name)).Checked = value;
         }
     }
 }
