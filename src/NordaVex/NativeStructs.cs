@@ -504,13 +504,14 @@ namespace NordaVex
     [StructLayout(LayoutKind.Explicit, Size = 5748)]
     public unsafe partial struct ET083Glob
     {
-        [FieldOffset(2780)] public int upsBatteryMaxVoltage;
-        [FieldOffset(2784)] public int upsBatteryMinVoltageHysteresis;
-        [FieldOffset(2788)] public int upsPowerMaxVoltage;
-        [FieldOffset(2792)] public int upsPowerMinVoltageHysteresis;
-        [FieldOffset(2796)] public int ups3VMaxVoltage;
-        [FieldOffset(2800)] public int ups3VMinVoltageHysteresis;
-        [FieldOffset(2804)] public int ups3VMaxVoltageSD;
+        [FieldOffset(2776)] public int upsBatteryMaxVoltage;
+        [FieldOffset(2780)] public int upsBatteryMinVoltageHysteresis;
+        [FieldOffset(2784)] public int upsPowerMaxVoltage;
+        [FieldOffset(2788)] public int upsPowerMinVoltageHysteresis;
+        [FieldOffset(2792)] public int ups3VMaxVoltage;
+        [FieldOffset(2796)] public int ups3VMinVoltageHysteresis;
+        [FieldOffset(2800)] public int ups3VMaxVoltageSD;
+        [FieldOffset(2804)] public int ups3VMinVoltageSDHysteresis;
         [FieldOffset(2950)] public sbyte opt_cond_power_max;
         [FieldOffset(3561)] public sbyte opt_cond_power_min;
         [FieldOffset(3613)] public fixed sbyte OutControlTitle1[16];
@@ -569,7 +570,6 @@ namespace NordaVex
         [FieldOffset(4976)] public byte Event08ModeGSM;
         [FieldOffset(5166)] public byte SettingsET083_ControlBits;
         [FieldOffset(5187)] public sbyte gsmProfileDependent;
-        [FieldOffset(5440)] public int ups3VMinVoltageSDHysteresis;
         [FieldOffset(5657)] public byte isUsingSep1;
         [FieldOffset(5658)] public fixed sbyte Sep1Message[32];
         [FieldOffset(5690)] public byte isUsingSep2;

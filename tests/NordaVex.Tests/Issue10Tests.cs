@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using DeviceStandIn;
 using NordaVex;
 using Xunit;
 
@@ -62,6 +63,15 @@ namespace NordaVex.Tests
                 form.et07_read_settings();
                 Assert.Equal("+37060000001", form.Field<TextBox>("textBox168").Text);
             }
+        }
+
+        [Fact]
+        public void Et083ReadChangedWrittenAndReadBack()
+        {
+            // textBox173 is shown from and saved to the same four bytes at 2776.
+            var device = new StandInDevice(22, 0);
+            BitConverter.GetBytes(12).CopyTo(device.Image, 2776);
+            Issue8cTests.ReadChangeWriteReadBack(device, "textBox173", image => BitConverter.ToInt32(image, 2776).ToString(), "13");
         }
 
         [Fact]
