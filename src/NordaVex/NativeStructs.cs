@@ -550,7 +550,6 @@ namespace NordaVex
         [FieldOffset(4162)] public byte smsMsgS3TimePeriod;
         [FieldOffset(4164)] public byte smsMsgS3Hours;
         [FieldOffset(4166)] public byte smsMsgS3Minutes;
-        [FieldOffset(4292)] public fixed sbyte DeviceEmail[24];
         [FieldOffset(4376)] public byte Event08ModeEth1;
         [FieldOffset(4460)] public byte Event08ModeEth2;
         [FieldOffset(4530)] public sbyte opt_cond_light_max;
@@ -569,6 +568,7 @@ namespace NordaVex
         [FieldOffset(4636)] public byte callVoIP;
         [FieldOffset(4976)] public byte Event08ModeGSM;
         [FieldOffset(5166)] public byte SettingsET083_ControlBits;
+        [FieldOffset(5167)] public fixed sbyte DeviceEmail[20];
         [FieldOffset(5187)] public sbyte gsmProfileDependent;
         [FieldOffset(5657)] public byte isUsingSep1;
         [FieldOffset(5658)] public fixed sbyte Sep1Message[32];
