@@ -5305,6 +5305,11 @@ namespace NordaVex
             this.dataTable39.Columns.Add("c7", typeof(bool));
             this.dataTable39.Columns.Add("c8", typeof(bool));
             this.dataTable39.Columns.Add("c9", typeof(bool));
+            // The user database's rows (UDatabase.UDatabaseManagement): No., relay, name, number.
+            this.dataTable1.Columns.Add("Nr", typeof(int));
+            this.dataTable1.Columns.Add("Relay", typeof(int));
+            this.dataTable1.Columns.Add("Name", typeof(string));
+            this.dataTable1.Columns.Add("Phone", typeof(string));
             this.dataTable4.Columns.Add("c0", typeof(string));
             this.dataTable4.Columns.Add("c1", typeof(string));
             this.dataTable4.Columns.Add("c2", typeof(string));
@@ -5463,17 +5468,22 @@ namespace NordaVex
             this.dataTableXYZ.Columns.Add("c7", typeof(bool));
             DataGridViewColumn col;
             this.dataGridView1.AllowUserToAddRows = false;
-            col = this.RelayNr;
-            col.HeaderText = "RelayNr";
+            this.dataGridView1.AutoGenerateColumns = false;
+            col = new DataGridViewTextBoxColumn();
+            col.HeaderText = "c0";
+            col.DataPropertyName = "Nr";
             this.dataGridView1.Columns.Add(col);
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "c1";
+            col.DataPropertyName = "Name";
             this.dataGridView1.Columns.Add(col);
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "c2";
+            col.DataPropertyName = "Phone";
             this.dataGridView1.Columns.Add(col);
-            col = new DataGridViewTextBoxColumn();
-            col.HeaderText = "c3";
+            col = this.RelayNr;
+            col.HeaderText = "RelayNr";
+            col.DataPropertyName = "Relay";
             this.dataGridView1.Columns.Add(col);
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "c4";
@@ -5535,6 +5545,7 @@ namespace NordaVex
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "c23";
             this.dataGridView1.Columns.Add(col);
+            this.dataGridView1.DataSource = this.dataTable1;
             this.dataGridView10.AllowUserToAddRows = false;
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "c0";
@@ -17335,6 +17346,7 @@ namespace NordaVex
             this.HelpButton.Click += this.HelpButton_Click;
             this.SetupButton.Click += this.SetupButton_Click;
             this.UpdateButton.Click += this.UpdateButton_Click;
+            this.button37.Click += this.button37_Click;
             this.button126.Click += this.button126_Click;
             this.button156.Click += this.button156_Click;
             this.button157.Click += this.button157_Click;

@@ -81,12 +81,12 @@ namespace UDatabase
                 this.table.Columns.Add("Name", typeof(string));
                 this.table.Columns.Add("Phone", typeof(string));
             }
-            // button36 read, button50 write, button51 delete all, button38 add a row,
-            // button106 load from a file, button107 save to a file.
-            ((Button)iniList[1]).Click += delegate { if (this.visible) this.ReadFromDevice(); };
-            ((Button)iniList[2]).Click += delegate { if (this.visible) this.DBstatus = 4; };
-            ((Button)iniList[3]).Click += delegate { if (this.visible) this.DeleteAllRecords(); };
-            ((Button)iniList[4]).Click += delegate { if (this.visible) this.AddRecord(1, "", ""); };
+            // As the page's texts name them (UpdateText_110): button36 Save To Device, button50 Add,
+            // button38 Remove All, button106 Load From File, button107 Save To File. Load From
+            // Device is Form1's button37.
+            ((Button)iniList[1]).Click += delegate { if (this.visible) this.DBstatus = 4; };
+            ((Button)iniList[2]).Click += delegate { if (this.visible) this.AddRecord(1, "", ""); };
+            ((Button)iniList[4]).Click += delegate { if (this.visible) this.DeleteAllRecords(); };
             ((Button)iniList[5]).Click += delegate
             {
                 OpenFileDialog dialog = new OpenFileDialog();
