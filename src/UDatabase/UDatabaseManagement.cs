@@ -82,10 +82,11 @@ namespace UDatabase
                 this.table.Columns.Add("Phone", typeof(string));
             }
             // As the page's texts name them (UpdateText_110): button36 Save To Device, button50 Add,
-            // button38 Remove All, button106 Load From File, button107 Save To File. Load From
-            // Device is Form1's button37.
+            // button51 Remove Selected, button38 Remove All, button106 Load From File, button107
+            // Save To File. Load From Device is Form1's button37.
             ((Button)iniList[1]).Click += delegate { if (this.visible) this.DBstatus = 4; };
             ((Button)iniList[2]).Click += delegate { if (this.visible) this.AddRecord(1, "", ""); };
+            ((Button)iniList[3]).Click += delegate { if (this.visible) this.RemoveSelected(); };
             ((Button)iniList[4]).Click += delegate { if (this.visible) this.DeleteAllRecords(); };
             ((Button)iniList[5]).Click += delegate
             {
@@ -144,6 +145,20 @@ namespace UDatabase
         public void DeleteAllRecords()
         {
             this.ClearRecords();
+            this.RenewTable();
+        }
+
+        /// <summary>
+        /// Removes the record of the grid's current row (the table's position on the form); the
+        /// next write leaves it off the device.
+        /// </summary>
+        private void RemoveSelected()
+        {
+            int index = this.MainObj.BindingContext[this.table].Position;
+            if (index < 0 || index >= this.records.Count)
+                return;
+            ((UDatabaseRecord)this.records[index]).Dispose();
+            this.records.RemoveAt(index);
             this.RenewTable();
         }
 

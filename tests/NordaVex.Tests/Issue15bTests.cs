@@ -78,6 +78,12 @@ namespace NordaVex.Tests
                 Assert.Equal("+37060000002", System.Text.Encoding.ASCII.GetString(device.Users[1], 0, 12));
                 Assert.Equal(1, device.Users[1][31]);
 
+                // Remove Selected takes the current row (Ann) off the grid.
+                grid.CurrentCell = grid[1, 0];
+                Click(form, "button51");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("Bob", grid[1, 0].FormattedValue);
+
                 // Remove All empties the grid; a database file loads into it.
                 File.WriteAllLines(file, new[] { "udb:0:0:" + BitConverter.ToString(ann, 0, 16).Replace("-", ""),
                     "udb:0:16:" + BitConverter.ToString(ann, 16, 16).Replace("-", ""),
