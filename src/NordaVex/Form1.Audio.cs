@@ -34,6 +34,21 @@ namespace NordaVex
             found.Show();
         }
 
+        /// <summary>
+        /// A configuration read of a voice-message model (264, 364, 251, 252) asks the device for
+        /// its track list; the answer shows it in the model's AudioCenter: over USB through
+        /// AudioMsgReceived, over the remote link through UploadRemoteDeviceAudioList (request 10).
+        /// </summary>
+        public void ReadAudioList(int connectionId, int deviceType)
+        {
+            if (deviceType != 7 && deviceType != 9 && deviceType != 12 && deviceType != 14)
+                return;
+            if (connectionId == 0)
+                HidRequest("audiolist\r");
+            else
+                RemoteCheckAudio();
+        }
+
         public void HidRequest(string text)
         {
             HidSend(text);
@@ -54,11 +69,17 @@ namespace NordaVex
             }
         }
 
-        /// <summary>The audio answers of a connection go to its AudioCenter of the page's model.</summary>
+        /// <summary>
+        /// The audio answers of a connection go to its AudioCenter of the page's model; a track
+        /// list shows that centre first, creating it the first time.
+        /// </summary>
         public unsafe void AudioMsgReceived(string data, int connectionId)
         {
             if (!(data.StartsWith("audiolist:") || data.StartsWith("audiowrite:") || data.StartsWith("audiodelete:")))
                 return;
+            // The list opens the window of the page's model, as the remote list does.
+            if (data.StartsWith("audiolist:"))
+                ShowAudioWindow(connectionId, ((byte*)buf99)[163956 + connectionId * 29484 + 5]);
             foreach (AudioCenter ac in AudioList)
             {
                 if (ac.ConnectionId == connectionId && ac.DeviceTipas == ((byte*)buf99)[163956 + connectionId * 29484 + 5])

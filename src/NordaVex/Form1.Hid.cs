@@ -264,7 +264,7 @@ namespace NordaVex
 
         /// <summary>
         /// On the UI thread, with the image at buf99 and its length at page+20560: the connected
-        /// model's read path for its version.
+        /// model's read path for its version, then a voice-message model's track list (ReadAudioList).
         /// </summary>
         private unsafe void HidReadConfig()
         {
@@ -329,6 +329,7 @@ namespace NordaVex
                     }
                     break;
             }
+            ReadAudioList(0, record[4]);
             DevicePageStatus(true);
         }
 

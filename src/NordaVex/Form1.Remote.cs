@@ -178,7 +178,8 @@ namespace NordaVex
 
         /// <summary>
         /// The remote image lands in the read area (buf99 + 0) with its length at page +20560;
-        /// the model's converter for the page's version then fills the config and the screens.
+        /// the model's converter for the page's version then fills the config and the screens, and a
+        /// voice-message model is asked for its track list (ReadAudioList).
         /// </summary>
         private unsafe void RemoteConfigToPage(byte[] image)
         {
@@ -226,6 +227,7 @@ namespace NordaVex
                     PrintRemoteMsg(VerNotsupportedMsg_str, false);
                     break;
             }
+            ReadAudioList(RemotePage, model);
         }
 
         /// <summary>
