@@ -79,6 +79,7 @@ namespace NordaVex
         /// </summary>
         public void UpdateText()
         {
+            DefaultText_unset();
             TextFromFile_messages();
             TextFromFile_110();
             TextFromFile_et08();

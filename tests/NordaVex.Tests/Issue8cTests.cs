@@ -102,6 +102,23 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Epir3BelowVersion7ReadFillsThePage()
+        {
+            // Below version 7 the page has one server: its caption heads the first channel's list,
+            // and a null caption there stopped the fill before the channels were shown.
+            var device = new StandInDevice(19, 5);
+            device.Image[3976] = 3;
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = Start(server))
+            {
+                form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+                PumpUntil(() => form.Field<ComboBox>("comboBox54").Text == "CSD");
+                Assert.Equal("Server", form.Field<TabPage>("tabPage168").Text);
+                Assert.Equal("Burglary Alarm/Restore", form.Field<System.Data.DataTable>("dataTable40").Rows[0][0]);
+            }
+        }
+
+        [Fact]
         public void ImageOfTheWrongSizeShowsCorruptedStructure()
         {
             var device = new StandInDevice(6, 10);
