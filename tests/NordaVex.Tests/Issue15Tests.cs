@@ -142,14 +142,14 @@ namespace NordaVex.Tests
 
         /// <summary>
         /// The firmware goes to the device in blocks with progress, after the PT status and the
-        /// configuration backup. The restore after the install (LoadConfigOnCurrentDevFWManager)
-        /// runs the ePIR3 read path, which stops in this tree at its empty combo boxes
-        /// (comboBox92-94 get their items nowhere), so it is not checked here.
+        /// configuration backup; the install clears the device's configuration and the backup is
+        /// then written back to it (LoadConfigOnCurrentDevFWManager).
         /// </summary>
         [Fact]
         public unsafe void FirmwareIsSentWithProgressAfterTheConfigurationBackup()
         {
             var device = new StandInDevice(19, 5) { PTStatus = true };
+            Issue8cTests.Put(device.Image, 3605, "10.0.0.1");
             string file = Path.GetTempFileName();
             byte[] firmware = Enumerable.Range(0, 2500).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(file, firmware);
@@ -158,6 +158,8 @@ namespace NordaVex.Tests
             {
                 PumpUntil(() => PageInt(form, 20532) == 1);
                 form.Call("ePIR3ToolStripMenuItem_Click", null, EventArgs.Empty);
+                form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+                PumpUntil(() => form.Field<TextBox>("textBox305").Text == "10.0.0.1");
                 form.Call("checkFirmwareUpdatesToolStripMenuItem_Click", null, EventArgs.Empty);
                 var manager = (FwUpdateManager)form.controlsList[5];
                 manager.FirmwareFile = file;
@@ -171,7 +173,9 @@ namespace NordaVex.Tests
                 // The PT status the device reported is kept in the backed-up image.
                 Assert.Equal(0x40000000, BitConverter.ToInt32(backup, 5164) & 0x40000000);
                 Assert.Equal(new[] { "ptstatus", "datafw:0:1024:", "datafw:1024:1024:", "datafw:2048:452:", "writefw:2500" },
-                    device.Received.Skip(2).Select(r => r.StartsWith("datafw:") ? r.Substring(0, r.IndexOf(':', r.IndexOf(':', 7) + 1) + 1) : r));
+                    device.Received.Skip(3).Take(5).Select(r => r.StartsWith("datafw:") ? r.Substring(0, r.IndexOf(':', r.IndexOf(':', 7) + 1) + 1) : r));
+                PumpUntil(() => Issue8cTests.Text(device.Image, 3605) == "10.0.0.1");
+                Assert.Equal(backup, device.Image);
                 manager.Dispose();
             }
             File.Delete(file);
