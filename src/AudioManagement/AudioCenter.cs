@@ -40,6 +40,8 @@ namespace AudioManagement
             this.MainObj = obj;
             this.ConnectionId = connectionId;
             this.DeviceTipas = deviceTipas;
+            // The centre's window belongs to the main window and goes with it.
+            obj.Disposed += delegate { this.Dispose(); };
             this.Text = "Voice messages";
             this.ClientSize = new Size(420, 380);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
