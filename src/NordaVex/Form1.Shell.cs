@@ -80,6 +80,9 @@ namespace NordaVex
         public void UpdateText()
         {
             DefaultText_unset();
+            // The messages group hands the remote window words that the main group sets
+            // (ToolStrings[110..128], [209], [211], [222], [223]), so those are set first too.
+            TextFromFile_main();
             TextFromFile_messages();
             TextFromFile_110();
             TextFromFile_et08();
