@@ -163,6 +163,10 @@ namespace NordaVex.Tests
                     DataRow row = table.Rows[i];
                     Assert.Equal(string.Join(";", new[] { 7, 8, 0, 2, 4, 1, 3, 5 }.Select(c => row[c].ToString())) + ";", lines[i + 1]);
                 }
+                // The "sent" column, and the event name the 364 family's log gives the same record.
+                Assert.NotEqual("", table.Rows[1][8].ToString());
+                form.FillCIDdataTable364(0, 100);
+                Assert.NotEqual("", table.Rows[1][0].ToString());
 
                 form.Call("CommandCLEARLOG_Click", null, EventArgs.Empty);
                 PumpUntil(() => table.Rows.Count == 0);
