@@ -201,6 +201,8 @@ namespace NordaVex
             if (result == 0)
             {
                 Sec120_System();
+                Sec120_GprsSettings();
+                Sec120_Schedulers();
             }
             this.ValueChangeAuto = 3;
             return result;

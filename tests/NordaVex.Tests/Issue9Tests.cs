@@ -210,6 +210,12 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Esim120ReadWriteReadThroughTheDevice()
+        {
+            GsmPageRoundTrip(13, "eSIM210ToolStripMenuItem_Click", "textBox187", 306);
+        }
+
+        [Fact]
         public unsafe void Esim364MainSettingsFillAndSaveAreInverse()
         {
             using (var form = new Form1())
