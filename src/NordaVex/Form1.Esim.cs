@@ -202,6 +202,7 @@ namespace NordaVex
             {
                 Sec120_System();
                 Sec120_GprsSettings();
+                Sec120_InOutSettings();
                 Sec120_Schedulers();
             }
             this.ValueChangeAuto = 3;

@@ -213,6 +213,24 @@ namespace NordaVex.Tests
         public void Esim120ReadWriteReadThroughTheDevice()
         {
             GsmPageRoundTrip(13, "eSIM210ToolStripMenuItem_Click", "textBox187", 306);
+
+            // The In/Out tab: call back blocked (97: 8 = OFF) and a period of 25 hundreds (48).
+            var device = new StandInDevice(13, 0);
+            device.Image[97] = 8;
+            BitConverter.GetBytes(25).CopyTo(device.Image, 48);
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM210ToolStripMenuItem_Click"))
+            {
+                Assert.Equal(form.Field<string>("OFF110_str"), form.Field<ComboBox>("comboBox63").Text);
+                Assert.Equal("2500", form.Field<TextBox>("textBox159").Text);
+                form.Field<TextBox>("textBox157").Text = "37060000000";
+                form.Field<TextBox>("textBox158").Text = "1234";
+                form.Field<TextBox>("textBox186").Text = "1";
+                form.Field<TextBox>("textBox190").Text = "1";
+                CloseNextMessageBox(() => WriteSettings(form, device));
+                Assert.Equal(8, device.Image[97]);
+                Assert.Equal(25, BitConverter.ToInt32(device.Image, 48));
+            }
         }
 
         [Fact]
