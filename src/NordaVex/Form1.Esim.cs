@@ -225,9 +225,15 @@ namespace NordaVex
 
         // ---- write entry points: page -> block (SAVE) -> buf99 + 20480; 0 = not written ----
 
-        /// <summary>ESIM264: the page's handlers keep Config264 current; it goes out as is.</summary>
+        /// <summary>ESIM264: the page's handlers keep Config264 current; the EPGM zone and output
+        /// grids are saved into it (version 6 and up, as their fills) before it goes out.</summary>
         public unsafe uint e264_VarIn(uint VertionIndex)
         {
+            if (*((int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8)) >= 6)
+            {
+                SavePGMzones();
+                SaveEPGMoutputs();
+            }
             return EsimBlockToImage(this.Config264, 7060);
         }
 

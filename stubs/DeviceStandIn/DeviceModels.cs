@@ -13,7 +13,8 @@ namespace DeviceStandIn
     ///  19 GetConfig_pir3 (v6 is not handled there), 17 ESIM4_management.ConfigE4Size for the layouts its VertionIndex tells apart, 0 to 4 (18, ESIM022, has no
     ///  block in the code and takes its twin ESIM4's sizes).
     /// Models whose read path has no size check in the code get the size of the block Form1 allocates
-    /// for them (Config264, Config251, ...): one version, index 0.
+    /// for them (Config264, Config251, ...): one version, index 0; the ESIM264 also version 6, from which
+    /// its page shows the EPGM zones and outputs (Sec264_ZonesEPGM1/Sec264_OutputsEPGM1).
     /// </summary>
     public static class DeviceModels
     {
@@ -27,7 +28,7 @@ namespace DeviceStandIn
         public static readonly Dictionary<int, Dictionary<int, int>> ImageSizes = new Dictionary<int, Dictionary<int, int>>
         {
             { 6, new Dictionary<int, int> { { 0, 1644 }, { 1, 3176 }, { 3, 3468 }, { 4, 3740 }, { 5, 4004 }, { 6, 4108 }, { 7, 4192 }, { 8, 4196 }, { 9, 4312 }, { 10, 4400 } } },
-            { 7, new Dictionary<int, int> { { 0, 7060 } } },
+            { 7, new Dictionary<int, int> { { 0, 7060 }, { 6, 7060 } } },
             { 8, new Dictionary<int, int> { { 5, 2236 }, { 6, 2236 }, { 7, 2276 }, { 8, 2296 }, { 9, 2540 } } },
             { 9, new Dictionary<int, int> { { 0, 1248 } } },
             { 10, new Dictionary<int, int> { { 0, 900 } } },

@@ -131,6 +131,29 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Esim264EpgmZoneNameReadWriteReadThroughTheDevice()
+        {
+            // A version 6 ESIM264 whose zone record 5 (Z5, at 4 * 64) is an EPGM module zone:
+            // sub-unit (byte 53) not 255, kind (byte 55) 3.
+            var device = new StandInDevice(7, 6);
+            Encoding.ASCII.GetBytes("Hall").CopyTo(device.Image, 4 * 64);
+            device.Image[4 * 64 + 55] = 3;
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM264ToolStripMenuItem_Click"))
+            {
+                var zones = form.Field<System.Data.DataTable>("dataTable14");
+                Assert.Equal("Z5", zones.Rows[0][0]);
+                Assert.Equal("Hall", zones.Rows[0][1]);
+                zones.Rows[0][1] = "Gate";
+                WriteSettings(form, device);
+                Assert.Equal("Gate\0", Encoding.ASCII.GetString(device.Image, 4 * 64, 5));
+                zones.Rows[0][1] = "";
+                ReadSettings(form, device);
+                Assert.Equal("Gate", zones.Rows[0][1]);
+            }
+        }
+
+        [Fact]
         public void Esim252ReadWriteReadThroughTheDevice()
         {
             var device = new StandInDevice(12, 4);
