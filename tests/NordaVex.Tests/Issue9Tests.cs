@@ -131,6 +131,29 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Esim264EpgmZoneNameReadWriteReadThroughTheDevice()
+        {
+            // A version 6 ESIM264 whose zone record 5 (Z5, at 4 * 64) is an EPGM module zone:
+            // sub-unit (byte 53) not 255, kind (byte 55) 3.
+            var device = new StandInDevice(7, 6);
+            Encoding.ASCII.GetBytes("Hall").CopyTo(device.Image, 4 * 64);
+            device.Image[4 * 64 + 55] = 3;
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM264ToolStripMenuItem_Click"))
+            {
+                var zones = form.Field<System.Data.DataTable>("dataTable14");
+                Assert.Equal("Z5", zones.Rows[0][0]);
+                Assert.Equal("Hall", zones.Rows[0][1]);
+                zones.Rows[0][1] = "Gate";
+                WriteSettings(form, device);
+                Assert.Equal("Gate\0", Encoding.ASCII.GetString(device.Image, 4 * 64, 5));
+                zones.Rows[0][1] = "";
+                ReadSettings(form, device);
+                Assert.Equal("Gate", zones.Rows[0][1]);
+            }
+        }
+
+        [Fact]
         public void Esim252ReadWriteReadThroughTheDevice()
         {
             var device = new StandInDevice(12, 4);
@@ -207,6 +230,30 @@ namespace NordaVex.Tests
         public void Esim320ReadWriteReadThroughTheDevice()
         {
             GsmPageRoundTrip(21, "eSIM320ToolStripMenuItem_Click", "textBox187", 306);
+        }
+
+        [Fact]
+        public void Esim120ReadWriteReadThroughTheDevice()
+        {
+            GsmPageRoundTrip(13, "eSIM210ToolStripMenuItem_Click", "textBox187", 306);
+
+            // The In/Out tab: call back blocked (97: 8 = OFF) and a period of 25 hundreds (48).
+            var device = new StandInDevice(13, 0);
+            device.Image[97] = 8;
+            BitConverter.GetBytes(25).CopyTo(device.Image, 48);
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM210ToolStripMenuItem_Click"))
+            {
+                Assert.Equal(form.Field<string>("OFF110_str"), form.Field<ComboBox>("comboBox63").Text);
+                Assert.Equal("2500", form.Field<TextBox>("textBox159").Text);
+                form.Field<TextBox>("textBox157").Text = "37060000000";
+                form.Field<TextBox>("textBox158").Text = "1234";
+                form.Field<TextBox>("textBox186").Text = "1";
+                form.Field<TextBox>("textBox190").Text = "1";
+                CloseNextMessageBox(() => WriteSettings(form, device));
+                Assert.Equal(8, device.Image[97]);
+                Assert.Equal(25, BitConverter.ToInt32(device.Image, 48));
+            }
         }
 
         [Fact]
