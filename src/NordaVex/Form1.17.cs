@@ -346,8 +346,7 @@ namespace NordaVex
 			IntPtr intPtr7 = Marshal.StringToHGlobalAnsi(textBox165.Text);
 			ptr = (sbyte*)(void*)intPtr7;
 			CopyToField((sbyte*)((byte*)Config010 + 73), ptr, 12u);
-			// Byte 85 holds 8 for OFF and 0 for every other selection. On load the same setting is
-			// read from byte 97 of Config110, a different layout.
+			// Byte 85 holds 8 for OFF and 0 for every other selection.
 			if (comboBox63.Text == OFF110_str)
 			{
 				*((sbyte*)Config010 + 85) = 8;
@@ -436,8 +435,7 @@ namespace NordaVex
 					ptr = (sbyte*)(void*)intPtr11;
 					CopyToField((sbyte*)((byte*)Config010 + 297), ptr, 16u);
 				}
-				// Bits 0 to 4 of byte 428 follow checkBox203 to checkBox207 in that order. The
-				// load side reads the same bits from byte 444 of Config110.
+				// Bits 0 to 4 of byte 428 follow checkBox203 to checkBox207 in that order.
 				GetBitFromCheckBox(checkBox203, (byte*)Config010 + 428, 0);
 				GetBitFromCheckBox(checkBox204, (byte*)Config010 + 428, 1);
 				GetBitFromCheckBox(checkBox205, (byte*)Config010 + 428, 2);

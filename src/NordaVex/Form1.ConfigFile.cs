@@ -15,9 +15,10 @@ namespace NordaVex
     /// its length at page+20560) and fills the page with the model's read entry point for the page's
     /// version (+8, which the page's fill and SAVE methods read), which refuses an image of another
     /// size.
-    /// ePIR (1), ESIM262 (2) and ESIM010 (4) have no read path of their own: they show the pages of
-    /// ePIR868, ESIM264 and ESIM110 (ModelTabControl), and use those models' entry points. ESIM151
-    /// (3), on the ESIM251 page, has its own (e151_VarOut / e151_VarIn).
+    /// ePIR (1) and ESIM262 (2) have no read path of their own: they show the pages of ePIR868 and
+    /// ESIM264 (ModelTabControl), and use those models' entry points. ESIM151 (3), on the ESIM251
+    /// page, and ESIM010 (4), on the ESIM110 page, have their own (e151_VarOut / e151_VarIn,
+    /// e010_VarOut / e010_VarIn).
     /// </summary>
     public partial class Form1
     {
@@ -241,12 +242,12 @@ namespace NordaVex
 
         public void save_config_010()
         {
-            SaveConfigFile(v => (int)e110_VarIn(v));
+            SaveConfigFile(v => (int)e010_VarIn(v));
         }
 
         public void load_config_010()
         {
-            LoadConfigFile(v => e110_VarOut(v));
+            LoadConfigFile(v => e010_VarOut(v));
         }
 
         public void save_config_264()

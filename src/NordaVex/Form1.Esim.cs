@@ -282,6 +282,20 @@ namespace NordaVex
             return EsimBlockToImage(this.Config010, 440);
         }
 
+        /// <summary>ESIM010 (model 4): image into Config010, then the page.</summary>
+        public unsafe int e010_VarOut(uint VertionIndex)
+        {
+            int result = EsimImageToBlock(this.Config010, 440);
+            if (result == 0)
+            {
+                Sec010_MainSettings();
+                Sec010_InOutSettings();
+                Sec010_GprsSettings();
+            }
+            this.ValueChangeAuto = 3;
+            return result;
+        }
+
         public unsafe uint e110_VarIn(uint VertionIndex)
         {
             Sec110_MainSettingsSAVE();

@@ -168,6 +168,35 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Esim010PageSavedAndLoadedAfterARestartShowsTheSameValues()
+        {
+            string file = TempFile();
+            try
+            {
+                using (Form1 form = StartWithDevice(4, 2))
+                {
+                    form.Call("model_page", 4, form.Field<string>("ESIM010_str"));
+                    form.Field<TextBox>("textBox156").Text = "860000002";
+                    form.Field<TextBox>("textBox159").Text = "1200";
+                    Assert.Null(Run(form, "CommandSAVEFILE_Click", file));
+                }
+                Assert.Equal("dev=4;\nver=2;\nverFw=FW 2.00;\ncon=".Length + 440, new FileInfo(file).Length);
+                using (Form1 form = StartWithDevice(4, 2))
+                {
+                    form.Call("model_page", 4, form.Field<string>("ESIM010_str"));
+                    Assert.Null(Run(form, "CommandLOADFILE_Click", file));
+                    Assert.Equal("860000002", form.Field<TextBox>("textBox156").Text);
+                    Assert.Equal("1200", form.Field<TextBox>("textBox159").Text);
+                    Assert.Equal(22, PageInt(form, 20556));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void FileOfAnotherModelIsRefused()
         {
             string file = TempFile();
