@@ -118,7 +118,13 @@ namespace NordaVex
 
         /// <summary>
         /// The top-level tab control that holds a model's sections, by DeviceId (byte +5 of the
-        /// page record). ESIM4 (17) and ESIM022 (18) show their own DeviceManagement window.
+        /// page record). The ePIR family (1, 6, 16, 19) opens its wireless and zone pages in
+        /// tabControl8 (ShowRFwindow, label17_Click); 264, 262 and 364 (2, 7, 14) in tabControl9
+        /// (ShowZonesOnBoardwindow); 251 and its twins 151 and 252 (3, 9, 12) select their tabs in
+        /// tabControl17 (E251ConfigValidation checks byte +4 == 12, tabPage63 is the 151's page);
+        /// ET07 and ET08 (5, 8) share tabControl5 (et07_pradzia). The other tab controls sit
+        /// inside tab pages of these. ESIM4 (17) and ESIM022 (18) show their own DeviceManagement
+        /// window.
         /// </summary>
         private TabControl ModelTabControl(int deviceId)
         {
@@ -126,32 +132,28 @@ namespace NordaVex
             {
                 case 1:
                 case 6:
-                    return tabControl1;
+                case 16:
+                case 19:
+                    return tabControl8;
                 case 2:
                 case 7:
+                case 14:
                     return tabControl9;
                 case 3:
                 case 9:
                 case 12:
-                    return tabControl16;
+                    return tabControl17;
                 case 4:
                 case 10:
                 case 13:
                 case 21:
                     return tabControl4;
                 case 5:
-                    return tabControl37;
                 case 8:
                     return tabControl5;
-                case 14:
-                    return tabControl28;
                 case 15:
                 case 22:
                     return tabControl20;
-                case 16:
-                    return tabControl8;
-                case 19:
-                    return tabControl50;
                 default:
                     return null;
             }
@@ -159,7 +161,7 @@ namespace NordaVex
 
         private IEnumerable<TabControl> AllModelTabControls()
         {
-            return new TabControl[] { tabControl1, tabControl9, tabControl16, tabControl4, tabControl37, tabControl5, tabControl28, tabControl20, tabControl8, tabControl50 };
+            return new TabControl[] { tabControl8, tabControl9, tabControl17, tabControl4, tabControl5, tabControl20 };
         }
 
         /// <summary>

@@ -51,17 +51,19 @@ namespace NordaVex.Tests
             {
                 form.Call("eSIM364ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(14, ((byte*)form.buf99)[163956 + 5]);
-                Assert.True(form.Field<TabControl>("tabControl28").Visible);
+                Assert.True(form.Field<TabControl>("tabControl9").Visible);
                 Assert.False(form.Field<TabControl>("tabControl12").Visible);
                 Assert.Equal("eSIM364", ((IndicationManagement)form.controlsList[2]).HeaderDevName);
 
+                // The 251 shows its top-level tabs; the inputs' tabs sit inside its Inputs page.
                 form.Call("eSIM251ToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.True(form.Field<TabControl>("tabControl16").Visible);
-                Assert.False(form.Field<TabControl>("tabControl28").Visible);
+                Assert.True(form.Field<TabControl>("tabControl17").Visible);
+                Assert.Same(form.Field<TabPage>("tabPage77"), form.Field<TabControl>("tabControl16").Parent);
+                Assert.False(form.Field<TabControl>("tabControl9").Visible);
 
                 form.Call("CommandHOME_Click", null, EventArgs.Empty);
                 Assert.True(form.Field<TabControl>("tabControl12").Visible);
-                Assert.False(form.Field<TabControl>("tabControl16").Visible);
+                Assert.False(form.Field<TabControl>("tabControl17").Visible);
             }
         }
 
