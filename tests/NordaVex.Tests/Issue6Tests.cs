@@ -54,6 +54,7 @@ namespace NordaVex.Tests
                 Assert.True(form.Field<TabControl>("tabControl9").Visible);
                 Assert.False(form.Field<TabControl>("tabControl12").Visible);
                 Assert.Equal("eSIM364", ((IndicationManagement)form.controlsList[2]).HeaderDevName);
+                Assert.Same(form.Field<TabPage>("tabPage40"), form.Field<TabControl>("tabControl22").Parent);
 
                 // The 251 shows its top-level tabs; the inputs' tabs sit inside its Inputs page.
                 form.Call("eSIM251ToolStripMenuItem_Click", null, EventArgs.Empty);
