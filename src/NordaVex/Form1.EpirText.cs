@@ -145,6 +145,7 @@ namespace NordaVex
             dataGridView47.Columns[12].HeaderText = DeviceTextBuf[336];
             dataGridView47.Columns[13].HeaderText = DeviceTextBuf[337];
             tabPage47.Text = DeviceTextBuf[2];
+            tabPage102.Text = DeviceTextBuf[6];
             tabPage132.Text = DeviceTextBuf[72];
             tabPage134.Text = DeviceTextBuf[74];
             FillLanguageList(comboBox219, Array.LastIndexOf(MainLang, true) + 1);

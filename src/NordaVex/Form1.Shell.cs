@@ -169,11 +169,21 @@ namespace NordaVex
         /// </summary>
         public unsafe void SkyriuAtvaizdavimas()
         {
-            TabControl shown = ModelTabControl(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]);
+            int model = ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5];
+            TabControl shown = ModelTabControl(model);
 
             foreach (TabControl tab in AllModelTabControls())
             {
                 tab.Visible = (tab == shown);
+            }
+            // sencit_pradiniai_nustatymai takes the MS Settings page (tabPage102, SecPir3_MSSettings)
+            // out of the ePIR family's tabs; the ePIR3 is the model that has it.
+            if ((model == 19) != tabControl8.Controls.Contains(tabPage102))
+            {
+                if (model == 19)
+                    tabControl8.Controls.Add(tabPage102);
+                else
+                    tabControl8.Controls.Remove(tabPage102);
             }
         }
 

@@ -62,6 +62,13 @@ namespace NordaVex.Tests
                 Assert.Same(form.Field<TabPage>("tabPage77"), form.Field<TabControl>("tabControl16").Parent);
                 Assert.False(form.Field<TabControl>("tabControl9").Visible);
 
+                // The ePIR3 shows its MS Settings page with the receivers' settings; the ePIRW does not.
+                form.Call("ePIR3ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Same(form.Field<TabControl>("tabControl8"), form.Field<TabPage>("tabPage102").Parent);
+                Assert.Equal("MS Settings", form.Field<TabPage>("tabPage102").Text);
+                form.Call("ePIRWToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Null(form.Field<TabPage>("tabPage102").Parent);
+
                 form.Call("CommandHOME_Click", null, EventArgs.Empty);
                 Assert.True(form.Field<TabControl>("tabControl12").Visible);
                 Assert.False(form.Field<TabControl>("tabControl17").Visible);
