@@ -7341,7 +7341,6 @@ namespace NordaVex
             this.tabPage20.Text = "tabPage20";
             this.tabPage20.AutoScroll = true;
             this.tabPage20.UseVisualStyleBackColor = true;
-            this.tabControl17.Controls.Add(this.tabPage20);
             this.tabPage21.Text = "tabPage21";
             this.tabPage21.AutoScroll = true;
             this.tabPage21.UseVisualStyleBackColor = true;
@@ -7489,7 +7488,6 @@ namespace NordaVex
             this.tabPage63.Text = "tabPage63";
             this.tabPage63.AutoScroll = true;
             this.tabPage63.UseVisualStyleBackColor = true;
-            this.tabControl17.Controls.Add(this.tabPage63);
             this.tabPage64.Text = "tabPage64";
             this.tabPage64.AutoScroll = true;
             this.tabPage64.UseVisualStyleBackColor = true;
@@ -7509,7 +7507,6 @@ namespace NordaVex
             this.tabPage68.Text = "tabPage68";
             this.tabPage68.AutoScroll = true;
             this.tabPage68.UseVisualStyleBackColor = true;
-            this.tabControl17.Controls.Add(this.tabPage68);
             this.tabPage71.Text = "tabPage71";
             this.tabPage71.AutoScroll = true;
             this.tabPage71.UseVisualStyleBackColor = true;
@@ -7541,11 +7538,9 @@ namespace NordaVex
             this.tabPage78.Text = "tabPage78";
             this.tabPage78.AutoScroll = true;
             this.tabPage78.UseVisualStyleBackColor = true;
-            this.tabControl17.Controls.Add(this.tabPage78);
             this.tabPage79.Text = "tabPage79";
             this.tabPage79.AutoScroll = true;
             this.tabPage79.UseVisualStyleBackColor = true;
-            this.tabControl17.Controls.Add(this.tabPage79);
             this.tabPage80.Text = "tabPage80";
             this.tabPage80.AutoScroll = true;
             this.tabPage80.UseVisualStyleBackColor = true;
@@ -7562,10 +7557,11 @@ namespace NordaVex
             this.tabPage83.AutoScroll = true;
             this.tabPage83.UseVisualStyleBackColor = true;
             this.tabControl17.Controls.Add(this.tabPage83);
+            this.tabControl17.Controls.Add(this.tabPage88);
+            this.tabControl17.Controls.Add(this.tabPage84);
             this.tabPage84.Text = "tabPage84";
             this.tabPage84.AutoScroll = true;
             this.tabPage84.UseVisualStyleBackColor = true;
-            this.tabControl17.Controls.Add(this.tabPage84);
             this.tabPage85.Text = "tabPage85";
             this.tabPage85.AutoScroll = true;
             this.tabPage85.UseVisualStyleBackColor = true;
@@ -7581,7 +7577,6 @@ namespace NordaVex
             this.tabPage88.Text = "tabPage88";
             this.tabPage88.AutoScroll = true;
             this.tabPage88.UseVisualStyleBackColor = true;
-            this.tabControl17.Controls.Add(this.tabPage88);
             this.tabPage89.Text = "tabPage89";
             this.tabPage89.AutoScroll = true;
             this.tabPage89.UseVisualStyleBackColor = true;
@@ -7606,6 +7601,11 @@ namespace NordaVex
             this.tabPage94.AutoScroll = true;
             this.tabPage94.UseVisualStyleBackColor = true;
             this.tabControl17.Controls.Add(this.tabPage94);
+            this.tabControl17.Controls.Add(this.tabPage20);
+            this.tabControl17.Controls.Add(this.tabPage63);
+            this.tabControl17.Controls.Add(this.tabPage68);
+            this.tabControl17.Controls.Add(this.tabPage78);
+            this.tabControl17.Controls.Add(this.tabPage79);
             this.tabPage95.Text = "tabPage95";
             this.tabPage95.AutoScroll = true;
             this.tabPage95.UseVisualStyleBackColor = true;

@@ -60,6 +60,7 @@ namespace NordaVex.Tests
                 form.Call("eSIM251ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(form.Field<TabControl>("tabControl17").Visible);
                 Assert.Same(form.Field<TabPage>("tabPage77"), form.Field<TabControl>("tabControl16").Parent);
+                Assert.Same(form.Field<TabControl>("tabControl17"), form.Field<TabPage>("tabPage88").Parent);
                 Assert.False(form.Field<TabControl>("tabControl9").Visible);
 
                 form.Call("CommandHOME_Click", null, EventArgs.Empty);
