@@ -7552,7 +7552,6 @@ namespace NordaVex
             this.tabPage82.Text = "tabPage82";
             this.tabPage82.AutoScroll = true;
             this.tabPage82.UseVisualStyleBackColor = true;
-            this.tabControl8.Controls.Add(this.tabPage82);
             this.tabPage83.Text = "tabPage83";
             this.tabPage83.AutoScroll = true;
             this.tabPage83.UseVisualStyleBackColor = true;
@@ -7565,15 +7564,14 @@ namespace NordaVex
             this.tabPage85.Text = "tabPage85";
             this.tabPage85.AutoScroll = true;
             this.tabPage85.UseVisualStyleBackColor = true;
+            this.tabControl20.Controls.Add(this.tabPage82);
             this.tabControl20.Controls.Add(this.tabPage85);
             this.tabPage86.Text = "tabPage86";
             this.tabPage86.AutoScroll = true;
             this.tabPage86.UseVisualStyleBackColor = true;
-            this.tabControl20.Controls.Add(this.tabPage86);
             this.tabPage87.Text = "tabPage87";
             this.tabPage87.AutoScroll = true;
             this.tabPage87.UseVisualStyleBackColor = true;
-            this.tabControl20.Controls.Add(this.tabPage87);
             this.tabPage88.Text = "tabPage88";
             this.tabPage88.AutoScroll = true;
             this.tabPage88.UseVisualStyleBackColor = true;
@@ -7857,7 +7855,7 @@ namespace NordaVex
             this.tabPage166.Text = "tabPage166";
             this.tabPage166.AutoScroll = true;
             this.tabPage166.UseVisualStyleBackColor = true;
-            this.tabControl34.Controls.Add(this.tabPage166);
+            this.tabControl20.Controls.Add(this.tabPage166);
             this.tabPage167.Text = "tabPage167";
             this.tabPage167.AutoScroll = true;
             this.tabPage167.UseVisualStyleBackColor = true;
@@ -7935,7 +7933,6 @@ namespace NordaVex
             this.tabPage195.Text = "tabPage195";
             this.tabPage195.AutoScroll = true;
             this.tabPage195.UseVisualStyleBackColor = true;
-            this.tabControl52.Controls.Add(this.tabPage195);
             this.richTextBox1.Location = new Point(6, 6);
             this.richTextBox1.Size = new Size(730, 120);
             this.tabPage57.Controls.Add(this.richTextBox1);
@@ -17216,10 +17213,8 @@ namespace NordaVex
             this.tabControl2.Location = new Point(6, 81);
             this.tabControl2.Size = new Size(740, 400);
             this.tabPage66.Controls.Add(this.tabControl2);
-            this.tabControl20.Location = new Point(3, 118);
-            this.tabControl20.Size = new Size(765, 510);
-            this.tabControl20.Visible = false;
-            this.Controls.Add(this.tabControl20);
+            this.tabControl20.Dock = DockStyle.Fill;
+            this.tabPage28.Controls.Add(this.tabControl20);
             this.tabControl21.Location = new Point(3, 118);
             this.tabControl21.Size = new Size(765, 510);
             this.tabControl21.Visible = false;
@@ -17281,10 +17276,8 @@ namespace NordaVex
             this.tabControl51.Size = new Size(765, 510);
             this.tabControl51.Visible = false;
             this.Controls.Add(this.tabControl51);
-            this.tabControl52.Location = new Point(3, 118);
-            this.tabControl52.Size = new Size(765, 510);
-            this.tabControl52.Visible = false;
-            this.Controls.Add(this.tabControl52);
+            this.tabControl52.Dock = DockStyle.Fill;
+            this.tabPage18.Controls.Add(this.tabControl52);
             this.tabControl6.Location = new Point(6, 31);
             this.tabControl6.Size = new Size(740, 400);
             this.tabPage107.Controls.Add(this.tabControl6);

@@ -122,7 +122,9 @@ namespace NordaVex
         /// tabControl8 (ShowRFwindow, label17_Click); 264, 262 and 364 (2, 7, 14) in tabControl9
         /// (ShowZonesOnBoardwindow); 251 and its twins 151 and 252 (3, 9, 12) select their tabs in
         /// tabControl17 (E251ConfigValidation checks byte +4 == 12, tabPage63 is the 151's page);
-        /// ET07 and ET08 (5, 8) share tabControl5 (et07_pradzia). The other tab controls sit
+        /// ET07, ET08, ET082 and ET083 (5, 8, 15, 22) share tabControl5 (et07_pradzia; the ET083
+        /// fills read its pages, and the CSD page's tabControl20 is enabled by the priority combos
+        /// for 15 and 22 as for ET08). The other tab controls sit
         /// inside tab pages of these. ESIM4 (17) and ESIM022 (18) show their own DeviceManagement
         /// window.
         /// </summary>
@@ -150,10 +152,9 @@ namespace NordaVex
                     return tabControl4;
                 case 5:
                 case 8:
-                    return tabControl5;
                 case 15:
                 case 22:
-                    return tabControl20;
+                    return tabControl5;
                 default:
                     return null;
             }
@@ -161,7 +162,7 @@ namespace NordaVex
 
         private IEnumerable<TabControl> AllModelTabControls()
         {
-            return new TabControl[] { tabControl8, tabControl9, tabControl17, tabControl4, tabControl5, tabControl20 };
+            return new TabControl[] { tabControl8, tabControl9, tabControl17, tabControl4, tabControl5 };
         }
 
         /// <summary>
