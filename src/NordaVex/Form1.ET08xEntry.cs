@@ -8,7 +8,7 @@ namespace NordaVex
     /// Read and write entry points of ET082 (15) and ET083 (22), as et08_RefreshValuesC* and
     /// et08_RenewVariablesC* are for ET08: the image at buf99 (its length at page+20560) goes to
     /// the model's block and the page is filled; writing saves the page into the block.
-    /// ET082 and ET083 share one page (tabControl20) and one block layout: the ET082 SAVE methods
+    /// ET082 and ET083 share one page (tabControl5, as ET08) and one block layout: the ET082 SAVE methods
     /// (Form1.29-31) write ConfigET082 at the offsets the ET083 fills (Form1.32/33) read in
     /// ConfigET083.
     /// ET083 writes by its parameter list: the device names its parameters (ids and sizes, with
