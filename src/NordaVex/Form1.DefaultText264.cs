@@ -419,7 +419,7 @@ namespace NordaVex
             DeviceTextBuf[407] = "Wireless Keyfobs";
             DeviceTextBuf[408] = "View Zone Settings";
             DeviceTextBuf[409] = "Shared";
-            DeviceTextBuf[410] = "Wireless Devices";
+            DeviceTextBuf[410] = "Keypads";
             DeviceTextBuf[411] = "";
             DeviceTextBuf[412] = "Used";
             DeviceTextBuf[413] = "Not Used";
