@@ -342,28 +342,7 @@ namespace NordaVex
         /// <summary>The image of each ET08 version as main_write_settings packs it.</summary>
         public void save_config_et08()
         {
-            SaveConfigFile(v =>
-            {
-                switch (v)
-                {
-                    case 5:
-                        et08_RenewVariablesC5();
-                        return 2236;
-                    case 6:
-                        et08_RenewVariablesC6();
-                        return 2236;
-                    case 7:
-                        et08_RenewVariablesC7();
-                        return 2276;
-                    case 8:
-                        et08_RenewVariablesC8();
-                        return 2296;
-                    case 9:
-                        et08_RenewVariablesC9();
-                        return 2540;
-                }
-                return 0;
-            });
+            SaveConfigFile(v => PutConfig_et08(v));
         }
 
         /// <summary>The versions HidReadConfig fills, at the sizes their images have.</summary>

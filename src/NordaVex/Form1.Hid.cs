@@ -382,6 +382,33 @@ namespace NordaVex
         }
 
         /// <summary>
+        /// ET08: the page packed into the image of the version by its et08_RenewVariablesC*, and
+        /// that image's length; 0 for a version without a writer.
+        /// </summary>
+        public int PutConfig_et08(uint version)
+        {
+            switch (version)
+            {
+                case 5:
+                    et08_RenewVariablesC5();
+                    return 2236;
+                case 6:
+                    et08_RenewVariablesC6();
+                    return 2236;
+                case 7:
+                    et08_RenewVariablesC7();
+                    return 2276;
+                case 8:
+                    et08_RenewVariablesC8();
+                    return 2296;
+                case 9:
+                    et08_RenewVariablesC9();
+                    return 2540;
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// The common write path: the connected model's pack method builds the image in buf99's
         /// outgoing area (+20480) for the device's version, and it goes to the device as
         /// "cfgwrite:&lt;len&gt;:&lt;escaped image&gt;\r". ET083 sends its parameter packet
@@ -418,29 +445,7 @@ namespace NordaVex
                     length = (int)e252_VarIn(version);
                     break;
                 case 8:
-                    switch (version)
-                    {
-                        case 5:
-                            et08_RenewVariablesC5();
-                            length = 2236;
-                            break;
-                        case 6:
-                            et08_RenewVariablesC6();
-                            length = 2236;
-                            break;
-                        case 7:
-                            et08_RenewVariablesC7();
-                            length = 2276;
-                            break;
-                        case 8:
-                            et08_RenewVariablesC8();
-                            length = 2296;
-                            break;
-                        case 9:
-                            et08_RenewVariablesC9();
-                            length = 2540;
-                            break;
-                    }
+                    length = PutConfig_et08(version);
                     break;
                 case 7:
                     length = (int)e264_VarIn(version);

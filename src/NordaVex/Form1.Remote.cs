@@ -284,24 +284,9 @@ namespace NordaVex
 
             if (model == 8)
             {
-                switch (version)
-                {
-                    case 5:
-                        et08_RenewVariablesC5();
-                        return 2236;
-                    case 6:
-                        et08_RenewVariablesC6();
-                        return 2236;
-                    case 7:
-                        et08_RenewVariablesC7();
-                        return 2276;
-                    case 8:
-                        et08_RenewVariablesC8();
-                        return 2296;
-                    case 9:
-                        et08_RenewVariablesC9();
-                        return 2540;
-                }
+                int length = PutConfig_et08((uint)version);
+                if (length != 0)
+                    return length;
             }
             buf99->lPanelCode = -1;
             return 0;

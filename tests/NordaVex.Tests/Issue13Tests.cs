@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceStandIn;
 using Xunit;
+using static NordaVex.Tests.Issue8cTests;
 
 namespace NordaVex.Tests
 {
@@ -20,17 +21,6 @@ namespace NordaVex.Tests
             form.Show();
             PumpUntil(() => form.usbtool.HidConnected && form.Field<Label>("label141").Text != "");
             return form;
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         private static T OpenForm<T>() where T : Form

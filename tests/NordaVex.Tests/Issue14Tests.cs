@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DeviceStandIn;
 using Xunit;
+using static NordaVex.Tests.Issue8cTests;
 
 namespace NordaVex.Tests
 {
@@ -30,17 +31,6 @@ namespace NordaVex.Tests
             }
             form.Show();
             return form;
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         private static T Member<T>(object target, string name)

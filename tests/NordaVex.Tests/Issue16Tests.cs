@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using DeviceStandIn;
 using Xunit;
+using static NordaVex.Tests.Issue8cTests;
 
 namespace NordaVex.Tests
 {
@@ -23,17 +24,6 @@ namespace NordaVex.Tests
             form.Show();
             PumpUntil(() => form.usbtool.HidConnected);
             return form;
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         /// <summary>The model's Select Device item; returns its DeviceManagement and window.</summary>

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using DeviceStandIn;
 using Xunit;
+using static NordaVex.Tests.Issue8cTests;
 
 namespace NordaVex.Tests
 {
@@ -15,17 +16,6 @@ namespace NordaVex.Tests
         private static T Get<T>(QuickStartGuide wizard, string name)
         {
             return (T)typeof(QuickStartGuide).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         /// <summary>A shown Form1 connected to the stand-in over USB, the ePIR3 page selected.</summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ConnectionManagement;
 using DeviceStandIn;
 using Xunit;
+using static NordaVex.Tests.Issue8cTests;
 
 namespace NordaVex.Tests
 {
@@ -26,17 +27,6 @@ namespace NordaVex.Tests
             }
             form.Show();
             return form;
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         private static unsafe int PageInt(Form1 form, int offset)

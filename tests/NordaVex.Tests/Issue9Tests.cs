@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DeviceStandIn;
 using NordaVex;
 using Xunit;
+using static NordaVex.Tests.Issue8cTests;
 
 namespace NordaVex.Tests
 {
@@ -62,17 +63,6 @@ namespace NordaVex.Tests
             action();
             timer.Stop();
             return text;
-        }
-
-        private static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         // The program as it starts, its USB connection at the stand-in, the model's page opened
