@@ -755,9 +755,15 @@ namespace NordaVex {
 
         /// <summary>
         /// Same rules as the SMS password, except that the rejected four-digit value is "1470".
+        /// A model without an admin password (LoadParamsToWizard hides the box) is not checked.
         /// </summary>
         private Boolean ValidateAdminPassword() {
             Int32 pVal = 0;
+
+            if (!this.textBox1.Visible) {
+                this.panel15.Visible = false;
+                return true;
+            }
 
             if (!Int32.TryParse(this.textBox1.Text, out pVal)) {
                 this.panel15.Visible = true;
@@ -824,9 +830,8 @@ namespace NordaVex {
         }
 
         /// <summary>
-        /// Shows as many user phone rows as numericUpDown1 is set to and hides the rest. The loop
-        /// runs up to numericUpDown1.Maximum, so that maximum must not exceed the ten boxes listed
-        /// here, or the list lookup throws.
+        /// Shows as many user phone rows as numericUpDown1 is set to and hides the rest, the rows
+        /// past numericUpDown1.Maximum (a five-user model) included.
         /// </summary>
         private void FilterUserTelNumbers() {
             ArrayList telBox = null;
@@ -873,7 +878,7 @@ namespace NordaVex {
             labels2.Add(this.label34);
             labels2.Add(this.label36);
 
-            for (Int32 i = 0; i < this.numericUpDown1.Maximum; i++) {
+            for (Int32 i = 0; i < telBox.Count; i++) {
                 boxItem = (TextBox)telBox[i];
                 label1item = (Label)labels[i];
                 label2item = (Label)labels2[i];
