@@ -58,6 +58,12 @@ namespace NordaVex
             this.UsersPanel.Refresh();
         }
 
+        /// <summary>The user count shows as many phone rows.</summary>
+        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        {
+            this.FilterUserTelNumbers();
+        }
+
         /// <summary>The date and time boxes start from the computer's clock.</summary>
         private void ShowDateTimeSection()
         {
