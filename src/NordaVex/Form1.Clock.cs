@@ -45,21 +45,24 @@ namespace NordaVex
                 }
                 else
                 {
-                    Invoke(new MethodInvoker(() => ShowClockAnswer(SetClockErr_str)));
+                    Invoke(new MethodInvoker(() => ShowClockAnswer(SetClockErr_str, false)));
                 }
                 return true;
             }
             if (data.StartsWith("diag:") && data.Contains("clock="))
             {
                 string clock = data.Substring(data.IndexOf("clock=") + 6).Split(';')[0];
-                Invoke(new MethodInvoker(() => ShowClockAnswer(clock_set + " " + clock)));
+                Invoke(new MethodInvoker(() => ShowClockAnswer(clock_set + " " + clock, true)));
                 return true;
             }
             return HidEventLogAnswer(buffer) || HidDiagnosticAnswer(buffer);
         }
 
-        /// <summary>The clock set is over: the clock windows show the device's answer.</summary>
-        private void ShowClockAnswer(string shown)
+        /// <summary>
+        /// The clock set is over: the clock windows show the device's answer and the wizard
+        /// (key 3), if it set the clock, hears whether it was set.
+        /// </summary>
+        private void ShowClockAnswer(string shown, bool set)
         {
             DevicePageStatus(true);
             foreach (Form open in Application.OpenForms)
@@ -69,6 +72,10 @@ namespace NordaVex
                 {
                     clock.ShowDeviceClock(shown);
                 }
+            }
+            if (controlsList.ContainsKey(3))
+            {
+                ((QuickStartGuide)controlsList[3]).ClockSetFinished(set);
             }
         }
     }

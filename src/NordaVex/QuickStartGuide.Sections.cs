@@ -504,36 +504,40 @@ namespace NordaVex
 
         /// <summary>
         /// The date and time step: a date the boxes do not make is refused (panel16 with its
-        /// text); otherwise the device's clock is set and ClockSetFinished moves on.
+        /// text); otherwise the device's clock is set as the other clock routes send it
+        /// (yyyy:MM:dd:HH:mm) and the device's answer comes back through ClockSetFinished.
+        /// Without a device there is no clock to set and the step goes on.
         /// </summary>
         private void SetClockFromWizard()
         {
             DateTime value;
             string text = string.Format("{0}-{1}-{2} {3}:{4}", this.textBox18.Text, this.textBox16.Text, this.textBox17.Text, this.textBox15.Text, this.textBox14.Text);
+            this.label47.Text = Form1.WizardEpirStrings[15];
             this.panel16.Visible = !DateTime.TryParseExact(text, "yyyy-M-d H:m", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out value);
             if (!this.ValidateProceed(this.DateTimePanel))
             {
                 this.DateTimePanel.Refresh();
                 return;
             }
+            if (!this.IsDeviceConnected)
+            {
+                this.ShowInfoMsgSection();
+                return;
+            }
             this.DateTimePanel.Enabled = false;
             this.button1.Enabled = false;
             this.button2.Enabled = false;
             this.button3.Enabled = false;
-            bool status = false;
             try
             {
-                if (this.IsDeviceConnected)
-                {
-                    this.mainObj.SetTimeFromWizard(value.Year.ToString(), value.Month.ToString(), value.Day.ToString(), value.Hour.ToString(), value.Minute.ToString());
-                    status = true;
-                }
+                System.Globalization.CultureInfo c = System.Globalization.CultureInfo.InvariantCulture;
+                this.mainObj.SetTimeFromWizard(value.ToString("yyyy", c), value.ToString("MM", c), value.ToString("dd", c), value.ToString("HH", c), value.ToString("mm", c));
             }
             catch (Exception ex)
             {
                 Form1.ErrorToFile(ex.Message + ": " + ex.StackTrace);
+                this.ClockSetFinished(false);
             }
-            this.ClockSetFinished(status);
         }
 
         /// <summary>

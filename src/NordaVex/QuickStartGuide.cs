@@ -650,14 +650,28 @@ namespace NordaVex {
             this.IsParamLoading = false;
         }
         
+        /// <summary>
+        /// The device's answer to the wizard's clock set (SetClockFromWizard disabled the step
+        /// while it waits): set goes on to the info message, refused shows the device's answer.
+        /// </summary>
         public void ClockSetFinished(bool status) {
-            if (this.DateTimePanel.Visible) {
-                this.ShowInfoMsgSection();
+            if (this.DateTimePanel.Enabled) {
+                return;
             }
             this.DateTimePanel.Enabled = true;
             this.button2.Enabled = true;
             this.button1.Enabled = true;
             this.button3.Enabled = true;
+            if (status) {
+                if (this.DateTimePanel.Visible) {
+                    this.ShowInfoMsgSection();
+                }
+            }
+            else {
+                this.label47.Text = this.mainObj.SetClockErr_str;
+                this.panel16.Visible = true;
+                this.DateTimePanel.Refresh();
+            }
         }
         
         public void SmartSecImei(string value) {
