@@ -760,7 +760,7 @@ namespace NordaVex {
         private Boolean ValidateAdminPassword() {
             Int32 pVal = 0;
 
-            if (!this.textBox1.Visible) {
+            if (!this.IsAdminPassOn) {
                 this.panel15.Visible = false;
                 return true;
             }

@@ -315,7 +315,7 @@ namespace NordaVex
             Dictionary<string, object> p = new Dictionary<string, object>();
             p["SelectedLang"] = this.comboBox2.SelectedIndex;
             p["SMSPass"] = this.textBox6.Text;
-            p["AdminPassOn"] = this.textBox1.Visible;
+            p["AdminPassOn"] = this.IsAdminPassOn;
             p["AdminPass"] = this.textBox1.Text;
             ArrayList boxes = this.UserNumberBoxes();
             p["UserCount"] = (int)this.numericUpDown1.Maximum;

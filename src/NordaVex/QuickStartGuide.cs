@@ -363,6 +363,7 @@ namespace NordaVex {
         private bool IsSmartSecOn = false;
         private bool IsConfigChanged = false;
         private bool IsDeviceConnected = false;
+        private bool IsAdminPassOn = false;
         
         public QuickStartGuide(Form1 obj) {
             bool success = false;
@@ -463,6 +464,7 @@ namespace NordaVex {
             }
             this.ValidateSMSPassword();
             bool check = ((bool)(epirParams["AdminPassOn"]));
+            this.IsAdminPassOn = check;
             this.textBox1.Visible = check;
             this.label12.Visible = check;
             adminPass = ((string)(epirParams["AdminPass"]));
