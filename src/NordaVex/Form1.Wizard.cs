@@ -151,6 +151,8 @@ namespace NordaVex
                 {
                     userCount = 10;
                 }
+                p["InfoFreq"] = "";
+                p["InfoTime"] = "";
                 p["SMSPass"] = WizardText(block + 2738, 5);
                 p["AdminPassOn"] = true;
                 p["AdminPass"] = WizardText(block + 5278, 10);
@@ -158,8 +160,14 @@ namespace NordaVex
                 {
                     p["User" + (i + 1)] = WizardPhone(block + 2743 + i * 20);
                 }
-                p["InfoFreq"] = "";
-                p["InfoTime"] = "";
+                if (WizardPageModel == 16)
+                {
+                    // The ePIRW's All's OK message (SecSC_Settings): 4198 is 0 while it is sent,
+                    // 4199 weekly, 4200 monthly, else daily, at the hour of WizardInfoHour.
+                    bool on = *(block + 4198) == 0;
+                    p["InfoFreq"] = !on ? "0" : *(block + 4200) == 1 ? "30" : *(block + 4199) == 1 ? "7" : "1";
+                    p["InfoTime"] = on ? (*WizardInfoHour(block)).ToString() : "0";
+                }
                 p["ZoneMsg"] = WizardText(block + 4144, 24);
                 p["SmartSecOn"] = (WizardPageModel == 16 ? Config868W->bSmartSecurityEnabled : ConfigPir3->bSmartSecurityEnabled) != 0;
             }
@@ -207,6 +215,16 @@ namespace NordaVex
                 WizardSetText(block + 4144, 24, (string)p["ZoneMsg"], false);
                 if (WizardPageModel == 16)
                 {
+                    // The info message as the All's OK message: none (or hourly, which it has
+                    // not) is off, 7 to 29 days weekly, 30 and more monthly, else daily.
+                    int days = int.Parse((string)p["InfoFreq"]);
+                    *(block + 4198) = (byte)(days == 0 ? 1 : 0);
+                    *(block + 4199) = (byte)(days >= 7 && days < 30 ? 1 : 0);
+                    *(block + 4200) = (byte)(days >= 30 ? 1 : 0);
+                    if (days != 0)
+                    {
+                        *WizardInfoHour(block) = (byte)int.Parse((string)p["InfoTime"]);
+                    }
                     Config868W->bSmartSecurityEnabled = (byte)((bool)p["SmartSecOn"] ? 1 : 0);
                     SecSC_Settings();
                 }
@@ -217,6 +235,15 @@ namespace NordaVex
                 FirstPassHID = (string)p["AdminPass"];
             }
             Module1.buf99->DeviceConnected[SelectedDevicePage].hasUnsavedConfiguration = 1;
+        }
+
+        /// <summary>
+        /// The ePIRW's hour of the All's OK message, as SecSC_Settings reads it (textBox229): 2729,
+        /// from version 2 5893.
+        /// </summary>
+        private unsafe byte* WizardInfoHour(byte* block)
+        {
+            return block + (WizardPageVersion >= 2 ? 5893 : 2729);
         }
 
         /// <summary>

@@ -600,6 +600,11 @@ namespace NordaVex {
                 int min = 1;
                 this.numericUpDown2.Value = ((decimal)(min));
             }
+            // The ePIRW's info message (its All's OK message) is sent daily, weekly or monthly.
+            bool hourly = ((byte*)this.mainObj.buf99)[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] != 16;
+            this.radioButton7.Visible = hourly;
+            this.numericUpDown3.Visible = hourly;
+            this.label46.Visible = hourly;
             this.textBox13.Text = ((string)(epirParams["ZoneMsg"]));
             this.ValidateAlarm1Text();
             check = false;
