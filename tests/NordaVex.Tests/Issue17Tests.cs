@@ -62,7 +62,7 @@ namespace NordaVex.Tests
                 Next(wizard);
                 Assert.True(Get<Panel>(wizard, "DateTimePanel").Visible);
                 Next(wizard);
-                Assert.True(Get<Panel>(wizard, "InfoPanel").Visible);
+                PumpUntil(() => Get<Panel>(wizard, "InfoPanel").Visible);
                 Next(wizard);
                 Assert.True(Get<Panel>(wizard, "AlarmPanel").Visible);
                 Get<TextBox>(wizard, "textBox13").Text = "Motion in the hall";
