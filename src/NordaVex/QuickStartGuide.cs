@@ -363,6 +363,7 @@ namespace NordaVex {
         private bool IsSmartSecOn = false;
         private bool IsConfigChanged = false;
         private bool IsDeviceConnected = false;
+        private bool IsAdminPassOn = false;
         
         public QuickStartGuide(Form1 obj) {
             bool success = false;
@@ -463,6 +464,7 @@ namespace NordaVex {
             }
             this.ValidateSMSPassword();
             bool check = ((bool)(epirParams["AdminPassOn"]));
+            this.IsAdminPassOn = check;
             this.textBox1.Visible = check;
             this.label12.Visible = check;
             adminPass = ((string)(epirParams["AdminPass"]));
@@ -598,6 +600,11 @@ namespace NordaVex {
                 int min = 1;
                 this.numericUpDown2.Value = ((decimal)(min));
             }
+            // The ePIRW's info message (its All's OK message) is sent daily, weekly or monthly.
+            bool hourly = ((byte*)this.mainObj.buf99)[((163956 + (this.mainObj.SelectedDevicePage * 29484)) + 5)] != 16;
+            this.radioButton7.Visible = hourly;
+            this.numericUpDown3.Visible = hourly;
+            this.label46.Visible = hourly;
             this.textBox13.Text = ((string)(epirParams["ZoneMsg"]));
             this.ValidateAlarm1Text();
             check = false;
@@ -650,14 +657,28 @@ namespace NordaVex {
             this.IsParamLoading = false;
         }
         
+        /// <summary>
+        /// The device's answer to the wizard's clock set (SetClockFromWizard disabled the step
+        /// while it waits): set goes on to the info message, refused shows the device's answer.
+        /// </summary>
         public void ClockSetFinished(bool status) {
-            if (this.DateTimePanel.Visible) {
-                this.ShowInfoMsgSection();
+            if (this.DateTimePanel.Enabled) {
+                return;
             }
             this.DateTimePanel.Enabled = true;
             this.button2.Enabled = true;
             this.button1.Enabled = true;
             this.button3.Enabled = true;
+            if (status) {
+                if (this.DateTimePanel.Visible) {
+                    this.ShowInfoMsgSection();
+                }
+            }
+            else {
+                this.label47.Text = this.mainObj.SetClockErr_str;
+                this.panel16.Visible = true;
+                this.DateTimePanel.Refresh();
+            }
         }
         
         public void SmartSecImei(string value) {
