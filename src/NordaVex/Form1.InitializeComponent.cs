@@ -17082,6 +17082,13 @@ namespace NordaVex
             this.toolStripSplitButton2.DropDownItems.Add(this.clearEventsLogToolStripMenuItem);
             this.disconnectToolStripMenuItem.Text = "Disconnect";
             this.toolStripSplitButton2.DropDownItems.Add(this.disconnectToolStripMenuItem);
+            this.toolStripSplitButton2.ButtonClick += this.toolStripSplitButton2_ButtonClick;
+            this.loadFromFileToolStripMenuItem.Click += (s, e) => this.RemotePageCommand(this.CommandLOADFILE_Click);
+            this.saveToFileToolStripMenuItem.Click += (s, e) => this.RemotePageCommand(this.CommandSAVEFILE_Click);
+            this.setDateTimeToolStripMenuItem.Click += (s, e) => this.RemotePageCommand(this.CommandCLOCK_Click);
+            this.getEventsLogToolStripMenuItem.Click += (s, e) => this.RemotePageCommand(this.CommandGETLOG_Click);
+            this.clearEventsLogToolStripMenuItem.Click += (s, e) => this.RemotePageCommand(this.CommandCLEARLOG_Click);
+            this.disconnectToolStripMenuItem.Click += (s, e) => this.RemotePageCommand(this.CommandDISCON_Click);
             this.standartModeToolStripMenuItem.Text = "Standart Mode";
             this.toolStripDropDownButton1.DropDownItems.Add(this.standartModeToolStripMenuItem);
             this.advancedModeToolStripMenuItem.Text = "Advanced Mode";

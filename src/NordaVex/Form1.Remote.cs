@@ -26,7 +26,8 @@ namespace NordaVex
 
         /// <summary>
         /// Takes the device's identify text ("dev=8;ver=5;board=1;verFw=...;") into page 1:
-        /// +0 status, +4 model, +8 version, +12 firmware text, +20532 info known, the panel type
+        /// +0 status, +4 model, +5 the page's model (select_page), +8 version, +12 firmware text,
+        /// +20532 info known, the panel type (deviceID[0], and deviceID[1] for the page it holds)
         /// and board version. False for a model the program has no page for.
         /// </summary>
         public unsafe bool RemoteDeviceIdentified(string info)
@@ -45,12 +46,14 @@ namespace NordaVex
             int.TryParse(RemoteManager.Field(info, "board"), out board);
             *(int*)record = 1;
             *(record + 4) = (byte)model;
+            *(record + 5) = (byte)model;
             *(int*)(record + 8) = version;
             byte[] fw = Encoding.ASCII.GetBytes(RemoteManager.Field(info, "verFw"));
             Module1.memset(record + 12, 0, 40);
             Marshal.Copy(fw, 0, new IntPtr(record + 12), Math.Min(fw.Length, 39));
             *(int*)(record + 20532) = 1;
             buf99->connection_settings[RemotePage].deviceID[0] = (byte)model;
+            buf99->connection_settings[RemotePage].deviceID[1] = (byte)model;
             buf99->connection_settings[RemotePage].panelBoardVersion = board;
             buf99->panel_settings.deviceID[0] = (byte)model;
             buf99->lPanelCode = int.TryParse(RemoteManager.Field(info, "code"), out code) ? code : -1;
@@ -268,13 +271,39 @@ namespace NordaVex
         /// </summary>
         public unsafe void ShowTCPdeviceTab(uint connectionId)
         {
-            CheckDevicePage((int)connectionId);
+            select_page();
+        }
+
+        /// <summary>
+        /// The Remote button of the status bar: the remote manager, and the remote device's page
+        /// once a device has told who it is.
+        /// </summary>
+        private unsafe void toolStripSplitButton2_ButtonClick(object sender, EventArgs e)
+        {
+            OpeningRemoteManagement();
+            if (*(int*)((byte*)buf99 + 163956 + RemotePage * 29484 + 20532) != 0)
+            {
+                OpeningRemoteConfig();
+            }
+        }
+
+        /// <summary>
+        /// An item of the Remote button: the toolbar command of the same caption, on the remote
+        /// device's page.
+        /// </summary>
+        private unsafe void RemotePageCommand(EventHandler command)
+        {
+            OpeningRemoteConfig();
+            if (*(int*)((byte*)buf99 + 163956 + RemotePage * 29484 + 20532) != 0)
+            {
+                command(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
         /// Packs the page's settings into the write image (buf99 + 20480, tcp_packet_write) with
-        /// the model's writer for the page's version, and returns its length; 0 when the model
-        /// has no writer for that version (lPanelCode is then -1).
+        /// the model's writer for the page's version (PutConfig, as over USB), and returns its
+        /// length; 0 when the model has no writer for that version (lPanelCode is then -1).
         /// </summary>
         public unsafe int TCPwriteSettings_MAIN(int connectionId)
         {

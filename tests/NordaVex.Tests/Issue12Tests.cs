@@ -43,11 +43,10 @@ namespace NordaVex.Tests
                 }
             }
 
-            /// <summary>The remote page selected with the device's model, as OpeningRemoteConfig leaves it.</summary>
-            public unsafe void OpenRemotePage()
+            /// <summary>The remote page selected with the device's model, by OpeningRemoteConfig.</summary>
+            public void OpenRemotePage()
             {
-                Form.SelectedDevicePage = 1;
-                Form.buf99->connection_settings[1].deviceID[1] = Form.buf99->connection_settings[1].deviceID[0];
+                Form.Call("OpeningRemoteConfig");
             }
 
             /// <summary>Runs a request and waits until its answer has been handed to the page.</summary>
