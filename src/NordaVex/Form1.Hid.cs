@@ -269,8 +269,19 @@ namespace NordaVex
         private unsafe void HidReadConfig()
         {
             byte* record = (byte*)buf99 + UsbPage;
-            uint version = *(uint*)(record + 8);
-            switch (record[4])
+            GetConfig(record[4], *(uint*)(record + 8), 0);
+            ReadAudioList(0, record[4]);
+            DevicePageStatus(true);
+        }
+
+        /// <summary>
+        /// The model's read path for its version, for the USB and the remote page alike: the image
+        /// at buf99 (its length at page+20560) into the model's block and the page. False for a
+        /// model or version without one.
+        /// </summary>
+        public unsafe bool GetConfig(int model, uint version, int connectionId)
+        {
+            switch (model)
             {
                 case 6:
                     GetConfig_868(version);
@@ -299,6 +310,8 @@ namespace NordaVex
                         case 8:
                             et08_RefreshValuesC8();
                             break;
+                        default:
+                            return false;
                     }
                     break;
                 case 7:
@@ -325,12 +338,13 @@ namespace NordaVex
                 case 22:
                     if (et083_VarOut(version) == 0)
                     {
-                        ET083ParamsFromConfig(m_usbParamList, 0);
+                        ET083ParamsFromConfig(connectionId == 0 ? m_usbParamList : m_remoteParamList, connectionId);
                     }
                     break;
+                default:
+                    return false;
             }
-            ReadAudioList(0, record[4]);
-            DevicePageStatus(true);
+            return true;
         }
 
         /// <summary>Read Settings: the selected page's device sends its configuration.</summary>
@@ -409,6 +423,43 @@ namespace NordaVex
         }
 
         /// <summary>
+        /// The model's pack method for the USB and the remote page alike: the page into buf99's
+        /// outgoing area (+20480) for the version, and the image's length; 0 for a model without
+        /// one (the ET083 sends its parameter packet instead) or when a refused value stops it.
+        /// </summary>
+        public unsafe int PutConfig(int model, uint version)
+        {
+            switch (model)
+            {
+                case 6:
+                    return PutConfig_868(version);
+                case 16:
+                    return PutConfig_868W(version);
+                case 19:
+                    return PutConfig_pir3(version);
+                case 12:
+                    return (int)e252_VarIn(version);
+                case 8:
+                    return PutConfig_et08(version);
+                case 7:
+                    return (int)e264_VarIn(version);
+                case 14:
+                    return (int)e364_VarIn(version);
+                case 9:
+                    return (int)e251_VarIn(version);
+                case 10:
+                    return (int)e110_VarIn(version);
+                case 13:
+                    return (int)e120_VarIn(version);
+                case 21:
+                    return (int)e320_VarIn(version);
+                case 15:
+                    return (int)et082_VarIn(version);
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// The common write path: the connected model's pack method builds the image in buf99's
         /// outgoing area (+20480) for the device's version, and it goes to the device as
         /// "cfgwrite:&lt;len&gt;:&lt;escaped image&gt;\r". ET083 sends its parameter packet
@@ -432,42 +483,6 @@ namespace NordaVex
             int length = 0;
             switch (record[4])
             {
-                case 6:
-                    length = PutConfig_868(version);
-                    break;
-                case 16:
-                    length = PutConfig_868W(version);
-                    break;
-                case 19:
-                    length = PutConfig_pir3(version);
-                    break;
-                case 12:
-                    length = (int)e252_VarIn(version);
-                    break;
-                case 8:
-                    length = PutConfig_et08(version);
-                    break;
-                case 7:
-                    length = (int)e264_VarIn(version);
-                    break;
-                case 14:
-                    length = (int)e364_VarIn(version);
-                    break;
-                case 9:
-                    length = (int)e251_VarIn(version);
-                    break;
-                case 10:
-                    length = (int)e110_VarIn(version);
-                    break;
-                case 13:
-                    length = (int)e120_VarIn(version);
-                    break;
-                case 21:
-                    length = (int)e320_VarIn(version);
-                    break;
-                case 15:
-                    length = (int)et082_VarIn(version);
-                    break;
                 case 22:
                     SecET083_SystemSettingsSAVE();
                     SecET083_SystemParametersSAVE();
@@ -480,6 +495,9 @@ namespace NordaVex
                     length = prepareWriteableET083Params(0);
                     image = (byte*)buf99;
                     command = "cfgparam:";
+                    break;
+                default:
+                    length = PutConfig(record[4], version);
                     break;
             }
             if (length == 0)

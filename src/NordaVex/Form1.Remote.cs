@@ -181,8 +181,9 @@ namespace NordaVex
 
         /// <summary>
         /// The remote image lands in the read area (buf99 + 0) with its length at page +20560;
-        /// the model's converter for the page's version then fills the config and the screens, and a
-        /// voice-message model is asked for its track list (ReadAudioList).
+        /// the model's read path for the page's version (GetConfig, as over USB) then fills the
+        /// config and the screens, and a voice-message model is asked for its track list
+        /// (ReadAudioList).
         /// </summary>
         private unsafe void RemoteConfigToPage(byte[] image)
         {
@@ -195,40 +196,9 @@ namespace NordaVex
             *(int*)(record + 20560) = length;
             SetRemoteIndicationBars(true, 4, false, 0, 100);
             PrintRemoteMsg(DataUploadedFromDevice, false);
-            switch (model)
+            if (!GetConfig(model, version, RemotePage))
             {
-                case 6:
-                    GetConfig_868(version);
-                    break;
-                case 16:
-                    GetConfig_868W(version);
-                    break;
-                case 19:
-                    GetConfig_pir3(version);
-                    break;
-                case 8:
-                    switch (version)
-                    {
-                        case 5:
-                            et08_RefreshValuesC5();
-                            break;
-                        case 6:
-                            et08_RefreshValuesC6();
-                            break;
-                        case 7:
-                            et08_RefreshValuesC7();
-                            break;
-                        case 8:
-                            et08_RefreshValuesC8();
-                            break;
-                        default:
-                            PrintRemoteMsg(VerNotsupportedMsg_str, false);
-                            break;
-                    }
-                    break;
-                default:
-                    PrintRemoteMsg(VerNotsupportedMsg_str, false);
-                    break;
+                PrintRemoteMsg(VerNotsupportedMsg_str, false);
             }
             ReadAudioList(RemotePage, model);
         }
@@ -311,11 +281,10 @@ namespace NordaVex
             int model = *(record + 4);
             int version = *(int*)(record + 8);
 
-            if (model == 8)
+            int length = PutConfig(model, (uint)version);
+            if (length != 0)
             {
-                int length = PutConfig_et08((uint)version);
-                if (length != 0)
-                    return length;
+                return length;
             }
             buf99->lPanelCode = -1;
             return 0;
