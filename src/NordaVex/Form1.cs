@@ -427,8 +427,8 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// Records whether a remote device is reachable and forwards the raw state id to the
-        /// indication panel. Calls from other threads are marshalled back to the UI thread.
+        /// Records whether a remote device is reachable and hands its state to the indication
+        /// panel. Calls from other threads are marshalled back to the UI thread.
         /// </summary>
         public unsafe void UpdateRemoteDevState(int stateId)
         {
@@ -459,13 +459,24 @@ namespace NordaVex
                 if (controlsList.ContainsKey((int)ControlsTag.IndicationManager))
                 {
                     indicationManagement = (IndicationManagement)controlsList[(int)ControlsTag.IndicationManager];
-                    indicationManagement.StartPageRemoteDevState = (uint)stateId;
+                    // The indication's states, as UpdateRemoteState maps them: Closed 0, Pending
+                    // 3, Ethernet, GPRS and Open 1 (connected).
+                    uint indicationState = 1;
+                    if (stateId == (int)ConnectionManagement.ConnectionState.Closed)
+                    {
+                        indicationState = 0;
+                    }
+                    else if (stateId == (int)ConnectionManagement.ConnectionState.Pending)
+                    {
+                        indicationState = 3;
+                    }
+                    indicationManagement.StartPageRemoteDevState = indicationState;
 
                     // The header follows the device state only while a device page is selected.
                     // Page 0 updates just the start page.
                     if (SelectedDevicePage != 0)
                     {
-                        indicationManagement.HeaderDevState = (uint)stateId;
+                        indicationManagement.HeaderDevState = indicationState;
                     }
                 }
 

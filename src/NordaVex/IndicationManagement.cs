@@ -111,16 +111,25 @@ namespace NordaVex
         public uint StartPageRemoteDevState
         {
             get { return startPageRemoteDevState; }
-            set { startPageRemoteDevState = value; remoteDeviceBar.BackColor = StateColor(value); }
+            set { startPageRemoteDevState = value; RenewRemoteServerState(); }
         }
 
         /// <summary>
-        /// Redraws the start page's remote server indication from its state and type.
+        /// Redraws the start page's remote server and device indication from their states, with
+        /// the captions of ToolStrings: "Server" (112) Online (127), PENDING (125) or Offline
+        /// (128); "Device Status" (113) CONNECTED (122), PENDING (125) or NOT CONNECTED (123).
         /// </summary>
         public void RenewRemoteServerState()
         {
             remoteServerBar.BackColor = StateColor((uint)StarPageRemoteServerState);
             remoteDeviceBar.BackColor = StateColor(startPageRemoteDevState);
+            remoteServer.Text = Word(112) + ": " + Word(StarPageRemoteServerState == 1 ? 127 : StarPageRemoteServerState == 3 ? 125 : 128);
+            remoteDevice.Text = Word(113) + ": " + Word(startPageRemoteDevState == 1 ? 122 : startPageRemoteDevState == 3 ? 125 : 123);
+        }
+
+        private string Word(int index)
+        {
+            return index < texts.Length ? texts[index] : "";
         }
 
         /// <summary>
