@@ -124,6 +124,7 @@ namespace NordaVex
                         break;
                     case 24:
                         RemoteDoneOrFailed(text, clock_set, SetClockErr_str);
+                        ShowClockAnswer(text.StartsWith("OK") ? clock_set : SetClockErr_str);
                         break;
                     case 26:
                     case 50:
@@ -316,13 +317,11 @@ namespace NordaVex
 
         /// <summary>
         /// Wireless device answers, one per line: "rfnode:id:type", "rfadd:id:OK|ERR",
-        /// "rfremove:id:OK|ERR", "rftest:id:signal". Each goes to the RF managers of the model on
-        /// this connection.
+        /// "rfremove:id:OK|ERR", "rftest:id:signal". Each goes to the remote log and bars and, as
+        /// over USB, to the RF manager of the model on this connection (RFAnswer).
         /// </summary>
-        public unsafe void ParseRFpacket(string packet, int connectionId)
+        public void ParseRFpacket(string packet, int connectionId)
         {
-            int owner = ((byte*)buf99)[163956 + connectionId * 29484 + 4];
-
             foreach (string line in packet.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] f = line.Split(':');
@@ -332,20 +331,6 @@ namespace NordaVex
                 }
                 switch (f[0])
                 {
-                    case "rfnode":
-                        int type;
-                        int.TryParse(f[2], out type);
-                        if (RFlist != null)
-                        {
-                            foreach (RFManagement rf in RFlist)
-                            {
-                                if (rf.DeviceOwner == owner && rf.DeviceOwnerConnectionType == connectionId)
-                                {
-                                    rf.RenewRfObject(f[1], type);
-                                }
-                            }
-                        }
-                        break;
                     case "rfadd":
                         RemoteDoneOrFailed(f[2], RFadded_str + ": " + f[1], add_fail + ": " + f[1]);
                         break;
@@ -356,6 +341,7 @@ namespace NordaVex
                         PrintRemoteMsg(f[1] + ": " + f[2], false);
                         break;
                 }
+                RFAnswer(line, connectionId);
             }
         }
     }
