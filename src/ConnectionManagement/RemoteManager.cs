@@ -51,6 +51,23 @@ namespace ConnectionManagement
 
         public string Imei = "";
 
+        /// <summary>
+        /// The remote server's address (host[:port]) that Remote Server mode connects to: the
+        /// program's setting (res.dat "remote server="), shown and edited in the window's IP
+        /// Address box.
+        /// </summary>
+        public string ServerAddress
+        {
+            get
+            {
+                return mainObj.RemoteServerIpAddress;
+            }
+            set
+            {
+                mainObj.RemoteServerIpAddress = value;
+            }
+        }
+
         public bool AdvancedLog;
 
         /// <summary>Sessions last 20 minutes; the extension prompt comes 5 minutes before the end.</summary>
@@ -274,10 +291,14 @@ namespace ConnectionManagement
             client = c;
             stream = c.GetStream();
             DeviceState = 2;
-            pendingCode = 0;
             mainObj.UpdateRemoteDevState((int)ConnectionState.Pending);
             LogEntrie(Text("Device connected. Requesting info..."), false);
-            SendFrame(1, Encoding.ASCII.GetBytes(ServerType == 0 ? "imei=" + Imei : ""));
+            // The identify request waits for its answer as the other requests do (WatchdogTick).
+            pendingFrame = BuildFrame(1, Encoding.ASCII.GetBytes(ServerType == 0 ? "imei=" + Imei : ""));
+            pendingCode = 1;
+            pendingSince = DateTime.Now;
+            pendingRepeated = false;
+            WriteRaw(pendingFrame);
             try
             {
                 while (running && client != null)
@@ -311,6 +332,7 @@ namespace ConnectionManagement
             }
             if (code == 1)
             {
+                pendingCode = 0;
                 DeviceInfo = text;
                 if (!mainObj.RemoteDeviceIdentified(text))
                 {

@@ -234,7 +234,7 @@ namespace ConnectionManagement
         private void ModeCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
             manager.ServerType = ModeCombo.SelectedIndex;
-            AddressBox.Text = manager.ServerType == 1 ? manager.LocalPort : manager.ServerType == 2 ? manager.LanAddress : manager.LocalPort;
+            AddressBox.Text = manager.ServerType == 1 ? manager.LocalPort : manager.ServerType == 2 ? manager.LanAddress : manager.ServerAddress;
             ImeiBox.Enabled = manager.ServerType == 0;
             FillSetupTexts();
         }
@@ -244,6 +244,10 @@ namespace ConnectionManagement
             if (manager.ServerType == 2)
             {
                 manager.LanAddress = AddressBox.Text.Trim();
+            }
+            else if (manager.ServerType == 0)
+            {
+                manager.ServerAddress = AddressBox.Text.Trim();
             }
             else
             {
