@@ -4,6 +4,7 @@
 // server with the device behind it), says which model it is and answers every request code
 // from its own state: the configuration image of its model/version's size, its clock, smart id,
 // event/system/diagnostic/RF logs, wireless devices, temperature, Elan module and audio.
+// Image sizes come from the USB device stand-in's model table (stubs/DeviceStandIn/DeviceModels.cs).
 //
 // Framing (the project's own, the same as RemoteManager's):
 //   frame   = length (uint32 little-endian, bytes that follow) + code (uint16 LE) + payload
@@ -21,6 +22,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using DeviceStandIn;
 
 namespace RemoteDeviceStandIn
 {
@@ -41,7 +43,8 @@ namespace RemoteDeviceStandIn
         public string SmartId = "5A3C 19E0 77B2 0C41 9D8E 2F63 A4B5 1C07";
         public int Temperature = 23;
         public bool ServiceMode;
-        public string ElanInfo = "ELAN:fw=3.2;ip=192.168.1.50;state=online";
+        /// <summary>Firmware of the device's ELAN3 Ethernet module; its address is the one the link uses.</summary>
+        public string ElanFirmware = "3.2";
         public SortedDictionary<string, int> RfDevices = new SortedDictionary<string, int>();
         public SortedDictionary<int, byte[]> Audio = new SortedDictionary<int, byte[]>();
         public List<byte[]>[] EventLogs = { new List<byte[]>(), new List<byte[]>(), new List<byte[]>() };
@@ -66,23 +69,19 @@ namespace RemoteDeviceStandIn
             Config = new byte[ImageSize(model, version)];
         }
 
-        /// <summary>Configuration image sizes of the models and versions the program reads.</summary>
+        /// <summary>
+        /// Configuration image sizes of the models and versions the program reads: the USB device
+        /// stand-in's table (DeviceStandIn.DeviceModels); a version it does not list takes the
+        /// model's newest size, a model it does not list 4096 bytes.
+        /// </summary>
         public static int ImageSize(int model, int version)
         {
-            switch (model)
+            if (!DeviceModels.ImageSizes.ContainsKey(model))
             {
-                case 8:
-                    return version <= 6 ? 2236 : version == 7 ? 2276 : version == 8 ? 2296 : 2540;
-                case 6:
-                    return version <= 3 ? 3468 : version == 4 ? 3740 : version == 5 ? 4004 : version == 6 ? 4108 : 4192;
-                case 16:
-                    return version == 0 ? 4660 : version == 1 ? 4768 : version == 2 ? 4772 : 4780;
-                case 19:
-                    int[] pir3 = { 4780, 4956, 4964, 4964, 4968, 5240, 5240, 5428, 5468, 5468, 5468, 5472, 5476, 5476 };
-                    return pir3[Math.Min(Math.Max(version, 0), pir3.Length - 1)];
-                default:
-                    return 4096;
+                return 4096;
             }
+            int size = DeviceModels.ImageSize(model, version);
+            return size != 0 ? size : DeviceModels.ImageSize(model, DeviceModels.LatestVersion(model));
         }
 
         public DateTime Clock
@@ -361,7 +360,7 @@ namespace RemoteDeviceStandIn
                 case 66:
                     return Ascii("RTTEMP:" + Temperature + "\r");
                 case 68:
-                    return Ascii(ElanInfo);
+                    return Ascii("ELAN:fw=" + ElanFirmware + ";ip=" + ((IPEndPoint)client.Client.LocalEndPoint).Address + ";state=" + (ServiceMode ? "service" : "online"));
                 default:
                     Log(DiagnosticLog, "unknown request " + code);
                     return Ascii("ERR");
