@@ -45,7 +45,7 @@ namespace NordaVex
             headerHost.Controls.Add(header);
 
             startPage.Location = new Point(6, 6);
-            startPage.Size = new Size(300, 60);
+            startPage.Size = new Size(420, 60);
             startPage.Visible = false;
             remoteServer.Location = new Point(0, 0);
             remoteServer.AutoSize = true;
