@@ -26,7 +26,8 @@ namespace NordaVex
 
         /// <summary>
         /// Takes the device's identify text ("dev=8;ver=5;board=1;verFw=...;") into page 1:
-        /// +0 status, +4 model, +8 version, +12 firmware text, +20532 info known, the panel type
+        /// +0 status, +4 model, +5 the page's model (select_page), +8 version, +12 firmware text,
+        /// +20532 info known, the panel type (deviceID[0], and deviceID[1] for the page it holds)
         /// and board version. False for a model the program has no page for.
         /// </summary>
         public unsafe bool RemoteDeviceIdentified(string info)
@@ -45,12 +46,14 @@ namespace NordaVex
             int.TryParse(RemoteManager.Field(info, "board"), out board);
             *(int*)record = 1;
             *(record + 4) = (byte)model;
+            *(record + 5) = (byte)model;
             *(int*)(record + 8) = version;
             byte[] fw = Encoding.ASCII.GetBytes(RemoteManager.Field(info, "verFw"));
             Module1.memset(record + 12, 0, 40);
             Marshal.Copy(fw, 0, new IntPtr(record + 12), Math.Min(fw.Length, 39));
             *(int*)(record + 20532) = 1;
             buf99->connection_settings[RemotePage].deviceID[0] = (byte)model;
+            buf99->connection_settings[RemotePage].deviceID[1] = (byte)model;
             buf99->connection_settings[RemotePage].panelBoardVersion = board;
             buf99->panel_settings.deviceID[0] = (byte)model;
             buf99->lPanelCode = int.TryParse(RemoteManager.Field(info, "code"), out code) ? code : -1;
@@ -121,6 +124,7 @@ namespace NordaVex
                         break;
                     case 24:
                         RemoteDoneOrFailed(text, clock_set, SetClockErr_str);
+                        ShowClockAnswer(text.StartsWith("OK") ? clock_set : SetClockErr_str);
                         break;
                     case 26:
                     case 50:
@@ -178,8 +182,9 @@ namespace NordaVex
 
         /// <summary>
         /// The remote image lands in the read area (buf99 + 0) with its length at page +20560;
-        /// the model's converter for the page's version then fills the config and the screens, and a
-        /// voice-message model is asked for its track list (ReadAudioList).
+        /// the model's read path for the page's version (GetConfig, as over USB) then fills the
+        /// config and the screens, and a voice-message model is asked for its track list
+        /// (ReadAudioList).
         /// </summary>
         private unsafe void RemoteConfigToPage(byte[] image)
         {
@@ -192,40 +197,9 @@ namespace NordaVex
             *(int*)(record + 20560) = length;
             SetRemoteIndicationBars(true, 4, false, 0, 100);
             PrintRemoteMsg(DataUploadedFromDevice, false);
-            switch (model)
+            if (!GetConfig(model, version, RemotePage))
             {
-                case 6:
-                    GetConfig_868(version);
-                    break;
-                case 16:
-                    GetConfig_868W(version);
-                    break;
-                case 19:
-                    GetConfig_pir3(version);
-                    break;
-                case 8:
-                    switch (version)
-                    {
-                        case 5:
-                            et08_RefreshValuesC5();
-                            break;
-                        case 6:
-                            et08_RefreshValuesC6();
-                            break;
-                        case 7:
-                            et08_RefreshValuesC7();
-                            break;
-                        case 8:
-                            et08_RefreshValuesC8();
-                            break;
-                        default:
-                            PrintRemoteMsg(VerNotsupportedMsg_str, false);
-                            break;
-                    }
-                    break;
-                default:
-                    PrintRemoteMsg(VerNotsupportedMsg_str, false);
-                    break;
+                PrintRemoteMsg(VerNotsupportedMsg_str, false);
             }
             ReadAudioList(RemotePage, model);
         }
@@ -268,13 +242,39 @@ namespace NordaVex
         /// </summary>
         public unsafe void ShowTCPdeviceTab(uint connectionId)
         {
-            CheckDevicePage((int)connectionId);
+            select_page();
+        }
+
+        /// <summary>
+        /// The Remote button of the status bar: the remote manager, and the remote device's page
+        /// once a device has told who it is.
+        /// </summary>
+        private unsafe void toolStripSplitButton2_ButtonClick(object sender, EventArgs e)
+        {
+            OpeningRemoteManagement();
+            if (*(int*)((byte*)buf99 + 163956 + RemotePage * 29484 + 20532) != 0)
+            {
+                OpeningRemoteConfig();
+            }
+        }
+
+        /// <summary>
+        /// An item of the Remote button: the toolbar command of the same caption, on the remote
+        /// device's page.
+        /// </summary>
+        private unsafe void RemotePageCommand(EventHandler command)
+        {
+            OpeningRemoteConfig();
+            if (*(int*)((byte*)buf99 + 163956 + RemotePage * 29484 + 20532) != 0)
+            {
+                command(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
         /// Packs the page's settings into the write image (buf99 + 20480, tcp_packet_write) with
-        /// the model's writer for the page's version, and returns its length; 0 when the model
-        /// has no writer for that version (lPanelCode is then -1).
+        /// the model's writer for the page's version (PutConfig, as over USB), and returns its
+        /// length; 0 when the model has no writer for that version (lPanelCode is then -1).
         /// </summary>
         public unsafe int TCPwriteSettings_MAIN(int connectionId)
         {
@@ -282,11 +282,10 @@ namespace NordaVex
             int model = *(record + 4);
             int version = *(int*)(record + 8);
 
-            if (model == 8)
+            int length = PutConfig(model, (uint)version);
+            if (length != 0)
             {
-                int length = PutConfig_et08((uint)version);
-                if (length != 0)
-                    return length;
+                return length;
             }
             buf99->lPanelCode = -1;
             return 0;
@@ -318,13 +317,11 @@ namespace NordaVex
 
         /// <summary>
         /// Wireless device answers, one per line: "rfnode:id:type", "rfadd:id:OK|ERR",
-        /// "rfremove:id:OK|ERR", "rftest:id:signal". Each goes to the RF managers of the model on
-        /// this connection.
+        /// "rfremove:id:OK|ERR", "rftest:id:signal". Each goes to the remote log and bars and, as
+        /// over USB, to the RF manager of the model on this connection (RFAnswer).
         /// </summary>
-        public unsafe void ParseRFpacket(string packet, int connectionId)
+        public void ParseRFpacket(string packet, int connectionId)
         {
-            int owner = ((byte*)buf99)[163956 + connectionId * 29484 + 4];
-
             foreach (string line in packet.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] f = line.Split(':');
@@ -334,20 +331,6 @@ namespace NordaVex
                 }
                 switch (f[0])
                 {
-                    case "rfnode":
-                        int type;
-                        int.TryParse(f[2], out type);
-                        if (RFlist != null)
-                        {
-                            foreach (RFManagement rf in RFlist)
-                            {
-                                if (rf.DeviceOwner == owner && rf.DeviceOwnerConnectionType == connectionId)
-                                {
-                                    rf.RenewRfObject(f[1], type);
-                                }
-                            }
-                        }
-                        break;
                     case "rfadd":
                         RemoteDoneOrFailed(f[2], RFadded_str + ": " + f[1], add_fail + ": " + f[1]);
                         break;
@@ -358,6 +341,7 @@ namespace NordaVex
                         PrintRemoteMsg(f[1] + ": " + f[2], false);
                         break;
                 }
+                RFAnswer(line, connectionId);
             }
         }
     }
