@@ -14,7 +14,8 @@ namespace DeviceStandIn
     ///  block in the code and takes its twin ESIM4's sizes).
     /// Models whose read path has no size check in the code get the size of the block Form1 allocates
     /// for them (Config264, Config251, ...): one version, index 0; the ESIM264 also version 6, from which
-    /// its page shows the EPGM zones and outputs (Sec264_ZonesEPGM1/Sec264_OutputsEPGM1).
+    /// its page shows the EPGM zones and outputs (Sec264_ZonesEPGM1/Sec264_OutputsEPGM1), and 12, from
+    /// which its RF list shows keyfobs (7) and the door sensor kinds (12) (RFlistRefresh).
     /// </summary>
     public static class DeviceModels
     {
@@ -28,7 +29,7 @@ namespace DeviceStandIn
         public static readonly Dictionary<int, Dictionary<int, int>> ImageSizes = new Dictionary<int, Dictionary<int, int>>
         {
             { 6, new Dictionary<int, int> { { 0, 1644 }, { 1, 3176 }, { 3, 3468 }, { 4, 3740 }, { 5, 4004 }, { 6, 4108 }, { 7, 4192 }, { 8, 4196 }, { 9, 4312 }, { 10, 4400 } } },
-            { 7, new Dictionary<int, int> { { 0, 7060 }, { 6, 7060 } } },
+            { 7, new Dictionary<int, int> { { 0, 7060 }, { 6, 7060 }, { 12, 7060 } } },
             { 8, new Dictionary<int, int> { { 5, 2236 }, { 6, 2236 }, { 7, 2276 }, { 8, 2296 }, { 9, 2540 } } },
             { 9, new Dictionary<int, int> { { 0, 1248 } } },
             { 10, new Dictionary<int, int> { { 0, 900 } } },
@@ -43,6 +44,36 @@ namespace DeviceStandIn
             { 21, new Dictionary<int, int> { { 0, 896 } } },
             { 22, new Dictionary<int, int> { { 0, 5748 } } },
         };
+
+        /// <summary>
+        /// Where a model's image keeps its paired wireless devices, -1 for a model without: records
+        /// of 32 bytes, the ID in +0..+3 (a first byte 0 marks a free record), that its page reads
+        /// (Form1.RFNodeTable) at the same offsets of its block, except the ePIR868's, whose image
+        /// puts the block's RF records (2852) where Epir868Fields1/Epir868Fields2 and its zone
+        /// records of 52 bytes (56 above 4196 bytes) move them.
+        /// </summary>
+        public static int RfNodeTable(int model, int version)
+        {
+            switch (model)
+            {
+                case 6:
+                    return version == 0 ? 1128 : version == 1 ? 2660 : ImageSize(6, version) <= 4196 ? 2712 : 2848;
+                case 7:
+                    return 4028;
+                case 14:
+                    return 6892;
+                case 16:
+                case 19:
+                    return 3060;
+            }
+            return -1;
+        }
+
+        /// <summary>The RF node records of a model's table: 16, the ESIM364's 32.</summary>
+        public static int RfNodeCount(int model)
+        {
+            return model == 14 ? 32 : 16;
+        }
 
         /// <summary>Image size of a model's version; 0 when the table has no such model or version.</summary>
         public static int ImageSize(int model, int version)

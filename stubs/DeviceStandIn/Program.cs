@@ -1,8 +1,12 @@
 // Stand-in for the USB HID device NordaVex configures: run as its own process,
 //   mono DeviceStandIn.exe [--port 5077] [--model 8] [--version 5] [--fw "ET08 5.00"] [--password 1234]
-//                          [--cfg saved.CFG]
+//                          [--cfg saved.CFG] [--temp 21.5] [--rf 09AABBCC] [--light 0A112233=350]
 // and point the program at it with the line "usb device=127.0.0.1:5077" in Resources\res.dat.
+// --temp is the temperature it measures; --rf pairs a wireless device, --light pairs a light sensor
+// with the level it measures (both repeatable). While the program is connected the device sends its
+// light readings every 5 seconds.
 using System;
+using System.Globalization;
 
 namespace DeviceStandIn
 {
@@ -16,6 +20,9 @@ namespace DeviceStandIn
             string firmware = null;
             string password = "";
             string cfg = null;
+            string temperature = null;
+            // The wireless devices to pair, as <id>=<light level> (empty for a device that measures none).
+            var pairs = new System.Collections.Generic.List<string>();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -26,6 +33,9 @@ namespace DeviceStandIn
                     case "--fw": firmware = args[i + 1]; break;
                     case "--password": password = args[i + 1]; break;
                     case "--cfg": cfg = args[i + 1]; break;
+                    case "--temp": temperature = args[i + 1]; break;
+                    case "--light": pairs.Add(args[i + 1]); break;
+                    case "--rf": pairs.Add(args[i + 1] + "="); break;
                     default:
                         Console.Error.WriteLine("unknown option " + args[i]);
                         return 2;
@@ -43,7 +53,27 @@ namespace DeviceStandIn
                 device.Firmware = firmware;
             }
             device.Password = password;
+            if (temperature != null)
+            {
+                device.Temperature = temperature;
+            }
+            foreach (string pair in pairs)
+            {
+                string[] f = pair.ToUpperInvariant().Split('=');
+                int type;
+                if (f.Length != 2 || f[0].Length != 8 || !int.TryParse(f[0].Substring(0, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out type)
+                    || !device.Pair(f[0], type))
+                {
+                    Console.Error.WriteLine("cannot pair " + pair.TrimEnd('='));
+                    return 2;
+                }
+                if (f[1] != "")
+                {
+                    device.LightLevels[f[0]] = f[1];
+                }
+            }
             using (var server = new StandInServer(device, port))
+            using (new System.Threading.Timer(state => server.Report(), null, 5000, 5000))
             {
                 Console.WriteLine("device stand-in: model " + device.Model + " version " + device.Version + " ("
                     + device.Image.Length + " bytes) on 127.0.0.1:" + server.Port + "; Enter stops it");

@@ -31,11 +31,15 @@
 //   clearlog:events.log\r               -> clearlog:OK\r\n (the code's remote request text)
 // Wireless devices (P; the answers are the lines Form1.ParseRFpacket reads from a remote device):
 //   rfadd:<id>:<type>\r                 -> rfadd:<id>:OK\r\n when <id> (8 hex digits) is not paired and
-//                                          fewer than 16 are (it is paired), else rfadd:<id>:ERR\r\n
-//   rfremove:<id>\r                     -> rfremove:<id>:OK|ERR\r\n
+//                                          fewer than 16 are (it is paired), else rfadd:<id>:ERR\r\n;
+//                                          a model with an RF node table (DeviceModels.RfNodeTable)
+//                                          also needs a free record there and keeps the ID in it
+//                                          (+0..+3), where its page's read finds it
+//   rfremove:<id>\r                     -> rfremove:<id>:OK|ERR\r\n (its RF node record is cleared)
 //   rftest:<id>\r                       -> rftest:<id>:OK\r\n, or rftest:<id>:not found\r\n
 //   rflist\r                            -> rfnode:<id>:<type>\r\n per paired device
-//   status\r also answers LIGHTM:<id>;<lux>;\r\n per paired device with a light level (LightLevels).
+//   status\r also answers LIGHTM:<id>;<lux>;\r\n per paired device with a light level (LightLevels);
+//   the same lines (Reports) are what the device sends by itself while it measures (StandInServer.Report).
 //   setclock:<YYYY>:<MM>:<DD>:<hh>:<mm>\r (P) -> setclock:OK\r\n, the device's clock is set (the fields
 //                                          in RemoteSetClock's order); setclock:ERR\r\n for a bad date
 //   diag\r (P)                          -> diag:gsmlevel=<n>;temp=<t>;clock=<YYYY-MM-DD hh:mm>;\r\n
@@ -61,6 +65,10 @@
 //                                          1 bool (1 byte), 2 int (4 bytes LE), 9 float (4 bytes), 3 text (NUL-ended)
 //   dcodeset:<code>:<index>:<0|1>\r (P) -> turns output <index> off/on; answered as dcode:<code>
 // Anything else -> Err:<line>\r\n.
+// The device logs its own events in server 0's log (P; event codes as CIDEventShow364 names them, the
+// record's time from the device's clock): a configuration written 0x0B (INFO), the clock set 0x17
+// (time not set) restored, a wireless device added 0x11 (RF node) restored / removed 0x11 alarm with
+// its record number + 1 as zone, a wrong password 0x06 (tamper).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -203,6 +211,7 @@ namespace DeviceStandIn
                     }
                     else
                     {
+                        LogEvent(0x06, 0, 1);
                         replies.Add(Line("cfgpsw:ERR"));
                     }
                 }
@@ -215,32 +224,29 @@ namespace DeviceStandIn
                     replies.Add(Line("RTTEMP:" + Temperature));
                     replies.Add(Line("usernst:" + Nst.ToString(CultureInfo.InvariantCulture)));
                     replies.Add(Line("gsmlevel=" + GsmLevel));
-                    foreach (KeyValuePair<string, string> light in LightLevels)
-                    {
-                        if (RfDevices.ContainsKey(light.Key))
-                        {
-                            replies.Add(Line("LIGHTM:" + light.Key + ";" + light.Value + ";"));
-                        }
-                    }
+                    replies.AddRange(Reports());
                 }
                 else if (text.StartsWith("rfadd:", StringComparison.Ordinal))
                 {
                     string[] f = text.Substring(6).Split(':');
-                    uint id;
                     int type = 0;
-                    bool ok = f[0].Length == 8 && uint.TryParse(f[0], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out id)
-                        && !RfDevices.ContainsKey(f[0]) && RfDevices.Count < 16 && (f.Length < 2 || int.TryParse(f[1], out type));
-                    if (ok)
-                    {
-                        RfDevices[f[0]] = type;
-                    }
+                    bool ok = (f.Length < 2 || int.TryParse(f[1], out type)) && Pair(f[0], type);
                     replies.Add(Line("rfadd:" + f[0] + ":" + (ok ? "OK" : "ERR")));
                 }
                 else if (text.StartsWith("rfremove:", StringComparison.Ordinal))
                 {
                     string id = text.Substring(9);
+                    int node = RfNode(id);
                     bool ok = RfDevices.Remove(id);
                     LightLevels.Remove(id);
+                    if (node >= 0)
+                    {
+                        Array.Clear(Image, node, 32);
+                    }
+                    if (ok)
+                    {
+                        LogEvent(0x11, (byte)(RfNodeNumber(node) + 1), 1);
+                    }
                     replies.Add(Line("rfremove:" + id + ":" + (ok ? "OK" : "ERR")));
                 }
                 else if (text.StartsWith("rftest:", StringComparison.Ordinal))
@@ -280,6 +286,7 @@ namespace DeviceStandIn
                         if (image != null && image.Length == DeviceModels.ImageSize(Model, Version))
                         {
                             Image = image;
+                            LogEvent(0x0B, 0, 1);
                             replies.Add(Line("cfgwrite:OK"));
                         }
                         else
@@ -306,6 +313,7 @@ namespace DeviceStandIn
                     {
                         Clock = clock;
                         clockSetAt = DateTime.Now;
+                        LogEvent(0x17, 0, 3);
                         replies.Add(Line("setclock:OK"));
                     }
                     else
@@ -465,6 +473,94 @@ namespace DeviceStandIn
                         return;
                     }
                 }
+            }
+        }
+
+        /// <summary>An event of the device itself, logged for server 0 at the device's clock.</summary>
+        private void LogEvent(byte eventCode, byte zone, byte qualifier)
+        {
+            AddEvent(0, eventCode, zone, qualifier, 0, Clock + (DateTime.Now - clockSetAt));
+        }
+
+        /// <summary>
+        /// Pairs a wireless device (8 hex digits) as rfadd does: kept in RfDevices and, for a model
+        /// with an RF node table, in the table's first free record of the image. False when the ID
+        /// is malformed or paired, or no place is left.
+        /// </summary>
+        public bool Pair(string id, int type)
+        {
+            lock (this)
+            {
+                uint value;
+                int table = DeviceModels.RfNodeTable(Model, Version);
+                int node = -1;
+                if (id.Length != 8 || !uint.TryParse(id, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value)
+                    || value >> 24 == 0 || RfDevices.ContainsKey(id) || RfDevices.Count >= 16)
+                {
+                    return false;
+                }
+                if (table >= 0)
+                {
+                    for (int n = table; n + 32 <= Math.Min(Image.Length, table + 32 * DeviceModels.RfNodeCount(Model)) && node < 0; n += 32)
+                    {
+                        if (Image[n] == 0)
+                        {
+                            node = n;
+                        }
+                    }
+                    if (node < 0)
+                    {
+                        return false;
+                    }
+                    Array.Clear(Image, node, 32);
+                    for (int i = 0; i < 4; i++)
+                    {
+                        Image[node + i] = (byte)(value >> (24 - 8 * i));
+                    }
+                }
+                RfDevices[id] = type;
+                LogEvent(0x11, (byte)(RfNodeNumber(node) + 1), 3);
+                return true;
+            }
+        }
+
+        /// <summary>The image offset of the RF node record that holds the ID; -1 when none does.</summary>
+        private int RfNode(string id)
+        {
+            int table = DeviceModels.RfNodeTable(Model, Version);
+            if (table >= 0)
+            {
+                for (int n = table; n + 32 <= Math.Min(Image.Length, table + 32 * DeviceModels.RfNodeCount(Model)); n += 32)
+                {
+                    if (BitConverter.ToString(Image, n, 4).Replace("-", "") == id)
+                    {
+                        return n;
+                    }
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>The number of the RF node record at an image offset (0 for none).</summary>
+        private int RfNodeNumber(int node)
+        {
+            return node < 0 ? 0 : (node - DeviceModels.RfNodeTable(Model, Version)) / 32;
+        }
+
+        /// <summary>The measurement lines the device sends: LIGHTM:&lt;id&gt;;&lt;lux&gt;; per paired light sensor.</summary>
+        public List<byte[]> Reports()
+        {
+            lock (this)
+            {
+                var lines = new List<byte[]>();
+                foreach (KeyValuePair<string, string> light in LightLevels)
+                {
+                    if (RfDevices.ContainsKey(light.Key))
+                    {
+                        lines.Add(Line("LIGHTM:" + light.Key + ";" + light.Value + ";"));
+                    }
+                }
+                return lines;
             }
         }
 

@@ -19,6 +19,8 @@ namespace DeviceStandIn
         private readonly Thread thread;
         private TcpClient client;
         private volatile bool stopping;
+        // Answers and the device's own reports go out whole, one packet at a time.
+        private readonly object writing = new object();
 
         public StandInServer(StandInDevice device, int port)
         {
@@ -72,7 +74,10 @@ namespace DeviceStandIn
                             {
                                 foreach (byte[] reply in Device.Handle(packet.ToArray()))
                                 {
-                                    WritePacket(stream, reply);
+                                    lock (writing)
+                                    {
+                                        WritePacket(stream, reply);
+                                    }
                                 }
                                 packet.SetLength(0);
                             }
@@ -88,6 +93,29 @@ namespace DeviceStandIn
                 }
                 client.Close();
                 client = null;
+            }
+        }
+
+        /// <summary>The device sends what it measures (StandInDevice.Reports) to the connected program.</summary>
+        public void Report()
+        {
+            TcpClient c = client;
+            try
+            {
+                if (c != null)
+                {
+                    NetworkStream stream = c.GetStream();
+                    foreach (byte[] line in Device.Reports())
+                    {
+                        lock (writing)
+                        {
+                            WritePacket(stream, line);
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
             }
         }
 
