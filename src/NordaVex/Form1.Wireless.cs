@@ -347,6 +347,12 @@ namespace NordaVex
             return SendRFRequest("rfremove:" + rfid, 22, rfid);
         }
 
+        /// <summary>The device type a wireless device's ID carries: its first byte (0E001234: 14).</summary>
+        public static int RfTypeOfId(string rfid)
+        {
+            return Convert.ToInt32(rfid.Substring(0, 2), 16);
+        }
+
         /// <summary>Asks the device to test a paired wireless device (answer rftest).</summary>
         public bool TestRFobject(string rfid)
         {
@@ -418,7 +424,7 @@ namespace NordaVex
                 case "rfadd":
                     if (f[2] == "OK")
                     {
-                        rf.RenewRfObject(f[1], 1);
+                        rf.RenewRfObject(f[1], RfTypeOfId(f[1]));
                         rf.StateText = RFadded_str + ": " + f[1];
                     }
                     else

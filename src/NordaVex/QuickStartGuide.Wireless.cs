@@ -29,7 +29,7 @@ namespace NordaVex
         private void button8_Click(object sender, EventArgs e)
         {
             string rfid = this.TypedRfid();
-            if (rfid != null && this.mainObj.AddRemoveRFobject(rfid, 1, true))
+            if (rfid != null && this.mainObj.AddRemoveRFobject(rfid, Form1.RfTypeOfId(rfid), true))
             {
                 this.StartedAddON(rfid, 0);
             }

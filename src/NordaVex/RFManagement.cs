@@ -342,7 +342,7 @@ namespace NordaVex
                 this.stateLabel.Text = "--";
                 return;
             }
-            this.mainObj.AddRemoveRFobject(rfid, 1, true);
+            this.mainObj.AddRemoveRFobject(rfid, Form1.RfTypeOfId(rfid), true);
         }
 
         private void removeButton_Click(object sender, EventArgs e)
