@@ -537,6 +537,12 @@ namespace NordaVex
                 }
             
             groupBox57.Visible = false;
+            // The zone message table holds its factory rows (as SecSC_Settings fills them from an
+            // empty configuration) until a read replaces them, so a write before a read finds them.
+            for (int i = 0; i < 10; i++)
+            {
+                dataTable43.Rows.Add((i + 1).ToString(), "", "", false, false);
+            }
         }
     public unsafe void sencit_page()
         {
