@@ -16465,7 +16465,7 @@ namespace NordaVex
             this.textBox580.Location = new Point(180, 6);
             this.textBox580.Size = new Size(170, 20);
             this.tabPage187.Controls.Add(this.textBox580);
-            this.label278.Text = "label278";
+            this.label278.Text = "oC";
             this.label278.Location = new Point(354, 6);
             this.label278.Size = new Size(180, 20);
             this.tabPage187.Controls.Add(this.label278);
