@@ -81,6 +81,7 @@ namespace NordaVex
             textBox353.Enabled = false;
             pictureBox53.Visible = true;
             E364RFlistRefresh();
+            LoadLightSensorSettings(SelectedDevicePage, 14);
             if (machine >= 6)
             {
                 if (Config364->Play_End_Alarm != 0) checkBox74.Checked = true; else checkBox74.Checked = false;

@@ -241,6 +241,7 @@ namespace NordaVex
         public unsafe uint e364_VarIn(uint VertionIndex)
         {
             Sec364_MainSettingsSAVE();
+            SaveLightSensorSettings(SelectedDevicePage, 14);
             return EsimBlockToImage(this.Config364, 17220);
         }
 

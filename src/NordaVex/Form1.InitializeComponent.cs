@@ -7270,10 +7270,6 @@ namespace NordaVex
             this.tabPageDataLink.AutoScroll = true;
             this.tabPageDataLink.UseVisualStyleBackColor = true;
             this.tabControl37.Controls.Add(this.tabPageDataLink);
-            this.tabPage_light_sensors.Text = "tabPage_light_sensors";
-            this.tabPage_light_sensors.AutoScroll = true;
-            this.tabPage_light_sensors.UseVisualStyleBackColor = true;
-            this.tabControl28.Controls.Add(this.tabPage_light_sensors);
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.AutoScroll = true;
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -7912,6 +7908,10 @@ namespace NordaVex
             this.tabPage187.AutoScroll = true;
             this.tabPage187.UseVisualStyleBackColor = true;
             this.tabControl3.Controls.Add(this.tabPage187);
+            this.tabPage_light_sensors.Text = "tabPage_light_sensors";
+            this.tabPage_light_sensors.AutoScroll = true;
+            this.tabPage_light_sensors.UseVisualStyleBackColor = true;
+            this.tabControl3.Controls.Add(this.tabPage_light_sensors);
             this.tabPage189.Text = "tabPage189";
             this.tabPage189.AutoScroll = true;
             this.tabPage189.UseVisualStyleBackColor = true;

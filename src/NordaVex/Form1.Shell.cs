@@ -382,6 +382,8 @@ namespace NordaVex
             {
                 PrepareUDatabase(SelectedDevicePage, deviceId);
             }
+            // The light sensor manager is made for the ESIM364 and hidden on the other pages.
+            PrepareAndShowLightSensorManagement(SelectedDevicePage, deviceId);
             ShowHelpForm(0);
             HideTabsPics();
             toolStrip1.Visible = true;
