@@ -493,6 +493,22 @@ namespace NordaVex
                 label515.Visible = true;
                 comboBox108.Visible = true;
                 comboBox109.Visible = true;
+                // The user lists the stored indexes pick from, as the 364 twin (Sec364_Keyboards)
+                // fills them; nothing else fills them on the 264's page.
+                comboBox108.Items.Clear();
+                comboBox109.Items.Clear();
+                comboBox108.Items.Add("N/A");
+                comboBox109.Items.Add("N/A");
+                if (mode >= 9 && mode < 13)
+                {
+                    comboBox108.Items.Add(label337.Text);
+                    comboBox109.Items.Add(label337.Text);
+                }
+                for (i = 1; i < 10; i++)
+                {
+                    comboBox108.Items.Add(ToolStrings[168] + (i + 1).ToString());
+                    comboBox109.Items.Add(ToolStrings[168] + (i + 1).ToString());
+                }
                 try
                 {
                     // Same rule here: an out-of-range stored byte falls back to index 0 for both

@@ -437,10 +437,10 @@ namespace NordaVex
             }
         }
 
-        // S364 Keyfobs tab
+        // S364 Keyfobs tab: the keyfob window (LoadEWKParams), as for the 264 and 868
         public void Sec364_Keyfobs()
         {
-            
+            LoadEWKParams(SelectedDevicePage, 14);
         }
     }
 }

@@ -187,8 +187,11 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// Where a model keeps its keyfob bindings (WirelessKeyfobConfig.BindingBlockSize bytes):
-        /// the ePIRW in 4424.., bytes of its smallest image (4660) that no other setting uses.
+        /// Where a model keeps its keyfob bindings (WirelessKeyfobConfig.BindingBlockSize bytes), in
+        /// bytes of its image that no other setting uses: the ePIRW in 4424.. of its smallest image
+        /// (4660); the ePIR868 in 3420.. (3364..3843 holds only the smart-security flag at 3400;
+        /// its keyfobs come with version 4, 3740 bytes); the ESIM264 in 6300.. (6292..6762 is
+        /// unused); the ESIM364 in 14640.. (14626..16432 is unused).
         /// </summary>
         private unsafe byte* EWKBindingBlock(int deviceType)
         {
@@ -196,6 +199,12 @@ namespace NordaVex
             {
                 case 16:
                     return (byte*)Config868W + 4424;
+                case 6:
+                    return (byte*)Config868 + 3420;
+                case 7:
+                    return (byte*)Config264 + 6300;
+                case 14:
+                    return (byte*)Config364 + 14640;
             }
             return null;
         }

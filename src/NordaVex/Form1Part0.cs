@@ -383,6 +383,16 @@ namespace NordaVex
                 }
             }
 
+            // The pages below sit in Peripheral Devices (tabPage4), shown while any of them is, as
+            // the ePIRW's RF list does (sencit_pradiniai_nustatymai takes it out at start).
+            if (zk_ewk != 0 || ck_ewk != 0 || ew_ewk != 0)
+            {
+                if (!tabControl8.Controls.Contains(tabPage4))
+                    tabControl8.Controls.Add(tabPage4);
+            }
+            else if (tabControl8.Controls.Contains(tabPage4))
+                tabControl8.Controls.Remove(tabPage4);
+
             // Each tab is added only if missing and removed only if present, so repeated refreshes
             // never duplicate a page. tabPage6 also needs device type 4 or above, and its
             // parameters are reloaded each time it is shown.

@@ -1152,10 +1152,13 @@ namespace NordaVex
         [FieldOffset(28340)] public byte ModType;
     }
 
+    // The 264's RF list and virtual zones read ExternModType264[page].ModType (keyfobs from 7, door
+    // sensor kinds from 12) where their ePIR twins (RFlistRefresh868, AddVirtualZ868, the ePIRW's RF
+    // list) read the page's version at +8: it is that version (its low byte).
     [StructLayout(LayoutKind.Explicit, Size = 29484)]
     public unsafe partial struct BufExternModule
     {
-        [FieldOffset(28341)] public byte ModType;
+        [FieldOffset(8)] public byte ModType;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 29484)]

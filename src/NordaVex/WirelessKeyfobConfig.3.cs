@@ -439,6 +439,9 @@ namespace NordaVex
 					if (!Background_tabpage.Controls.Contains(tabControl28))
 					{
                         Background_tabpage.Controls.Add(tabControl28);
+                        // In front of the controls its page holds beside it (the ePIR's keyfob
+                        // page also holds zone grids).
+                        tabControl28.BringToFront();
 					}
 				}
 			}

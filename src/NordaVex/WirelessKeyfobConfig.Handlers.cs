@@ -269,6 +269,22 @@ namespace NordaVex
         /// <summary>Refills the tables of the view shown, and tells the owner the bindings changed.</summary>
         private void BindingsChanged()
         {
+            // A grid still editing the cell that changed is refilled once its edit has ended: the
+            // refill drops its rows, and the editing control of a row gone fails when the grid is
+            // left (a combo cell under Mono).
+            foreach (DataGridView grid in new DataGridView[] { this.dataGridView23, this.dataGridView24, this.dataGridView25 })
+            {
+                if (grid.IsCurrentCellInEditMode)
+                {
+                    grid.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        grid.EndEdit();
+                        this.RefillTables();
+                    }));
+                    this.raise_ValueChanged();
+                    return;
+                }
+            }
             this.RefillTables();
             this.raise_ValueChanged();
         }
