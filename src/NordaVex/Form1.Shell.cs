@@ -382,12 +382,16 @@ namespace NordaVex
             {
                 PrepareUDatabase(SelectedDevicePage, deviceId);
             }
-            // The keyfob window of the models whose RF list loads it (LoadEWKParams), as
-            // sencit_page does for the ePIRW; the light sensor manager is made for the ESIM364
-            // and hidden on the other pages.
+            // The keyfob window of the models whose RF list loads it (LoadEWKParams), the door
+            // sensor window of the ESIM264 (ClearEWD2params), as sencit_page does for the ePIRW;
+            // the light sensor manager is made for the ESIM364 and hidden on the other pages.
             if (deviceId == 6 || deviceId == 7 || deviceId == 14)
             {
                 ShowEWKwindow(SelectedDevicePage, deviceId);
+            }
+            if (deviceId == 7)
+            {
+                ShowEWD2window(SelectedDevicePage, deviceId);
             }
             PrepareAndShowLightSensorManagement(SelectedDevicePage, deviceId);
             ShowHelpForm(0);

@@ -30,10 +30,13 @@ namespace NordaVex
             return deviceType == 7 || deviceType == 14 ? tabPage11 : tabPage6;
         }
 
-        /// <summary>The door sensor tab: tabPage52 of the ESIM264/364, tabPage62 of the ePIR models.</summary>
+        /// <summary>
+        /// The door sensor tab: tabPage52 of the ESIM264/364; on the ePIR models Peripheral Devices
+        /// (tabPage4), the page their RF list shows when a door sensor (0E/19) is paired.
+        /// </summary>
         private TabPage EWD2HostPage(int deviceType)
         {
-            return deviceType == 7 || deviceType == 14 ? tabPage52 : tabPage62;
+            return deviceType == 7 || deviceType == 14 ? tabPage52 : tabPage4;
         }
 
         /// <summary>

@@ -34,8 +34,11 @@ namespace NordaVex
             this.background = background;
             this.DeviceTipas = deviceType;
             this.ConnectionId = connectionId;
+            // At the bottom of its page, under what the page holds (the ePIRs' Peripheral Devices
+            // keep their device kinds' tabs above it).
             this.panel = new Panel();
-            this.panel.Dock = DockStyle.Fill;
+            this.panel.Dock = DockStyle.Bottom;
+            this.panel.Height = 160;
             this.grid = new DataGridView();
             this.grid.Dock = DockStyle.Fill;
             this.grid.AllowUserToAddRows = false;
