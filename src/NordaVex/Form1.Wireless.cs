@@ -30,10 +30,13 @@ namespace NordaVex
             return deviceType == 7 || deviceType == 14 ? tabPage11 : tabPage6;
         }
 
-        /// <summary>The door sensor tab: tabPage52 of the ESIM264/364, tabPage62 of the ePIR models.</summary>
+        /// <summary>
+        /// The door sensor tab: tabPage52 of the ESIM264/364; on the ePIR models Peripheral Devices
+        /// (tabPage4), the page their RF list shows when a door sensor (0E/19) is paired.
+        /// </summary>
         private TabPage EWD2HostPage(int deviceType)
         {
-            return deviceType == 7 || deviceType == 14 ? tabPage52 : tabPage62;
+            return deviceType == 7 || deviceType == 14 ? tabPage52 : tabPage4;
         }
 
         /// <summary>
@@ -187,8 +190,11 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// Where a model keeps its keyfob bindings (WirelessKeyfobConfig.BindingBlockSize bytes):
-        /// the ePIRW in 4424.., bytes of its smallest image (4660) that no other setting uses.
+        /// Where a model keeps its keyfob bindings (WirelessKeyfobConfig.BindingBlockSize bytes), in
+        /// bytes of its image that no other setting uses: the ePIRW in 4424.. of its smallest image
+        /// (4660); the ePIR868 in 3420.. (3364..3843 holds only the smart-security flag at 3400;
+        /// its keyfobs come with version 4, 3740 bytes); the ESIM264 in 6300.. (6292..6762 is
+        /// unused); the ESIM364 in 14640.. (14626..16432 is unused).
         /// </summary>
         private unsafe byte* EWKBindingBlock(int deviceType)
         {
@@ -196,6 +202,12 @@ namespace NordaVex
             {
                 case 16:
                     return (byte*)Config868W + 4424;
+                case 6:
+                    return (byte*)Config868 + 3420;
+                case 7:
+                    return (byte*)Config264 + 6300;
+                case 14:
+                    return (byte*)Config364 + 14640;
             }
             return null;
         }
@@ -347,6 +359,12 @@ namespace NordaVex
             return SendRFRequest("rfremove:" + rfid, 22, rfid);
         }
 
+        /// <summary>The device type a wireless device's ID carries: its first byte (0E001234: 14).</summary>
+        public static int RfTypeOfId(string rfid)
+        {
+            return Convert.ToInt32(rfid.Substring(0, 2), 16);
+        }
+
         /// <summary>Asks the device to test a paired wireless device (answer rftest).</summary>
         public bool TestRFobject(string rfid)
         {
@@ -418,7 +436,7 @@ namespace NordaVex
                 case "rfadd":
                     if (f[2] == "OK")
                     {
-                        rf.RenewRfObject(f[1], 1);
+                        rf.RenewRfObject(f[1], RfTypeOfId(f[1]));
                         rf.StateText = RFadded_str + ": " + f[1];
                     }
                     else
