@@ -124,7 +124,7 @@ namespace NordaVex
                         break;
                     case 24:
                         RemoteDoneOrFailed(text, clock_set, SetClockErr_str);
-                        ShowClockAnswer(text.StartsWith("OK") ? clock_set : SetClockErr_str);
+                        ShowClockAnswer(text.StartsWith("OK") ? clock_set : SetClockErr_str, text.StartsWith("OK"));
                         break;
                     case 26:
                     case 50:
