@@ -235,9 +235,23 @@ namespace NordaVex
             Invoke(new MethodInvoker(() => AudioMsgReceived(data, 0)));
         }
 
+        /// <summary>
+        /// The ESIM4's GSM modem state ("gsmready:1" ready, "gsmready:0" not) opens or closes its
+        /// clock (CommandCLOCK_Click); the device tools' answers go where the other parsers send
+        /// them, the rest to the ESIM4 window.
+        /// </summary>
         public unsafe void HidDataParserE4(sbyte* buffer)
         {
-            HidDeviceWindowMessage(buffer, 17);
+            string data = new string(buffer);
+            if (data.StartsWith("gsmready:"))
+            {
+                fClockIsEnabled = data.StartsWith("gsmready:1");
+                return;
+            }
+            if (!HidDeviceToolsAnswer(buffer))
+            {
+                HidDeviceWindowMessage(buffer, 17);
+            }
         }
 
         public unsafe void HidDataParserE022(sbyte* buffer)

@@ -1,6 +1,6 @@
 // Stand-in for the USB HID device NordaVex configures: run as its own process,
 //   mono DeviceStandIn.exe [--port 5077] [--model 8] [--version 5] [--fw "ET08 5.00"] [--password 1234]
-//                          [--cfg saved.CFG]
+//                          [--cfg saved.CFG] [--gsmready 0]
 // and point the program at it with the line "usb device=127.0.0.1:5077" in Resources\res.dat.
 using System;
 
@@ -16,6 +16,7 @@ namespace DeviceStandIn
             string firmware = null;
             string password = "";
             string cfg = null;
+            bool gsmReady = true;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -26,6 +27,7 @@ namespace DeviceStandIn
                     case "--fw": firmware = args[i + 1]; break;
                     case "--password": password = args[i + 1]; break;
                     case "--cfg": cfg = args[i + 1]; break;
+                    case "--gsmready": gsmReady = args[i + 1] != "0"; break;
                     default:
                         Console.Error.WriteLine("unknown option " + args[i]);
                         return 2;
@@ -43,6 +45,7 @@ namespace DeviceStandIn
                 device.Firmware = firmware;
             }
             device.Password = password;
+            device.GsmReady = gsmReady;
             using (var server = new StandInServer(device, port))
             {
                 Console.WriteLine("device stand-in: model " + device.Model + " version " + device.Version + " ("

@@ -83,6 +83,8 @@ namespace DeviceStandIn
         public string Temperature = "23.5";
         public int Nst = -71000;
         public int GsmLevel = 3;
+        // ESIM4: its GSM modem is ready (it reports gsmready:1); the clock can be set only then.
+        public bool GsmReady = true;
         public string SmartId = "";
         // Event log: 3 servers x 256 records x 10 bytes, as the host keeps it at page+20582.
         public byte[][] EventLog = { new byte[2560], new byte[2560], new byte[2560] };
@@ -215,6 +217,10 @@ namespace DeviceStandIn
                     replies.Add(Line("RTTEMP:" + Temperature));
                     replies.Add(Line("usernst:" + Nst.ToString(CultureInfo.InvariantCulture)));
                     replies.Add(Line("gsmlevel=" + GsmLevel));
+                    if (Model == 17)
+                    {
+                        replies.Add(Line("gsmready:" + (GsmReady ? 1 : 0)));
+                    }
                     foreach (KeyValuePair<string, string> light in LightLevels)
                     {
                         if (RfDevices.ContainsKey(light.Key))
