@@ -75,6 +75,7 @@ namespace NordaVex
                 this.WMainSettings();
                 this.WInOutSettings();
                 this.WSystem();
+                this.RenewSmsLists(this, EventArgs.Empty);
             }
             else if (data.StartsWith("cfgpsw?"))
             {
@@ -94,9 +95,14 @@ namespace NordaVex
                     this.MainObj.DevicePageStatus(true);
                 }
             }
-            else if (data.StartsWith("cfgwrite:") || data.StartsWith("setclock:"))
+            else if (data.StartsWith("cfgwrite:"))
             {
                 this.MainObj.DevicePageStatus(true);
+            }
+            else if (data.StartsWith("setclock:"))
+            {
+                // The clock windows show the answer (ShowClockAnswer also ends the page's wait).
+                this.MainObj.ShowClockAnswer(data.StartsWith("setclock:OK") ? this.MainObj.clock_set : this.MainObj.SetClockErr_str);
             }
         }
 
@@ -179,8 +185,17 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// The screens as the key:value lines of ConfigFileBuffer, one a line. Returns 1 when
-        /// written, 0 when the SMS password was rejected.
+        /// The file's first line: the model of the page's device, as the other models' .CFG
+        /// files name it ("dev=N;").
+        /// </summary>
+        private unsafe string FileHeader
+        {
+            get { return "dev=" + *((byte*)this.MainObj.buf99 + UsbPage + this.connectionId * 29484 + 4) + ";"; }
+        }
+
+        /// <summary>
+        /// FileHeader, then the screens as the key:value lines of ConfigFileBuffer, one a line.
+        /// Returns 1 when written, 0 when the SMS password was rejected.
         /// </summary>
         public int SaveDevConfigToFile(string filename)
         {
@@ -190,19 +205,28 @@ namespace NordaVex
             }
             this.WInOutSettingsSAVE();
             this.WSystemSAVE();
-            File.WriteAllLines(filename, (string[])this.ConfigFileBuffer.ToArray(typeof(string)));
+            var lines = new List<string> { this.FileHeader };
+            lines.AddRange((string[])this.ConfigFileBuffer.ToArray(typeof(string)));
+            File.WriteAllLines(filename, lines);
             return 1;
         }
 
         /// <summary>
         /// Sets the screens from a file of key:value lines as SaveDevConfigToFile writes them; a
-        /// key the file leaves out keeps its value. Returns 1.
+        /// key the file leaves out keeps its value. Returns 1; a file of another model (another
+        /// FileHeader) is refused with CfgNotUploaded and returns 0.
         /// </summary>
         public int LoadDevConfigFromFile(string filename)
         {
             Dictionary<string, TextBox> texts = this.TextKeys();
             Dictionary<string, CheckBox> flags = this.FlagKeys();
-            foreach (string line in File.ReadAllLines(filename))
+            string[] lines = File.ReadAllLines(filename);
+            if (lines.Length == 0 || lines[0] != this.FileHeader)
+            {
+                MessageBox.Show(this.MainObj.CfgNotUploaded, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return 0;
+            }
+            foreach (string line in lines)
             {
                 int first = line.IndexOf(':');
                 if (first < 0)
@@ -243,7 +267,18 @@ namespace NordaVex
                     texts[key].Text = value;
                 }
             }
+            this.RenewSmsLists(this, EventArgs.Empty);
             return 1;
+        }
+
+        /// <summary>
+        /// The settings the SMS window lists have changed (a read, a file, an edit here): its
+        /// parameter and command lists are renewed while it is open.
+        /// </summary>
+        private void RenewSmsLists(object sender, EventArgs e)
+        {
+            this.MainObj.RenewQrGeneratorParamList();
+            this.MainObj.RenewQrGeneratorCommandsList();
         }
 
         /// <summary>The keys of the text lines the SAVE methods write, with their boxes.</summary>

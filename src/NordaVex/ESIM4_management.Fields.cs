@@ -39,6 +39,19 @@ namespace NordaVex
             {
                 this.dataTable4.Rows.Add((i + 1).ToString(), false, "", "");
             }
+            // An edit of a setting the SMS window lists renews its lists.
+            foreach (TextBox box in this.TextKeys().Values)
+            {
+                box.Validated += this.RenewSmsLists;
+            }
+            foreach (CheckBox box in this.FlagKeys().Values)
+            {
+                box.Click += this.RenewSmsLists;
+            }
+            foreach (DataGridView grid in new[] { this.dataGridView1, this.dataGridView42, this.dataGridView43 })
+            {
+                grid.CellEndEdit += this.RenewSmsLists;
+            }
         }
     }
 }

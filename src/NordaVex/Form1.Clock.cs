@@ -59,7 +59,7 @@ namespace NordaVex
         }
 
         /// <summary>The clock set is over: the clock windows show the device's answer.</summary>
-        private void ShowClockAnswer(string shown)
+        public void ShowClockAnswer(string shown)
         {
             DevicePageStatus(true);
             foreach (Form open in Application.OpenForms)
