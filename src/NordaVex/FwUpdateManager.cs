@@ -41,7 +41,7 @@ namespace NordaVex
         public FwUpdateManager(Form1 obj)
         {
             this.MainObj = obj;
-            this.Text = obj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_Find_new_FW_ver] ?? "Firmware";
+            this.Text = this.FwText(UTIL_Class.text_messages.en_var_ReFlash_Find_new_FW_ver) ?? "Firmware";
             this.ClientSize = new Size(440, 130);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.fileBox = new TextBox();
@@ -84,6 +84,16 @@ namespace NordaVex
             };
         }
 
+        /// <summary>
+        /// A firmware text as the messages group left it in ToolStrings[259..284]
+        /// (UpdateText_messages), in the order of en_var_ReFlash_GetStart..en_var_ReFlash_Block_Msg_2;
+        /// DeviceTextBuf holds the page's texts by the time the window shows them.
+        /// </summary>
+        private string FwText(UTIL_Class.text_messages id)
+        {
+            return this.MainObj.ToolStrings[259 + (int)id - (int)UTIL_Class.text_messages.en_var_ReFlash_GetStart];
+        }
+
         /// <summary>Percent of the firmware file the device has taken.</summary>
         public int Progress
         {
@@ -111,7 +121,7 @@ namespace NordaVex
                 return false;
             if (*(int*)((byte*)this.MainObj.buf99 + 163956 + 20532) != 1 || *((byte*)this.MainObj.buf99 + 163956 + 4) != 19)
             {
-                this.State = this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_NA_Msg_1];
+                this.State = this.FwText(UTIL_Class.text_messages.en_var_ReFlash_NA_Msg_1);
                 return false;
             }
             try
@@ -120,13 +130,13 @@ namespace NordaVex
             }
             catch (Exception ex)
             {
-                this.State = this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_ERROR_6] + ": " + ex.Message;
+                this.State = this.FwText(UTIL_Class.text_messages.en_var_ReFlash_ERROR_6) + ": " + ex.Message;
                 return false;
             }
             this.sent = 0;
             this.progress.Value = 0;
             this.step = 1;
-            this.State = this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_GetStart];
+            this.State = this.FwText(UTIL_Class.text_messages.en_var_ReFlash_GetStart);
             this.MainObj.HidRequest("ptstatus\r");
             return true;
         }
@@ -140,18 +150,18 @@ namespace NordaVex
                 // The configuration is kept before the device loses it to the install.
                 if (!this.MainObj.SaveCurrentConfigForFWManager(0))
                 {
-                    this.Fail(this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_Block_Msg_2]);
+                    this.Fail(this.FwText(UTIL_Class.text_messages.en_var_ReFlash_Block_Msg_2));
                     return;
                 }
                 this.step = 2;
-                this.State = this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_ERROR_10];
+                this.State = this.FwText(UTIL_Class.text_messages.en_var_ReFlash_ERROR_10);
                 this.SendBlock();
             }
             else if (data.StartsWith("datafw:") && this.step == 2)
             {
                 if (!data.EndsWith(":OK"))
                 {
-                    this.Fail(this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_ERROR_4]);
+                    this.Fail(this.FwText(UTIL_Class.text_messages.en_var_ReFlash_ERROR_4));
                     return;
                 }
                 this.sent = Math.Min(this.firmware.Length, this.sent + BlockSize);
@@ -163,7 +173,7 @@ namespace NordaVex
                 else
                 {
                     this.step = 3;
-                    this.State = this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_ERROR_5];
+                    this.State = this.FwText(UTIL_Class.text_messages.en_var_ReFlash_ERROR_5);
                     this.MainObj.HidRequest("writefw:" + this.firmware.Length + "\r");
                 }
             }
@@ -172,10 +182,10 @@ namespace NordaVex
                 this.step = 0;
                 if (!data.EndsWith(":OK"))
                 {
-                    this.Fail(this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_Fail_msg_1]);
+                    this.Fail(this.FwText(UTIL_Class.text_messages.en_var_ReFlash_Fail_msg_1));
                     return;
                 }
-                this.State = this.MainObj.DeviceTextBuf[(int)UTIL_Class.text_messages.en_var_ReFlash_Done_Msg_1];
+                this.State = this.FwText(UTIL_Class.text_messages.en_var_ReFlash_Done_Msg_1);
                 this.MainObj.LoadConfigOnCurrentDevFWManager(0);
             }
         }
