@@ -169,12 +169,26 @@ namespace UDatabase
             this.records.Clear();
         }
 
-        /// <summary>Adds the records of a database file (udb: lines) to the ones here, to be written.</summary>
+        /// <summary>
+        /// Adds the records of a database file (udb: lines) to the ones here, to be written. A file
+        /// with a bad record is refused (UDatabaseStrings[3]) and adds nothing.
+        /// </summary>
         public void LoadFromFile(string filename)
         {
             int first = this.records.Count;
             foreach (string line in File.ReadAllLines(filename))
-                this.ParseChunk(line, 1, first, true);
+            {
+                if (this.ParseChunk(line, 1, first, true) == 1)
+                {
+                    while (this.records.Count > first)
+                    {
+                        ((UDatabaseRecord)this.records[first]).Dispose();
+                        this.records.RemoveAt(first);
+                    }
+                    MessageBox.Show(this.MainObj.UDatabaseStrings[3], "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
             this.RenewTable();
         }
 
