@@ -171,25 +171,21 @@ namespace NordaVex.Tests
             using (Form1 form = Start(server))
             {
                 ESIM4_management window;
-                object manager = Open(form, model, out window);
+                Open(form, model, out window);
                 try
                 {
                     form.SetClock022("2024", "03", "07", "09", "05");
                     PumpUntil(() => device.Received.Contains("setclock:2024:03:07:09:05"));
                     Assert.Equal(new DateTime(2024, 3, 7, 9, 5, 0), device.Clock);
 
-                    // The Diagnostics menu item leads to the window for ESIM022; for ESIM4 it is
-                    // DeviceManagement's call.
+                    // The Diagnostics menu item leads to the window for ESIM022; the ESIM4's opens
+                    // the diagnostic tool, whose answers go to the device tools (Issue26Tests).
                     if (model == 18)
                     {
                         form.Call("DTmenuItem_Click", null, EventArgs.Empty);
+                        PumpUntil(() => Get<TextBox>(window, "textBox1").Text.Contains("clock=2024-03-07 09:0"));
+                        Assert.Contains("gsmlevel=3", Get<TextBox>(window, "textBox1").Text);
                     }
-                    else
-                    {
-                        manager.Call("StartDiagnostic");
-                    }
-                    PumpUntil(() => Get<TextBox>(window, "textBox1").Text.Contains("clock=2024-03-07 09:0"));
-                    Assert.Contains("gsmlevel=3", Get<TextBox>(window, "textBox1").Text);
                 }
                 finally
                 {
