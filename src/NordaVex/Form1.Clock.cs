@@ -62,7 +62,7 @@ namespace NordaVex
         /// The clock set is over: the clock windows show the device's answer and the wizard
         /// (key 3), if it set the clock, hears whether it was set.
         /// </summary>
-        private void ShowClockAnswer(string shown, bool set)
+        public void ShowClockAnswer(string shown, bool set)
         {
             DevicePageStatus(true);
             foreach (Form open in Application.OpenForms)

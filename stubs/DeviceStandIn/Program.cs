@@ -1,6 +1,7 @@
 // Stand-in for the USB HID device NordaVex configures: run as its own process,
 //   mono DeviceStandIn.exe [--port 5077] [--model 8] [--version 5] [--fw "ET08 5.00"] [--password 1234]
 //                          [--cfg saved.CFG] [--temp 21.5] [--rf 09AABBCC] [--light 0A112233=350]
+//                          [--gsmready 0]
 // and point the program at it with the line "usb device=127.0.0.1:5077" in Resources\res.dat.
 // --temp is the temperature it measures; --rf pairs a wireless device, --light pairs a light sensor
 // with the level it measures (both repeatable). While the program is connected the device sends its
@@ -23,6 +24,7 @@ namespace DeviceStandIn
             string temperature = null;
             // The wireless devices to pair, as <id>=<light level> (empty for a device that measures none).
             var pairs = new System.Collections.Generic.List<string>();
+            bool gsmReady = true;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -36,6 +38,7 @@ namespace DeviceStandIn
                     case "--temp": temperature = args[i + 1]; break;
                     case "--light": pairs.Add(args[i + 1]); break;
                     case "--rf": pairs.Add(args[i + 1] + "="); break;
+                    case "--gsmready": gsmReady = args[i + 1] != "0"; break;
                     default:
                         Console.Error.WriteLine("unknown option " + args[i]);
                         return 2;
@@ -72,6 +75,7 @@ namespace DeviceStandIn
                     device.LightLevels[f[0]] = f[1];
                 }
             }
+            device.GsmReady = gsmReady;
             using (var server = new StandInServer(device, port))
             using (new System.Threading.Timer(state => server.Report(), null, 5000, 5000))
             {
