@@ -40,7 +40,7 @@ namespace NordaVex.Tests
         }
 
         // Closes the first modal message box that opens and returns its text.
-        private static string CloseNextMessageBox(Action action)
+        internal static string CloseNextMessageBox(Action action)
         {
             string text = null;
             var timer = new Timer { Interval = 50 };
@@ -67,7 +67,7 @@ namespace NordaVex.Tests
 
         // The program as it starts, its USB connection at the stand-in, the model's page opened
         // (opener: the Select Device menu's handler or page method), then Read Settings.
-        private static unsafe Form1 ReadFromDevice(StandInServer server, StandInDevice device, string opener)
+        internal static unsafe Form1 ReadFromDevice(StandInServer server, StandInDevice device, string opener)
         {
             Form1.RFlist.Clear();
             var form = new Form1();
@@ -76,6 +76,9 @@ namespace NordaVex.Tests
             form.Show();
             byte* page = (byte*)form.buf99 + Page0;
             PumpUntil(() => *(int*)page == 1);
+            // The connection's "status" answer re-enables the Read button (ParseTemperatureInfo):
+            // had it come during the read, ReadSettings would stop waiting before the fill.
+            PumpUntil(() => form.OnBoardTemperature != null);
             if (opener.EndsWith("_Click"))
             {
                 form.Call(opener, null, EventArgs.Empty);
@@ -88,14 +91,14 @@ namespace NordaVex.Tests
             return form;
         }
 
-        private static void ReadSettings(Form1 form, StandInDevice device)
+        internal static void ReadSettings(Form1 form, StandInDevice device)
         {
             int reads = device.Received.FindAll(r => r == "cfgread").Count;
             form.Call("toolStripButton2_Click", null, EventArgs.Empty);
             PumpUntil(() => device.Received.FindAll(r => r == "cfgread").Count > reads && form.Field<ToolStripButton>("toolStripButton2").Enabled);
         }
 
-        private static void WriteSettings(Form1 form, StandInDevice device)
+        internal static void WriteSettings(Form1 form, StandInDevice device)
         {
             int writes = device.Received.FindAll(r => r.StartsWith("cfgwrite:")).Count;
             form.Call("toolStripButton3_Click", null, EventArgs.Empty);
