@@ -79,9 +79,11 @@ namespace NordaVex
         #region Sec264_Management + Save
 
         /// <summary>
-        /// Copies the operator's management entries into Module1 fields for saving. Entries that a
-        /// version check hides keep their earlier Module1 value, so the arming notice flag changes
-        /// only from version 4 and the event log flag only from version 8.
+        /// Saves the operator's management entries into Config264 at the offsets Sec264_Management
+        /// fills them from. Entries that a version check hides keep what the block holds, so the
+        /// arming notice flag changes only from version 4, the event log flag only from version 8
+        /// and the inverted byte at 2981 only below version 15. textBox66 has no fill and no
+        /// offset in the block: it stays in its Module1 field.
         /// </summary>
         public unsafe void Sec262_ManagementSAVE()
         {
@@ -89,53 +91,57 @@ namespace NordaVex
             // The device version is the int 8 bytes into the selected device's record in buf99;
             // each record is 29484 bytes from offset 163956, so device page 2 reads at 163956 +
             // 58968 + 8 = 222932. Every version check in this file reads that same field.
-            if (*(int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8 ) >= 4)
+            int json82 = *(int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8);
+            if (json82 >= 4)
             {
                 if (checkBox264.Checked)
                 {
-                    Module1.NotifArming = 0x1;
+                    *((sbyte*)((byte*)Config264 + 3609)) = 0x1;
                 }
                 else
                 {
-                    Module1.NotifArming = 0;
+                    *((sbyte*)((byte*)Config264 + 3609)) = 0;
                 }
             }
             //SilentLevel
-            Module1.SirenaTime_262 = (sbyte)Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox242.Text).ToPointer()));
+            *((sbyte*)((byte*)Config264 + 2976)) = (sbyte)Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox242.Text).ToPointer()));
             //int_CheckBox_LockIB
             if (  checkBox241.Checked )
             {
-                Module1.IbLockFlag = 0x0;
+                *((byte*)((byte*)Config264 + 3442)) = 0x0;
             } else {
-                Module1.IbLockFlag = 0x1;
+                *((byte*)((byte*)Config264 + 3442)) = 0x1;
             }
             // Unchecked saves 8, not 1. The load checks this box only when byte 2981 is zero, so
             // any nonzero value reads back as unchecked.
-            if (checkBox240.Checked)
+            if (json82 < 15)
             {
-                Module1.AkumStatus_262 = 0x0;
-            } else {
-                Module1.AkumStatus_262 = 0x8;
+                if (checkBox240.Checked)
+                {
+                    *((sbyte*)((byte*)Config264 + 2981)) = 0x0;
+                } else {
+                    *((sbyte*)((byte*)Config264 + 2981)) = 0x8;
+                }
             }
-            // int_TextBox_LaikasIssijungimui
-            Module1.Z1_Timeout_262 = (uint)(Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox244.Text).ToPointer()))*100);
+            // int_TextBox_LaikasIssijungimui, as the fill shows it
+            *((uint*)((byte*)Config264 + 2816)) = (uint)Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox244.Text).ToPointer()));
             //int_TextBox_LaikasIsejimui
             Module1.Z1_TimeIn_262 = (uint)(Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox66.Text).ToPointer()))*100);
             //int_TempControlVariableMax
-            Module1.TempControlVariableMax = Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox251.Text).ToPointer()));
+            *((int*)((byte*)Config264 + 3524)) = Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox251.Text).ToPointer()));
             //int_TempControlVariableMin
-            Module1.TempControlVariableMin = Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox250.Text).ToPointer()));
+            *((int*)((byte*)Config264 + 3520)) = Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox250.Text).ToPointer()));
             // The event log flag is written only from version 8, while the load sets checkBox247
             // from byte 3628 on every version.
-            if (*((int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8)) >= 8)
+            if (json82 >= 8)
             {
                 if (checkBox247.Checked)
                 {
-                    Module1.LogFlag_262 = 0x1;
+                    *((sbyte*)((byte*)Config264 + 3628)) = 0x1;
                 }
                 else
                 {
-                    Module1.LogFlag_262 = 0x0;
+                    *((sbyte*)((byte*)Config264 + 3628)) = 0x0;
                 }
             }
         }

@@ -226,10 +226,12 @@ namespace NordaVex
 
         // ---- write entry points: page -> block (SAVE) -> buf99 + 20480; 0 = not written ----
 
-        /// <summary>ESIM264: the page's handlers keep Config264 current; the EPGM zone and output
-        /// grids are saved into it (version 6 and up, as their fills) before it goes out.</summary>
+        /// <summary>ESIM264: the page's handlers keep Config264 current; the management page and
+        /// the EPGM zone and output grids (version 6 and up, as their fills) are saved into it
+        /// before it goes out.</summary>
         public unsafe uint e264_VarIn(uint VertionIndex)
         {
+            Sec262_ManagementSAVE();
             if (*((int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8)) >= 6)
             {
                 SavePGMzones();

@@ -26,16 +26,9 @@ namespace NordaVex
         public static int FlOpenDiagWindow;
         public static int StartingCtool;
 
-        // Settings of the 262 page, kept here between its SAVE and the write.
-        public static int AkumStatus_262;
-        public static int IbLockFlag;
-        public static int LogFlag_262;
-        public static int NotifArming;
-        public static sbyte SirenaTime_262;
+        // The one setting of the 262 management page whose offset in Config264 no fill gives;
+        // Sec262_ManagementSAVE writes the others into the block.
         public static uint Z1_TimeIn_262;
-        public static uint Z1_Timeout_262;
-        public static int TempControlVariableMax;
-        public static int TempControlVariableMin;
 
         #region Memory
 
