@@ -262,6 +262,7 @@ namespace NordaVex
             {
                 return 0;
             }
+            Sec251_MainSettingsSAVE();
             Sec251_InputsSAVE();
             Sec251_OutputsSAVE();
             Sec251_AudioSettingsSAVE();

@@ -425,5 +425,65 @@ namespace NordaVex
 					this.checkBox454.Checked = false;
 #endregion
             }
+
+            /// <summary>
+            /// Saves the main settings into Config251: the inverse of Sec251_MainSettings, at its
+            /// offsets and under its device-type gates. A phone number is kept as ParseTelNumber
+            /// gives it with the international flag that fill set, '#' standing for an empty slot.
+            /// The Ethernet value (textBox128) goes to the block in E251ConfigValidation.
+            /// </summary>
+            unsafe public void Sec251_MainSettingsSAVE()
+            {
+                int SelectedDeviceType = buf99->handle[SelectedDevicePage].DeviceType;
+                bool international = this.buf99->handle[SelectedDevicePage].FlInternationalIndication != 0x00;
+                if (SelectedDeviceType == 3)
+                    StrToConfig(this.textBox127.Text, Config251->GsmRemoteAccessPincode, 8);
+
+                TelToConfig251(this.textBox415.Text, international, Config251->Tel1);
+                TelToConfig251(this.textBox414.Text, international, Config251->Tel2);
+                TelToConfig251(this.textBox413.Text, international, Config251->Tel3);
+                TelToConfig251(this.textBox412.Text, international, Config251->Tel4);
+                TelToConfig251(this.textBox411.Text, international, Config251->Tel5);
+
+                StrToConfig(this.textBox410.Text, Config251->SmsNumber, 5);
+
+                if (radioButton83.Checked)
+                {
+                    Config251->AlarmInd1SecInterval = 0;
+                    Config251->AlarmIndRepeates = 0;
+                }
+                else if (radioButton82.Checked)
+                {
+                    Config251->AlarmInd1SecInterval = 0;
+                    Config251->AlarmIndRepeates = (byte)numericUpDown6.Value;
+                }
+                else
+                {
+                    Config251->AlarmInd1SecInterval = (byte)numericUpDown5.Value;
+                    Config251->AlarmIndRepeates = (byte)(comboBox96.SelectedIndex != -1 ? comboBox96.SelectedIndex : 0);
+                }
+
+                Config251->AlarmLang = (byte)(comboBox128.SelectedIndex != -1 ? comboBox128.SelectedIndex : 0);
+                Config251->BsyTermFlag = (byte)(this.checkBox340.Checked ? 1 : 0);
+                Config251->ConnectionToOArcs = (byte)(this.checkBox343.Checked ? 1 : 0);
+                Config251->ConfigurationAccess = (byte)(this.checkBox342.Checked ? 1 : 0);
+
+                GetBitFromCheckBox(checkBox341, &Config251->Gph3DflashInfo, 0x00);
+                if (SelectedDeviceType > 4 && buf99->handle[SelectedDevicePage].FirmwareUpgraded == 2)
+                    GetBitFromCheckBox(checkBox102, &Config251->Gph3DflashInfo, 0x01);
+
+                Config251->UIMEmerg = (byte)(this.checkBox454.Checked ? 1 : 0);
+            }
+
+            private unsafe void TelToConfig251(string text, bool international, sbyte* field)
+            {
+                if (text != "")
+                    StrToConfig(ParseTelNumber(international, text), field, 20);
+                else
+                {
+                    field[0] = (sbyte)'#';
+                    field[1] = 0;
+                }
+            }
     }
 }

@@ -32,5 +32,23 @@ namespace NordaVex.Tests
                 Assert.Equal("35", form.Field<TextBox>("textBox251").Text);
             }
         }
+
+        [Fact]
+        public void Esim251MainSettingsReadWriteReadThroughTheDevice()
+        {
+            var device = new StandInDevice(9, 0);
+            Put(device.Image, 396, "1234");                                // SMS password, textBox410
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM251ToolStripMenuItem_Click"))
+            {
+                Assert.Equal("1234", form.Field<TextBox>("textBox410").Text);
+                form.Field<TextBox>("textBox410").Text = "5678";
+                WriteSettings(form, device);
+                Assert.Equal("5678", Text(device.Image, 396));
+                form.Field<TextBox>("textBox410").Text = "";
+                ReadSettings(form, device);
+                Assert.Equal("5678", form.Field<TextBox>("textBox410").Text);
+            }
+        }
     }
 }
