@@ -185,6 +185,7 @@ namespace NordaVex
             int result = EsimImageToBlock(this.Config110, 900);
             if (result == 0)
             {
+                Sec110_MainSettings();
                 Sec110_System();
                 Sec110_GprsSettings();
                 Sec110_InOutSettings();
@@ -200,6 +201,7 @@ namespace NordaVex
             int result = EsimImageToBlock(this.Config120, 876);
             if (result == 0)
             {
+                Sec120_MainSettings();
                 Sec120_System();
                 Sec120_GprsSettings();
                 Sec120_InOutSettings();
@@ -215,6 +217,7 @@ namespace NordaVex
             int result = EsimImageToBlock(this.Config320, 896);
             if (result == 0)
             {
+                Sec320_MainSettings();
                 Sec320_System();
                 Sec320_GprsSettings();
                 Sec320_InOutSettings();

@@ -38,38 +38,87 @@ namespace NordaVex
             // Inverted: 0 stands for checked, 8 for unchecked.
             checkBox179.Checked = *((sbyte*)Config010 + 198) == 0;
             checkBox208.Checked = *((sbyte*)Config010 + 429) != 0;
-            // Time mode in bytes 86 and 87: 0 and 0 is radioButton90, 0 and a value is
-            // radioButton89 with numericUpDown8, else neither with numericUpDown7 and comboBox97.
-            sbyte b86 = *((sbyte*)Config010 + 86);
-            sbyte b87 = *((sbyte*)Config010 + 87);
-            if (b86 == 0 && b87 == 0)
-            {
-                radioButton90.Checked = true;
-            }
-            else if (b86 == 0)
-            {
-                radioButton89.Checked = true;
-                SetUpDownValue(numericUpDown8, b87);
-            }
-            else
-            {
-                radioButton89.Checked = false;
-                radioButton90.Checked = false;
-                SetUpDownValue(numericUpDown7, b86);
-                SelectStoredIndex(comboBox97, b87);
-            }
+            // Time mode in bytes 86 and 87.
+            ShowTimeMode110(*((sbyte*)Config010 + 86), *((sbyte*)Config010 + 87));
         }
 
         /// <summary>
-        /// A 20-byte phone field as the SAVE left it: '#' stands for no number.
+        /// A phone field as the SAVE left it: '#' stands for no number. The 110/120/320 SAVEs
+        /// format it with the international flag that label575 gives them.
         /// </summary>
-        private unsafe string Tel010(sbyte* field)
+        private unsafe string Tel010(sbyte* field, bool international = false)
         {
             if (*field == 35)
             {
                 return "";
             }
-            return ParseTelNumber(false, new string(field));
+            return ParseTelNumber(international, new string(field));
+        }
+
+        /// <summary>
+        /// The time mode the 010/110/120/320 SAVEs keep in two bytes: 0 and 0 is radioButton90, 0
+        /// and a value is radioButton89 with numericUpDown8, else neither with numericUpDown7
+        /// and comboBox97.
+        /// </summary>
+        private void ShowTimeMode110(sbyte first, sbyte second)
+        {
+            if (first == 0 && second == 0)
+            {
+                radioButton90.Checked = true;
+            }
+            else if (first == 0)
+            {
+                radioButton89.Checked = true;
+                SetUpDownValue(numericUpDown8, second);
+            }
+            else
+            {
+                radioButton89.Checked = false;
+                radioButton90.Checked = false;
+                SetUpDownValue(numericUpDown7, first);
+                SelectStoredIndex(comboBox97, second);
+            }
+        }
+
+        /// <summary>
+        /// Fills the ESIM110's main settings from Config110: the inverse of Sec110_MainSettingsSAVE
+        /// (Form1.18.cs), at its offsets and under its device-type gates. Byte 101 tells what the
+        /// SAVE kept: 1 the code "0000", 2 a code, 3 a code and the first number.
+        /// </summary>
+        public unsafe void Sec110_MainSettings()
+        {
+            int num2 = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
+            bool flag = !label575.Visible;
+            textBox157.Text = Tel010((sbyte*)Config110 + 102, flag);
+            textBox156.Text = Tel010((sbyte*)Config110 + 122, flag);
+            textBox155.Text = Tel010((sbyte*)Config110 + 142, flag);
+            textBox154.Text = Tel010((sbyte*)Config110 + 162, flag);
+            textBox153.Text = Tel010((sbyte*)Config110 + 182, flag);
+            if (*((sbyte*)Config110 + 0x65) == 1)
+            {
+                textBox158.Text = "0000";
+            }
+            else
+            {
+                textBox158.Text = new string((sbyte*)Config110 + 210);
+            }
+            ShowTimeMode110(*((sbyte*)Config110 + 99), *((sbyte*)Config110 + 100));
+            checkBox208.Checked = *((sbyte*)Config110 + 445) != 0;
+            if (num2 >= 1)
+            {
+                checkBox271.Checked = *((sbyte*)Config110 + 452) != 0;
+                // Inverted: 0 stands for checked.
+                checkBox520.Checked = *((sbyte*)Config110 + 208) == 0;
+            }
+            checkBox181.Checked = *((sbyte*)Config110 + 209) != 0;
+            SelectStoredIndex(comboBox125, *((sbyte*)Config110 + 215));
+            checkBox180.Checked = *((sbyte*)Config110 + 228) != 0;
+            // Inverted: 0 stands for checked, 8 for unchecked.
+            checkBox179.Checked = *((sbyte*)Config110 + 216) == 0;
+            if (num2 >= 2)
+            {
+                checkBox182.Checked = *((sbyte*)Config110 + 453) != 0;
+            }
         }
 
         /// <summary>

@@ -187,5 +187,82 @@ namespace NordaVex
             }
             LoadingControls = 0;
         }
+
+        /// <summary>
+        /// Fills the ESIM120's main settings from Config120: the inverse of Sec120_MainSettingsSAVE
+        /// (Form1.19.cs), at its offsets and under its device-type gate (type 4 keeps bits 0 to 4
+        /// of 0x31A). Byte 0x65 tells what the SAVE kept: 1 the code "0000", 2 a code, 3 a code
+        /// and the first number.
+        /// </summary>
+        public unsafe void Sec120_MainSettings()
+        {
+            int ModVers = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
+            byte* cfg = (byte*)Config120;
+            if (ModVers == 4)
+            {
+                SetBits(checkBox104, cfg[0x31A], 0);
+                SetBits(checkBox105, cfg[0x31A], 1);
+                SetBits(checkBox106, cfg[0x31A], 2);
+                SetBits(checkBox107, cfg[0x31A], 3);
+                SetBits(checkBox108, cfg[0x31A], 4);
+            }
+            bool from_zendatra = !label575.Visible;
+            textBox157.Text = Tel010((sbyte*)cfg + 0x66, from_zendatra);
+            textBox156.Text = Tel010((sbyte*)cfg + 0x75, from_zendatra);
+            textBox155.Text = Tel010((sbyte*)cfg + 0x84, from_zendatra);
+            textBox154.Text = Tel010((sbyte*)cfg + 0x93, from_zendatra);
+            textBox153.Text = Tel010((sbyte*)cfg + 0xA2, from_zendatra);
+            // 1 and 2 are the items "1" and "2", 3 the third ("both").
+            SelectStoredIndex(comboBox111, cfg[0xB1] - 1);
+            SelectStoredIndex(comboBox112, cfg[0xB2] - 1);
+            SelectStoredIndex(comboBox113, cfg[0xB3] - 1);
+            SelectStoredIndex(comboBox114, cfg[0xB4] - 1);
+            SelectStoredIndex(comboBox115, cfg[0xB5] - 1);
+            textBox158.Text = cfg[0x65] == 1 ? "0000" : new string((sbyte*)cfg + 0xB9);
+            ShowTimeMode110((sbyte)cfg[0x63], (sbyte)cfg[0x64]);
+            checkBox271.Checked = cfg[0x1A8] != 0;
+            // Inverted: 0 stands for checked.
+            checkBox520.Checked = cfg[0xB7] == 0;
+            checkBox208.Checked = cfg[0x1A1] != 0;
+            checkBox181.Checked = cfg[0xB8] != 0;
+            SelectStoredIndex(comboBox125, cfg[0xBE]);
+            checkBox180.Checked = cfg[0xC8] != 0;
+            // Inverted: 0 stands for checked, 8 for unchecked.
+            checkBox179.Checked = cfg[0xBF] == 0;
+            checkBox182.Checked = cfg[0x1A9] != 0;
+        }
+
+        /// <summary>
+        /// Fills the ESIM320's main settings from Config320: the inverse of Sec320_MainSettingsSAVE
+        /// (Form1.21.cs), on its named fields. Password_RequestType tells what the SAVE kept: 1
+        /// the code "0000", 2 a code, 3 a code and the first number.
+        /// </summary>
+        public unsafe void Sec320_MainSettings()
+        {
+            bool isAcquirer = !label575.Visible;
+            textBox157.Text = Tel010(Config320->Admin1, isAcquirer);
+            textBox156.Text = Tel010(Config320->Admin2, isAcquirer);
+            textBox155.Text = Tel010(Config320->Admin3, isAcquirer);
+            textBox154.Text = Tel010(Config320->Admin4, isAcquirer);
+            textBox153.Text = Tel010(Config320->Admin5, isAcquirer);
+            // 1 and 2 are the items "1" and "2", 3 the third ("both").
+            SelectStoredIndex(comboBox111, Config320->Admin1_Right - 1);
+            SelectStoredIndex(comboBox112, Config320->Admin2_Right - 1);
+            SelectStoredIndex(comboBox113, Config320->Admin3_Right - 1);
+            SelectStoredIndex(comboBox114, Config320->Admin4_Right - 1);
+            SelectStoredIndex(comboBox115, Config320->Admin5_Right - 1);
+            textBox158.Text = Config320->Password_RequestType == 1 ? "0000" : new string(Config320->Password);
+            ShowTimeMode110(Config320->AutoAlarmReportTimer_Enable, Config320->AutoAlarmReportTimer_Min);
+            checkBox271.Checked = Config320->SMS_AlarmCountStatusReport121 != 0;
+            // Inverted: 0 stands for checked.
+            checkBox520.Checked = Config320->AutoFirmwareUpdate == 0;
+            checkBox208.Checked = Config320->SMS_RejectReports != 0;
+            checkBox181.Checked = Config320->LowBattery_HC_Enabled != 0;
+            SelectStoredIndex(comboBox125, Config320->LowBattery_HC_SecDelay);
+            checkBox180.Checked = Config320->LowBattery_HC_SendProSMS != 0;
+            // Inverted: 0 stands for checked, 8 for unchecked.
+            checkBox179.Checked = Config320->DualConnection == 0;
+            checkBox182.Checked = Config320->SMS_EnableEncryption != 0;
+        }
     }
 }

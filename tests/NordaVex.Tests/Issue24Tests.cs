@@ -50,5 +50,51 @@ namespace NordaVex.Tests
                 Assert.Equal("5678", form.Field<TextBox>("textBox410").Text);
             }
         }
+
+        // The 110/120/320 page: the administrator's number and SMS password the device holds
+        // (with its SMS control byte: 3, a code and a number) are shown after a read, a changed
+        // password is written and read back. The GPRS boxes the write requires are entered.
+        private static void MainSettingsRoundTrip(int model, string opener, int phone, int password, int control)
+        {
+            var device = new StandInDevice(model, 0);
+            Put(device.Image, phone, "37060000001");
+            Put(device.Image, password, "1234");
+            device.Image[control] = 3;
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, opener))
+            {
+                Assert.EndsWith("37060000001", form.Field<TextBox>("textBox157").Text);
+                Assert.Equal("1234", form.Field<TextBox>("textBox158").Text);
+                form.Field<TextBox>("textBox158").Text = "4321";
+                form.Field<TextBox>("textBox186").Text = "1";
+                form.Field<TextBox>("textBox190").Text = "1";
+                CloseNextMessageBox(() => WriteSettings(form, device));
+                Assert.Equal("4321", Text(device.Image, password));
+                Assert.EndsWith("37060000001", Text(device.Image, phone));
+                form.Field<TextBox>("textBox157").Text = "";
+                form.Field<TextBox>("textBox158").Text = "";
+                ReadSettings(form, device);
+                Assert.EndsWith("37060000001", form.Field<TextBox>("textBox157").Text);
+                Assert.Equal("4321", form.Field<TextBox>("textBox158").Text);
+            }
+        }
+
+        [Fact]
+        public void Esim110MainSettingsReadWriteReadThroughTheDevice()
+        {
+            MainSettingsRoundTrip(10, "eSIM110ToolStripMenuItem_Click", 102, 210, 0x65);
+        }
+
+        [Fact]
+        public void Esim120MainSettingsReadWriteReadThroughTheDevice()
+        {
+            MainSettingsRoundTrip(13, "eSIM210ToolStripMenuItem_Click", 0x66, 0xB9, 0x65);
+        }
+
+        [Fact]
+        public void Esim320MainSettingsReadWriteReadThroughTheDevice()
+        {
+            MainSettingsRoundTrip(21, "eSIM320ToolStripMenuItem_Click", 510, 590, 603);
+        }
     }
 }

@@ -189,9 +189,8 @@ namespace NordaVex.Tests
         }
 
         // The 110/320 page: Read Settings fills the text box with the text at offset, the
-        // changed text is written and read back. The read shows no administrator's number, SMS
-        // password or GPRS profile (these pages have no fill of them): the user enters them, or
-        // the write is refused.
+        // changed text is written and read back. The device's image holds no administrator's
+        // number, SMS password or GPRS profile: the user enters them, or the write is refused.
         private static void GsmPageRoundTrip(int model, string opener, string box, int offset)
         {
             var device = new StandInDevice(model, 0);
