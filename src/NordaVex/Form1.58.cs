@@ -270,8 +270,9 @@ namespace NordaVex
 					tabControl8.Controls.Add(tabPage47);
 				}
 				
-				textBox211.Text = new string(Config868W->WiFiConfig.SSID);
-				textBox233.Text = new string(Config868W->WiFiConfig.Password);
+				// Zone record 1's name and description, where SecSC_ZonesWirelessSAVE keeps them.
+				textBox211.Text = new string((sbyte*)Config868W);
+				textBox233.Text = new string((sbyte*)Config868W + 25);
 				if (Config868W->WiFiConfig.Enabled != 0)
 				{
 					comboBox64.Text = Enabled_str;

@@ -610,11 +610,14 @@ namespace NordaVex
         [FieldOffset(5355)] public byte bWirelessMode;
     }
 
+    // SSID, Password and SecondWiFi_point_name: the 32-byte texts SecSC_Settings fills from
+    // 4321, 4353 and 4385. Enabled, Zones and DelayTime belong to zone record 1, whose name and
+    // description (0 and 25) SecSC_ZonesWireless and its SAVE reach by raw offset.
     [StructLayout(LayoutKind.Explicit, Size = 5916)]
     public unsafe partial struct W868WiFi
     {
-        [FieldOffset(0)] public fixed sbyte SSID[25];
-        [FieldOffset(25)] public fixed sbyte Password[20];
+        [FieldOffset(4321)] public fixed sbyte SSID[32];
+        [FieldOffset(4353)] public fixed sbyte Password[32];
         [FieldOffset(45)] public sbyte Enabled;
         [FieldOffset(46)] public sbyte Zones;
         [FieldOffset(48)] public short DelayTime;

@@ -96,5 +96,25 @@ namespace NordaVex.Tests
         {
             MainSettingsRoundTrip(21, "eSIM320ToolStripMenuItem_Click", 510, 590, 603);
         }
+
+        [Fact]
+        public void EpirwWifiReadWriteReadThroughTheDeviceLeavesZone1()
+        {
+            var device = new StandInDevice(16, 3);
+            Put(device.Image, 4321, "HOME");                               // SSID, textBox308
+            Put(device.Image, 0, "Hall");                                  // zone record 1's name
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "ePIRWToolStripMenuItem_Click"))
+            {
+                Assert.Equal("HOME", form.Field<TextBox>("textBox308").Text);
+                form.Field<TextBox>("textBox308").Text = "WORK";
+                WriteSettings(form, device);
+                Assert.Equal("WORK", Text(device.Image, 4321));
+                Assert.Equal("Hall", Text(device.Image, 0));
+                form.Field<TextBox>("textBox308").Text = "";
+                ReadSettings(form, device);
+                Assert.Equal("WORK", form.Field<TextBox>("textBox308").Text);
+            }
+        }
     }
 }
