@@ -45,6 +45,9 @@ namespace ConnectionManagement
         private readonly Action<bool> connectionChanged;
         private Thread ioThread;
         private volatile bool disposed;
+        // Set by Disconnect: the device stays open but nothing is exchanged with it until it is
+        // lost (unplugged, or the stand-in stopped); its next connection brings the link back.
+        private volatile bool held;
         private Stream deviceStream;
         private TcpClient standInClient;
         private int reportLength;
@@ -200,10 +203,13 @@ namespace ConnectionManagement
                     byte[] message;
                     while (outgoingMessages.TryDequeue(out message))
                     {
-                        WritePacket(message);
+                        if (!held)
+                        {
+                            WritePacket(message);
+                        }
                     }
                     byte[] report = ReadReport();
-                    if (report == null)
+                    if (report == null || held)
                     {
                         continue;
                     }
@@ -228,10 +234,25 @@ namespace ConnectionManagement
                     }
                     NordaVex.Form1.ErrorToFile("HIDControl: " + ex.Message);
                     Close();
+                    held = false;
                     HidConnected = false;
                     LogEntrie("USB device disconnected", false);
                     connectionChanged(false);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The user's Disconnect: the link is no longer connected and nothing is sent to or taken
+        /// from the device, until it is lost and connected again.
+        /// </summary>
+        public void Disconnect()
+        {
+            if (HidConnected)
+            {
+                held = true;
+                HidConnected = false;
+                LogEntrie("USB device disconnected", false);
             }
         }
 

@@ -254,9 +254,10 @@ namespace NordaVex {
             if (((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.ConnectionStatus == 1) {
                 //Check if local connection
                 if (SelectedDevicePage == 0) {
-                    // Page 0 is the local link. A local disconnect only changes state here: status
-                    // 2 is written before the indication bars are renewed, then the icon and load
-                    // flag are set.
+                    // Page 0 is the local link: usbtool stops exchanging with the device until it
+                    // is connected again. Status 2 is written before the indication bars are
+                    // renewed, then the icon and load flag are set.
+                    usbtool.Disconnect();
                     ((buffer*)((byte*)buf99 + SelectedDevicePage * 29484))->Device_info.ConnectionStatus = 2;
                     RenewDevIndicationBars();
 

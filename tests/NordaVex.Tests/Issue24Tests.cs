@@ -116,5 +116,27 @@ namespace NordaVex.Tests
                 Assert.Equal("WORK", form.Field<TextBox>("textBox308").Text);
             }
         }
+
+        [Fact]
+        public unsafe void AfterDisconnectReadIsRefusedUntilTheDeviceConnectsAgain()
+        {
+            var device = new StandInDevice(9, 0);
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = ReadFromDevice(server, device, "eSIM251ToolStripMenuItem_Click"))
+            {
+                CloseNextMessageBox(() => form.Call("CommandDISCON_Click", null, EventArgs.Empty));
+                int reads = device.Received.FindAll(r => r == "cfgread").Count;
+                string shown = CloseNextMessageBox(() => form.Call("toolStripButton2_Click", null, EventArgs.Empty));
+                Assert.Equal(form.CoNotSetMsg_str, shown);
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                PumpUntil(() => watch.ElapsedMilliseconds > 300);
+                Assert.Equal(reads, device.Received.FindAll(r => r == "cfgread").Count);
+
+                // Plugged in again: the link and Read Settings are back.
+                server.Unplug();
+                PumpUntil(() => *(int*)((byte*)form.buf99 + 163956) == 1);
+                ReadSettings(form, device);
+            }
+        }
     }
 }
