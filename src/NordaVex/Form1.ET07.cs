@@ -117,7 +117,8 @@ namespace NordaVex
 
         /// <summary>
         /// Writes the page to the ET07: saves the page into ConfigET08 and sends the image.
-        /// Returns true when the device confirmed it.
+        /// Returns true when the device confirmed it; a port that does not open or a device that
+        /// does not confirm is shown.
         /// </summary>
         public unsafe bool et07_write_settings()
         {
@@ -135,7 +136,12 @@ namespace NordaVex
             string reply = this.et07_com_request(sb.ToString());
             this.et07Port.Close();
             this.et07Port = null;
-            return reply == "OK";
+            if (reply != "OK")
+            {
+                MessageBox.Show(this.FailedReadWriteData, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            return true;
         }
 
         public unsafe void Sec07_MessagingSettings()

@@ -369,6 +369,13 @@ namespace NordaVex
         {
             switch (*((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 5))
             {
+                case 5:
+                    // Over the ET07's serial port, as et07_read_settings reads it.
+                    if (et07_write_settings())
+                    {
+                        MessageBox.Show(WriteOk_str, information_str, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    break;
                 case 17:
                     e4_write_settings();
                     break;

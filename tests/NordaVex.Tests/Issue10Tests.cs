@@ -12,7 +12,7 @@ namespace NordaVex.Tests
     public class Issue10Tests
     {
         // socat makes a pty pair under /tmp; the ET07 stand-in answers on one end, the program opens the other.
-        private sealed class Et07Line : IDisposable
+        internal sealed class Et07Line : IDisposable
         {
             public readonly string ProgramEnd = "/tmp/ttyET07-" + Process.GetCurrentProcess().Id;
             private readonly Process socat;

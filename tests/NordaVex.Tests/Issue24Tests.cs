@@ -138,5 +138,26 @@ namespace NordaVex.Tests
                 ReadSettings(form, device);
             }
         }
+
+        [Fact]
+        public void Et07WriteSettingsGoesOverTheSerialPort()
+        {
+            using (var line = new Issue10Tests.Et07Line(3))
+            using (var form = new Form1())
+            {
+                form.PreparingCTool();
+                form.Et07PortName = line.ProgramEnd;
+                form.SelectedDevicePage = 0;
+                form.Show();
+                form.Call("eT07ToolStripMenuItem_Click", null, EventArgs.Empty);
+                form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+                form.Field<TextBox>("textBox168").Text = "+37060000001";
+                string shown = CloseNextMessageBox(() => form.Call("toolStripButton3_Click", null, EventArgs.Empty));
+                Assert.Equal(form.Field<string>("WriteOk_str"), shown);
+                form.Field<TextBox>("textBox168").Text = "";
+                form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+                Assert.Equal("+37060000001", form.Field<TextBox>("textBox168").Text);
+            }
+        }
     }
 }
