@@ -379,8 +379,8 @@ namespace NordaVex
             *(tmp + 2494) = *(cfg + 2578);
             *(tmp + 2495) = *(cfg + 2579);
             *(tmp + 2496) = *(cfg + 2580);
-            // These 20 bytes at model 2581 are written only for v9. v7 and v8 do not carry them,
-            // and no Refresh shown here reads them back.
+            // These 20 bytes at model 2581 are written only for v9. v7 and v8 do not carry them;
+            // et08_RefreshValuesC9 reads them back.
             Module1.memcpy(tmp + 2516, cfg + 2581, 20u);
             *(int*)(tmp + 2536) = *(int*)(cfg + 2604);
 
@@ -388,6 +388,92 @@ namespace NordaVex
             // decides what is there. 20480 + 2540 bytes must fit in buf99.
             Module1.memcpy((byte*)buf99 + 20480, tempCID, 2540u);
             Module1.dnj(tempCID);
+        }
+
+        /// <summary>
+        /// This mirrors et08_RenewVariablesC9. Each offset pair here must stay the exact inverse of
+        /// the one there, or a read–write round trip will move fields.
+        /// </summary>
+        public unsafe void et08_RefreshValuesC9()
+        {
+            CIDMsgObjET08_v9* tempCID = (CIDMsgObjET08_v9*)Module1.@new(2540u);
+            Module1.memcpy(tempCID, buf99, 2540u);
+            byte* tmp = (byte*)tempCID;
+            byte* cfg = (byte*)ConfigET08;
+
+            Module1.memcpy(ConfigET08, tempCID, (uint)384 * 3);
+            Module1.memcpy(cfg + 1152, tmp + 1152, 640u);
+            Module1.memcpy(cfg + 1792, tmp + 1792, 88u);
+            *(int*)(cfg + 1880) = *(int*)(tmp + 1880);
+            *(int*)(cfg + 1884) = *(int*)(tmp + 1884);
+            *(int*)(cfg + 1888) = *(int*)(tmp + 1888);
+            *(int*)(cfg + 1892) = *(int*)(tmp + 1892);
+            *(int*)(cfg + 1896) = *(int*)(tmp + 1896);
+            *(int*)(cfg + 1900) = *(int*)(tmp + 1900);
+            *(int*)(cfg + 1904) = *(int*)(tmp + 1904);
+            *(int*)(cfg + 1908) = *(int*)(tmp + 1908);
+            Module1.memcpy(cfg + 1912, tmp + 1912, 80u);
+            *(cfg + 1992) = *(tmp + 1992);
+            *(cfg + 1993) = *(tmp + 1993);
+            *(int*)(cfg + 1996) = *(int*)(tmp + 1996);
+            *(int*)(cfg + 2000) = *(int*)(tmp + 2000);
+            *(int*)(cfg + 2004) = *(int*)(tmp + 2004);
+            Module1.memcpy(cfg + 2008, tmp + 2008, 9u);
+            Module1.memcpy(cfg + 2017, tmp + 2017, 64u);
+            Module1.memcpy(cfg + 2081, tmp + 2081, 16u);
+            Module1.memcpy(cfg + 2097, tmp + 2097, 16u);
+            Module1.memcpy(cfg + 2113, tmp + 2113, 32u);
+            Module1.memcpy(cfg + 2145, tmp + 2145, 32u);
+            Module1.memcpy(cfg + 2177, tmp + 2177, 32u);
+            *(cfg + 2209) = *(tmp + 2209);
+            *(int*)(cfg + 2212) = *(int*)(tmp + 2212);
+            *(int*)(cfg + 2216) = *(int*)(tmp + 2216);
+            *(int*)(cfg + 2220) = *(int*)(tmp + 2220);
+            *(cfg + 2224) = *(tmp + 2224);
+            *(sbyte*)(cfg + 2228) = *(sbyte*)(tmp + 2228);
+            Module1.memcpy(cfg + 2229, tmp + 2229, 4u);
+            Module1.memcpy(cfg + 2233, tmp + 2233, 5u);
+            *(int*)(cfg + 2240) = *(int*)(tmp + 2240);
+            *(int*)(cfg + 2244) = *(int*)(tmp + 2244);
+            *(int*)(cfg + 2248) = *(int*)(tmp + 2248);
+            *(cfg + 2252) = *(tmp + 2252);
+            Module1.memcpy(cfg + 2253, tmp + 2253, 48u);
+            Module1.memcpy(cfg + 2301, tmp + 2301, 5u);
+            Module1.memcpy(cfg + 2330, tmp + 2306, 24u);
+            Module1.memcpy(cfg + 2354, tmp + 2330, 24u);
+            Module1.memcpy(cfg + 2378, tmp + 2354, 24u);
+            *(int*)(cfg + 2428) = *(int*)(tmp + 2380);
+            *(cfg + 2432) = *(tmp + 2384);
+            *(cfg + 2433) = *(tmp + 2385);
+            *(cfg + 2434) = *(tmp + 2386);
+            Module1.memcpy(cfg + 2435, tmp + 2387, 24u);
+            Module1.memcpy(cfg + 2459, tmp + 2411, 24u);
+            Module1.memcpy(cfg + 2483, tmp + 2497, 16u);
+            Module1.memcpy(cfg + 2499, tmp + 2513, 2u);
+            *(cfg + 2501) = *(tmp + 2515);
+            Module1.memcpy(cfg + 2503, tmp + 2435, 3u);
+            *(cfg + 2506) = *(tmp + 2438);
+            Module1.memcpy(cfg + 2523, tmp + 2439, 16u);
+            *(sbyte*)(cfg + 2539) = *(sbyte*)(tmp + 2455);
+            *(cfg + 2540) = *(tmp + 2456);
+            Module1.memcpy(cfg + 2542, tmp + 2458, 32u);
+            *(ushort*)(cfg + 2574) = *(ushort*)(tmp + 2490);
+            *(ushort*)(cfg + 2576) = *(ushort*)(tmp + 2492);
+            *(cfg + 2578) = *(tmp + 2494);
+            *(cfg + 2579) = *(tmp + 2495);
+            *(cfg + 2580) = *(tmp + 2496);
+            Module1.memcpy(cfg + 2581, tmp + 2516, 20u);
+            *(int*)(cfg + 2604) = *(int*)(tmp + 2536);
+
+            SecET08_SystemSettings();
+            SecET08_SystemParameters();
+            SecET08_SystemGSMSettings();
+            SecET08_SMSsettings();
+            SecET08_GPRS_CSD_settings();
+            SecET08_InOutSettings();
+            SecET08_CallSettings();
+            Module1.dnj(tempCID);
+            SkyriuAtvaizdavimas();
         }
     }
 }

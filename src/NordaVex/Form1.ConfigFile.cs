@@ -372,6 +372,11 @@ namespace NordaVex
                             return 1;
                         et08_RefreshValuesC8();
                         return 0;
+                    case 9:
+                        if (!ConfigFileImageIs(2540))
+                            return 1;
+                        et08_RefreshValuesC9();
+                        return 0;
                 }
                 return 1;
             });

@@ -299,6 +299,9 @@ namespace NordaVex
                         case 8:
                             et08_RefreshValuesC8();
                             break;
+                        case 9:
+                            et08_RefreshValuesC9();
+                            break;
                     }
                     break;
                 case 7:

@@ -159,5 +159,14 @@ namespace NordaVex.Tests
                 Assert.Equal("+37060000001", form.Field<TextBox>("textBox168").Text);
             }
         }
+
+        [Fact]
+        public void Et08Version9ReadChangedWrittenAndReadBack()
+        {
+            // The administrator's phone of the version 9 image, at 1912 as in the page's block.
+            var device = new StandInDevice(8, 9);
+            Put(device.Image, 1912, "+37060000001");
+            ReadChangeWriteReadBack(device, "textBox168", image => Text(image, 1912), "+37060000002");
+        }
     }
 }
