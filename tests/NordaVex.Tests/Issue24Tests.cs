@@ -168,5 +168,14 @@ namespace NordaVex.Tests
             Put(device.Image, 1912, "+37060000001");
             ReadChangeWriteReadBack(device, "textBox168", image => Text(image, 1912), "+37060000002");
         }
+
+        [Fact]
+        public void Et082AdminPhoneReadChangedWrittenAndReadBack()
+        {
+            // ConfigET083->AdminPhoneNumber, which SecET083_SMSsettings shows in textBox168.
+            var device = new StandInDevice(15, 0);
+            Put(device.Image, 2808, "+37060000001");
+            ReadChangeWriteReadBack(device, "textBox168", image => Text(image, 2808), "+37060000002");
+        }
     }
 }
