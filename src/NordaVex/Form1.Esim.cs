@@ -185,6 +185,7 @@ namespace NordaVex
             int result = EsimImageToBlock(this.Config110, 900);
             if (result == 0)
             {
+                Sec110_MainSettings();
                 Sec110_System();
                 Sec110_GprsSettings();
                 Sec110_InOutSettings();
@@ -200,6 +201,7 @@ namespace NordaVex
             int result = EsimImageToBlock(this.Config120, 876);
             if (result == 0)
             {
+                Sec120_MainSettings();
                 Sec120_System();
                 Sec120_GprsSettings();
                 Sec120_InOutSettings();
@@ -215,6 +217,7 @@ namespace NordaVex
             int result = EsimImageToBlock(this.Config320, 896);
             if (result == 0)
             {
+                Sec320_MainSettings();
                 Sec320_System();
                 Sec320_GprsSettings();
                 Sec320_InOutSettings();
@@ -226,10 +229,12 @@ namespace NordaVex
 
         // ---- write entry points: page -> block (SAVE) -> buf99 + 20480; 0 = not written ----
 
-        /// <summary>ESIM264: the page's handlers keep Config264 current; the EPGM zone and output
-        /// grids are saved into it (version 6 and up, as their fills) before it goes out.</summary>
+        /// <summary>ESIM264: the page's handlers keep Config264 current; the management page and
+        /// the EPGM zone and output grids (version 6 and up, as their fills) are saved into it
+        /// before it goes out.</summary>
         public unsafe uint e264_VarIn(uint VertionIndex)
         {
+            Sec262_ManagementSAVE();
             if (*((int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8)) >= 6)
             {
                 SavePGMzones();
@@ -261,6 +266,7 @@ namespace NordaVex
             {
                 return 0;
             }
+            Sec251_MainSettingsSAVE();
             Sec251_InputsSAVE();
             Sec251_OutputsSAVE();
             Sec251_AudioSettingsSAVE();
