@@ -595,7 +595,10 @@ namespace NordaVex
 
     // ConfigStructureMAIN_868W: SecuritySC_config, WiFiConfig, WifiDevice, Sec868W_config and TameChanges
     // are views of the whole block (absolute offsets), placed where the raw save in Form1_106.cs
-    // stores the same control that Form1.58.cs fills from the named field.
+    // stores the same control that Form1.58.cs fills from the named field, and where SecSC_Settings
+    // (Form1.5.Designer.cs) reads the control that SecSC_SettingsSAVE stores in the named field.
+    // KEENPAD_config has no fill: it sits 110 bytes above the ePIR868's twin (2612), as the password
+    // (2738/2628) and the phones (2743/2633) do.
     [StructLayout(LayoutKind.Explicit, Size = 5916)]
     public unsafe partial struct ConfigStructureMAIN_868W
     {
@@ -640,36 +643,36 @@ namespace NordaVex
     [StructLayout(LayoutKind.Explicit, Size = 5916)]
     public unsafe partial struct W868WifiDevice
     {
-        [FieldOffset(104)] public int RealyHold_Status;
-        [FieldOffset(108)] public int isConfigLight;
-        [FieldOffset(112)] public fixed int WiFiDetail[8];
+        [FieldOffset(5668)] public int RealyHold_Status;
+        [FieldOffset(5664)] public int isConfigLight;
+        [FieldOffset(5624)] public fixed int WiFiDetail[8];
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 5916)]
     public unsafe partial struct W868SecuritySC
     {
-        [FieldOffset(144)] public sbyte APPSilent_code;
-        [FieldOffset(145)] public sbyte Silent_code;
-        [FieldOffset(146)] public sbyte AUTOARM_status;
-        [FieldOffset(148)] public int Doorbell_ringing_sec;
-        [FieldOffset(152)] public fixed sbyte Alert_restore_namesMSG[24];
-        [FieldOffset(176)] public sbyte Allow_control;
-        [FieldOffset(177)] public sbyte Block_counts;
-        [FieldOffset(178)] public sbyte CapabilityResponse_status;
-        [FieldOffset(179)] public sbyte FireSensor_namesMSG;
-        [FieldOffset(180)] public sbyte GSM_GPRS_Switch;
-        [FieldOffset(181)] public sbyte GSM_GPRS_reset;
-        [FieldOffset(182)] public sbyte KEENPAD_config;
-        [FieldOffset(183)] public sbyte KickOffSMS_config;
-        [FieldOffset(184)] public sbyte LoudSpeaker_switch;
+        [FieldOffset(5892)] public sbyte APPSilent_code;
+        [FieldOffset(2730)] public sbyte Silent_code;
+        [FieldOffset(3925)] public sbyte AUTOARM_status;
+        [FieldOffset(4192)] public int Doorbell_ringing_sec;
+        [FieldOffset(4168)] public fixed sbyte Alert_restore_namesMSG[24];
+        [FieldOffset(4197)] public sbyte Allow_control;
+        [FieldOffset(3933)] public sbyte Block_counts;
+        [FieldOffset(4199)] public sbyte CapabilityResponse_status;
+        [FieldOffset(4198)] public sbyte FireSensor_namesMSG;
+        [FieldOffset(2733)] public sbyte GSM_GPRS_Switch;
+        [FieldOffset(4200)] public sbyte GSM_GPRS_reset;
+        [FieldOffset(2722)] public sbyte KEENPAD_config;
+        [FieldOffset(3924)] public sbyte KickOffSMS_config;
+        [FieldOffset(5894)] public sbyte LoudSpeaker_switch;
         [FieldOffset(3033)] public byte SOS_config;
-        [FieldOffset(186)] public sbyte ZonnesExitDelay_status;
-        [FieldOffset(187)] public fixed sbyte ZonnesSC_namesMSG[136];
-        [FieldOffset(323)] public fixed sbyte Zonnes_configurationMSG[160];
-        [FieldOffset(483)] public fixed sbyte Zonnes_namesMSG[192];
+        [FieldOffset(4196)] public sbyte ZonnesExitDelay_status;
+        [FieldOffset(5452)] public fixed sbyte ZonnesSC_namesMSG[170];
+        [FieldOffset(2743)] public fixed sbyte Zonnes_configurationMSG[200];
+        [FieldOffset(2608)] public fixed sbyte Zonnes_namesMSG[120];
         [FieldOffset(2729)] public sbyte Defense_code;
-        [FieldOffset(2730)] public sbyte APPDefense_code;
-        [FieldOffset(2733)] public sbyte AlarmTrigger_config;
+        [FieldOffset(5893)] public sbyte APPDefense_code;
+        [FieldOffset(2944)] public sbyte AlarmTrigger_config;
         [FieldOffset(2738)] public fixed sbyte Hub_namesMSG[24];
         [FieldOffset(2943)] public sbyte EnAckForWireless;
         [FieldOffset(3572)] public sbyte En100SensorSupport;
@@ -722,7 +725,7 @@ namespace NordaVex
         [FieldOffset(4043)] public sbyte AlarmTriggerSMS_config;
         [FieldOffset(4044)] public fixed sbyte Alarm_restore_trigger_SMS_namesMSG[24];
         [FieldOffset(4094)] public fixed sbyte Super_alarm_Alert_count[24];
-        [FieldOffset(4168)] public fixed sbyte Alert_namesMSG[24];
+        [FieldOffset(4144)] public fixed sbyte Alert_namesMSG[24];
         [FieldOffset(4208)] public fixed byte WirelessSirenID[4];
         [FieldOffset(4212)] public sbyte is2Way9PAvailable;
         [FieldOffset(4213)] public sbyte Push_silent_config;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DeviceStandIn;
@@ -103,6 +104,12 @@ namespace NordaVex.Tests
             var device = new StandInDevice(16, 3);
             Put(device.Image, 4321, "HOME");                               // SSID, textBox308
             Put(device.Image, 0, "Hall");                                  // zone record 1's name
+            Put(device.Image, 4168, "Restored");                           // the restore text, textBox206
+            for (int i = 48; i < 2608; i++)
+            {
+                device.Image[i] = (byte)(i * 7);                           // zone records 1-8
+            }
+            byte[] zones = device.Image.Skip(48).Take(2560).ToArray();
             using (var server = new StandInServer(device, 0))
             using (Form1 form = ReadFromDevice(server, device, "ePIRWToolStripMenuItem_Click"))
             {
@@ -111,6 +118,8 @@ namespace NordaVex.Tests
                 WriteSettings(form, device);
                 Assert.Equal("WORK", Text(device.Image, 4321));
                 Assert.Equal("Hall", Text(device.Image, 0));
+                Assert.Equal(zones, device.Image.Skip(48).Take(2560).ToArray());
+                Assert.Equal("Restored", Text(device.Image, 4168));
                 form.Field<TextBox>("textBox308").Text = "";
                 ReadSettings(form, device);
                 Assert.Equal("WORK", form.Field<TextBox>("textBox308").Text);
