@@ -229,12 +229,14 @@ namespace NordaVex
 
         // ---- write entry points: page -> block (SAVE) -> buf99 + 20480; 0 = not written ----
 
-        /// <summary>ESIM264: the page's handlers keep Config264 current; the management page and
-        /// the EPGM zone and output grids (version 6 and up, as their fills) are saved into it
-        /// before it goes out.</summary>
+        /// <summary>ESIM264: the page's handlers keep Config264 current; the management page, the
+        /// on-board zones' event registration and the EPGM zone and output grids (version 6 and
+        /// up, as their fills) are saved into it before it goes out.</summary>
         public unsafe uint e264_VarIn(uint VertionIndex)
         {
             Sec262_ManagementSAVE();
+            // The zone check event registration of the on-board zones, where Sec264_ZonesOnBoard reads it.
+            *((sbyte*)((byte*)Config264 + 3612)) = (sbyte)(checkBox235.Checked ? 1 : 0);
             if (*((int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8)) >= 6)
             {
                 SavePGMzones();

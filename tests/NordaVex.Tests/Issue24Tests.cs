@@ -26,8 +26,10 @@ namespace NordaVex.Tests
             {
                 Assert.Equal("30", form.Field<TextBox>("textBox251").Text);
                 form.Field<TextBox>("textBox251").Text = "35";
+                form.Field<CheckBox>("checkBox235").Checked = true;          // zone check events, +3612
                 WriteSettings(form, device);
                 Assert.Equal(35, BitConverter.ToInt32(device.Image, 3524));
+                Assert.Equal(1, device.Image[3612]);
                 form.Field<TextBox>("textBox251").Text = "";
                 ReadSettings(form, device);
                 Assert.Equal("35", form.Field<TextBox>("textBox251").Text);
