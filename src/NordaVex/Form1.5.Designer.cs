@@ -584,9 +584,9 @@ namespace NordaVex
             CommandMeniu(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]);
             HideTabsPics();
             toolStrip1.Visible = true;
-            Size sz = new Size(765, 520);
+            Size sz = new Size(765, 482);
             tabControl8.Size = sz;
-            Point pt = new Point(3, 118);
+            Point pt = new Point(3, 156);
             tabControl8.Location = pt;
             tabControl8.Visible = true;
 

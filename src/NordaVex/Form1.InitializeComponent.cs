@@ -17086,6 +17086,11 @@ namespace NordaVex
             this.toolStripDropDownButton1.DropDownItems.Add(this.standartModeToolStripMenuItem);
             this.advancedModeToolStripMenuItem.Text = "Advanced Mode";
             this.toolStripDropDownButton1.DropDownItems.Add(this.advancedModeToolStripMenuItem);
+            // The toolbar's text captions take more than one row: they flow (set before the items
+            // are added, so none is left in the overflow), and the model pages start below it.
+            this.toolStrip1.Dock = DockStyle.None;
+            this.toolStrip1.LayoutStyle = ToolStripLayoutStyle.Flow;
+            this.toolStrip1.Font = this.Font;
             this.CommandHOME.Text = "Start Page";
             this.CommandHOME.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStrip1.Items.Add(this.CommandHOME);
@@ -17166,9 +17171,8 @@ namespace NordaVex
             this.panel103.Location = new Point(320, 20);
             this.panel103.Size = new Size(195, 69);
             this.panel117.Controls.Add(this.panel103);
-            this.toolStrip1.Dock = DockStyle.None;
             this.toolStrip1.Location = new Point(0, 90);
-            this.toolStrip1.Size = new Size(760, 25);
+            this.toolStrip1.Size = new Size(760, 64);
             this.toolStrip1.AutoSize = false;
             this.ConfigButton.Text = "Start Page";
             this.ConfigButton.Location = new Point(3, 140);
@@ -17197,8 +17201,8 @@ namespace NordaVex
             this.tabControl14.Location = new Point(6, 30);
             this.tabControl14.Size = new Size(740, 450);
             this.tabPage68.Controls.Add(this.tabControl14);
-            this.tabControl15.Location = new Point(3, 118);
-            this.tabControl15.Size = new Size(765, 510);
+            this.tabControl15.Location = new Point(3, 156);
+            this.tabControl15.Size = new Size(765, 472);
             this.tabControl15.Visible = false;
             this.Controls.Add(this.tabControl15);
             this.tabControl16.Dock = DockStyle.Fill;
@@ -17208,8 +17212,8 @@ namespace NordaVex
             this.tabPage83.Controls.Add(output1ControlTabs);
             output2ControlTabs.Dock = DockStyle.Fill;
             this.tabPage88.Controls.Add(output2ControlTabs);
-            this.tabControl17.Location = new Point(3, 118);
-            this.tabControl17.Size = new Size(765, 510);
+            this.tabControl17.Location = new Point(3, 156);
+            this.tabControl17.Size = new Size(765, 472);
             this.tabControl17.Visible = false;
             this.Controls.Add(this.tabControl17);
             this.tabControl2.Location = new Point(6, 81);
@@ -17238,8 +17242,8 @@ namespace NordaVex
             this.tabControl3.Location = new Point(6, 30);
             this.tabControl3.Size = new Size(740, 450);
             this.tabPage45.Controls.Add(this.tabControl3);
-            this.tabControl30.Location = new Point(3, 118);
-            this.tabControl30.Size = new Size(765, 510);
+            this.tabControl30.Location = new Point(3, 156);
+            this.tabControl30.Size = new Size(765, 472);
             this.tabControl30.Visible = false;
             this.Controls.Add(this.tabControl30);
             this.tabControl31.Location = new Point(6, 31);
@@ -17248,8 +17252,8 @@ namespace NordaVex
             this.tabControl34.Location = new Point(6, 104);
             this.tabControl34.Size = new Size(740, 400);
             this.tabPage80.Controls.Add(this.tabControl34);
-            this.tabControl35.Location = new Point(3, 118);
-            this.tabControl35.Size = new Size(765, 510);
+            this.tabControl35.Location = new Point(3, 156);
+            this.tabControl35.Size = new Size(765, 472);
             this.tabControl35.Visible = false;
             this.Controls.Add(this.tabControl35);
             this.tabControl36.Location = new Point(6, 376);
@@ -17257,15 +17261,15 @@ namespace NordaVex
             this.tabPage102.Controls.Add(this.tabControl36);
             this.tabControl37.Dock = DockStyle.Fill;
             this.tabPage36.Controls.Add(this.tabControl37);
-            this.tabControl4.Location = new Point(3, 118);
-            this.tabControl4.Size = new Size(765, 510);
+            this.tabControl4.Location = new Point(3, 156);
+            this.tabControl4.Size = new Size(765, 472);
             this.tabControl4.Visible = false;
             this.Controls.Add(this.tabControl4);
             this.tabControl46.Location = new Point(335, 40);
             this.tabControl46.Size = new Size(405, 330);
             this.tabPage102.Controls.Add(this.tabControl46);
-            this.tabControl5.Location = new Point(3, 118);
-            this.tabControl5.Size = new Size(765, 510);
+            this.tabControl5.Location = new Point(3, 156);
+            this.tabControl5.Size = new Size(765, 472);
             this.tabControl5.Visible = false;
             this.Controls.Add(this.tabControl5);
             this.tabControl50.Location = new Point(6, 782);
@@ -17281,12 +17285,12 @@ namespace NordaVex
             this.tabPage107.Controls.Add(this.tabControl6);
             this.tabControl7.Dock = DockStyle.Fill;
             this.tabPage116.Controls.Add(this.tabControl7);
-            this.tabControl8.Location = new Point(3, 118);
-            this.tabControl8.Size = new Size(765, 510);
+            this.tabControl8.Location = new Point(3, 156);
+            this.tabControl8.Size = new Size(765, 472);
             this.tabControl8.Visible = false;
             this.Controls.Add(this.tabControl8);
-            this.tabControl9.Location = new Point(3, 118);
-            this.tabControl9.Size = new Size(765, 510);
+            this.tabControl9.Location = new Point(3, 156);
+            this.tabControl9.Size = new Size(765, 472);
             this.tabControl9.Visible = false;
             this.Controls.Add(this.tabControl9);
             this.Controls.Add(this.toolStrip1);
