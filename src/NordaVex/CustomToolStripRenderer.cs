@@ -10,6 +10,25 @@ namespace NordaVex
 /// </summary>
 public class CustomToolStripRenderer : ToolStripProfessionalRenderer
 {
+    /// <summary>
+    /// The menu bar and the status bar are filled with their own BackColor, the dark blue under
+    /// their light item text; drop-downs keep the professional background.
+    /// </summary>
+    protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+    {
+        if (e.ToolStrip.IsDropDown)
+        {
+            base.OnRenderToolStripBackground(e);
+        }
+        else
+        {
+            using (SolidBrush brush = new SolidBrush(e.BackColor))
+            {
+                e.Graphics.FillRectangle(brush, e.AffectedBounds);
+            }
+        }
+    }
+
     protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
     {  
         if (e.Item.Selected)

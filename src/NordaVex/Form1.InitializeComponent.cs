@@ -8004,6 +8004,13 @@ namespace NordaVex
             this.tabPage54.Controls.Add(this.OpenManager_label);
             this.pictureBox14.Location = new Point(6, 6);
             this.pictureBox14.Size = new Size(32, 32);
+            // The header's art is missing: a plain dark picture stands in, under the renderer's
+            // light menu text.
+            this.pictureBox14.Image = new Bitmap(32, 32);
+            using (Graphics header = Graphics.FromImage(this.pictureBox14.Image))
+            {
+                header.Clear(Color.FromArgb(31, 54, 90));
+            }
             this.tabPage55.Controls.Add(this.pictureBox14);
             this.checkBox143.Text = "checkBox143";
             this.checkBox143.Location = new Point(42, 6);

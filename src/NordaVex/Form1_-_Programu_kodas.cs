@@ -658,6 +658,7 @@ namespace NordaVex
 
             Color tool_blue = Color.FromArgb(31, 54, 90);
             this.statusStrip1.BackColor = tool_blue;
+            this.menuStrip1.BackColor = tool_blue;
             this.toolStripStatusLabel4.ForeColor = Color.Gainsboro;
             this.toolStripStatusLabel2.ForeColor = Color.Gainsboro;
 

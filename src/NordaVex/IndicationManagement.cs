@@ -32,6 +32,8 @@ namespace NordaVex
         {
             header.Dock = DockStyle.Fill;
             header.Visible = false;
+            // Light text on the dark header, as the menu bar's.
+            header.ForeColor = Color.WhiteSmoke;
             headerName.Location = new Point(4, 4);
             headerName.AutoSize = true;
             headerName.Font = new Font(headerName.Font, FontStyle.Bold);
