@@ -418,13 +418,13 @@ namespace NordaVex
 
         /// <summary>
         /// The toolbar offers what the model has: the wizard for the ePIR models (6, 16, 19), the
-        /// wireless devices for the RF panels (6, 7, 14, 16), the events log for the panels that
+        /// wireless devices for the RF panels (6, 7, 14, 16, 19), the events log for the panels that
         /// keep one, and the QR/SMS generator for ESIM4 (17).
         /// </summary>
         public void CommandMeniu(int deviceType)
         {
             CommandWIZARD.Visible = (deviceType == 6 || deviceType == 16 || deviceType == 19);
-            CommandWIRELESS.Visible = (deviceType == 6 || deviceType == 7 || deviceType == 14 || deviceType == 16);
+            CommandWIRELESS.Visible = (deviceType == 6 || deviceType == 7 || deviceType == 14 || deviceType == 16 || deviceType == 19);
             CommandGETLOG.Visible = (deviceType != 17 && deviceType != 18);
             CommandCLEARLOG.Visible = (deviceType != 17 && deviceType != 18);
             toolStripButton1.Visible = (deviceType == 17);
