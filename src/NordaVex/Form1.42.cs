@@ -8,8 +8,10 @@ namespace NordaVex
 
         /// <summary>
         /// Writes the tool's own settings to Resources\res.dat under the startup folder, one
-        /// "key=value" line per setting, always in the same fixed order. The file is rebuilt from
-        /// scratch on every call, so any line not written here is lost.
+        /// "key=value" line per setting, always in the same fixed order. The file is rebuilt on
+        /// every call; the device link lines that HIDControl and CtoolSettingsFromFile read
+        /// ("usb device=", "usb vid=", "usb pid=", "com port=", also as "# " hints) are kept from
+        /// the old file.
         /// </summary>
         public void SavingCtoolSettingsToFile()
         {
@@ -38,6 +40,13 @@ namespace NordaVex
                 // creates the file but not its directory. DIR_Info is only assigned and never
                 // read.
                 DIR_Info = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.StartupPath, dName));
+            }
+
+            string[] linkLines = new string[0];
+            if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, DIR_PATH)))
+            {
+                linkLines = System.Array.FindAll(System.IO.File.ReadAllLines(System.IO.Path.Combine(Application.StartupPath, DIR_PATH)),
+                    line => System.Array.Exists(new[] { "usb device=", "usb vid=", "usb pid=", "com port=" }, key => line.TrimStart('#', ' ').StartsWith(key)));
             }
 
             // CREATE NEW FILE
@@ -781,6 +790,11 @@ namespace NordaVex
                 // An exception thrown before this point leaves the writer unclosed. The file may
                 // then be cut short or left locked until the writer is finalised.
                 sw.WriteLine(w);
+            }
+
+            foreach (string line in linkLines)
+            {
+                sw.WriteLine(line);
             }
 
             //write and close the file
