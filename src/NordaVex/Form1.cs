@@ -181,6 +181,8 @@ namespace NordaVex
             {
                 components.Dispose();
             }
+            // The wireless views are this window's and read its blocks.
+            RFlist.Clear();
 
             Module1.dnj(Config264);
             Module1.dnj(Config868);
