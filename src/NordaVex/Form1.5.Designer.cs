@@ -211,6 +211,8 @@ namespace NordaVex
                     indctrl.HeaderRemoteConfig = SelectedDevicePage;
                     indctrl.HeaderVisible = true;
                }
+            // No tab control is the ESIM022's: the previous model's page goes.
+            SkyriuAtvaizdavimas();
             RenewDeviceInfoWindow(SelectedDevicePage);
             CommandMeniu(((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5]);
             ShowHelpForm(0);       
@@ -401,6 +403,8 @@ namespace NordaVex
             }
         }
 
+    private bool sencitColumnsWidened;
+
     public void sencit_pradiniai_nustatymai() 
         {
             helpToolStripMenuItem.Visible = false;
@@ -514,10 +518,15 @@ namespace NordaVex
             checkBox7.Visible = false;
             ForceTab.Visible = false;//extra dgv 
             StayTab.Visible = false;
-            zoneNameDataGridViewTextBoxColumn.Width = zoneNameDataGridViewTextBoxColumn.Width + 30;
-            tamperNameDataGridViewTextBoxColumn.Width = tamperNameDataGridViewTextBoxColumn.Width + 20;
-            zoneTypeDataGridViewTextBoxColumn.Width = zoneTypeDataGridViewTextBoxColumn.Width + 20;
-            deviceIDDataGridViewTextBoxColumn.Width = deviceIDDataGridViewTextBoxColumn.Width + 10;
+            // The set-up runs each time the page opens; the columns are widened once.
+            if (!sencitColumnsWidened)
+            {
+                zoneNameDataGridViewTextBoxColumn.Width = zoneNameDataGridViewTextBoxColumn.Width + 30;
+                tamperNameDataGridViewTextBoxColumn.Width = tamperNameDataGridViewTextBoxColumn.Width + 20;
+                zoneTypeDataGridViewTextBoxColumn.Width = zoneTypeDataGridViewTextBoxColumn.Width + 20;
+                deviceIDDataGridViewTextBoxColumn.Width = deviceIDDataGridViewTextBoxColumn.Width + 10;
+                sencitColumnsWidened = true;
+            }
             label208.Visible = false; //pranesimo dazni
             checkBox66.Visible = false;//rel1 invert
             label553.Visible = false; //2 en lygiai

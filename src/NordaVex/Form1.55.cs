@@ -49,6 +49,8 @@ namespace NordaVex {
 
             // These calls run outside the try, so an exception here escapes before drawing is
             // resumed.
+            // No tab control is the ESIM4's: the previous model's page goes.
+            SkyriuAtvaizdavimas();
             RenewDeviceInfoWindow(SelectedDevicePage);
             CommandMeniu(17);
             ShowHelpForm(0);

@@ -144,6 +144,7 @@ namespace NordaVex
             label15.Text = label16.Text = DeviceTextBuf[305] + "...";
             dataGridView47.Columns[12].HeaderText = DeviceTextBuf[336];
             dataGridView47.Columns[13].HeaderText = DeviceTextBuf[337];
+            tabPage32.Text = DeviceTextBuf[0];
             tabPage47.Text = DeviceTextBuf[2];
             tabPage102.Text = DeviceTextBuf[6];
             tabPage132.Text = DeviceTextBuf[72];
@@ -152,12 +153,12 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// The ePIRW page's part of its opening path: its help page for F1. The page's layout
-        /// defaults (sencit_pradiniai_nustatymai) run once at start-up, since they widen grid
-        /// columns on every call.
+        /// The ePIRW page's part of its opening path: its set-up (its tabs and layout) and its
+        /// help page for F1.
         /// </summary>
         public void sencit_pradzia()
         {
+            sencit_pradiniai_nustatymai();
             ShowHelpForm(0);
         }
 

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace NordaVex
@@ -103,7 +105,6 @@ namespace NordaVex
         public void PradiniaiNustatymai()
         {
             epir868_pradiniai_nustatymai();
-            sencit_pradiniai_nustatymai();
             esim264_pradiniai_nustatymai();
             esim110_pradiniai_nustatymai();
             esim120_pradiniai_nustatymai();
@@ -177,14 +178,41 @@ namespace NordaVex
             {
                 tab.Visible = (tab == shown);
             }
-            // sencit_pradiniai_nustatymai takes the MS Settings page (tabPage102, SecPir3_MSSettings)
-            // out of the ePIR family's tabs; the ePIR3 is the model that has it.
-            if ((model == 19) != tabControl8.Controls.Contains(tabPage102))
+            // sencit_page moves the header beside the menu strip and the ePIRW's set-up hides the
+            // Help menu; the other models' pages show them as the start-up settings do.
+            if (model != 16)
             {
-                if (model == 19)
-                    tabControl8.Controls.Add(tabPage102);
-                else
-                    tabControl8.Controls.Remove(tabPage102);
+                panel103.Location = new Point(320, 20);
+                helpToolStripMenuItem.Visible = HelpOn;
+            }
+            // The ePIRW's set-up (sencit_pradiniai_nustatymai, run with its page) leaves tabControl8
+            // with the ePIRW's pages. The ePIR868 shows the pages its fills read: Main Settings
+            // (Sec868_MainSettings), the peripheral devices (RF_devicesRefresh868), the wireless
+            // devices, the zones (Sec868_ZonesVirtual) and MS Settings; the ePIR3 its MS Settings
+            // (SecPir3_MSSettings) and wireless devices (ShowRFwindow); both their events log.
+            TabPage[] epir = model == 6 ? new TabPage[] { tabPage32, tabPage4, tabPage35, tabPage47, tabPage102, tabPage96 }
+                : model == 19 ? new TabPage[] { tabPage102, tabPage35, tabPage96 } : null;
+            if (epir != null && !tabControl8.TabPages.Cast<TabPage>().SequenceEqual(epir))
+            {
+                tabControl8.TabPages.Clear();
+                tabControl8.TabPages.AddRange(epir);
+            }
+            // et07_pradzia cuts the ET08 page down to the ET07's; the ET08, ET082 and ET083 get
+            // their pages back.
+            if ((model == 8 || model == 15 || model == 22) && tabControl5.TabPages.Contains(tabPage17))
+            {
+                tabControl5.TabPages.Clear();
+                tabControl5.TabPages.AddRange(new TabPage[] { tabPage18, tabPage28, tabPage36, tabPage56, tabPage66, tabPage95, tabPage96 });
+                tabControl37.TabPages.Clear();
+                tabControl37.TabPages.AddRange(new TabPage[] { tabPageDataLink, tabPage37, tabPage59, tabPage60, tabPage64, tabPage65, tabPage146, tabPage147, tabPage148, tabPage149 });
+                tabControl52.TabPages.Add(tabPage194);
+            }
+            // The events log page (tabPage96: each server's grid of dataTable23/15/16 with its read,
+            // export and clear buttons) goes with the page of each model whose log ShowCIDlog puts
+            // there; the 251 family has its own (tabPage79), the ET07 reads none.
+            if (shown != null && shown != tabControl17 && model != 5 && !shown.TabPages.Contains(tabPage96))
+            {
+                shown.TabPages.Add(tabPage96);
             }
         }
 
@@ -376,6 +404,10 @@ namespace NordaVex
                 ((DeviceManagement)DeviceList[k]).Visible = false;
             }
             SkyriuAtvaizdavimas();
+            if (deviceId == 5)
+            {
+                et07_pradzia();
+            }
             RenewDeviceInfoWindow(SelectedDevicePage);
             CommandMeniu(deviceId);
             if (deviceId == 10 || deviceId == 13 || deviceId == 21)
