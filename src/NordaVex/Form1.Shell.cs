@@ -209,9 +209,10 @@ namespace NordaVex
             }
             // The events log page (tabPage96: each server's grid of dataTable23/15/16 with its read,
             // export and clear buttons) goes with the page of each model whose log ShowCIDlog puts
-            // there; the 251 family has its own (tabPage79), the ET07 reads none.
-            if (shown != null && shown != tabControl17 && model != 5 && !shown.TabPages.Contains(tabPage96))
+            // there, as its last page; the 251 family has its own (tabPage79), the ET07 reads none.
+            if (shown != null && shown != tabControl17 && model != 5 && shown.TabPages.IndexOf(tabPage96) != shown.TabPages.Count - 1)
             {
+                shown.TabPages.Remove(tabPage96);
                 shown.TabPages.Add(tabPage96);
             }
         }
