@@ -110,6 +110,8 @@ namespace NordaVex.Tests
                 Select(form, "eSIM264");
                 Select(form, "eSIM4");
                 Assert.False(form.Field<TabControl>("tabControl9").Visible);
+                // The ESIM4 window is its own form: it goes with the test.
+                Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
             }
         }
 
