@@ -17053,6 +17053,7 @@ namespace NordaVex
             this.DTmenuItem.Text = "DTmenuItem";
             this.optionsToolStripMenuItem.DropDownItems.Add(this.DTmenuItem);
             this.sMSToolStripMenuItem.Text = "S MS";
+            this.sMSToolStripMenuItem.Visible = false;
             this.optionsToolStripMenuItem.DropDownItems.Add(this.sMSToolStripMenuItem);
             this.checkFirmwareUpdatesToolStripMenuItem.Text = "Check Firmware Updates";
             this.optionsToolStripMenuItem.DropDownItems.Add(this.checkFirmwareUpdatesToolStripMenuItem);
@@ -17073,6 +17074,7 @@ namespace NordaVex
             this.clearEventsLogToolStripMenuItem1.Text = "Clear Events Log";
             this.toolStripSplitButton1.DropDownItems.Add(this.clearEventsLogToolStripMenuItem1);
             this.sMSToolStripMenuItem1.Text = "S MS";
+            this.sMSToolStripMenuItem1.Visible = false;
             this.toolStripSplitButton1.DropDownItems.Add(this.sMSToolStripMenuItem1);
             this.disconnectToolStripMenuItem1.Text = "Disconnect";
             this.toolStripSplitButton1.DropDownItems.Add(this.disconnectToolStripMenuItem1);
@@ -17490,6 +17492,8 @@ namespace NordaVex
             this.radioButton94.CheckedChanged += this.radioButton94_CheckedChanged;
             this.textBox351.TextChanged += this.textBox351_TextChanged;
             this.toolStripButton1.Click += this.toolStripButton1_Click;
+            this.sMSToolStripMenuItem.Click += this.toolStripButton1_Click;
+            this.sMSToolStripMenuItem1.Click += this.toolStripButton1_Click;
             this.checkFirmwareUpdatesToolStripMenuItem.Click += this.checkFirmwareUpdatesToolStripMenuItem_Click;
             this.DTmenuItem.Click += this.DTmenuItem_Click;
             this.eSIM210ToolStripMenuItem.Click += this.eSIM210ToolStripMenuItem_Click;

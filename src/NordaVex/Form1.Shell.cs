@@ -464,7 +464,7 @@ namespace NordaVex
         /// <summary>
         /// The toolbar offers what the model has: the wizard for the ePIR models (6, 16, 19), the
         /// wireless devices for the RF panels (6, 7, 14, 16, 19), the events log for the panels that
-        /// keep one, and the QR/SMS generator for ESIM4 (17).
+        /// keep one, and the QR/SMS generator for ESIM4 (17), also in the Options and USB menus.
         /// </summary>
         public void CommandMeniu(int deviceType)
         {
@@ -473,6 +473,7 @@ namespace NordaVex
             CommandGETLOG.Visible = (deviceType != 17 && deviceType != 18);
             CommandCLEARLOG.Visible = (deviceType != 17 && deviceType != 18);
             toolStripButton1.Visible = (deviceType == 17);
+            sMSToolStripMenuItem.Visible = sMSToolStripMenuItem1.Visible = toolStripButton1.Visible;
         }
 
         /// <summary>

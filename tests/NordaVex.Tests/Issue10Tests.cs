@@ -88,7 +88,7 @@ namespace NordaVex.Tests
                 {
                     foreach (Form open in Application.OpenForms)
                     {
-                        if (open != form)
+                        if (open.Modal)
                         {
                             timer.Stop();
                             open.Close();

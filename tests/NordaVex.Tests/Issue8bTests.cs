@@ -96,7 +96,7 @@ namespace NordaVex.Tests
                 {
                     foreach (Form open in Application.OpenForms)
                     {
-                        if (open != form)
+                        if (open != form && open.Modal)
                         {
                             caption = open.Text;
                             timer.Stop();
