@@ -9543,7 +9543,7 @@ namespace NordaVex
             this.button75.Location = new Point(180, 273);
             this.button75.Size = new Size(170, 23);
             this.tabPage43.Controls.Add(this.button75);
-            this.textBox353.Location = new Point(6, 6);
+            this.textBox353.Location = new Point(6, 386);
             this.textBox353.Size = new Size(170, 20);
             this.tabPage45.Controls.Add(this.textBox353);
             this.comboBox68.Location = new Point(6, 6);
@@ -17254,7 +17254,7 @@ namespace NordaVex
             this.tabControl29.Location = new Point(6, 586);
             this.tabControl29.Size = new Size(740, 400);
             this.tabPage103.Controls.Add(this.tabControl29);
-            this.tabControl3.Location = new Point(6, 30);
+            this.tabControl3.Location = new Point(6, 410);
             this.tabControl3.Size = new Size(740, 450);
             this.tabPage45.Controls.Add(this.tabControl3);
             this.tabControl30.Location = new Point(3, 156);

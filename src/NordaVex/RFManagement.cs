@@ -56,7 +56,9 @@ namespace NordaVex
             this.DeviceOwnerConnectionType = connectionId;
 
             this.panel = new Panel();
-            this.panel.Dock = DockStyle.Fill;
+            // On top of its page: the ESIM264/364 page holds its wireless tabs below the list.
+            this.panel.Dock = DockStyle.Top;
+            this.panel.Height = 380;
             this.grid = new DataGridView();
             this.grid.Location = new Point(8, 8);
             this.grid.Size = new Size(720, 300);
@@ -280,10 +282,12 @@ namespace NordaVex
 
         public void RenewRfTexts()
         {
-            // RfToolStrings[0] is DeviceTextBuf[248], "Remove Selected".
-            if (!string.IsNullOrEmpty(this.mainObj.RfToolStrings[0]))
+            // RfToolStrings[8], [9] and [10] are the main group's Add, Remove and Test Device.
+            if (!string.IsNullOrEmpty(this.mainObj.RfToolStrings[9]))
             {
-                this.removeButton.Text = this.mainObj.RfToolStrings[0];
+                this.addButton.Text = this.mainObj.RfToolStrings[8];
+                this.removeButton.Text = this.mainObj.RfToolStrings[9];
+                this.testButton.Text = this.mainObj.RfToolStrings[10];
             }
             foreach (RfObject item in this.objects)
             {
