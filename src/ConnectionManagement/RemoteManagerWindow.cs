@@ -66,7 +66,7 @@ namespace ConnectionManagement
             DisconnectButton.SetBounds(420, 98, 92, 24);
 
             SecurityPanel.SetBounds(8, 146, 504, 56);
-            SecurityLabel.SetBounds(2, 4, 320, 18);
+            SecurityLabel.SetBounds(2, 4, 500, 18);
             SecurityBox.SetBounds(2, 28, 150, 20);
             SecurityBox.UseSystemPasswordChar = true;
             ContinueButton.SetBounds(330, 26, 84, 24);
@@ -237,6 +237,7 @@ namespace ConnectionManagement
             AddressBox.Text = manager.ServerType == 1 ? manager.LocalPort : manager.ServerType == 2 ? manager.LanAddress : manager.ServerAddress;
             ImeiBox.Enabled = manager.ServerType == 0;
             FillSetupTexts();
+            RenewState();
         }
 
         public void RunButton_Click(object sender, EventArgs e)
