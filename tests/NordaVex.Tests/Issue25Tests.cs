@@ -56,6 +56,7 @@ namespace NordaVex.Tests
             Form1 form = StartAndDialIn(device, out manager);
             try
             {
+                Assert.Equal("Local port", manager.Window.AddressLabel.Text);
                 PumpUntil(() => manager.DeviceState == 1);
                 form.Field<ToolStripSplitButton>("toolStripSplitButton2").PerformButtonClick();
                 Assert.Equal(1, form.SelectedDevicePage);
