@@ -667,17 +667,17 @@ unsafe public void UpdateText_messages()
             renewConlist.Add("Log Disabled",DeviceTextBuf[407]);
             renewConlist.Add("Log Cleared",DeviceTextBuf[408]);
             // These values read ToolStrings entries, some of which are refreshed earlier in this
-            // method, such as 200, 201, 203 and 212 to 214. The rest are used as they currently
+            // method, such as 198, 199, 201 and 212 to 214. The rest are used as they currently
             // stand.
-            renewConlist.Add("Run",ToolStrings[200]);
+            renewConlist.Add("Run",ToolStrings[198]);
             renewConlist.Add("Connect",Connecttcp_str);
             // The value comes from the menu item's current Text, so it is only in the new language
             // if that item was renamed before this call.
             renewConlist.Add("Disconnect", disconnectToolStripMenuItem1.Text);
-            renewConlist.Add("IMEI is not provided",ToolStrings[201]);
+            renewConlist.Add("IMEI is not provided",ToolStrings[199]);
             renewConlist.Add("Can not run local TCP/IP Server: Port is not provided.",DeviceTextBuf[409]);
             renewConlist.Add("Can not run local TCP/IP Server: Provided port is corrupted.",DeviceTextBuf[410]);
-            renewConlist.Add("IP address is not provided.",ToolStrings[203]);
+            renewConlist.Add("IP address is not provided.",ToolStrings[201]);
             renewConlist.Add("Disconnecting...",Disconnecting_str);
             renewConlist.Add("Remote connection is already established.",DeviceTextBuf[411]);
             renewConlist.Add("Log saved to file.",DeviceTextBuf[412]);
@@ -693,14 +693,14 @@ unsafe public void UpdateText_messages()
             renewConlist.Add("Admin Panel",DeviceTextBuf[415]);
             renewConlist.Add("Remote Connection Management",ToolStrings[126]);
             renewConlist.Add("Server Type",ToolStrings[120]);
-            renewConlist.Add("Server Status",ToolStrings[195]);
-            renewConlist.Add("Device Status",ToolStrings[113]);
+            renewConlist.Add("Server Status",ToolStrings[193]);
+            renewConlist.Add("Device Status",ToolStrings[116]);
             renewConlist.Add("Remote Server",ToolStrings[110]);
             renewConlist.Add("Local TCP/IP Server",ToolStrings[211]);
             renewConlist.Add("LAN Server",ToolStrings[111]);
             renewConlist.Add("Remote Connection Settings",DeviceTextBuf[416]);
             renewConlist.Add("Local IP",DeviceTextBuf[417]);
-            renewConlist.Add("Local Port",ToolStrings[194]);
+            renewConlist.Add("Local Port",ToolStrings[192]);
             renewConlist.Add("IP Address",DiagnosticStrings[40]);
             renewConlist.Add("Port",Port_str);
             renewConlist.Add("Remote Connection Setup",ToolStrings[209]);
