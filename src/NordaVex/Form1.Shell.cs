@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -198,7 +199,8 @@ namespace NordaVex
                 tabControl8.TabPages.AddRange(epir);
             }
             // et07_pradzia cuts the ET08 page down to the ET07's; the ET08, ET082 and ET083 get
-            // their pages back.
+            // their pages back, and the controls it hid, moved, resized or re-limited the
+            // designer's values.
             if ((model == 8 || model == 15 || model == 22) && tabControl5.TabPages.Contains(tabPage17))
             {
                 tabControl5.TabPages.Clear();
@@ -206,6 +208,49 @@ namespace NordaVex
                 tabControl37.TabPages.Clear();
                 tabControl37.TabPages.AddRange(new TabPage[] { tabPageDataLink, tabPage37, tabPage59, tabPage60, tabPage64, tabPage65, tabPage146, tabPage147, tabPage148, tabPage149 });
                 tabControl52.TabPages.Add(tabPage194);
+                foreach (Control c in new Control[] { groupBox118, groupBox39, label791, textBox297, label792, label793, textBox298, label794,
+                    checkBox157, label755, textBox377, label756, checkBox297, checkBox137, checkBox138, checkBox149, checkBox150, label788,
+                    textBox286, label26, groupBox157, groupBox18, button261, groupBox5, groupBox94, label771, label770, textBox394,
+                    textBox393, textBox397, textBox396, textBox395, checkBox172, checkBox174, checkBox173 })
+                {
+                    c.Visible = true;
+                }
+                foreach (DataGridViewColumn column in new DataGridViewColumn[] { UserName, User1, User2, User3, User4, User5 })
+                {
+                    column.Visible = true;
+                }
+                foreach (DataGridViewTextBoxColumn column in new[] { iDDataGridViewTextBoxColumn2, iDDataGridViewTextBoxColumn3, messageDataGridViewTextBoxColumn,
+                    messageDataGridViewTextBoxColumn1, messageDataGridViewTextBoxColumn2, messageDataGridViewTextBoxColumn3 })
+                {
+                    column.MaxInputLength = 32767;
+                }
+                messageDataGridViewTextBoxColumn1.Width = 100;
+                messageDataGridViewTextBoxColumn2.Width = 100;
+                messageDataGridViewTextBoxColumn3.Width = 100;
+                foreach (TextBox box in new[] { textBox168, textBox169, textBox170, textBox171, textBox172 })
+                {
+                    box.MaxLength = 32767;
+                }
+                groupBox79.Text = eventCode_str + " QXYZ";
+                groupBox80.Location = new Point(374, 6);
+                groupBox80.Size = new Size(180, 22);
+                groupBox81.Location = new Point(6, 236);
+                groupBox81.Size = new Size(180, 22);
+                dataGridView5.Size = new Size(730, 200);
+                dataGridView6.Size = new Size(730, 200);
+                tabPage37.Controls.Add(groupBox83);
+                tabPage194.Controls.Add(panel47);
+                label251.Text = "label251";
+                label252.Text = "label252";
+                label253.Text = "label253";
+                label254.Text = "label254";
+                label255.Text = "label255";
+                label256.Text = "label256";
+                label257.Text = "label257";
+                foreach (DataTable table in new[] { dataTableXYZ, dataTableCCC, dataTableGG, dataTableQ })
+                {
+                    table.Rows.Clear();
+                }
             }
             // The events log page (tabPage96: each server's grid of dataTable23/15/16 with its read,
             // export and clear buttons) goes with the page of each model whose log ShowCIDlog puts

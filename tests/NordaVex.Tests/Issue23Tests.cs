@@ -103,6 +103,20 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Et08PageAfterTheEt07HasTheControlsEt07PradziaChanged()
+        {
+            using (var form = Start())
+            {
+                Select(form, "eT07");
+                Select(form, "eT08");
+                Assert.True(Reachable(form, "groupBox118"));
+                Assert.True(form.Field<DataGridViewColumn>("User1").Visible);
+                Assert.Equal(new Size(730, 200), form.Field<DataGridView>("dataGridView5").Size);
+                Assert.Equal(32767, form.Field<TextBox>("textBox168").MaxLength);
+            }
+        }
+
+        [Fact]
         public void Esim4WindowLeavesNoPageBehindIt()
         {
             using (var form = Start())
