@@ -754,12 +754,13 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// RF list of the ESIM364: the twin of the first step of RFlistRefresh (264), over the 32
-        /// RF node records of 32 bytes at 6892 (rfControls): each node whose id does not start
-        /// with "00" is renewed in the page's RF window.
+        /// RF list of the ESIM364: the twin of the first step of RFlistRefresh (264), which shows the
+        /// page's RF manager, over the 32 RF node records of 32 bytes at 6892 (rfControls): each
+        /// node whose id does not start with "00" is renewed in the page's RF window.
         /// </summary>
         public unsafe void E364RFlistRefresh()
         {
+            PrepareAndShowRFManagement(SelectedDevicePage, 14);
             for (int k = 0; k < RFlist.Count; k++)
             {
                 RFManagement RFmod = (RFManagement)RFlist[k];

@@ -54,6 +54,8 @@ namespace NordaVex.Tests
                 ClickAndWait(form, device, "toolStripButton2_Click", "cfgread");
                 var rows = Member<List<LightSensorRecord>>(manager, "objectsList");
                 Assert.Equal("Wireless Siren [ID:0A112233]", rows[0].Sensor);
+                // The read shows the page's RF list with the paired sensor, as the 264's read does.
+                Assert.Contains(Form1.RFlist.Cast<RFManagement>(), rf => rf.DeviceOwner == 14 && rf.Visible);
 
                 server.Report();
                 PumpUntil(() => rows[0].RealTimeLevel == "350");
