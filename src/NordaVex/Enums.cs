@@ -287,10 +287,12 @@ namespace NordaVex
         ID_Remote_remote_server = 275,
         ID_Remote_lan_server = 276,
         ID_Remote_server_label = 277,
-        ID_Remote_log_devlog_label = 278,
-        ID_Remote_log_opencfg_label = 279,
-        ID_Remote_log_usbconn_label = 280,
-        ID_Remote_log_remconn_label = 281,
+        // UpdateText_main writes 279 and 280 to the status bar as "USB connection:" and "Remote
+        // connection:" and the remote window reads 281 as its Device Status caption.
+        ID_Remote_log_opencfg_label = 278,
+        ID_Remote_log_usbconn_label = 279,
+        ID_Remote_log_remconn_label = 280,
+        ID_Remote_log_devlog_label = 281,
         ID_Remote_log_devtype_label = 282,
         ID_Remote_log_fwversion_label = 283,
         ID_Remote_Connected_label = 284,

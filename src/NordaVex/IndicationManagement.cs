@@ -119,14 +119,14 @@ namespace NordaVex
         /// <summary>
         /// Redraws the start page's remote server and device indication from their states, with
         /// the captions of ToolStrings: "Server" (112) Online (127), PENDING (125) or Offline
-        /// (128); "Device Status" (113) CONNECTED (122), PENDING (125) or NOT CONNECTED (123).
+        /// (128); "Device Status" (116) CONNECTED (122), PENDING (125) or NOT CONNECTED (123).
         /// </summary>
         public void RenewRemoteServerState()
         {
             remoteServerBar.BackColor = StateColor((uint)StarPageRemoteServerState);
             remoteDeviceBar.BackColor = StateColor(startPageRemoteDevState);
             remoteServer.Text = Word(112) + ": " + Word(StarPageRemoteServerState == 1 ? 127 : StarPageRemoteServerState == 3 ? 125 : 128);
-            remoteDevice.Text = Word(113) + ": " + Word(startPageRemoteDevState == 1 ? 122 : startPageRemoteDevState == 3 ? 125 : 123);
+            remoteDevice.Text = Word(116) + ": " + Word(startPageRemoteDevState == 1 ? 122 : startPageRemoteDevState == 3 ? 125 : 123);
         }
 
         private string Word(int index)

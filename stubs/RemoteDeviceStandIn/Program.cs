@@ -40,6 +40,11 @@ namespace RemoteDeviceStandIn
                 Console.Error.WriteLine("usage: RemoteDeviceStandIn --port N [--model M] [--version V] [--fw TEXT] [--code C] [--link eth|gprs] [--imei N] [--listen]");
                 return 2;
             }
+            // A version the model table does not list plays the model's newest one.
+            if (DeviceStandIn.DeviceModels.ImageSizes.ContainsKey(model) && DeviceStandIn.DeviceModels.ImageSize(model, version) == 0)
+            {
+                version = DeviceStandIn.DeviceModels.LatestVersion(model);
+            }
             var device = new RemoteDevice(model, version, fw ?? ("model " + model + " v" + version));
             device.SecurityCode = code;
             device.Link = link;
