@@ -60,10 +60,10 @@ namespace ConnectionManagement
             RunButton.SetBounds(410, 18, 84, 24);
             SetupGroup.Controls.AddRange(new Control[] { ModeCombo, AddressLabel, AddressBox, ImeiLabel, ImeiBox, RunButton });
 
-            ServerStateLabel.SetBounds(10, 100, 300, 18);
+            ServerStateLabel.SetBounds(10, 100, 500, 18);
             DeviceStateLabel.SetBounds(10, 122, 300, 18);
-            StopButton.SetBounds(330, 98, 84, 24);
-            DisconnectButton.SetBounds(420, 98, 92, 24);
+            StopButton.SetBounds(330, 119, 84, 24);
+            DisconnectButton.SetBounds(420, 119, 92, 24);
 
             SecurityPanel.SetBounds(8, 146, 504, 56);
             SecurityLabel.SetBounds(2, 4, 500, 18);
@@ -170,7 +170,7 @@ namespace ConnectionManagement
                     break;
             }
             ServerStateLabel.Text = manager.Text("Server Status") + ": " + state + "   " + manager.Text("Server Type") + ": " + ModeCombo.Text;
-            DeviceStateLabel.Text = manager.Text("Device Status") + ": " + (manager.DeviceState == 0 ? manager.Text("NOT CONNECTED") : manager.Text("CONNECTED"));
+            DeviceStateLabel.Text = manager.Text("Device Status") + ": " + (manager.DeviceState == 0 ? manager.Text("NOT CONNECTED") : manager.DeviceState == 2 ? manager.Text("PENDING") : manager.Text("CONNECTED"));
             SetupGroup.Enabled = manager.ServerState == ConnectionState.Closed;
             StopButton.Enabled = manager.ServerState != ConnectionState.Closed;
         }

@@ -329,6 +329,7 @@ namespace NordaVex
             CallAlarmT37.Width = 100;
 
             groupBox25.Visible = false;
+            textBox203.MaxLength = 4;
 
 
             for (int i = 0; i < 10; i++)

@@ -405,8 +405,9 @@ namespace NordaVex
 
     private bool sencitColumnsWidened;
 
-    public void sencit_pradiniai_nustatymai() 
+    public unsafe void sencit_pradiniai_nustatymai() 
         {
+            byte* record = (byte*)buf99 + 163956 + SelectedDevicePage * 29484;
             helpToolStripMenuItem.Visible = false;
 
             if (tabControl8.Controls.Contains(tabPage32)==true)
@@ -461,6 +462,12 @@ namespace NordaVex
             if (tabControl8.Controls.Contains(tabPage35) == false)
                 {
                    tabControl8.Controls.Add(tabPage35);
+                }
+            // A page whose ePIRW configuration was read keeps the Zones tab that the read gave it
+            // (SecSC_ZonesWireless).
+            if (record[4] == 16 && *(int*)(record + 20560) != 0 && *(int*)(record + 8) > 1)
+                {
+                   tabControl8.Controls.Add(tabPage47);
                 }
             
             if (tabControl1.Controls.Contains(tabPage62) == false)

@@ -275,6 +275,7 @@ namespace NordaVex
             {
                 toolStripStatusLabel5.Text = (Connected_str ?? "").ToUpper();
                 toolStripStatusLabel9.Text = DeviceModelName(record[4]) + " " + firmware_str + new string((sbyte*)(record + 12));
+                toolStripStatusLabel9.AutoSize = true;
             }
             else
             {
@@ -518,7 +519,7 @@ namespace NordaVex
             CommandGETLOG.Visible = (deviceType != 17 && deviceType != 18);
             CommandCLEARLOG.Visible = (deviceType != 17 && deviceType != 18);
             toolStripButton1.Visible = (deviceType == 17);
-            sMSToolStripMenuItem.Visible = sMSToolStripMenuItem1.Visible = toolStripButton1.Visible;
+            sMSToolStripMenuItem.Visible = sMSToolStripMenuItem1.Visible = (deviceType == 17);
         }
 
         /// <summary>

@@ -661,6 +661,7 @@ namespace NordaVex
             this.menuStrip1.BackColor = tool_blue;
             this.toolStripStatusLabel4.ForeColor = Color.Gainsboro;
             this.toolStripStatusLabel2.ForeColor = Color.Gainsboro;
+            this.toolStripStatusLabel9.ForeColor = Color.Gainsboro;
 
             this.toolStripStatusLabel5.ForeColor = Color.IndianRed;
             this.toolStripStatusLabel8.ForeColor = Color.IndianRed;
