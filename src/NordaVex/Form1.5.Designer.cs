@@ -554,8 +554,9 @@ namespace NordaVex
             
             groupBox57.Visible = false;
             // The zone message table holds its factory rows (as SecSC_Settings fills them from an
-            // empty configuration) until a read replaces them, so a write before a read finds them.
-            for (int i = 0; i < 10; i++)
+            // empty configuration) until a read replaces them, so a write before a read finds them;
+            // a page opened again keeps the rows it holds.
+            for (int i = dataTable43.Rows.Count == 0 ? 0 : 10; i < 10; i++)
             {
                 dataTable43.Rows.Add((i + 1).ToString(), "", "", false, false);
             }
