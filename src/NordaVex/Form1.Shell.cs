@@ -195,7 +195,7 @@ namespace NordaVex
                 : model == 19 ? new TabPage[] { tabPage102, tabPage35, tabPage96 } : null;
             if (epir != null && !tabControl8.TabPages.Cast<TabPage>().SequenceEqual(epir))
             {
-                tabControl8.TabPages.Clear();
+                RemoveTabPages(tabControl8);
                 tabControl8.TabPages.AddRange(epir);
             }
             // et07_pradzia cuts the ET08 page down to the ET07's; the ET08, ET082 and ET083 get
@@ -203,9 +203,9 @@ namespace NordaVex
             // designer's values.
             if ((model == 8 || model == 15 || model == 22) && tabControl5.TabPages.Contains(tabPage17))
             {
-                tabControl5.TabPages.Clear();
+                RemoveTabPages(tabControl5);
                 tabControl5.TabPages.AddRange(new TabPage[] { tabPage18, tabPage28, tabPage36, tabPage56, tabPage66, tabPage95, tabPage96 });
-                tabControl37.TabPages.Clear();
+                RemoveTabPages(tabControl37);
                 tabControl37.TabPages.AddRange(new TabPage[] { tabPageDataLink, tabPage37, tabPage59, tabPage60, tabPage64, tabPage65, tabPage146, tabPage147, tabPage148, tabPage149 });
                 tabControl52.TabPages.Add(tabPage194);
                 foreach (Control c in new Control[] { groupBox118, groupBox39, label791, textBox297, label792, label793, textBox298, label794,
@@ -259,6 +259,18 @@ namespace NordaVex
             {
                 shown.TabPages.Remove(tabPage96);
                 shown.TabPages.Add(tabPage96);
+            }
+        }
+
+        /// <summary>
+        /// Takes a tab control's pages away one by one: Mono's TabPages.Clear, with a box on the
+        /// shown page focused, paints the control with no pages and ends the program.
+        /// </summary>
+        private static void RemoveTabPages(TabControl tab)
+        {
+            foreach (TabPage page in tab.TabPages.Cast<TabPage>().ToList())
+            {
+                tab.TabPages.Remove(page);
             }
         }
 
