@@ -287,7 +287,9 @@ namespace NordaVex
             {
                 toolStripStatusLabel5.Text = (Connected_str ?? "").ToUpper();
                 toolStripStatusLabel9.Text = DeviceModelName(record[4]) + " " + firmware_str + new string((sbyte*)(record + 12));
-                toolStripStatusLabel9.AutoSize = true;
+                // The spacer takes the bar's free width for the text, cut only where the bar is full.
+                toolStripStatusLabel9.Spring = true;
+                toolStripStatusLabel9.TextAlign = ContentAlignment.MiddleLeft;
             }
             else
             {
