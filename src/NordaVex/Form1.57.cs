@@ -1345,6 +1345,35 @@ namespace NordaVex
 					// least 5737 plus the size of key 643.
 					if (list.ContainsKey(643))
 						list[643].setData((void*)((IntPtr)ConfigET083 + 5737), list[643].getDataSize());
+					// Keys 644 to 656 carry the Data Link Test fields, which lie in 3121..3587 where no key
+					// above reaches: the four notification phones (20 bytes from 3124) and texts (24 bytes
+					// from 3204), PhoneNumberByUSER, DLServer, DataLinkSMSPeriod, DataTest and ServerPort.
+					if (list.ContainsKey(644))
+						list[644].setData((void*)((IntPtr)ConfigET083 + 3124), list[644].getDataSize());
+					if (list.ContainsKey(645))
+						list[645].setData((void*)((IntPtr)ConfigET083 + 3144), list[645].getDataSize());
+					if (list.ContainsKey(646))
+						list[646].setData((void*)((IntPtr)ConfigET083 + 3164), list[646].getDataSize());
+					if (list.ContainsKey(647))
+						list[647].setData((void*)((IntPtr)ConfigET083 + 3184), list[647].getDataSize());
+					if (list.ContainsKey(648))
+						list[648].setData((void*)((IntPtr)ConfigET083 + 3204), list[648].getDataSize());
+					if (list.ContainsKey(649))
+						list[649].setData((void*)((IntPtr)ConfigET083 + 3228), list[649].getDataSize());
+					if (list.ContainsKey(650))
+						list[650].setData((void*)((IntPtr)ConfigET083 + 3252), list[650].getDataSize());
+					if (list.ContainsKey(651))
+						list[651].setData((void*)((IntPtr)ConfigET083 + 3276), list[651].getDataSize());
+					if (list.ContainsKey(652))
+						list[652].setData((void*)((IntPtr)ConfigET083 + 3472), list[652].getDataSize());
+					if (list.ContainsKey(653))
+						list[653].setData((void*)((IntPtr)ConfigET083 + 3488), list[653].getDataSize());
+					if (list.ContainsKey(654))
+						list[654].setData((void*)((IntPtr)ConfigET083 + 3508), list[654].getDataSize());
+					if (list.ContainsKey(655))
+						list[655].setData((void*)((IntPtr)ConfigET083 + 3512), list[655].getDataSize());
+					if (list.ContainsKey(656))
+						list[656].setData((void*)((IntPtr)ConfigET083 + 3530), list[656].getDataSize());
 				}
 				else if (((buffer*)((byte*)buf99 + connectionMode * 29484))->PType == (uint)ParamType.RECEIVER)
 				{

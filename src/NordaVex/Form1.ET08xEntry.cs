@@ -59,9 +59,11 @@ namespace NordaVex
 
         public unsafe uint et082_VarIn(uint VertionIndex)
         {
-            // The SMS page has one SAVE, SecET083_SMSsettingsSAVE, into the shared layout in
-            // ConfigET083 that its fill reads; ConfigET082 takes the block from there before its
+            // The system settings (Data Link Test) and SMS pages have one SAVE each,
+            // SecET083_SystemSettingsSAVE and SecET083_SMSsettingsSAVE, into the shared layout in
+            // ConfigET083 that their fills read; ConfigET082 takes the block from there before its
             // own SAVEs.
+            SecET083_SystemSettingsSAVE();
             SecET083_SMSsettingsSAVE();
             CopyBytes((byte*)ConfigET082, (byte*)ConfigET083, ET082ImageLength);
             SecET082_SystemParametersSAVE();

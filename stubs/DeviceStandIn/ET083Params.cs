@@ -1,11 +1,11 @@
 // Stand-in for the ET083 device's parameter store (NordaVex's ET083 writes its changes as a
 // parameter packet, Form1.prepareWriteableET083Params): the device's list of parameters, each an
 // id with the offset and size of its bytes in the configuration image, and the check and apply of
-// a packet. The offsets are the ones Form1.setET083ConfigStructToParams reads for ids 1..643; a
+// a packet. The offsets are the ones Form1.setET083ConfigStructToParams reads for ids 1..656; a
 // size is that of the id of the other key set at the same offset (its low 12 bits), else the
-// distance to the next field.
+// distance to the next field (ids 644..656, the Data Link Test fields: their members' sizes).
 //
-// Packet (format 1, the one whose ids are 1..643): [0..3] key, [4..7] CRC-32 of the body,
+// Packet (format 1, the one whose ids are 1..656): [0..3] key, [4..7] CRC-32 of the body,
 // [8..11] body length, [12..15] record count, body from 16: records of a 32-bit id and the id's
 // bytes, all numbers low byte first.
 using System;
@@ -64,7 +64,8 @@ namespace DeviceStandIn
             "5606:3,5609:1,5610:3,5613:1,5614:3,5617:1,5618:3,5621:1,5622:3,5625:1,5626:3,5629:1,5630:3,5633:1,5634:3," +
             "5637:1,5638:3,5641:1,5642:3,5648:4,5652:4,5656:1,5657:1,5658:32,5690:1,5691:32,5724:1,5726:2,5728:1," +
             "5730:2,4708:3,4720:3,4732:3,4744:3,4756:3,4768:3,4780:3,4792:3,4804:3,4816:3,4828:3,4840:3,4852:3,4864:3," +
-            "4876:3,4888:3,4128:1,5732:1,5734:2,5736:1,5737:1";
+            "4876:3,4888:3,4128:1,5732:1,5734:2,5736:1,5737:1,3124:20,3144:20,3164:20,3184:20,3204:24,3228:24,3252:24,3276:24," +
+            "3472:16,3488:16,3508:4,3512:4,3530:2";
 
         private static int[][] fields;
 
