@@ -7958,11 +7958,11 @@ namespace NordaVex
             this.label1207.Size = new Size(180, 20);
             this.tabPage53.Controls.Add(this.label1207);
             this.label1208.Text = "Run Automatic Update Check when software is starting";
-            this.label1208.Location = new Point(6, 31);
+            this.label1208.Location = new Point(190, 31);
             this.label1208.Size = new Size(180, 20);
             this.tabPage53.Controls.Add(this.label1208);
             this.label1209.Text = "Save Software Properties (language, display mode and etc.) when closing";
-            this.label1209.Location = new Point(190, 31);
+            this.label1209.Location = new Point(6, 31);
             this.label1209.Size = new Size(180, 20);
             this.tabPage53.Controls.Add(this.label1209);
             this.label1211.Text = "label1211";
