@@ -179,6 +179,14 @@ namespace NordaVex
             {
                 tab.Visible = (tab == shown);
             }
+            // The ESIM4 and ESIM022 windows of other models or pages go as well.
+            foreach (DeviceManagement dev in DeviceList)
+            {
+                if (dev.ConnectionId != SelectedDevicePage || dev.DeviceId != model)
+                {
+                    dev.Visible = false;
+                }
+            }
             // sencit_page moves the header beside the menu strip and the ePIRW's set-up hides the
             // Help menu; the other models' pages show them as the start-up settings do.
             if (model != 16)
@@ -453,6 +461,10 @@ namespace NordaVex
             if (deviceId == 5)
             {
                 et07_pradzia();
+                // et07_pradzia takes the shown tab away from the shown tabControl5; select the
+                // first tab again so its controls are drawn.
+                tabControl5.SelectedIndex = -1;
+                tabControl5.SelectedIndex = 0;
             }
             RenewDeviceInfoWindow(SelectedDevicePage);
             CommandMeniu(deviceId);
