@@ -917,7 +917,7 @@ namespace NordaVex
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(655, 322);
+            this.textBox2.Location = new System.Drawing.Point(225, 426);
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(150, 20);
             this.textBox2.TabIndex = 58;
@@ -1029,7 +1029,7 @@ namespace NordaVex
             // 
             // textBox60
             // 
-            this.textBox60.Location = new System.Drawing.Point(225, 426);
+            this.textBox60.Location = new System.Drawing.Point(655, 322);
             this.textBox60.Name = "textBox60";
             this.textBox60.Size = new System.Drawing.Size(150, 20);
             this.textBox60.TabIndex = 72;
