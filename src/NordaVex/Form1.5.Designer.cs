@@ -531,6 +531,7 @@ namespace NordaVex
             checkBox66.Visible = false;//rel1 invert
             label553.Visible = false; //2 en lygiai
             textBox368.Visible = false;//2 lygiu talpa
+            pictureBox55.Visible = false;
             nameT43DataGridViewTextBoxColumn.MaxInputLength = 16;
             textBox208.MaxLength = 4;
             textBox207.MaxLength = 23;

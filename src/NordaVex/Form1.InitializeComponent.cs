@@ -9505,12 +9505,6 @@ namespace NordaVex
             this.checkBox66.Location = new Point(6, 210);
             this.checkBox66.Size = new Size(180, 20);
             this.tabPage43.Controls.Add(this.checkBox66);
-            this.pictureBox53.Location = new Point(190, 210);
-            this.pictureBox53.Size = new Size(32, 32);
-            this.tabPage43.Controls.Add(this.pictureBox53);
-            this.pictureBox55.Location = new Point(226, 210);
-            this.pictureBox55.Size = new Size(32, 32);
-            this.tabPage43.Controls.Add(this.pictureBox55);
             this.label208.Text = "label208";
             this.label208.Location = new Point(262, 210);
             this.label208.Size = new Size(180, 20);
@@ -9546,6 +9540,16 @@ namespace NordaVex
             this.textBox353.Location = new Point(6, 386);
             this.textBox353.Size = new Size(170, 20);
             this.tabPage45.Controls.Add(this.textBox353);
+            this.pictureBox53.Location = new Point(180, 378);
+            this.pictureBox53.Size = new Size(32, 32);
+            // The lock art is missing: a drawn padlock stands in.
+            this.pictureBox53.Image = new Bitmap(32, 32);
+            using (Graphics padlock = Graphics.FromImage(this.pictureBox53.Image))
+            {
+                padlock.DrawArc(new Pen(Color.DimGray, 3), 9, 3, 14, 18, 180, 180);
+                padlock.FillRectangle(Brushes.Goldenrod, 6, 13, 20, 16);
+            }
+            this.tabPage45.Controls.Add(this.pictureBox53);
             this.comboBox68.Location = new Point(6, 6);
             this.comboBox68.Size = new Size(170, 21);
             this.tabPage47.Controls.Add(this.comboBox68);
@@ -10853,6 +10857,10 @@ namespace NordaVex
             this.textBox368.Location = new Point(6, 6);
             this.textBox368.Size = new Size(170, 20);
             this.tabPage80.Controls.Add(this.textBox368);
+            this.pictureBox55.Location = new Point(180, 0);
+            this.pictureBox55.Size = new Size(32, 32);
+            this.pictureBox55.Image = this.pictureBox53.Image;
+            this.tabPage80.Controls.Add(this.pictureBox55);
             this.label407.Text = "label407";
             this.label407.Location = new Point(180, 6);
             this.label407.Size = new Size(180, 20);
