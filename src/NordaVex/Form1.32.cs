@@ -177,7 +177,7 @@ namespace NordaVex
                 for (i = 0; i < dataTableET47.Rows.Count; i++)
                 {
                     unsafe { dataTableET47.Rows[i][1] = new string((ConfigET083->NotificationtPhoneNums + i)->SMSPhoneNumberNotifcation); }
-                    // Bits 0x1 to 0x10 of SMSMessageStates map in order to grid columns 2 to 6.
+                    // Bits 0x1 to 0x10 of SMSMessageStates map in order to table columns 2 to 6 (User1 to User5).
                     if ((((ConfigET083->NotificationtPhoneNums) + i)->SMSMessageStates & 0x1) != 0)
                     {
                         dataTableET47.Rows[i][2] = true;

@@ -240,7 +240,7 @@ namespace NordaVex
                     box.MaxLength = 32767;
                 }
                 groupBox79.Text = eventCode_str + " QXYZ";
-                groupBox80.Location = new Point(374, 6);
+                groupBox80.Location = new Point(6, 6);
                 groupBox80.Size = new Size(180, 22);
                 groupBox81.Location = new Point(6, 236);
                 groupBox81.Size = new Size(180, 22);
