@@ -463,9 +463,10 @@ namespace NordaVex
                 {
                    tabControl8.Controls.Add(tabPage35);
                 }
-            // A page whose ePIRW configuration was read keeps the Zones tab that the read gave it
-            // (SecSC_ZonesWireless).
-            if (record[4] == 16 && *(int*)(record + 20560) != 0 && *(int*)(record + 8) > 1)
+            // A page whose ePIRW configuration was read (its length the one GetConfig_868W takes for
+            // the version, not one left by another model's read) keeps the Zones tab that the read
+            // gave it (SecSC_ZonesWireless).
+            if (record[4] == 16 && *(int*)(record + 20560) != 0 && *(int*)(record + 20560) == Epir868WImageLength(*(uint*)(record + 8)) && *(int*)(record + 8) > 1)
                 {
                    tabControl8.Controls.Add(tabPage47);
                 }

@@ -385,6 +385,7 @@ namespace NordaVex
                     SetupButton.Visible = true;
                     UpdateButton.Visible = true;
                     HelpButton.Visible = true;
+                    helpToolStripMenuItem.Visible = HelpOn;
                     tabControl12.SelectedTab = tabPage57;
                     break;
                 case 13:

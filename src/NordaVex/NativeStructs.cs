@@ -623,7 +623,7 @@ namespace NordaVex
         [FieldOffset(4353)] public fixed sbyte Password[32];
         [FieldOffset(45)] public sbyte Enabled;
         [FieldOffset(46)] public sbyte Zones;
-        [FieldOffset(48)] public short DelayTime;
+        [FieldOffset(48)] public fixed byte DelayTime[2];
         [FieldOffset(4385)] public fixed sbyte SecondWiFi_point_name[32];
     }
 
