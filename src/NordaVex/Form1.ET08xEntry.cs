@@ -54,7 +54,29 @@ namespace NordaVex
             // The shared page's fills read ConfigET083.
             CopyBytes((byte*)ConfigET083, (byte*)ConfigET082, ET082ImageLength);
             ET08xShowConfig();
+            SecET082_GPRS_CSDsettings();
             return 0;
+        }
+
+        /// <summary>
+        /// The GPRS/CSD (LAN) settings page from ConfigET082, the controls SecET08_GPRS_CSD_settings
+        /// shows for ET08, at the members SecET082_GPRS_CSDsettingsSAVE writes.
+        /// </summary>
+        private unsafe void SecET082_GPRS_CSDsettings()
+        {
+            textBox344.Text = new string(ConfigET082->Hub_IPP, 0, 35).Split('\0')[0];
+            textBox347.Text = new string(ConfigET082->Exigo_CID, 0, 32).Split('\0')[0];
+            textBox346.Text = new string(ConfigET082->Exigo_email, 0, 32).Split('\0')[0];
+            textBox345.Text = new string(ConfigET082->Exigo_FTP, 0, 32).Split('\0')[0];
+            textBox342.Text = new string(ConfigET082->Exigo_USER, 0, 16).Split('\0')[0];
+            textBox341.Text = new string(ConfigET082->Exigo_PASS, 0, 16).Split('\0')[0];
+            textBox343.Text = ConfigET082->ServerPortas.ToString();
+            textBox350.Text = ConfigET082->Hub_IP.ToString();
+            textBox349.Text = ConfigET082->Hub_DevID.ToString();
+            textBox352.Text = (byte)ConfigET082->deviceip1 + "." + (byte)ConfigET082->deviceip2 + "." + (byte)ConfigET082->deviceip3 + "." + (byte)ConfigET082->deviceip4;
+            textBox351.Text = ConfigET082->netmask.ToString();
+            textBox521.Text = new string(ConfigET082->BindingFamily, 0, 15).Split('\0')[0];
+            textBox524.Text = ConfigET082->UPS_keep_time.ToString();
         }
 
         public unsafe uint et082_VarIn(uint VertionIndex)

@@ -144,46 +144,51 @@ namespace NordaVex
     }
 
     // CIDMsgObjET082_MAIN: ET082 shares the ET08x layout with ET083 (SecET082_*SAVE in Form1.29.cs writes
-    // the offsets that Form1.57.cs reads from ET083). A named field sits where the ET082/ET083 raw
-    // code stores the same control; fields with no raw twin sit in bytes no raw code uses.
+    // the offsets that Form1.57.cs reads from ET083). A named field sits where the ET083 twin SAVE
+    // (Form1.34.cs/Form1.35.cs) stores the same control, so none lands in the users table (32..1183)
+    // the page's fills read; radioButton120's byte is 3962, the GSM profile index the raw code uses.
+    // The fields with no ET083 twin (the call radios, textBox21/93/94, and slave_enable, whose ET083
+    // byte 5472 lies past this image) sit in 3562..3570, which no shared field or parameter uses.
+    // The texts at 4256/4340/4424 (64-byte device parameters) stop at 35 bytes, where the shared
+    // layout's NetworkViaDHCP and priority bytes begin.
     [StructLayout(LayoutKind.Explicit, Size = 5380)]
     public unsafe partial struct CIDMsgObjET082_MAIN
     {
-        [FieldOffset(0)] public sbyte Exigo_ProtoP;
-        [FieldOffset(1)] public sbyte Exigo_proto;
-        [FieldOffset(2)] public sbyte Hub_Proto;
-        [FieldOffset(3)] public sbyte Hub_ProtoP;
-        [FieldOffset(4)] public sbyte Uhub_ProtoP;
-        [FieldOffset(5)] public sbyte uhubproto;
-        [FieldOffset(6)] public byte slave_enable;
-        [FieldOffset(7)] public fixed sbyte sia_key[16];
-        [FieldOffset(23)] public byte dhcp_enable;
-        [FieldOffset(24)] public int Hub_Mask;
-        [FieldOffset(28)] public int Hub_MaskP;
-        [FieldOffset(32)] public int Hub_Port;
-        [FieldOffset(36)] public int ServerPortas;
-        [FieldOffset(40)] public fixed sbyte Serveris[16];
-        [FieldOffset(56)] public fixed sbyte br_kom_cid[16];
-        [FieldOffset(72)] public fixed sbyte br_kom_ftp[16];
-        [FieldOffset(88)] public fixed sbyte br_kom_mail[16];
-        [FieldOffset(104)] public fixed sbyte br_kom_pass[16];
-        [FieldOffset(120)] public fixed sbyte br_kom_user[16];
-        [FieldOffset(136)] public fixed sbyte uHUB_CID[16];
-        [FieldOffset(152)] public fixed sbyte uhub_FTP[16];
-        [FieldOffset(168)] public fixed sbyte uhub_PASS[16];
-        [FieldOffset(184)] public fixed sbyte uhub_USER[16];
-        [FieldOffset(200)] public fixed sbyte uhub_email[16];
-        [FieldOffset(216)] public sbyte ET082_473_Call_GSM_Audio_Direction;
-        [FieldOffset(217)] public sbyte ET082_552_PinMode;
-        [FieldOffset(218)] public byte ET082_57_OutputControl;
-        [FieldOffset(219)] public byte ET082_58_OutputControl;
-        [FieldOffset(220)] public byte ET082_59_OutputControl;
-        [FieldOffset(221)] public sbyte ET082_616_failed_pin_mode;
-        [FieldOffset(222)] public sbyte ET082_617_failed_pin_tries;
-        [FieldOffset(223)] public sbyte ET082_618_failed_pin_block_time;
-        [FieldOffset(224)] public short ET082_620_failed_pin_block_time2;
-        [FieldOffset(226)] public byte ET082_74_Caller_SMS;
-        [FieldOffset(227)] public sbyte ET082_86_Call_Silent;
+        [FieldOffset(4493)] public sbyte Exigo_ProtoP;
+        [FieldOffset(4493)] public sbyte Exigo_proto;
+        [FieldOffset(4325)] public sbyte Hub_Proto;
+        [FieldOffset(4325)] public sbyte Hub_ProtoP;
+        [FieldOffset(4409)] public sbyte Uhub_ProtoP;
+        [FieldOffset(4409)] public sbyte uhubproto;
+        [FieldOffset(3570)] public byte slave_enable;
+        [FieldOffset(4118)] public fixed sbyte sia_key[16];
+        [FieldOffset(4084)] public byte dhcp_enable;
+        [FieldOffset(4332)] public int Hub_Mask;
+        [FieldOffset(4328)] public int Hub_MaskP;
+        [FieldOffset(4328)] public int Hub_Port;
+        [FieldOffset(4320)] public int ServerPortas;
+        [FieldOffset(4256)] public fixed sbyte Serveris[16];
+        [FieldOffset(3009)] public fixed sbyte br_kom_cid[16];
+        [FieldOffset(3073)] public fixed sbyte br_kom_ftp[16];
+        [FieldOffset(3041)] public fixed sbyte br_kom_mail[16];
+        [FieldOffset(2993)] public fixed sbyte br_kom_pass[16];
+        [FieldOffset(2977)] public fixed sbyte br_kom_user[16];
+        [FieldOffset(3009)] public fixed sbyte uHUB_CID[16];
+        [FieldOffset(3073)] public fixed sbyte uhub_FTP[16];
+        [FieldOffset(2993)] public fixed sbyte uhub_PASS[16];
+        [FieldOffset(2977)] public fixed sbyte uhub_USER[16];
+        [FieldOffset(3041)] public fixed sbyte uhub_email[16];
+        [FieldOffset(3562)] public sbyte ET082_473_Call_GSM_Audio_Direction;
+        [FieldOffset(3563)] public sbyte ET082_552_PinMode;
+        [FieldOffset(4376)] public byte ET082_57_OutputControl;
+        [FieldOffset(4460)] public byte ET082_58_OutputControl;
+        [FieldOffset(4976)] public byte ET082_59_OutputControl;
+        [FieldOffset(3564)] public sbyte ET082_616_failed_pin_mode;
+        [FieldOffset(3565)] public sbyte ET082_617_failed_pin_tries;
+        [FieldOffset(3566)] public sbyte ET082_618_failed_pin_block_time;
+        [FieldOffset(3568)] public short ET082_620_failed_pin_block_time2;
+        [FieldOffset(3962)] public byte ET082_74_Caller_SMS;
+        [FieldOffset(3567)] public sbyte ET082_86_Call_Silent;
         [FieldOffset(2977)] public fixed sbyte Exigo_USER[16];
         [FieldOffset(2993)] public fixed sbyte Exigo_PASS[16];
         [FieldOffset(3009)] public fixed sbyte Exigo_CID[32];
@@ -226,7 +231,7 @@ namespace NordaVex
         [FieldOffset(4093)] public fixed sbyte telnet_deb_pass[7];
         [FieldOffset(4100)] public fixed sbyte enc_key[17];
         [FieldOffset(4117)] public byte sia_key_enabled;
-        [FieldOffset(4118)] public byte buf100_838;
+        [FieldOffset(3588)] public byte buf100_838;
         [FieldOffset(4144)] public sbyte ET082_90_pgm_control;
         [FieldOffset(4146)] public short ET082_91_pgm_control_dur;
         [FieldOffset(4148)] public sbyte ET082_96_pgm_control_activation;
@@ -239,31 +244,31 @@ namespace NordaVex
         [FieldOffset(4162)] public short ET082_95_pgm_control_dur;
         [FieldOffset(4164)] public sbyte ET082_98_pgm_control_activation;
         [FieldOffset(4166)] public short ET082_101_pgm_control_user;
-        [FieldOffset(4256)] public fixed sbyte Hub_IPP[64];
+        [FieldOffset(4256)] public fixed sbyte Hub_IPP[35];
         [FieldOffset(4320)] public int Hub_PortP;
         [FieldOffset(4324)] public byte Hub_ConnTypeP;
-        [FieldOffset(4325)] public byte GPRS_CONN_TYPE;
+        [FieldOffset(4324)] public byte GPRS_CONN_TYPE;
         [FieldOffset(4328)] public int Hub_IP;
         [FieldOffset(4332)] public int Hub_DevID;
         [FieldOffset(4332)] public int Hub_DevIDP;
         [FieldOffset(4336)] public byte b2kplink_enable;
-        [FieldOffset(4340)] public fixed sbyte uHUB_RC_ID[64];
-        [FieldOffset(4340)] public fixed sbyte uHUB_RC_IDP[64];
+        [FieldOffset(4340)] public fixed sbyte uHUB_RC_ID[35];
+        [FieldOffset(4340)] public fixed sbyte uHUB_RC_IDP[35];
         [FieldOffset(4404)] public int uhubport_defined;
         [FieldOffset(4404)] public int uhubport_definedP;
         [FieldOffset(4408)] public byte Uhub_ConnTypeP;
-        [FieldOffset(4409)] public byte UhubConnType;
+        [FieldOffset(4408)] public byte UhubConnType;
         [FieldOffset(4412)] public int uHub_DevID;
         [FieldOffset(4412)] public int uHub_DevIDP;
         [FieldOffset(4416)] public int uHub_HubPERIOD;
         [FieldOffset(4416)] public int uHub_HubPERIODP;
         [FieldOffset(4420)] public byte b2kplinkHub_enable;
-        [FieldOffset(4424)] public fixed sbyte Exigo_roomID[64];
-        [FieldOffset(4424)] public fixed sbyte Exigo_roomIDP[64];
+        [FieldOffset(4424)] public fixed sbyte Exigo_roomID[35];
+        [FieldOffset(4424)] public fixed sbyte Exigo_roomIDP[35];
         [FieldOffset(4488)] public int Exigo_port;
         [FieldOffset(4488)] public int Exigo_portP;
         [FieldOffset(4492)] public byte Exigo_ConnTypeP;
-        [FieldOffset(4493)] public byte ExigoConnType;
+        [FieldOffset(4492)] public byte ExigoConnType;
         [FieldOffset(4496)] public int Exigo_DevID;
         [FieldOffset(4496)] public int Exigo_DevIDP;
         [FieldOffset(4500)] public int Exigo_PERIOD;

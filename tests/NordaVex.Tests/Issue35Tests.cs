@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+using DeviceStandIn;
+using Xunit;
+using static NordaVex.Tests.Issue8cTests;
+
+namespace NordaVex.Tests
+{
+    /// <summary>
+    /// Issue 35 through the program's own Read and Write Settings against the device stand-in.
+    /// </summary>
+    public class Issue35Tests
+    {
+        [Fact]
+        public void Et082WriteKeepsUsersAndLanSettingsComeBack()
+        {
+            // User 1's code and phone at 32 + 4 and 32 + 9; the LAN server (textBox344) at 4256.
+            var device = new StandInDevice(15, 0);
+            Put(device.Image, 36, "1111");
+            Put(device.Image, 41, "+37060000001");
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = Start(server))
+            {
+                var users = form.Field<DataGridView>("dataGridView4");
+                var lanServer = form.Field<TextBox>("textBox344");
+                form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+                PumpUntil(() => users.Rows.Count > 0 && "1111".Equals(users.Rows[0].Cells[2].Value));
+
+                lanServer.Text = "apn.example";
+                form.Call("toolStripButton3_Click", null, EventArgs.Empty);
+                PumpUntil(() => Text(device.Image, 4256) == "apn.example");
+                Assert.Equal("1111", Text(device.Image, 36));
+                Assert.Equal("+37060000001", Text(device.Image, 41));
+
+                lanServer.Text = "";
+                form.Call("toolStripButton2_Click", null, EventArgs.Empty);
+                PumpUntil(() => lanServer.Text == "apn.example");
+                Assert.Equal("+37060000001", users.Rows[0].Cells[1].Value);
+            }
+        }
+    }
+}
