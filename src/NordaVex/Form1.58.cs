@@ -70,7 +70,7 @@ namespace NordaVex
 			textBox361.Text = String.Format("{0:00}", Config868W->SecuritySC_config.PIR1_M_StartTime);
 			textBox348.Text = String.Format("{0:00}", Config868W->SecuritySC_config.PIR1_M_StopTime);
 			textBox382.Text = new string(Config868W->SecuritySC_config.PIR1_namesMSG);
-            if(Config868W->SecuritySC_config.PIR2_config == 0)
+            if(*((sbyte*)Config868W + 3632) == 0)
 			{
 				comboBox230.Text = ONPIR_check;
 			}
