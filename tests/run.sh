@@ -11,10 +11,17 @@ log=$(mktemp)
 set +e
 # The ET07 test opens a pty as its serial port; libptyline.so stands in for the modem lines a pty lacks.
 ptyline="$PWD/stubs/ET07StandIn/bin/Release/net48/libptyline.so"
-( cd "$out" && MONO_IOMAP=all LD_PRELOAD="$ptyline" xvfb-run -a mono xunit.console.exe NordaVex.Tests.dll -parallel none -noappdomain ) 2>&1 | tee "$log"
-rc=${PIPESTATUS[0]}
+# -verbose names each test as it starts, so a run that hangs shows where. A run that ends without its
+# summary (a native crash in libgdiplus can leave Mono hanging in its crash reporter) is cut after 20
+# minutes and run once more.
+for try in 1 2; do
+    ( cd "$out" && MONO_IOMAP=all LD_PRELOAD="$ptyline" timeout -s KILL 1200 xvfb-run -a mono xunit.console.exe NordaVex.Tests.dll -parallel none -noappdomain -verbose ) 2>&1 | tee "$log"
+    rc=${PIPESTATUS[0]}
+    totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)
+    [ -n "$totals" ] && break
+    echo "The test run ended without its summary (exit $rc)."
+done
 set -e
-totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)
 if [ -z "$totals" ]; then
     echo "0 passed, 1 failed"
     exit 1
