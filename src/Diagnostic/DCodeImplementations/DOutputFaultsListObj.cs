@@ -137,6 +137,11 @@ namespace Diagnostic.DCodeImplementations
 											temp.Text = " (" + NordaVex.Form1.DiagnosticStrings[101] + ")";
 										}
 									}
+									else
+									{
+										temp.Text = "--";
+										temp.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+									}
 									TempDist += 5;
 									pos++;
 								}
