@@ -176,7 +176,7 @@ namespace Diagnostic.DCodeImplementations
 					{
 						if( String.IsNullOrEmpty( trueValue ) )
 						{
-							this.Value_label.Text = value.ToString() + " " + units;
+							this.Value_label.Text = (value / (double)daliklis).ToString() + " " + units;
 						}
 						else
 						{
