@@ -291,6 +291,7 @@ namespace NordaVex
             // are refreshed.
             if ((*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 29416) == 0) || (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8) >= 9))
             {
+                tabControl28.Visible = true;
                 textBox276.Text = new string((sbyte*)(byte*)((byte*)Config364 + 6529));
                 // The field is cast to uint so that stored values at or above 2^31 display as
                 // large positive numbers instead of negative ones.
@@ -1188,7 +1189,7 @@ namespace NordaVex
             
             // The channel slots form a chain. Once a slot shows "N/A", the next slot is disabled
             // and forced to "N/A" without reading its stored code, so that "N/A" carries down to
-            // the last slot. Enabled is only ever set to false here.
+            // the last slot. Enabled is set to false for a forced slot and back to true otherwise.
             if (comboBox140.Text == "N/A")
             {
                 comboBox141.Enabled = false;
@@ -1196,6 +1197,7 @@ namespace NordaVex
             }
             else
             {
+                comboBox141.Enabled = true;
                 a = *(sbyte*)((byte*)Config364 + 10862);
                 if (a >= 2)
                 {
@@ -1314,6 +1316,7 @@ namespace NordaVex
             }
             else
             {
+                comboBox142.Enabled = true;
                 a = *(sbyte*)((byte*)Config364 + 10863);
                 if (a >= 2)
                 {
@@ -1432,6 +1435,7 @@ namespace NordaVex
             }
             else
             {
+                comboBox160.Enabled = true;
                 a = *(sbyte*)((byte*)Config364 + 10864);
                 if (a >= 2)
                 {
@@ -1554,6 +1558,7 @@ namespace NordaVex
                 }
                 else
                 {
+                    comboBox182.Enabled = true;
                     a = *(sbyte*)((byte*)Config364 + 10865);
                     if (a >= 2)
                     {
@@ -2085,7 +2090,7 @@ namespace NordaVex
                 }
 
                 // The table is rebuilt only when the row count changes. If two devices produce the
-                // same count but different event names, the earlier names stay in column 0.
+                // same count, the names in column 0 are refreshed by the loop below.
                 if (a != dataTableCID.Rows.Count)
                 {
                     dataTableCID.Clear();
@@ -2105,6 +2110,7 @@ namespace NordaVex
                 a = 0;
                 for (int j = 0; j < dataTableCID.Rows.Count; j++)
                 {
+                    dataTableCID.Rows[j][0] = CIDevents[j];
                     // Position 10 jumps to 12, so bits 10 and 11 are never shown here.
                     if (a == 10)
                     {
