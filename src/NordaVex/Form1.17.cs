@@ -156,8 +156,8 @@ namespace NordaVex
 			}
 			else
 			{
-				*((sbyte*)Config010 + 109) = 35;
-				*((sbyte*)Config010 + 110) = 0;
+				*((sbyte*)Config010 + 89) = 35;
+				*((sbyte*)Config010 + 90) = 0;
 			}
 			if (textBox156.Text != "")
 			{
@@ -422,7 +422,7 @@ namespace NordaVex
 				}
 				else
 				{
-					*((sbyte*)Config010 + 409) = 0;
+					*((sbyte*)Config010 + 409) = 1;
 				}
 				// The backup access point fields at 281 and 297 are written only for types above
 				// 1.
@@ -884,11 +884,14 @@ namespace NordaVex
 			case 4:
 			case 6:
 				checkBox80.Visible = true;
-				// checkBox80 is only ever set to checked here, never cleared, so it keeps its
-				// previous state when bit 0 is clear.
+				// checkBox80 follows bit 0 of the value at 798.
 				if ((*(ushort*)((byte*)Config110 + 798) & 1) != 0)
 				{
 					checkBox80.Checked = true;
+				}
+				else
+				{
+					checkBox80.Checked = false;
 				}
 				break;
 			default:
