@@ -248,9 +248,9 @@ namespace NordaVex {
                             *((byte*)Config264 + 4540 + (temp - 1) * 22 + 20) = 255;
                             *((byte*)Config264 + 4540 + (temp - 1) * 22 + 21) = 255;
                         }
-                        // When temp2 isn't 255, its number is offered again in tempCombo1, the
-                        // group is shown and the button is enabled.
-                        if (temp2 != 255)
+                        // When temp2 isn't 255 or 256, its number is offered again in tempCombo1,
+                        // the group is shown and the button is enabled.
+                        if (temp2 != 255 && temp2 != 256)
                         {
                             tempGroup.Visible = true;
                             tempCombo1.Items.Add(String.Format("C{0}", temp2));
