@@ -245,9 +245,9 @@ namespace NordaVex
                         ((ConfigStructureMAIN_264*)((byte*)Config264 + (x1A - 1) * 64))->c16 = 255;
                         ((ConfigStructureMAIN_264*)((byte*)Config264 + (x1A - 1) * 64))->c2 = 0;
                     }
-                    // A stored byte of 254 gives 255 here, and that zone adds nothing to the combo
+                    // A stored byte of 255 gives 256 here, and that zone adds nothing to the combo
                     // box.
-                    if (z1 != 255)
+                    if (z1 != 256)
                     {
                         groupbox_pgmA.Visible = true;
                         erroA.Items.Add("Z" + z1);
