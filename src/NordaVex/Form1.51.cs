@@ -396,10 +396,9 @@ namespace NordaVex
             DeviceTextBuf[349] = "Delay after last Communication Attempt";
             
             
-            // This is a line limit, not the array length. Slots 0 to 249 can be replaced from a
-            // translation file. Slots 250 to 349 keep their English text whatever the file holds,
-            // and file lines past line 250 are never read.
-            int retDefaultBufArrayLast = 250;
+            // This is a line limit. Slots 0 to 349 can be replaced from a translation file, and
+            // file lines past line 350 are never read.
+            int retDefaultBufArrayLast = 350;
             return retDefaultBufArrayLast;
         }
 
@@ -439,7 +438,7 @@ namespace NordaVex
                     linija = null;
                     // The loop stops at whichever comes first: the end of the file or bufsize
                     // lines. For example, a 100-line file replaces at most slots 0 to 99, and a
-                    // 400-line file stops after line 250. The reader is not advanced past the
+                    // 400-line file stops after line 350. The reader is not advanced past the
                     // limit.
                     for (i = 0; ((linija = file.ReadLine()) != null) && (i < bufsize); i++)
                     {
