@@ -782,11 +782,11 @@ namespace NordaVex
                         }
                     }
 
-                    // Row 23: a change in columns 1 to 10 recomputes whether any of row 23's
+                    // Row 23: a change in columns 1 to 11 recomputes whether any of row 23's
                     // columns 2 to 11 is ticked.
                     if (e.RowIndex == 23)
                     {
-                        if (e.ColumnIndex > 0 && e.ColumnIndex < 11)
+                        if (e.ColumnIndex > 0 && e.ColumnIndex < 12)
                         {
                             sel = false;
                             for (int d = 0; d < 10; d++)
