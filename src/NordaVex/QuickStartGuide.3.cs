@@ -14,6 +14,7 @@ namespace NordaVex
 		/// </summary>
 		private void gprsTestTimer_Tick(object sender, EventArgs e)
 		{
+			((Timer)sender).Stop();
 			Label label = label125;
 			Color color = Color.Firebrick;
 			label.ForeColor = color;
