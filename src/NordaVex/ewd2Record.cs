@@ -26,7 +26,11 @@ namespace NordaVex
 
         private unsafe void dsn()
         {
-            Module1.dnj(paramsStruct);
+            if (paramsStruct != null)
+            {
+                Module1.dnj(paramsStruct);
+                paramsStruct = null;
+            }
         }
 
         /// <summary>
