@@ -35,8 +35,14 @@ namespace UDatabase {
 
         //destructor
        unsafe private void dsl() {
-            Module1.dnj( ( void * )this.dbRecord );
-            Module1.dnj( ( void *) this.pending_dbRecord );
+            if( this.dbRecord != null ) {
+                Module1.dnj( ( void * )this.dbRecord );
+                this.dbRecord = null;
+            }
+            if( this.pending_dbRecord != null ) {
+                Module1.dnj( ( void *) this.pending_dbRecord );
+                this.pending_dbRecord = null;
+            }
         }
 
         public int ParseIncomingMsg( string data, int offset, int maxLen, int mode, int DBstatus, bool AddOn  ) {
