@@ -149,6 +149,11 @@ namespace Diagnostic.DCodeImplementations
 												temp.ForeColor = System.Drawing.Color.IndianRed;
 											}
 										}
+										else
+										{
+											temp.Text = "--";
+											temp.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+										}
 										TempDist += 5;
 										pos++;
 									}
