@@ -479,7 +479,7 @@ namespace NordaVex
                     }
                     else
                     {
-                        *((sbyte*) (((byte*) Config110) + 430)) = 0;
+                        *((sbyte*) (((byte*) Config110) + 430)) = 1;
                     }
                 }
                 this.GetBitFromCheckBox(this.checkBox203, ((byte*) Config110) + 444, 0);

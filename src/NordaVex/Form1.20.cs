@@ -168,11 +168,11 @@ namespace NordaVex {
                         else
                             *((byte*)Config120 + 415) = 1;
 
-                        // Both branches write 0, so byte 402 is 0 whatever radioButton48 shows.
+                        // Byte 402 holds 0 when radioButton48 is checked and 1 otherwise.
                         if (radioButton48.Checked)
                             *((byte*)Config120 + 402) = 0;
                         else
-                            *((byte*)Config120 + 402) = 0;
+                            *((byte*)Config120 + 402) = 1;
 
                         // The three int fields at 403, 407 and 411 are packed at 4-byte steps and
                         // are not 4-byte aligned.
