@@ -178,6 +178,7 @@ namespace NordaVex.Tests
                     form.Call("model_page", 4, form.Field<string>("ESIM010_str"));
                     form.Field<TextBox>("textBox156").Text = "860000002";
                     form.Field<TextBox>("textBox159").Text = "1200";
+                    form.Field<RadioButton>("radioButton49").Checked = true;
                     Assert.Null(Run(form, "CommandSAVEFILE_Click", file));
                 }
                 Assert.Equal("dev=4;\nver=2;\nverFw=FW 2.00;\ncon=".Length + 440, new FileInfo(file).Length);
@@ -187,6 +188,7 @@ namespace NordaVex.Tests
                     Assert.Null(Run(form, "CommandLOADFILE_Click", file));
                     Assert.Equal("860000002", form.Field<TextBox>("textBox156").Text);
                     Assert.Equal("1200", form.Field<TextBox>("textBox159").Text);
+                    Assert.True(form.Field<RadioButton>("radioButton49").Checked);
                     Assert.Equal(22, PageInt(form, 20556));
                 }
             }
