@@ -71,7 +71,7 @@ namespace NordaVex.Tests
             // textBox173 is shown from and saved to the same four bytes at 2776.
             var device = new StandInDevice(22, 0);
             BitConverter.GetBytes(12).CopyTo(device.Image, 2776);
-            Issue8cTests.ReadChangeWriteReadBack(device, "textBox173", image => BitConverter.ToInt32(image, 2776).ToString(), "13");
+            ReadAndWriteSettingsTests.ReadChangeWriteReadBack(device, "textBox173", image => BitConverter.ToInt32(image, 2776).ToString(), "13");
         }
 
         [Fact]

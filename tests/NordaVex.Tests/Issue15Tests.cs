@@ -149,7 +149,7 @@ namespace NordaVex.Tests
         public unsafe void FirmwareIsSentWithProgressAfterTheConfigurationBackup()
         {
             var device = new StandInDevice(19, 5) { PTStatus = true };
-            Issue8cTests.Put(device.Image, 3605, "10.0.0.1");
+            ReadAndWriteSettingsTests.Put(device.Image, 3605, "10.0.0.1");
             string file = Path.GetTempFileName();
             byte[] firmware = Enumerable.Range(0, 2500).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(file, firmware);
@@ -174,7 +174,7 @@ namespace NordaVex.Tests
                 Assert.Equal(0x40000000, BitConverter.ToInt32(backup, 5164) & 0x40000000);
                 Assert.Equal(new[] { "ptstatus", "datafw:0:1024:", "datafw:1024:1024:", "datafw:2048:452:", "writefw:2500" },
                     device.Received.Skip(3).Take(5).Select(r => r.StartsWith("datafw:") ? r.Substring(0, r.IndexOf(':', r.IndexOf(':', 7) + 1) + 1) : r));
-                PumpUntil(() => Issue8cTests.Text(device.Image, 3605) == "10.0.0.1");
+                PumpUntil(() => ReadAndWriteSettingsTests.Text(device.Image, 3605) == "10.0.0.1");
                 Assert.Equal(backup, device.Image);
                 manager.Dispose();
             }

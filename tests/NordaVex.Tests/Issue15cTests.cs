@@ -23,11 +23,11 @@ namespace NordaVex.Tests
             byte[] voice = Enumerable.Range(0, 2000).Select(i => (byte)(i * 3)).ToArray();
             File.WriteAllBytes(file, voice);
             using (var server = new StandInServer(device, 0))
-            using (Form1 form = Issue8cTests.Start(server))
+            using (Form1 form = ReadAndWriteSettingsTests.Start(server))
             {
                 form.Call("eSIM251ToolStripMenuItem_Click", null, EventArgs.Empty);
                 form.Call("toolStripButton2_Click", null, EventArgs.Empty);
-                Issue8cTests.PumpUntil(() => form.AudioList.Count == 1 && ((AudioCenter)form.AudioList[0]).TrackSize[1] == 3);
+                ReadAndWriteSettingsTests.PumpUntil(() => form.AudioList.Count == 1 && ((AudioCenter)form.AudioList[0]).TrackSize[1] == 3);
                 var centre = (AudioCenter)form.AudioList[0];
                 Assert.True(centre.Visible);
                 Assert.Equal(9, centre.DeviceTipas);
@@ -35,7 +35,7 @@ namespace NordaVex.Tests
                 centre.AddTrack(4, file);
                 centre.DeleteTrack(1);
                 form.Call("button260_Click", null, EventArgs.Empty);
-                Issue8cTests.PumpUntil(() => centre.TrackSize[1] == 0 && centre.TrackSize[4] == 2000);
+                ReadAndWriteSettingsTests.PumpUntil(() => centre.TrackSize[1] == 0 && centre.TrackSize[4] == 2000);
                 Assert.Equal(new[] { 4 * AudioCenter.SlotSize }, device.Audio.Keys);
                 Assert.Equal(voice, device.Audio[4 * AudioCenter.SlotSize]);
                 centre.Dispose();

@@ -56,9 +56,9 @@ namespace NordaVex.Tests
         public void Epir868ReadShowsItsMainSettingsAfterTheEpirwPage()
         {
             var device = new StandInDevice(6, 10);
-            Issue8cTests.Put(device.Image, 2629, "+37060000001");
+            ReadAndWriteSettingsTests.Put(device.Image, 2629, "+37060000001");
             using (var server = new StandInServer(device, 0))
-            using (Form1 form = Issue8cTests.Start(server))
+            using (Form1 form = ReadAndWriteSettingsTests.Start(server))
             {
                 Select(form, "ePIR868");
                 Assert.Contains(form.Field<TabPage>("tabPage4"), Pages(form, "tabControl8"));
@@ -68,7 +68,7 @@ namespace NordaVex.Tests
 
                 Select(form, "ePIR868");
                 form.Call("toolStripButton2_Click", null, EventArgs.Empty);
-                Issue8cTests.PumpUntil(() => form.Field<TextBox>("textBox198").Text == "+37060000001");
+                ReadAndWriteSettingsTests.PumpUntil(() => form.Field<TextBox>("textBox198").Text == "+37060000001");
                 Assert.True(Reachable(form, "textBox198"));
                 Assert.Contains(form.Field<TabPage>("tabPage4"), Pages(form, "tabControl8"));
                 // The ePIRW page moved the header beside the menu strip; the ePIR868's is back.

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DeviceStandIn;
 using NordaVex;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 using static NordaVex.Tests.Issue9Tests;
 
 namespace NordaVex.Tests

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ConnectionManagement;
 using RemoteDeviceStandIn;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using DeviceStandIn;
 using UDatabase;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DeviceStandIn;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {

@@ -9,11 +9,11 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issues 8 and 10 through the program's own Read Settings and Write Settings with the device
+    /// The program's own Read Settings and Write Settings with the device
     /// stand-in: the page shows the device's image, a change written is what the device then holds,
     /// and reading again shows it.
     /// </summary>
-    public class Issue8cTests
+    public class ReadAndWriteSettingsTests
     {
         /// <summary>The program started as Program.Main does, its USB link on the stand-in.</summary>
         public static unsafe Form1 Start(StandInServer server)
