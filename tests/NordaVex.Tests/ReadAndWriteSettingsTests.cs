@@ -83,7 +83,7 @@ namespace NordaVex.Tests
         [Fact]
         public void Epir868ReadChangedWrittenAndReadBack()
         {
-            // The password of the version 10 image (Issue8aTests).
+            // The password of the version 10 image (Epir868ImageTests).
             ReadChangeWriteReadBack(Device(6, 10, 2624, "1234"), "textBox203", image => Text(image, 2624), "4321");
         }
 

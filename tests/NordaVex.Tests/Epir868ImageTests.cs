@@ -6,9 +6,9 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 8, ePIR868 (model 6): the device image and the page.
+    /// ePIR868 (model 6): the device image and the page.
     /// </summary>
-    public class Issue8aTests
+    public class Epir868ImageTests
     {
         private const int Page = 163956;
 
