@@ -93,7 +93,7 @@ namespace NordaVex.Tests
                 byte* block = (byte*)form.Config868W;
                 block[3060] = 0x0C;
                 block[3061] = 0x11;
-                // The ePIRW screens the packing reads back (as Issue8bTests fills them).
+                // The ePIRW screens the packing reads back (as EpirwAndEpir3ImageTests fills them).
                 form.Call("SecSC_Settings");
                 form.Call("SecSC_Parameters");
                 form.ShowEWKwindow(0, 16);

@@ -97,7 +97,7 @@ namespace NordaVex.Tests
         [Fact]
         public void Epir3ReadChangedWrittenAndReadBack()
         {
-            // The server address of the version 12 image (Issue8bTests).
+            // The server address of the version 12 image (EpirwAndEpir3ImageTests).
             ReadChangeWriteReadBack(Device(19, 12, 3605, "10.0.0.1"), "textBox305", image => Text(image, 3605), "10.1.2.3");
         }
 

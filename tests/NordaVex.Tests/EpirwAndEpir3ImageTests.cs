@@ -12,10 +12,10 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 8, ePIRW "sencit" (model 16, Config868W) and ePIR3 (model 19, ConfigPir3): the image
+    /// ePIRW "sencit" (model 16, Config868W) and ePIR3 (model 19, ConfigPir3): the image
     /// read into the page, the page packed back into buf99's outgoing area.
     /// </summary>
-    public class Issue8bTests
+    public class EpirwAndEpir3ImageTests
     {
         private const int PageBase = 163956;
         private const int PageSize = 29484;
@@ -63,7 +63,7 @@ namespace NordaVex.Tests
                 block[3060] = 0x09;
                 block[3061] = 0xAB;
                 // The screens the converter fills before SecSC_Wireless, whose RF device list
-                // (issue 14) is not written yet.
+                // is not written yet.
                 form.Call("SecSC_Settings");
                 form.Call("SecSC_Parameters");
                 form.Call("SecSC_ZonesWireless");
