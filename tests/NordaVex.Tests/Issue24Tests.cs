@@ -6,7 +6,7 @@ using DeviceStandIn;
 using NordaVex;
 using Xunit;
 using static NordaVex.Tests.ReadAndWriteSettingsTests;
-using static NordaVex.Tests.Issue9Tests;
+using static NordaVex.Tests.EsimConfigurationTests;
 
 namespace NordaVex.Tests
 {

@@ -10,9 +10,9 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 9: the ESIM models' configuration from the device's image into the page and back.
+    /// The ESIM models' configuration from the device's image into the page and back.
     /// </summary>
-    public class Issue9Tests
+    public class EsimConfigurationTests
     {
         private const int Page0 = 163956;
 
