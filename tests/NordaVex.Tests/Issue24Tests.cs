@@ -153,7 +153,7 @@ namespace NordaVex.Tests
         [Fact]
         public void Et07WriteSettingsGoesOverTheSerialPort()
         {
-            using (var line = new Issue10Tests.Et07Line(3))
+            using (var line = new Et07AndEt083SettingsTests.Et07Line(3))
             using (var form = new Form1())
             {
                 form.PreparingCTool();

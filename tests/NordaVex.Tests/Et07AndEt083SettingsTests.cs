@@ -9,7 +9,7 @@ using Xunit;
 
 namespace NordaVex.Tests
 {
-    public class Issue10Tests
+    public class Et07AndEt083SettingsTests
     {
         // socat makes a pty pair under /tmp; the ET07 stand-in answers on one end, the program opens the other.
         internal sealed class Et07Line : IDisposable
@@ -26,7 +26,7 @@ namespace NordaVex.Tests
                 {
                     Thread.Sleep(100);
                 }
-                string exe = Path.Combine(Path.GetDirectoryName(typeof(Issue10Tests).Assembly.Location), "ET07StandIn.exe");
+                string exe = Path.Combine(Path.GetDirectoryName(typeof(Et07AndEt083SettingsTests).Assembly.Location), "ET07StandIn.exe");
                 standIn = Process.Start(new ProcessStartInfo("mono", exe + " " + dev + " " + version) { UseShellExecute = false, RedirectStandardOutput = true });
                 standIn.StandardOutput.ReadLine();
             }
