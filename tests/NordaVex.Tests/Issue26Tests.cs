@@ -188,7 +188,7 @@ namespace NordaVex.Tests
             using (Form1 form = Start(server))
             {
                 ESIM4_management window = Open(form, 17);
-                MethodInfo run = typeof(Issue11Tests).GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static);
+                MethodInfo run = typeof(SaveAndLoadFileTests).GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static);
                 Assert.Equal("Error: " + form.CfgNotUploaded, run.Invoke(null, new object[] { form, "CommandLOADFILE_Click", file }));
                 Assert.NotEqual(22, *(int*)((byte*)form.buf99 + 163956 + 20556));
                 window.Dispose();

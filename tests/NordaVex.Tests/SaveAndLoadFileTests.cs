@@ -9,10 +9,10 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 11: Save To File and Load From File through the toolbar handlers, with the file
+    /// Save To File and Load From File through the toolbar handlers, with the file
     /// dialogs answered from a timer as a user would (name typed, Save/Open pressed).
     /// </summary>
-    public class Issue11Tests
+    public class SaveAndLoadFileTests
     {
         private const int Page = 163956;
         private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -78,7 +78,7 @@ namespace NordaVex.Tests
 
         private static string TempFile()
         {
-            return Path.Combine(Path.GetTempPath(), "nordavex-i11-" + Guid.NewGuid().ToString("N") + ".CFG");
+            return Path.Combine(Path.GetTempPath(), "nordavex-cfg-" + Guid.NewGuid().ToString("N") + ".CFG");
         }
 
         [Fact]
