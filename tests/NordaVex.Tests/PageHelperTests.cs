@@ -8,7 +8,7 @@ namespace NordaVex.Tests
     /// The page helpers as the pages call them: a check box bit and a number typed in a text box
     /// go into the block and show again.
     /// </summary>
-    public class Issue3Tests
+    public class PageHelperTests
     {
         [Fact]
         public void CheckBoxBitAndNumberEditSurviveSaveAndFill()
