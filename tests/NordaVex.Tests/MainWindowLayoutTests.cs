@@ -7,7 +7,7 @@ namespace NordaVex.Tests
     /// <summary>
     /// Form1's designer code: the window's controls exist, are placed and shown.
     /// </summary>
-    public class Issue4Tests
+    public class MainWindowLayoutTests
     {
         [Fact]
         public void MainWindowShowsMenuStartPageAndStatusBar()
