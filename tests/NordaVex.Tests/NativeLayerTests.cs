@@ -8,7 +8,7 @@ namespace NordaVex.Tests
     /// <summary>
     /// The native layer: blocks, struct members on the raw offsets, the C-runtime helpers.
     /// </summary>
-    public class Issue5Tests
+    public class NativeLayerTests
     {
         [Fact]
         public void NamedMembersLandOnTheBytesTheFillReads()
