@@ -7,12 +7,12 @@ using Xunit;
 
 namespace NordaVex.Tests
 {
-    public class Issue6Tests : IDisposable
+    public class StartPageAndSetupTests : IDisposable
     {
         private readonly string binDat = Path.Combine(Application.StartupPath, "Resources", "bin.dat");
         private readonly string savedBinDat;
 
-        public Issue6Tests()
+        public StartPageAndSetupTests()
         {
             savedBinDat = File.ReadAllText(binDat);
         }
