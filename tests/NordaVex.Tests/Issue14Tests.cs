@@ -18,7 +18,7 @@ namespace NordaVex.Tests
     {
         private const int UsbPage = 163956;
 
-        /// <summary>A shown Form1 on the USB page, its usbtool at the stand-in, as in Issue7Tests.</summary>
+        /// <summary>A shown Form1 on the USB page, its usbtool at the stand-in, as in UsbConnectionTests.</summary>
         private static Form1 FormWithDevice(StandInServer server)
         {
             // The RF managers live in a static list; each test starts with none.

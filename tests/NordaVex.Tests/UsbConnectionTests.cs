@@ -10,7 +10,7 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
-    public class Issue7Tests
+    public class UsbConnectionTests
     {
         private const int UsbPage = 163956;
 
