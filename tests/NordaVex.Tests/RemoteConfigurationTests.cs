@@ -13,10 +13,10 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Remote configuration over TCP (issue 12): the program's server started from its window, the
+    /// Remote configuration over TCP: the program's server started from its window, the
     /// remote device stand-in dialled in on a free loopback port, and the requests of Form1.6.cs.
     /// </summary>
-    public class Issue12Tests
+    public class RemoteConfigurationTests
     {
         private sealed class Link : IDisposable
         {
