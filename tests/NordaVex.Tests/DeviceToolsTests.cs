@@ -10,7 +10,7 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
-    public class Issue13Tests
+    public class DeviceToolsTests
     {
         /// <summary>The program as it starts, its USB link at the stand-in, the device connected.</summary>
         private static Form1 StartWithDevice(StandInServer server)
@@ -130,7 +130,7 @@ namespace NordaVex.Tests
             var device = new StandInDevice(19, 7);
             device.AddEvent(0, 0x00, 3, 1, 1, new DateTime(2024, 3, 7, 9, 5, 0));
             device.AddEvent(0, 0x02, 12, 3, 2, new DateTime(2024, 3, 6, 22, 0, 30));
-            string csv = Path.Combine(Path.GetTempPath(), "i13-events-" + Guid.NewGuid().ToString("N") + ".csv");
+            string csv = Path.Combine(Path.GetTempPath(), "nordavex-events-" + Guid.NewGuid().ToString("N") + ".csv");
             using (var server = new StandInServer(device, 0))
             using (Form1 form = StartWithDevice(server))
             {
