@@ -11,10 +11,10 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 14: wireless devices paired, tested and removed through the device; keyfob bindings,
+    /// Wireless devices paired, tested and removed through the device; keyfob bindings,
     /// door sensor parameters, light sensor levels and the thermostat's on-board temperature.
     /// </summary>
-    public class Issue14Tests
+    public class WirelessDeviceWindowsTests
     {
         private const int UsbPage = 163956;
 
