@@ -13,10 +13,10 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 15: voice messages, user database, firmware update (all through the USB device
+    /// Voice messages, user database, firmware update (all through the USB device
     /// stand-in) and the SMS/QR window.
     /// </summary>
-    public class Issue15Tests
+    public class VoiceUsersFirmwareAndSmsTests
     {
         private const int UsbPage = 163956;
 
