@@ -9,10 +9,10 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 15, second pass: the user database as the page shows it (dataGridView1 over
+    /// The user database as the page shows it (dataGridView1 over
     /// dataTable1) and its buttons, through the USB device stand-in.
     /// </summary>
-    public class Issue15bTests
+    public class UserDatabaseGridTests
     {
         private static void PumpUntil(Func<bool> done)
         {
