@@ -8,11 +8,11 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 15, voice messages reached as the user reaches them: Read Settings of a USB-connected
+    /// Voice messages reached as the user reaches them: Read Settings of a USB-connected
     /// ESIM251 lists the device's tracks in its AudioCenter window; Save All New Audio (button260)
     /// writes a new track and deletes one.
     /// </summary>
-    public class Issue15cTests
+    public class VoiceTracksAfterReadSettingsTests
     {
         [Fact]
         public void ReadSettingsListsTheTracksAndSaveAllNewAudioWritesAndDeletes()
