@@ -11,7 +11,7 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
-    public class Issue16Tests
+    public class Esim4AndEsim022WindowTests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
