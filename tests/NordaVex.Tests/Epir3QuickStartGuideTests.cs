@@ -10,8 +10,8 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
-    /// <summary>Issue 17, the Quick Start Guide over an ePIR3 (model 19) page.</summary>
-    public class Issue17Tests
+    /// <summary>The Quick Start Guide over an ePIR3 (model 19) page.</summary>
+    public class Epir3QuickStartGuideTests
     {
         private static T Get<T>(QuickStartGuide wizard, string name)
         {
