@@ -13,7 +13,7 @@ using Xunit;
 
 namespace NordaVex.Tests
 {
-    public class Issue18Tests
+    public class UpdateCheckAndManagerPanelTests
     {
         private static readonly string StartupDir = AppDomain.CurrentDomain.BaseDirectory;
 
@@ -25,7 +25,7 @@ namespace NordaVex.Tests
         /// </summary>
         private sealed class UpdateServer : IDisposable
         {
-            public readonly string Root = Path.Combine(Path.GetTempPath(), "i18ftp-" + Guid.NewGuid().ToString("N"));
+            public readonly string Root = Path.Combine(Path.GetTempPath(), "nordavex-update-" + Guid.NewGuid().ToString("N"));
             public readonly string Address;
             private readonly Process process;
 
