@@ -10,10 +10,10 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 22: the main window's menu items, buttons, toolbar and status-bar items, clicked on the
+    /// The main window's menu items, buttons, toolbar and status-bar items, clicked on the
     /// shown form, do their jobs; the header can be read; a settings save keeps the device link.
     /// </summary>
-    public class Issue22Tests
+    public class MainWindowControlsTests
     {
         private static readonly string ResDat = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "res.dat");
 
