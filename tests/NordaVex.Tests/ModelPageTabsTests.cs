@@ -8,10 +8,10 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 23: each model's page shows its own tabs, and the controls its fills and SAVEs read
+    /// Each model's page shows its own tabs, and the controls its fills and SAVEs read
     /// sit on tabs the user reaches with the mouse (Select Device, then the tabs on the way).
     /// </summary>
-    public class Issue23Tests
+    public class ModelPageTabsTests
     {
         private static Form1 Start()
         {
