@@ -11,10 +11,10 @@ using static NordaVex.Tests.EsimConfigurationTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 24: what a page's fill shows after Read Settings is what its write sends, through the
+    /// What a page's fill shows after Read Settings is what its write sends, through the
     /// program's own Read and Write Settings against the device stand-in; Disconnect ends the link.
     /// </summary>
-    public class Issue24Tests
+    public class PageReadWriteRoundTripTests
     {
         [Fact]
         public void Esim264ManagementReadWriteReadThroughTheDevice()
