@@ -13,10 +13,10 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 25: remote configuration from the user's side, through the status bar's Remote
+    /// Remote configuration from the user's side, through the status bar's Remote
     /// button, with the remote device stand-in dialling in to the program's local TCP server.
     /// </summary>
-    public class Issue25Tests
+    public class RemoteFromStatusBarTests
     {
         /// <summary>
         /// The program as it starts; the Remote button opens the manager, whose local server is
