@@ -179,7 +179,7 @@ namespace NordaVex.Tests
                     Assert.Equal(new DateTime(2024, 3, 7, 9, 5, 0), device.Clock);
 
                     // The Diagnostics menu item leads to the window for ESIM022; the ESIM4's opens
-                    // the diagnostic tool, whose answers go to the device tools (Issue26Tests).
+                    // the diagnostic tool, whose answers go to the device tools (ToolWindowsAndFileRefusalTests).
                     if (model == 18)
                     {
                         form.Call("DTmenuItem_Click", null, EventArgs.Empty);

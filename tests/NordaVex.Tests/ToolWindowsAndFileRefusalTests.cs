@@ -13,11 +13,11 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 26: the ESIM4's clock from its modem state, its diagnostics, the ESIM022 clock answer,
+    /// The ESIM4's clock from its modem state, its diagnostics, the ESIM022 clock answer,
     /// the open SMS window after a read, the firmware window's texts, a corrupted user database
     /// file, an ESIM4 loading a file of another model.
     /// </summary>
-    public class Issue26Tests
+    public class ToolWindowsAndFileRefusalTests
     {
         /// <summary>Select Device's item for the model; returns the window it opens.</summary>
         private static ESIM4_management Open(Form1 form, int model)
