@@ -11,10 +11,10 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 27: the ESIM364's light sensor manager, the keyfob window of the ESIM264, pairing into
+    /// The ESIM364's light sensor manager, the keyfob window of the ESIM264, pairing into
     /// the device's configuration, the ePIRW's Wireless-mode box before a read, the temperature's unit.
     /// </summary>
-    public class Issue27Tests
+    public class WirelessSettingsOnModelPagesTests
     {
         private static T Member<T>(object target, string name)
         {
