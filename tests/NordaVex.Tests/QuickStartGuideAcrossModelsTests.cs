@@ -8,8 +8,8 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
-    /// <summary>Issue 28, the Quick Start Guide walked to its end over the device stand-in.</summary>
-    public class Issue28Tests
+    /// <summary>The Quick Start Guide walked to its end over the device stand-in.</summary>
+    public class QuickStartGuideAcrossModelsTests
     {
         private static T Get<T>(QuickStartGuide wizard, string name)
         {
