@@ -11,10 +11,10 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 31: SMS Configuration in the Options and USB menus on the first eSIM4 selection, and
+    /// SMS Configuration in the Options and USB menus on the first eSIM4 selection, and
     /// the remote window's device state.
     /// </summary>
-    public class Issue31Tests
+    public class SmsMenuAndRemoteStateTests
     {
         [Fact]
         public void SmsConfigurationIsInBothMenusTheFirstTimeEsim4IsSelectedFromTheStartPage()
