@@ -7,11 +7,11 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 32: the ET pages' event-code grids show the tables the page fills and saves, and the
+    /// The ET pages' event-code grids show the tables the page fills and saves, and the
     /// ET082/ET083 SMS-notification grid on Data Link Test is written, through the program's own
     /// Read and Write Settings against the device stand-in.
     /// </summary>
-    public class Issue32Tests
+    public class EtGridsReadWriteTests
     {
         /// <summary>
         /// Read Settings shows in the grid's cell the text the device holds at offset; a text set
