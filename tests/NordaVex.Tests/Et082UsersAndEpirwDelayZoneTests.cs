@@ -7,10 +7,10 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 35 through the program's own Read and Write Settings against the device stand-in: the ET082's users
+    /// Through the program's own Read and Write Settings against the device stand-in: the ET082's users
     /// and LAN settings, and the ePIRW's Delay zone.
     /// </summary>
-    public class Issue35Tests
+    public class Et082UsersAndEpirwDelayZoneTests
     {
         [Fact]
         public void Et082WriteKeepsUsersAndLanSettingsComeBack()
