@@ -7,10 +7,10 @@ using static NordaVex.Tests.ReadAndWriteSettingsTests;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 38: an ET083 or ET082 image read and written back with nothing changed, through the
+    /// An ET083 or ET082 image read and written back with nothing changed, through the
     /// program's own Read and Write Settings, keeps its GSM and LAN settings.
     /// </summary>
-    public class Issue38Tests
+    public class EtUnchangedWriteKeepsImageTests
     {
         [Fact]
         public void Et083ReadWriteKeepsGsmAndLanSettings()
