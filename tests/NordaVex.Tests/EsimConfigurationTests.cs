@@ -5,14 +5,14 @@ using System.Windows.Forms;
 using DeviceStandIn;
 using NordaVex;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 9: the ESIM models' configuration from the device's image into the page and back.
+    /// The ESIM models' configuration from the device's image into the page and back.
     /// </summary>
-    public class Issue9Tests
+    public class EsimConfigurationTests
     {
         private const int Page0 = 163956;
 

@@ -7,11 +7,11 @@ using System.Text;
 using System.Windows.Forms;
 using DeviceStandIn;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
-    public class Issue16Tests
+    public class Esim4AndEsim022WindowTests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -179,7 +179,7 @@ namespace NordaVex.Tests
                     Assert.Equal(new DateTime(2024, 3, 7, 9, 5, 0), device.Clock);
 
                     // The Diagnostics menu item leads to the window for ESIM022; the ESIM4's opens
-                    // the diagnostic tool, whose answers go to the device tools (Issue26Tests).
+                    // the diagnostic tool, whose answers go to the device tools (ToolWindowsAndFileRefusalTests).
                     if (model == 18)
                     {
                         form.Call("DTmenuItem_Click", null, EventArgs.Empty);

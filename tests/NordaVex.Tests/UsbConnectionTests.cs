@@ -6,11 +6,11 @@ using System.Windows.Forms;
 using ConnectionManagement;
 using DeviceStandIn;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
-    public class Issue7Tests
+    public class UsbConnectionTests
     {
         private const int UsbPage = 163956;
 

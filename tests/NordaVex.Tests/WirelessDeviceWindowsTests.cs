@@ -6,19 +6,19 @@ using System.Reflection;
 using System.Windows.Forms;
 using DeviceStandIn;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 14: wireless devices paired, tested and removed through the device; keyfob bindings,
+    /// Wireless devices paired, tested and removed through the device; keyfob bindings,
     /// door sensor parameters, light sensor levels and the thermostat's on-board temperature.
     /// </summary>
-    public class Issue14Tests
+    public class WirelessDeviceWindowsTests
     {
         private const int UsbPage = 163956;
 
-        /// <summary>A shown Form1 on the USB page, its usbtool at the stand-in, as in Issue7Tests.</summary>
+        /// <summary>A shown Form1 on the USB page, its usbtool at the stand-in, as in UsbConnectionTests.</summary>
         private static Form1 FormWithDevice(StandInServer server)
         {
             // The RF managers live in a static list; each test starts with none.
@@ -93,7 +93,7 @@ namespace NordaVex.Tests
                 byte* block = (byte*)form.Config868W;
                 block[3060] = 0x0C;
                 block[3061] = 0x11;
-                // The ePIRW screens the packing reads back (as Issue8bTests fills them).
+                // The ePIRW screens the packing reads back (as EpirwAndEpir3ImageTests fills them).
                 form.Call("SecSC_Settings");
                 form.Call("SecSC_Parameters");
                 form.ShowEWKwindow(0, 16);

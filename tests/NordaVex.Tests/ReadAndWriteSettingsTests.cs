@@ -9,11 +9,11 @@ using Xunit;
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issues 8 and 10 through the program's own Read Settings and Write Settings with the device
+    /// The program's own Read Settings and Write Settings with the device
     /// stand-in: the page shows the device's image, a change written is what the device then holds,
     /// and reading again shows it.
     /// </summary>
-    public class Issue8cTests
+    public class ReadAndWriteSettingsTests
     {
         /// <summary>The program started as Program.Main does, its USB link on the stand-in.</summary>
         public static unsafe Form1 Start(StandInServer server)
@@ -83,7 +83,7 @@ namespace NordaVex.Tests
         [Fact]
         public void Epir868ReadChangedWrittenAndReadBack()
         {
-            // The password of the version 10 image (Issue8aTests).
+            // The password of the version 10 image (Epir868ImageTests).
             ReadChangeWriteReadBack(Device(6, 10, 2624, "1234"), "textBox203", image => Text(image, 2624), "4321");
         }
 
@@ -97,7 +97,7 @@ namespace NordaVex.Tests
         [Fact]
         public void Epir3ReadChangedWrittenAndReadBack()
         {
-            // The server address of the version 12 image (Issue8bTests).
+            // The server address of the version 12 image (EpirwAndEpir3ImageTests).
             ReadChangeWriteReadBack(Device(19, 12, 3605, "10.0.0.1"), "textBox305", image => Text(image, 3605), "10.1.2.3");
         }
 

@@ -5,16 +5,16 @@ using System.Windows.Forms;
 using DeviceStandIn;
 using NordaVex;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
-using static NordaVex.Tests.Issue9Tests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
+using static NordaVex.Tests.EsimConfigurationTests;
 
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 24: what a page's fill shows after Read Settings is what its write sends, through the
+    /// What a page's fill shows after Read Settings is what its write sends, through the
     /// program's own Read and Write Settings against the device stand-in; Disconnect ends the link.
     /// </summary>
-    public class Issue24Tests
+    public class PageReadWriteRoundTripTests
     {
         [Fact]
         public void Esim264ManagementReadWriteReadThroughTheDevice()
@@ -153,7 +153,7 @@ namespace NordaVex.Tests
         [Fact]
         public void Et07WriteSettingsGoesOverTheSerialPort()
         {
-            using (var line = new Issue10Tests.Et07Line(3))
+            using (var line = new Et07AndEt083SettingsTests.Et07Line(3))
             using (var form = new Form1())
             {
                 form.PreparingCTool();

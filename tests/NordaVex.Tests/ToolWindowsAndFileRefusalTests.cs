@@ -8,16 +8,16 @@ using System.Windows.Forms;
 using DeviceStandIn;
 using UDatabase;
 using Xunit;
-using static NordaVex.Tests.Issue8cTests;
+using static NordaVex.Tests.ReadAndWriteSettingsTests;
 
 namespace NordaVex.Tests
 {
     /// <summary>
-    /// Issue 26: the ESIM4's clock from its modem state, its diagnostics, the ESIM022 clock answer,
+    /// The ESIM4's clock from its modem state, its diagnostics, the ESIM022 clock answer,
     /// the open SMS window after a read, the firmware window's texts, a corrupted user database
     /// file, an ESIM4 loading a file of another model.
     /// </summary>
-    public class Issue26Tests
+    public class ToolWindowsAndFileRefusalTests
     {
         /// <summary>Select Device's item for the model; returns the window it opens.</summary>
         private static ESIM4_management Open(Form1 form, int model)
@@ -188,7 +188,7 @@ namespace NordaVex.Tests
             using (Form1 form = Start(server))
             {
                 ESIM4_management window = Open(form, 17);
-                MethodInfo run = typeof(Issue11Tests).GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static);
+                MethodInfo run = typeof(SaveAndLoadFileTests).GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static);
                 Assert.Equal("Error: " + form.CfgNotUploaded, run.Invoke(null, new object[] { form, "CommandLOADFILE_Click", file }));
                 Assert.NotEqual(22, *(int*)((byte*)form.buf99 + 163956 + 20556));
                 window.Dispose();
