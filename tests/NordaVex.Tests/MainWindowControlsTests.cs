@@ -155,7 +155,7 @@ namespace NordaVex.Tests
         public void SettingsSaveKeepsTheDeviceLinkLines()
         {
             string[] before = File.ReadAllLines(ResDat);
-            string[] link = { "usb vid=0x1234", "usb pid=0x5678", "usb device=127.0.0.1:5129", "com port=/tmp/ttyI22" };
+            string[] link = { "usb vid=0x1234", "usb pid=0x5678", "usb device=127.0.0.1:5129", "com port=/tmp/ttyEt07" };
             try
             {
                 File.WriteAllLines(ResDat, before.Where(l => !l.Contains("usb ") && !l.Contains("com port=")).Concat(link));
@@ -173,7 +173,7 @@ namespace NordaVex.Tests
                 {
                     next.PreparingCTool();
                     Assert.Equal("127.0.0.1:5129", next.usbtool.DeviceAddress);
-                    Assert.Equal("/tmp/ttyI22", next.Et07PortName);
+                    Assert.Equal("/tmp/ttyEt07", next.Et07PortName);
                 }
             }
             finally
