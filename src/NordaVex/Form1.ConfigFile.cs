@@ -22,8 +22,6 @@ namespace NordaVex
     /// </summary>
     public partial class Form1
     {
-        private const int ConfigFileRecord = 163956;
-        private const int ConfigFileRecordSize = 29484;
         private const int ConfigFileImageSize = 20480;
 
         public unsafe uint ConfigToDataBufPir3(uint version, int connectionId)
@@ -42,8 +40,8 @@ namespace NordaVex
         /// </summary>
         private unsafe uint ConfigToDataBuf(IntPtr image, int length, int connectionId)
         {
-            byte* record = (byte*)buf99 + ConfigFileRecord + connectionId * ConfigFileRecordSize;
-            Module1.memcpy(record + 52, (void*)image, (uint)length);
+            byte* record = DataTempPtr(connectionId);
+            Module1.memcpy(record + BackUpDataOffset, (void*)image, (uint)length);
             return (uint)length;
         }
 
@@ -54,7 +52,7 @@ namespace NordaVex
         /// </summary>
         private unsafe void SaveConfigFile(Func<uint, int> pack, IntPtr image)
         {
-            byte* record = (byte*)buf99 + ConfigFileRecord + SelectedDevicePage * ConfigFileRecordSize;
+            byte* record = DataTempPtr(SelectedDevicePage);
             FileStream fs = null;
 
             saveFileDialog1.Filter = "Config Files (*.CFG)|*.CFG|All Files (*.*)|*.*";
@@ -62,25 +60,25 @@ namespace NordaVex
             {
                 try
                 {
-                    uint version = (uint)*(int*)(record + 8);
+                    uint version = (uint)*(int*)(record + HardwareOffset);
                     uint length = ConfigToDataBuf(image, pack(version), SelectedDevicePage);
                     // 0: the pack refused the page (its own message said why) or knows no such
                     // version; there is nothing to save.
                     if (length == 0)
                         return;
-                    string firmware = new string((sbyte*)(record + 12));
+                    string firmware = new string((sbyte*)(record + VersionFwOffset));
                     if (firmware.Contains("\r\n"))
                         firmware = firmware.Replace("\r\n", "");
-                    byte[] header = Encoding.ASCII.GetBytes("dev=" + record[4].ToString() + ";\n" + "ver=" + version.ToString() + ";\n"
+                    byte[] header = Encoding.ASCII.GetBytes("dev=" + record[DeviceOffset].ToString() + ";\n" + "ver=" + version.ToString() + ";\n"
                         + "verFw=" + firmware + ";\n" + "con=");
                     byte[] data = new byte[header.Length + length];
                     Array.Copy(header, data, header.Length);
-                    Marshal.Copy(new IntPtr(record + 52), data, header.Length, (int)length);
+                    Marshal.Copy(new IntPtr(record + BackUpDataOffset), data, header.Length, (int)length);
 
                     fs = new FileStream(saveFileDialog1.FileName, FileMode.Create);
                     fs.Write(data, 0, data.Length);
-                    *(int*)(record + 20556) = 21;
-                    *(int*)(record + 20552) = 1;
+                    *(int*)(record + SettingsFromFileLengthOffset) = 21;
+                    *(int*)(record + SettingsFromFileOkOffset) = 1;
                 }
                 catch (Exception e)
                 {
@@ -110,7 +108,7 @@ namespace NordaVex
         /// </summary>
         private unsafe void LoadConfigFile(Func<uint, int> fill)
         {
-            byte* record = (byte*)buf99 + ConfigFileRecord + SelectedDevicePage * ConfigFileRecordSize;
+            byte* record = DataTempPtr(SelectedDevicePage);
             int model = -1;
 
             openFileDialog1.Filter = "Config Files (*.CFG)|*.CFG|All Files (*.*)|*.*";
@@ -130,7 +128,7 @@ namespace NordaVex
                                 int.TryParse(line.Substring(4), out model);
                         }
                     }
-                    if (model != record[4])
+                    if (model != record[DeviceOffset])
                     {
                         MessageBox.Show(CfgNotUploaded, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -145,14 +143,14 @@ namespace NordaVex
                     *(int*)(record + 20560) = length;
                     // A whole configuration: the ePIR fills refresh every section in mode 1
                     // (+20564), only the RF devices in the RF edit modes.
-                    *(int*)(record + 20564) = 1;
+                    *(int*)(record + NstModeOffset) = 1;
                     // Raised while the page is filled, as while a stored configuration is
                     // restored, so the fill's sections do not take the values for edits.
                     FlLoadingConfig = 1;
-                    if (fill((uint)*(int*)(record + 8)) == 0)
+                    if (fill((uint)*(int*)(record + HardwareOffset)) == 0)
                     {
-                        *(int*)(record + 20556) = 22;
-                        *(int*)(record + 20552) = 1;
+                        *(int*)(record + SettingsFromFileLengthOffset) = 22;
+                        *(int*)(record + SettingsFromFileOkOffset) = 1;
                     }
                 }
                 catch (Exception e)
@@ -173,7 +171,7 @@ namespace NordaVex
         /// </summary>
         private unsafe bool ConfigFileImageIs(int size)
         {
-            if (*(int*)((byte*)buf99 + ConfigFileRecord + SelectedDevicePage * ConfigFileRecordSize + 20560) != size)
+            if (*(int*)(DataTempPtr(SelectedDevicePage) + 20560) != size)
             {
                 MessageBox.Show(corruptedStructure_str + string.Format(" ({0})", size), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;

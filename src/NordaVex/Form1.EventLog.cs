@@ -168,9 +168,9 @@ namespace NordaVex
         /// </summary>
         private unsafe int CIDserverCount(int page)
         {
-            byte* record = (byte*)buf99 + 163956 + page * 29484;
-            int version = *(int*)(record + 8);
-            if ((record[4] == 19 && version >= 7) || (record[4] == 14 && version >= 11))
+            byte* record = DataTempPtr(page);
+            int version = *(int*)(record + HardwareOffset);
+            if ((record[DeviceOffset] == 19 && version >= 7) || (record[DeviceOffset] == 14 && version >= 11))
             {
                 return 3;
             }
@@ -200,7 +200,7 @@ namespace NordaVex
                 fixed (byte* p = log)
                 {
                     int length = decodeParamConfigData(input, p, inLength);
-                    byte* block = (byte*)buf99 + UsbPage + 20582 + server * 2560;
+                    byte* block = (byte*)buf99 + DataTempBase + 20582 + server * 2560;
                     Module1.memset(block, 0, 2560);
                     Marshal.Copy(log, 0, (IntPtr)block, Math.Min(length, 2560));
                 }
@@ -213,7 +213,7 @@ namespace NordaVex
                 {
                     if (data.StartsWith("clearlog:OK"))
                     {
-                        Module1.memset((byte*)buf99 + UsbPage + 20582, 0, 3 * 2560);
+                        Module1.memset((byte*)buf99 + DataTempBase + 20582, 0, 3 * 2560);
                         dataTable23.Rows.Clear();
                         dataTable15.Rows.Clear();
                         dataTable16.Rows.Clear();

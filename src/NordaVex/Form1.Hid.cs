@@ -13,7 +13,6 @@ namespace NordaVex
     /// </summary>
     public partial class Form1
     {
-        private const int UsbPage = 163956;
 
         /// <summary>Creates usbtool; the link opens once the window exists.</summary>
         private void StartUsbTool()
@@ -39,9 +38,9 @@ namespace NordaVex
             {
                 HidSend("info\r");
             }
-            else if (*(int*)((byte*)buf99 + UsbPage) == 1)
+            else if (*(int*)((byte*)buf99 + DataTempBase) == 1)
             {
-                *(int*)((byte*)buf99 + UsbPage) = 2;
+                *(int*)((byte*)buf99 + DataTempBase) = 2;
                 Invoke(new MethodInvoker(RenewDevIndicationBars));
             }
         }
@@ -68,25 +67,25 @@ namespace NordaVex
         /// </summary>
         private unsafe void HidDeviceInfo(string data)
         {
-            byte* record = (byte*)buf99 + UsbPage;
+            byte* record = (byte*)buf99 + DataTempBase;
             string[] fields = data.TrimEnd('\r', '\n').Split(';');
             foreach (string field in fields)
             {
                 string value = field.Substring(field.IndexOf("=") + 1);
                 if (field.StartsWith("dev="))
                 {
-                    record[4] = (byte)int.Parse(value);
+                    record[DeviceOffset] = (byte)int.Parse(value);
                 }
                 else if (field.StartsWith("ver="))
                 {
-                    *(int*)(record + 8) = int.Parse(value);
+                    *(int*)(record + HardwareOffset) = int.Parse(value);
                 }
                 else if (field.StartsWith("verFw="))
                 {
                     // +12 up to the backup image at +52: 39 characters and the NUL.
                     byte[] fw = Encoding.ASCII.GetBytes(value);
                     int n = Math.Min(fw.Length, 39);
-                    Marshal.Copy(fw, 0, (IntPtr)(record + 12), n);
+                    Marshal.Copy(fw, 0, (IntPtr)(record + VersionFwOffset), n);
                     record[12 + n] = 0;
                 }
             }
@@ -116,7 +115,7 @@ namespace NordaVex
                     inLength += input[inLength] == 0xF5 && (input[inLength + 1] == 0xF6 || input[inLength + 1] == 0xF5) ? 2 : 1;
                 }
                 int length = decodeParamConfigData(input, (byte*)buf99, inLength);
-                *(int*)((byte*)buf99 + UsbPage + 20560) = length;
+                *(int*)((byte*)buf99 + DataTempBase + 20560) = length;
                 Invoke(new MethodInvoker(HidReadConfig));
                 return true;
             }
@@ -282,9 +281,9 @@ namespace NordaVex
         /// </summary>
         private unsafe void HidReadConfig()
         {
-            byte* record = (byte*)buf99 + UsbPage;
-            GetConfig(record[4], *(uint*)(record + 8), 0);
-            ReadAudioList(0, record[4]);
+            byte* record = (byte*)buf99 + DataTempBase;
+            GetConfig(record[DeviceOffset], *(uint*)(record + HardwareOffset), 0);
+            ReadAudioList(0, record[DeviceOffset]);
             DevicePageStatus(true);
         }
 
@@ -374,7 +373,7 @@ namespace NordaVex
                 ReadSettingsFromRemote(0);
                 return;
             }
-            switch (*((byte*)buf99 + UsbPage + 5))
+            switch (*((byte*)buf99 + DataTempBase + DeviceModelOffset))
             {
                 case 5:
                     et07_read_settings();
@@ -500,12 +499,12 @@ namespace NordaVex
             {
                 return;
             }
-            byte* record = (byte*)buf99 + UsbPage;
-            uint version = *(uint*)(record + 8);
+            byte* record = (byte*)buf99 + DataTempBase;
+            uint version = *(uint*)(record + HardwareOffset);
             byte* image = (byte*)buf99 + 20480;
             string command = "cfgwrite:";
             int length = 0;
-            switch (record[4])
+            switch (record[DeviceOffset])
             {
                 case 22:
                     SecET083_SystemSettingsSAVE();
@@ -521,7 +520,7 @@ namespace NordaVex
                     command = "cfgparam:";
                     break;
                 default:
-                    length = PutConfig(record[4], version);
+                    length = PutConfig(record[DeviceOffset], version);
                     break;
             }
             if (length == 0)
