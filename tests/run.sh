@@ -14,8 +14,11 @@ ptyline="$PWD/stubs/ET07StandIn/bin/Release/net48/libptyline.so"
 # -verbose names each test as it starts, so a run that hangs shows where. A run that ends without its
 # summary (a native crash in libgdiplus can leave Mono hanging in its crash reporter) is cut after 20
 # minutes and run once more.
+# Mono's file dialogs keep their last folder in $HOME/.mono; one left there by an earlier run whose
+# folder is gone stops the dialog on a message box, so each run starts with a HOME of its own.
+home=$(mktemp -d)
 for try in 1 2; do
-    ( cd "$out" && MONO_IOMAP=all LD_PRELOAD="$ptyline" timeout -s KILL 1200 xvfb-run -a mono xunit.console.exe NordaVex.Tests.dll -parallel none -noappdomain -verbose ) 2>&1 | tee "$log"
+    ( cd "$out" && HOME="$home" MONO_IOMAP=all LD_PRELOAD="$ptyline" timeout -s KILL 1200 xvfb-run -a mono xunit.console.exe NordaVex.Tests.dll -parallel none -noappdomain -verbose ) 2>&1 | tee "$log"
     rc=${PIPESTATUS[0]}
     totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)
     [ -n "$totals" ] && break
