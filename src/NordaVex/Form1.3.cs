@@ -98,7 +98,7 @@ namespace NordaVex {
             Module1.memcpy(((void*)(((byte*)(this.buf99)) + 20480)), ((void*)tempconfig), 2236);
             // The temporary image is released here. Each call allocates and releases its own
             // block.
-            Module1.dnj(((void*)(tempconfig)));
+            Module1.Free(tempconfig);
         }
         
         /// <summary>
@@ -183,7 +183,7 @@ namespace NordaVex {
             this.SecET08_GPRS_CSD_settings();
             this.SecET08_InOutSettings();
             this.SecET08_CallSettings();
-            Module1.dnj(((void*)(tempconfig)));
+            Module1.Free(tempconfig);
             // The overall display is refreshed last, after every section has been loaded.
             this.SkyriuAtvaizdavimas();
         }
@@ -268,7 +268,7 @@ namespace NordaVex {
             *((int*)(dst + 2232)) = *((int*)(src + 2604));
             // The image is written to buf99 at offset 20480, as for v5.
             Module1.memcpy(((void*)(((byte*)(this.buf99)) + 20480)), ((void*)tempconfig), 2236);
-            Module1.dnj(((void*)(tempconfig)));
+            Module1.Free(tempconfig);
         }
         
         /// <summary>
@@ -347,7 +347,7 @@ namespace NordaVex {
             this.SecET08_GPRS_CSD_settings();
             this.SecET08_InOutSettings();
             this.SecET08_CallSettings();
-            Module1.dnj(((void*)(tempconfig)));
+            Module1.Free(tempconfig);
             this.SkyriuAtvaizdavimas();
         }
         
@@ -437,7 +437,7 @@ namespace NordaVex {
             *((int*)(dst + 2272)) = *((int*)(src + 2604));
             // 2276 bytes are written into buf99 at 20480, so buf99 must hold 20480 + 2276 bytes.
             Module1.memcpy(((void*)(((byte*)(this.buf99)) + 20480)), ((void*)tempconfig), 2276);
-            Module1.dnj(((void*)(tempconfig)));
+            Module1.Free(tempconfig);
         }
     }
 }

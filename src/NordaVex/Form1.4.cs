@@ -104,7 +104,7 @@ namespace NordaVex
             SecET08_GPRS_CSD_settings();
             SecET08_InOutSettings();
             SecET08_CallSettings();
-            Module1.dnj(tempCID);
+            Module1.Free(tempCID);
             SkyriuAtvaizdavimas();
         }
         public unsafe void et08_RenewVariablesC8()
@@ -201,7 +201,7 @@ namespace NordaVex
             // The packed block is written at 20480 bytes into buf99, not at its start where the
             // Refresh methods read. The 2296-byte copy must fit after that offset.
             Module1.memcpy((byte*)buf99 + 20480, tempCID, 2296u);
-            Module1.dnj(tempCID);
+            Module1.Free(tempCID);
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace NordaVex
             SecET08_GPRS_CSD_settings();
             SecET08_InOutSettings();
             SecET08_CallSettings();
-            Module1.dnj(tempCID);
+            Module1.Free(tempCID);
             SkyriuAtvaizdavimas();
         }
         public unsafe void et08_RenewVariablesC9()
@@ -387,7 +387,7 @@ namespace NordaVex
             // This uses the same 20480 target as the v8 writer, so whichever writer runs last
             // decides what is there. 20480 + 2540 bytes must fit in buf99.
             Module1.memcpy((byte*)buf99 + 20480, tempCID, 2540u);
-            Module1.dnj(tempCID);
+            Module1.Free(tempCID);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace NordaVex
             SecET08_GPRS_CSD_settings();
             SecET08_InOutSettings();
             SecET08_CallSettings();
-            Module1.dnj(tempCID);
+            Module1.Free(tempCID);
             SkyriuAtvaizdavimas();
         }
     }

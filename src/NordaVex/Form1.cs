@@ -77,7 +77,7 @@ namespace NordaVex
                 Module1.buf99 = buf99 = (buffer*)Module1.@new(222924u);
                 *(byte*)((byte*)buf99 + 163940u) = 0;
                 *(int*)((byte*)buf99 + 163952u) = 0;
-                // Every block allocated here is released in doq through Module1.dnj, so a new
+                // Every block allocated here is released in doq through Module1.Free, so a new
                 // allocation needs a matching release there. Config364 is 17220 bytes, the largest
                 // of the device configs.
                 Config264 = (ConfigStructureMAIN_264*)Module1.@new(7060u);
@@ -163,7 +163,7 @@ namespace NordaVex
 
         /// <summary>
         /// Releases the USB tool, the designer components and the native blocks. Each pointer is
-        /// passed to Module1.dnj once, so calling this twice would hand the same blocks back again.
+        /// passed to Module1.Free once, so calling this twice would hand the same blocks back again.
         /// </summary>
         private unsafe void doq()
         {
@@ -184,22 +184,22 @@ namespace NordaVex
             // The wireless views are this window's and read its blocks.
             RFlist.Clear();
 
-            Module1.dnj(Config264);
-            Module1.dnj(Config868);
-            Module1.dnj(Config868W);
-            Module1.dnj(ConfigPir3);
-            Module1.dnj(Config151);
-            Module1.dnj(Config251);
-            Module1.dnj(Config252);
-            Module1.dnj(Config010);
-            Module1.dnj(Config110);
-            Module1.dnj(Config120);
-            Module1.dnj(Config320);
-            Module1.dnj(Config364);
-            Module1.dnj(ConfigET082);
-            Module1.dnj(ConfigET08);
-            Module1.dnj(buf99);
-            Module1.dnj(ContactIDObject);
+            Module1.Free(Config264);
+            Module1.Free(Config868);
+            Module1.Free(Config868W);
+            Module1.Free(ConfigPir3);
+            Module1.Free(Config151);
+            Module1.Free(Config251);
+            Module1.Free(Config252);
+            Module1.Free(Config010);
+            Module1.Free(Config110);
+            Module1.Free(Config120);
+            Module1.Free(Config320);
+            Module1.Free(Config364);
+            Module1.Free(ConfigET082);
+            Module1.Free(ConfigET08);
+            Module1.Free(buf99);
+            Module1.Free(ContactIDObject);
         }
 
         public string[] KeyWord;

@@ -50,7 +50,7 @@ namespace NordaVex
         }
 
         /// <summary>Frees a block from @new; a null pointer is ignored.</summary>
-        public static void dnj(void* p)
+        public static void Free(void* p)
         {
             if (p != null)
             {

@@ -26,7 +26,7 @@ namespace NordaVex
 
         private unsafe void dsn()
         {
-            Module1.dnj(paramsStruct);
+            Module1.Free(paramsStruct);
         }
 
         /// <summary>

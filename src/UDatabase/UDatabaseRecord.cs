@@ -35,8 +35,8 @@ namespace UDatabase {
 
         //destructor
        unsafe private void dsl() {
-            Module1.dnj( ( void * )this.dbRecord );
-            Module1.dnj( ( void *) this.pending_dbRecord );
+            Module1.Free( this.dbRecord );
+            Module1.Free( this.pending_dbRecord );
         }
 
         public int ParseIncomingMsg( string data, int offset, int maxLen, int mode, int DBstatus, bool AddOn  ) {

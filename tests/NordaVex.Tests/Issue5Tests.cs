@@ -51,7 +51,7 @@ namespace NordaVex.Tests
             Assert.Equal((byte)'7', dst[4]);
             Assert.Equal(0, dst[5]);
             Assert.Equal(0x55, dst[6]);
-            Module1.dnj(dst);
+            Module1.Free(dst);
         }
 
         [Fact]
