@@ -23,7 +23,7 @@ namespace NordaVex
             }
             if (disposing && !IsDisposed)
             {
-                doq();
+                ReleaseResources();
             }
             base.Dispose(disposing);
         }

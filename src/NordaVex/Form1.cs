@@ -77,7 +77,7 @@ namespace NordaVex
                 Module1.buf99 = buf99 = (buffer*)Module1.@new(222924u);
                 *(byte*)((byte*)buf99 + 163940u) = 0;
                 *(int*)((byte*)buf99 + 163952u) = 0;
-                // Every block allocated here is released in doq through Module1.Free, so a new
+                // Every block allocated here is released in ReleaseResources through Module1.Free, so a new
                 // allocation needs a matching release there. Config364 is 17220 bytes, the largest
                 // of the device configs.
                 Config264 = (ConfigStructureMAIN_264*)Module1.@new(7060u);
@@ -165,7 +165,7 @@ namespace NordaVex
         /// Releases the USB tool, the designer components and the native blocks. Each pointer is
         /// passed to Module1.Free once, so calling this twice would hand the same blocks back again.
         /// </summary>
-        private unsafe void doq()
+        private unsafe void ReleaseResources()
         {
             if (controlsList.ContainsKey((int)ControlsTag.RemoteManager))
             {
