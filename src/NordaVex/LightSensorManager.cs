@@ -526,7 +526,7 @@ namespace NordaVex
         /// <summary>
         /// Disposes the components container, which owns the timer.
         /// </summary>
-        private void due()
+        private void DisposeComponents()
         {
             if (components != null)
             {
@@ -540,7 +540,7 @@ namespace NordaVex
             {
                 try
                 {
-                    due();
+                    DisposeComponents();
                 }
                 finally
                 {
