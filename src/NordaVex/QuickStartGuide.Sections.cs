@@ -539,17 +539,5 @@ namespace NordaVex
                 this.ClockSetFinished(false);
             }
         }
-
-        /// <summary>
-        /// components stays null when the designer created no components, so it is checked
-        /// before Dispose.
-        /// </summary>
-        private void DisposeComponents()
-        {
-            if (this.components != null)
-            {
-                this.components.Dispose();
-            }
-        }
     }
 }

@@ -417,7 +417,7 @@ namespace NordaVex {
             }
         }
         
-        private void dpb() {
+        private void DisposeComponents() {
             if ((this.components != null)) {
                 System.IDisposable disposable = this.components;
                 if ((disposable != null)) {
