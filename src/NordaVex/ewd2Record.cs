@@ -24,7 +24,7 @@ namespace NordaVex
             version = -1;
         }
 
-        private unsafe void dsn()
+        private unsafe void FreeParams()
         {
             Module1.Free(paramsStruct);
         }
@@ -68,7 +68,7 @@ namespace NordaVex
         {
             if (a)
             {
-                dsn();
+                FreeParams();
             }
         }
 
