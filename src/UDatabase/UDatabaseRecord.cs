@@ -13,7 +13,7 @@ namespace UDatabase {
             this.RecordIndex = index;
             this.pendingState = false;
             unsafe {
-                // Both buffers are native and released only through dsl, so every instance must be
+                // Both buffers are native and released only through FreeRecords, so every instance must be
                 // disposed or the memory stays allocated.
                 this.dbRecord = (sRecordUserInfo_v2 *) Module1.@new( RecordSize );
                 this.pending_dbRecord = (sRecordUserInfo_v2 *) Module1.@new( RecordSize );
@@ -34,7 +34,7 @@ namespace UDatabase {
         }
 
         //destructor
-       unsafe private void dsl() {
+       unsafe private void FreeRecords() {
             Module1.Free( this.dbRecord );
             Module1.Free( this.pending_dbRecord );
         }
@@ -101,7 +101,7 @@ namespace UDatabase {
         /// </summary>
         protected virtual void Dispose( bool a ) {
                 if( a ) {
-                    this.dsl( );
+                    this.FreeRecords( );
                 }
             }
         public void Dispose() {
