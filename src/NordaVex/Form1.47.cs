@@ -1400,7 +1400,7 @@ namespace NordaVex
             EWKToolStrings[54] = DeviceTextBuf[215];
             EWKToolStrings[55] = DeviceTextBuf[216];
             // This runs after EWKToolStrings 24 to 55 are filled in above.
-            LoadEwkSentences(SelectedDevicePage, ewkbPlusSettings.stutp);
+            LoadEwkSentences(SelectedDevicePage, ewkbPlusSettings.deviceType);
 
             label1032.Text = DeviceTextBuf[253];
             label1031.Text = DeviceTextBuf[254];

@@ -497,7 +497,7 @@ namespace NordaVex
         public ArrayList SecurityPanelSettings = new ArrayList();
 
         // EWK sentences of the 264 page are those of model 7.
-        public EwkbPlusSettingsInfo ewkbPlusSettings = new EwkbPlusSettingsInfo { stutp = 7 };
+        public EwkbPlusSettingsInfo ewkbPlusSettings = new EwkbPlusSettingsInfo { deviceType = 7 };
 
         /// <summary>
         /// The model (DeviceId) the selected page shows: byte +5 of its record in buf99.
@@ -518,7 +518,7 @@ namespace NordaVex
 
         public struct EwkbPlusSettingsInfo
         {
-            public byte stutp;
+            public byte deviceType;
         }
 
         public struct PageRecord
