@@ -156,13 +156,13 @@ namespace NordaVex
                     // holds a zone label such as "Z7".
                     if ((dataTable2.Rows[i][5]).ToString() == ActiveRFid)
                     {
-                        int vrszk = 0;
+                        int zoneNumber = 0;
                         // Resetting bytes 49 and 51 to 0xFF returns the zone slot to the unused
                         // state that AddVirtualZ868 looks for.
-                        if (Int32.TryParse(dataTable2.Rows[i][4].ToString().Substring(1), out vrszk))
+                        if (Int32.TryParse(dataTable2.Rows[i][4].ToString().Substring(1), out zoneNumber))
                         {
-                            *(sbyte*)((byte*)Config868 + (vrszk - 1) * 56 + 49) = unchecked((sbyte)(0xff));
-                            *(sbyte*)((byte*)Config868 + (vrszk - 1) * 56 + 51) = unchecked((sbyte)(0xff));
+                            *(sbyte*)((byte*)Config868 + (zoneNumber - 1) * 56 + 49) = unchecked((sbyte)(0xff));
+                            *(sbyte*)((byte*)Config868 + (zoneNumber - 1) * 56 + 51) = unchecked((sbyte)(0xff));
                             dataTable2.Rows.RemoveAt(i);
                             // Same step-back as above, so no row is skipped after a removal.
                             i--;
