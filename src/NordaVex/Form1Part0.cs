@@ -104,7 +104,7 @@ namespace NordaVex
             String RFid = null;
             RFManagement RFwindow_T = null;
             int tower, listIdx, zone, row, i, k;
-            string rcl = null;
+            string towerId = null;
             int outC;
             String rfid = null;
             String label = null;
@@ -228,10 +228,10 @@ namespace NordaVex
                         buff[1] = *((byte*)Config868 + 2852 + tower * 32 + 1);
                         buff[2] = *((byte*)Config868 + 2852 + tower * 32 + 2);
                         buff[3] = *((byte*)Config868 + 2852 + tower * 32 + 3);
-                        rcl = String.Format("{0:X2}{1:X2}{2:X2}{3:X2}", buff);
-                        if ((String.Compare(rcl, 0, "00", 0, 2) != 0))
+                        towerId = String.Format("{0:X2}{1:X2}{2:X2}{3:X2}", buff);
+                        if ((String.Compare(towerId, 0, "00", 0, 2) != 0))
                         {
-                            RFwindow.RenewRfObject(rcl, 1);
+                            RFwindow.RenewRfObject(towerId, 1);
                         }
 
                     }
