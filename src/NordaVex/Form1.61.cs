@@ -160,16 +160,16 @@ namespace NordaVex
             string schedText;
             object[] s;
             int i;
-            object[] salet;
+            object[] actions;
             s = null;
             DataRow row30 = null;
             schedText = null;
 
             actionT30DataGridViewTextBoxColumn.Items.Clear();
-            salet = new object[2];
-            salet[0] = EWKToolStrings[41];
-            salet[1] = EWKToolStrings[42];
-            actionT30DataGridViewTextBoxColumn.Items.AddRange(salet);
+            actions = new object[2];
+            actions[0] = EWKToolStrings[41];
+            actions[1] = EWKToolStrings[42];
+            actionT30DataGridViewTextBoxColumn.Items.AddRange(actions);
 
             partitionT30DataGridViewTextBoxColumn.Items.Clear();
             s = new object[5];
