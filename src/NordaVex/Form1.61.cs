@@ -728,7 +728,7 @@ namespace NordaVex
         /// </summary>
         private unsafe void dataGridView47_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            bool selanjorem = true;
+            bool locked = true;
             int k,j,i,h;
             bool sel;
             try
@@ -748,7 +748,7 @@ namespace NordaVex
                         {
                             if (dataTable38.Rows[10][12].Equals(false))
                             {
-                                if (dataGridView47.Rows[10].Cells[2].ReadOnly == selanjorem)
+                                if (dataGridView47.Rows[10].Cells[2].ReadOnly == locked)
                                 {
                                     for (k = 2; k < dataGridView47.ColumnCount - 2; k++)
                                     {
