@@ -146,10 +146,10 @@ namespace NordaVex
                                     dataTable19.Rows[datarowCounter][3] = delay_check;
                                     // Only delay zones have a value at offset 44 in column 4. The
                                     // other types show "--" there.
-                                    UInt32 fity = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 44));
-                                    dataTable19.Rows[datarowCounter][4] = fity.ToString();
-                                    UInt32 fdla = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 60));
-                                    dataTable19.Rows[datarowCounter][13] = fdla.ToString();
+                                    UInt32 contactDelay = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 44));
+                                    dataTable19.Rows[datarowCounter][4] = contactDelay.ToString();
+                                    UInt32 timerValue = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 60));
+                                    dataTable19.Rows[datarowCounter][13] = timerValue.ToString();
                                     break;
                                 case 4:
                                     dataTable19.Rows[datarowCounter][3] = fire_check;
@@ -910,10 +910,10 @@ namespace NordaVex
                             break;
                         case 3:
                             dataTable4.Rows[z][2] = delay_check;
-                            UInt32 dity = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 44));
-                            dataTable4.Rows[z][7] = dity.ToString();
-                            UInt32 ddla = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 60));
-                            dataTable4.Rows[z][17] = ddla.ToString();
+                            UInt32 contactDelay = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 44));
+                            dataTable4.Rows[z][7] = contactDelay.ToString();
+                            UInt32 timerValue = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 60));
+                            dataTable4.Rows[z][17] = timerValue.ToString();
                             break;
                         case 4:
                             dataTable4.Rows[z][2] = fire_check;
