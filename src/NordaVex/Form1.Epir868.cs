@@ -410,8 +410,8 @@ namespace NordaVex
                         break;
                     case 3:
                         dr[dataColumn154] = delayPIR_check;
-                        uint nme = (uint)(*(int*)((byte*)Config868 + i * 56 + 44));
-                        dr[dataColumn156] = nme.ToString();
+                        uint contactDelay = (uint)(*(int*)((byte*)Config868 + i * 56 + 44));
+                        dr[dataColumn156] = contactDelay.ToString();
                         break;
                     case 4:
                         dr[dataColumn154] = firePIR_check;

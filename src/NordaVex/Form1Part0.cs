@@ -491,8 +491,8 @@ namespace NordaVex
                     {
                         dr[dataColumn154] = delayPIR_check;
                         // The int is shown as unsigned, so a stored -1 appears as 4294967295.
-                        uint nme = (uint)(*(int*)((byte*)Config868 + i * 56 + 44));
-                        dr[dataColumn156] = nme.ToString();
+                        uint contactDelay = (uint)(*(int*)((byte*)Config868 + i * 56 + 44));
+                        dr[dataColumn156] = contactDelay.ToString();
                     }
                     if (*(sbyte*)((byte*)Config868 + i * 56 + 43) == 4)
                     {
