@@ -602,9 +602,9 @@ namespace NordaVex
                 dataBuffer = new byte[len];
                 // This copies exactly len bytes from offset +52 of the same device record. A len
                 // larger than the data present there would read into the next record.
-                IntPtr bufy = new System.IntPtr(((byte*)buf99) + 163956 +
+                IntPtr configData = new System.IntPtr(((byte*)buf99) + 163956 +
                     (devIndex * 29484) + 52);
-                Marshal.Copy(bufy, dataBuffer, 0, (int)len);
+                Marshal.Copy(configData, dataBuffer, 0, (int)len);
                 ret = fwManager.SaveCurrentConfig(sn, dataBuffer);
             }
             else
