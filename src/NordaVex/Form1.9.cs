@@ -67,12 +67,12 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck1991999;
+            int version;
 
             // Reads an int from the per-page block of buf99: 163956 + page * 29484 + 8, so page 1
             // gives offset 193448. Column 9 is filled only when this value is above 8; otherwise
             // it stays unset.
-            bck1991999 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             // Clearing first keeps rows from an earlier load from mixing with this one.
             dataTable11.Rows.Clear();
 
@@ -126,7 +126,7 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable11.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable11.Rows[i][7] = false;
-                        if (bck1991999 > 8)
+                        if (version > 8)
                         {
                             dataTable11.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
                         }
@@ -270,11 +270,11 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck191;
+            int version;
 
             // Reads the same per-page value as the keypad 2 load: 163956 + page * 29484 + 8.
             // Column 9 depends on it.
-            bck191 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             dataTable12.Rows.Clear();
 
             Column2.Items.Clear();
@@ -314,7 +314,7 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable12.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable12.Rows[i][7] = false;
-                        if (bck191 > 8)
+                        if (version > 8)
                         {
 
                             dataTable12.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
@@ -447,9 +447,9 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck1;
+            int version;
 
-            bck1 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
 
             dataTable13.Rows.Clear();
 
@@ -490,7 +490,7 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable13.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable13.Rows[i][7] = false;
-                        if (bck1 > 8)
+                        if (version > 8)
                         {
                             dataTable13.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
                         }
@@ -624,9 +624,9 @@ namespace NordaVex
             DataGridViewColumn column1;
 
 
-            int bck22;
+            int version;
 
-            bck22 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             dataTable14.Rows.Clear();
             comboBox100.Items.Clear();
             // Starts with only "N/A" and disabled. It is enabled once at least one module zone is
@@ -706,7 +706,7 @@ namespace NordaVex
 
                             dataTable14.Rows[i][4] = Convert.ToString(((uint)(bF)));
                         }
-                        if (bck22 > 8)
+                        if (version > 8)
                         {
                             dataTable14.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
                         }
@@ -840,9 +840,9 @@ namespace NordaVex
             System.Exception ex1 = null;
             object[] zonos;
 
-            int bck2;
+            int version;
 
-            bck2 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
 
             dataTable22.Rows.Clear();
 

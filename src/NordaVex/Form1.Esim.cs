@@ -795,12 +795,12 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck1991999;
+            int version;
 
             // Reads an int from the per-page block of buf99: 163956 + page * 29484 + 8, so page 1
             // gives offset 193448. Column 9 is filled only when this value is above 8; otherwise
             // it stays unset.
-            bck1991999 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             // Clearing first keeps rows from an earlier load from mixing with this one.
             dataTable10.Rows.Clear();
 
@@ -854,7 +854,7 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable10.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable10.Rows[i][7] = false;
-                        if (bck1991999 > 8)
+                        if (version > 8)
                         {
                             dataTable10.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
                         }
