@@ -96,8 +96,7 @@ namespace NordaVex
                             // editable and the zone can be switched back on.
                             while (z1 < dataGridView17.ColumnCount - 1)
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView17.Rows[e.RowIndex].Cells[z1].Style.BackColor = cinA;
+                                dataGridView17.Rows[e.RowIndex].Cells[z1].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView17.Rows[e.RowIndex].Cells[z1].ReadOnly = true;
                                 z1 = z1 + 1;
                             }
@@ -113,8 +112,7 @@ namespace NordaVex
                                 // because the zone type has no delay.
                                 if (x == 7 && dataGridView17.Rows[e.RowIndex].Cells[x].Value == "--")
                                 {
-                                    System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                    dataGridView17.Rows[e.RowIndex].Cells[x].Style.BackColor = cinA;
+                                    dataGridView17.Rows[e.RowIndex].Cells[x].Style.BackColor = System.Drawing.Color.LightGray;
                                     dataGridView17.Rows[e.RowIndex].Cells[x].ReadOnly = true;
                                 }
                                 x = x + 1;
@@ -339,8 +337,7 @@ namespace NordaVex
                                 z1A = 0;
                                 while (z1A < dataGridView19.ColumnCount)
                                 {
-                                    System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                    dataGridView19.Rows[e.RowIndex].Cells[z1A].Style.BackColor = cinA;
+                                    dataGridView19.Rows[e.RowIndex].Cells[z1A].Style.BackColor = System.Drawing.Color.LightGray;
                                     z1A = z1A + 1;
                                 }
                             }
@@ -447,8 +444,7 @@ namespace NordaVex
                                 z1A = 0;
                                 while (z1A < dataGridView40.ColumnCount)
                                 {
-                                    System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                    dataGridView40.Rows[e.RowIndex].Cells[z1A].Style.BackColor = cinA;
+                                    dataGridView40.Rows[e.RowIndex].Cells[z1A].Style.BackColor = System.Drawing.Color.LightGray;
                                     z1A = z1A + 1;
                                 }
                             }
@@ -692,8 +688,7 @@ namespace NordaVex
                         }
                         else
                         {
-                            System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                            dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                            dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                             dataGridView26.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                             dataGridView26.Rows[e.RowIndex].Cells[4].Value = "--";
                         }
@@ -709,8 +704,7 @@ namespace NordaVex
                             x = 0;
                             while (x < dataGridView26.ColumnCount - 1)
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView26.Rows[e.RowIndex].Cells[x].Style.BackColor = cinA;
+                                dataGridView26.Rows[e.RowIndex].Cells[x].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView26.Rows[e.RowIndex].Cells[x].ReadOnly = true;
                                 x = x + 1;
                             }
@@ -726,8 +720,7 @@ namespace NordaVex
                             }
                             if (!dataTable18.Rows[e.RowIndex][3].Equals(delayPIR_check))
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                                dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView26.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                                 dataGridView26.Rows[e.RowIndex].Cells[4].Value = "--";
                             }
@@ -788,8 +781,7 @@ namespace NordaVex
                             }
                             else
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].Value = "--";
                             }
@@ -828,8 +820,7 @@ namespace NordaVex
                             // The last column stays editable so the zone can be re-enabled.
                             while (x < dataGridView27.ColumnCount - 1)
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView27.Rows[e.RowIndex].Cells[x].Style.BackColor = cinA;
+                                dataGridView27.Rows[e.RowIndex].Cells[x].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView27.Rows[e.RowIndex].Cells[x].ReadOnly = true;
                                 x = x + 1;
                             }
@@ -847,8 +838,7 @@ namespace NordaVex
                             // delay.
                             if (!dataTable19.Rows[e.RowIndex][3].Equals(delay_check))
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].Value = "--";
                             }
