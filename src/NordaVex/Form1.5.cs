@@ -508,20 +508,16 @@ namespace NordaVex
             {
                 pictureBox15.Visible = false;
                 pictureBox19.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox3.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox3.Size = csA;
+                pictureBox3.Location = new System.Drawing.Point(35, 25);
+                pictureBox3.Size = new System.Drawing.Size(119, 92);
                 pictureBox3.Visible = true;
             }
             else if (comboBox102.SelectedIndex == 2)
             {
                 pictureBox3.Visible = false;
                 pictureBox15.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox19.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox19.Size = csA;
+                pictureBox19.Location = new System.Drawing.Point(35, 25);
+                pictureBox19.Size = new System.Drawing.Size(119, 92);
                 pictureBox19.Visible = true;
             }
         }
@@ -538,20 +534,16 @@ namespace NordaVex
             {
                 pictureBox20.Visible = false;
                 pictureBox16.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox8.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox8.Size = csA;
+                pictureBox8.Location = new System.Drawing.Point(35, 25);
+                pictureBox8.Size = new System.Drawing.Size(119, 92);
                 pictureBox8.Visible = true;
             }
             else if (comboBox103.SelectedIndex == 2)
             {
                 pictureBox8.Visible = false;
                 pictureBox16.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox20.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox20.Size = csA;
+                pictureBox20.Location = new System.Drawing.Point(35, 25);
+                pictureBox20.Size = new System.Drawing.Size(119, 92);
                 pictureBox20.Visible = true;
             }
         }
@@ -568,20 +560,16 @@ namespace NordaVex
             {
                 pictureBox21.Visible = false;
                 pictureBox17.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox9.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox9.Size = csA;
+                pictureBox9.Location = new System.Drawing.Point(35, 25);
+                pictureBox9.Size = new System.Drawing.Size(119, 92);
                 pictureBox9.Visible = true;
             }
             else if (comboBox104.SelectedIndex == 2)
             {
                 pictureBox9.Visible = false;
                 pictureBox17.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox21.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox21.Size = csA;
+                pictureBox21.Location = new System.Drawing.Point(35, 25);
+                pictureBox21.Size = new System.Drawing.Size(119, 92);
                 pictureBox21.Visible = true;
             }
         }
@@ -598,20 +586,16 @@ namespace NordaVex
             {
                 pictureBox22.Visible = false;
                 pictureBox18.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox10.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox10.Size = csA;
+                pictureBox10.Location = new System.Drawing.Point(35, 25);
+                pictureBox10.Size = new System.Drawing.Size(119, 92);
                 pictureBox10.Visible = true;
             }
             else if (comboBox105.SelectedIndex == 2)
             {
                 pictureBox10.Visible = false;
                 pictureBox18.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox22.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox22.Size = csA;
+                pictureBox22.Location = new System.Drawing.Point(35, 25);
+                pictureBox22.Size = new System.Drawing.Size(119, 92);
                 pictureBox22.Visible = true;
             }
         }
