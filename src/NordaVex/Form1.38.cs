@@ -585,36 +585,30 @@ namespace NordaVex {
             // Switches between "_" at y 14 and "+" at y 22. Any text other than "_" becomes "_" at
             // y 14.
             if (label816.Text == "_") {
-                Point aa = new Point(77, 22);
-                label816.Location = aa;
+                label816.Location = new Point(77, 22);
                 label816.Text = "+";
             } else {
-                Point aa = new Point(77, 14);
-                label816.Location = aa;
+                label816.Location = new Point(77, 14);
                 label816.Text = "_";
             }
         }
 
         private void label829_Click(object sender, EventArgs e) {
             if (label829.Text == "_") {
-                Point aa = new Point(77, 22);
-                label829.Location = aa;
+                label829.Location = new Point(77, 22);
                 label829.Text = "+";
             } else {
-                Point aa = new Point(77, 14);
-                label829.Location = aa;
+                label829.Location = new Point(77, 14);
                 label829.Text = "_";
             }
         }
 
         private void label831_Click(object sender, EventArgs e) {
             if (label831.Text == "_") {
-                Point aa = new Point(77, 22);
-                label831.Location = aa;
+                label831.Location = new Point(77, 22);
                 label831.Text = "+";
             } else {
-                Point aa = new Point(77, 14);
-                label831.Location = aa;
+                label831.Location = new Point(77, 14);
                 label831.Text = "_";
             }
         }
