@@ -463,8 +463,8 @@ namespace NordaVex
         /// <summary>
         /// check that door sensor2 is disabled
         /// </summary>
-        /// <param name="rfig"></param>
-        public unsafe void ewdZone2Disabled(string rfig)
+        /// <param name="rfid"></param>
+        public unsafe void ewdZone2Disabled(string rfid)
         {
             int nID;
             ewd2_management tmpEwd2 = null;
@@ -475,7 +475,7 @@ namespace NordaVex
                 // block are told to disable zone 2.
                 if (tmpEwd2.DeviceTipas == ((byte*)buf99)[163956 + SelectedDevicePage * 29484 + 5] && tmpEwd2.ConnectionId == SelectedDevicePage)
                 {
-                    tmpEwd2.DisableEwdZone2(rfig);
+                    tmpEwd2.DisableEwdZone2(rfid);
                 }
 
             }
