@@ -64,9 +64,9 @@ namespace NordaVex
 
         #region IDisposable Support
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool a)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (a)
+            if (disposing)
             {
                 FreeParams();
             }

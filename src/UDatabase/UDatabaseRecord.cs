@@ -99,8 +99,8 @@ namespace UDatabase {
         /// <summary>
         /// The native buffers are freed only when disposing explicitly, not from a finalizer.
         /// </summary>
-        protected virtual void Dispose( bool a ) {
-                if( a ) {
+        protected virtual void Dispose( bool disposing ) {
+                if( disposing ) {
                     this.FreeRecords( );
                 }
             }
