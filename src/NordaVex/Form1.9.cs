@@ -167,20 +167,14 @@ namespace NordaVex
                             case (0):
                                 dataTable11.Rows[i][3] = follow_check;
                                 dataTable11.Rows[i][6] = "--";
-                                uint bU;
-                                ;
                                 // Offset 60 holds a uint shown in column 16. Only follow, instant
                                 // and delay zones use it; the other types show "--".
-                                bU = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable11.Rows[i][16] = Convert.ToString(((uint)(bU)));
+                                dataTable11.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (1):
                                 dataTable11.Rows[i][3] = instant_check;
                                 dataTable11.Rows[i][6] = "--";
-                                uint bV;
-                                ;
-                                bV = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable11.Rows[i][16] = Convert.ToString(((uint)(bV)));
+                                dataTable11.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (2):
                                 dataTable11.Rows[i][3] = s24_check;
@@ -189,16 +183,10 @@ namespace NordaVex
                                 break;
                             case (3):
                                 dataTable11.Rows[i][3] = delay_check;
-                                uint bW;
-                                ;
                                 // Only delay zones use the uint at offset 44, shown in column 6.
                                 // Every other type shows "--" there.
-                                bW = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                dataTable11.Rows[i][6] = Convert.ToString(((uint)(bW)));
-                                uint bX;
-                                ;
-                                bX = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable11.Rows[i][16] = Convert.ToString(((uint)(bX)));
+                                dataTable11.Rows[i][6] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                dataTable11.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (4):
                                 dataTable11.Rows[i][3] = fire_check;
@@ -351,18 +339,12 @@ namespace NordaVex
                             case (0):
                                 dataTable12.Rows[i][3] = follow_check;
                                 dataTable12.Rows[i][6] = "--";
-                                uint bf;
-                                ;
-                                bf = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable12.Rows[i][16] = Convert.ToString(((uint)(bf)));
+                                dataTable12.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (1):
                                 dataTable12.Rows[i][3] = instant_check;
                                 dataTable12.Rows[i][6] = "--";
-                                uint bg;
-                                ;
-                                bg = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable12.Rows[i][16] = Convert.ToString(((uint)(bg)));
+                                dataTable12.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (2):
                                 dataTable12.Rows[i][3] = s24_check;
@@ -371,14 +353,8 @@ namespace NordaVex
                                 break;
                             case (3):
                                 dataTable12.Rows[i][3] = delay_check;
-                                uint bh;
-                                ;
-                                bh = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                dataTable12.Rows[i][6] = Convert.ToString(((uint)(bh)));
-                                uint bi;
-                                ;
-                                bi = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable12.Rows[i][16] = Convert.ToString(((uint)(bi)));
+                                dataTable12.Rows[i][6] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                dataTable12.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (4):
                                 dataTable12.Rows[i][3] = fire_check;
@@ -747,16 +723,12 @@ namespace NordaVex
                                 case (0):
                                     dataTable14.Rows[i][3] = follow_check;
                                     dataTable14.Rows[i][7] = "--";
-                                    uint bH;
-                                    bH = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                    dataTable14.Rows[i][16] = Convert.ToString(((uint)(bH)));
+                                    dataTable14.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                     break;
                                 case (1):
                                     dataTable14.Rows[i][3] = instant_check;
                                     dataTable14.Rows[i][7] = "--";
-                                    uint bI;
-                                    bI = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                    dataTable14.Rows[i][16] = Convert.ToString(((uint)(bI)));
+                                    dataTable14.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                     break;
                                 case (2):
                                     dataTable14.Rows[i][3] = s24_check;
@@ -765,12 +737,8 @@ namespace NordaVex
                                     break;
                                 case (3):
                                     dataTable14.Rows[i][3] = delay_check;
-                                    uint bK;
-                                    bK = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                    dataTable14.Rows[i][7] = Convert.ToString(((uint)(bK)));
-                                    uint bJ;
-                                    bJ = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                    dataTable14.Rows[i][16] = Convert.ToString(((uint)(bJ)));
+                                    dataTable14.Rows[i][7] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                    dataTable14.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                     break;
                                 case (4):
                                     dataTable14.Rows[i][3] = fire_check;

@@ -895,20 +895,14 @@ namespace NordaVex
                             case (0):
                                 dataTable10.Rows[i][3] = follow_check;
                                 dataTable10.Rows[i][6] = "--";
-                                uint bU;
-                                ;
                                 // Offset 60 holds a uint shown in column 16. Only follow, instant
                                 // and delay zones use it; the other types show "--".
-                                bU = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable10.Rows[i][16] = Convert.ToString(((uint)(bU)));
+                                dataTable10.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (1):
                                 dataTable10.Rows[i][3] = instant_check;
                                 dataTable10.Rows[i][6] = "--";
-                                uint bV;
-                                ;
-                                bV = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable10.Rows[i][16] = Convert.ToString(((uint)(bV)));
+                                dataTable10.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (2):
                                 dataTable10.Rows[i][3] = s24_check;
@@ -917,16 +911,10 @@ namespace NordaVex
                                 break;
                             case (3):
                                 dataTable10.Rows[i][3] = delay_check;
-                                uint bW;
-                                ;
                                 // Only delay zones use the uint at offset 44, shown in column 6.
                                 // Every other type shows "--" there.
-                                bW = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                dataTable10.Rows[i][6] = Convert.ToString(((uint)(bW)));
-                                uint bX;
-                                ;
-                                bX = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable10.Rows[i][16] = Convert.ToString(((uint)(bX)));
+                                dataTable10.Rows[i][6] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                dataTable10.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (4):
                                 dataTable10.Rows[i][3] = fire_check;
