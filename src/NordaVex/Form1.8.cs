@@ -858,8 +858,8 @@ namespace NordaVex
                     dataTable4.Rows[z][6] = new string((char*)((byte*)buf99 + 160 * 1024));
                     // This is Int32 index z*16 + 12, which is byte offset z*64 + 48 of the zone
                     // record, multiplied by 100 for display. For example, a stored 5 shows as 500.
-                    UInt32 stp = (UInt32)(*((Int32*)Config264 + z * 16 + 12) * 100);
-                    dataTable4.Rows[z][3] = stp.ToString();
+                    UInt32 pulseDuration = (UInt32)(*((Int32*)Config264 + z * 16 + 12) * 100);
+                    dataTable4.Rows[z][3] = pulseDuration.ToString();
                     if (*((SByte*)Config264 + z * 64 + 42) != 0)
                     {
                         dataTable4.Rows[z][4] = true;

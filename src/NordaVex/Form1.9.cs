@@ -677,10 +677,10 @@ namespace NordaVex
 
                         // The int at record offset 48 is shown multiplied by 100, so a stored 5
                         // appears as "500". The product is cast to uint before display.
-                        uint bF = (uint)((*(int*)((byte*)Config264 + k * 64 + 48)) * 100);
+                        uint pulseDuration = (uint)((*(int*)((byte*)Config264 + k * 64 + 48)) * 100);
                         {
 
-                            dataTable14.Rows[i][4] = Convert.ToString(((uint)(bF)));
+                            dataTable14.Rows[i][4] = Convert.ToString(pulseDuration);
                         }
                         if (version > 8)
                         {
