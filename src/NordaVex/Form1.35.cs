@@ -7,7 +7,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.VisualC;
-using readOnly = System.Runtime.InteropServices.InAttribute;
 namespace NordaVex
 {
     public partial class Form1 : Form
