@@ -91,8 +91,8 @@ namespace NordaVex
             // The device version is the int 8 bytes into the selected device's record in buf99;
             // each record is 29484 bytes from offset 163956, so device page 2 reads at 163956 +
             // 58968 + 8 = 222932. Every version check in this file reads that same field.
-            int json82 = *(int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8);
-            if (json82 >= 4)
+            int version = *(int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8);
+            if (version >= 4)
             {
                 if (checkBox264.Checked)
                 {
@@ -114,7 +114,7 @@ namespace NordaVex
             }
             // Unchecked saves 8, not 1. The load checks this box only when byte 2981 is zero, so
             // any nonzero value reads back as unchecked.
-            if (json82 < 15)
+            if (version < 15)
             {
                 if (checkBox240.Checked)
                 {
@@ -133,7 +133,7 @@ namespace NordaVex
             *((int*)((byte*)Config264 + 3520)) = Module1.atoi((sbyte*)(Marshal.StringToHGlobalAnsi(textBox250.Text).ToPointer()));
             // The event log flag is written only from version 8, while the load sets checkBox247
             // from byte 3628 on every version.
-            if (json82 >= 8)
+            if (version >= 8)
             {
                 if (checkBox247.Checked)
                 {
@@ -148,13 +148,13 @@ namespace NordaVex
 
         /// <summary>
         /// Fills the management page from Config264 and shows, hides or moves controls by the
-        /// device version in json82. Layout branches both place and hide controls, so each
+        /// device version. Layout branches both place and hide controls, so each
         /// threshold has to set both sides of a change.
         /// </summary>
         public unsafe void Sec264_Management()
         {
             //Sec264_MenagementLoad
-            int json82 = *(int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8);
+            int version = *(int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 8);
 
             textBox251.Text = (*((int*)((byte*)Config264 + 3524))).ToString();
 
@@ -162,14 +162,14 @@ namespace NordaVex
    
             // The siren option at byte 6260 exists only for versions 1 to 14. Below 1 and from 15
             // on the checkbox is hidden and its value left as it was.
-            if ( json82 < 1 )
+            if ( version < 1 )
             {
                 //init_sirena hidden
                 checkBox266.Visible = false;
 
             } else {
                 checkBox266.Visible = true;
-                if (json82 < 15)
+                if (version < 15)
                 {
                     if ( *((sbyte*)((byte*)Config264 + 6260)) != 0x0 )
                     {
@@ -198,7 +198,7 @@ namespace NordaVex
 
             // Below version 7 the silent level row sits 10 pixels lower, because checkBox294 above
             // it is hidden.
-            if (json82 < 7)
+            if (version < 7)
             {
                 label347.Location = new Point(4, 38);
                 //init_SilentLevel_T
@@ -224,7 +224,7 @@ namespace NordaVex
 
                 // For versions 7 and 8 byte 3528 acts as a single on/off value for checkBox294.
                 // From version 9 on its bits carry separate options, and bit 0 drives checkBox294.
-                if ( json82 < 9 )
+                if ( version < 9 )
                 {
                     checkBox330.Visible = false;
                     if ( *((byte*)((byte*)Config264 + 3528)) != 0x0 )
@@ -235,7 +235,7 @@ namespace NordaVex
                     }
                 } else {
 
-                        switch(json82)
+                        switch(version)
                         {
                             // For versions 9, 11 and 14 the bit layout is used only when the
                             // device record's flag at offset 29400 is set. Otherwise the byte is
@@ -292,7 +292,7 @@ namespace NordaVex
                    
                 // Bits 2 and 3 of byte 3528 are shown from version 18, or on version 16 with the
                 // flag at offset 29400 set. They are shown disabled, so they are read-only here.
-                if ( 18 <= json82 || ( 16 == json82 && (*((int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 29400)) != 0x0) ) )
+                if ( 18 <= version || ( 16 == version && (*((int*)((byte*)buf99 + 163956 + 29484 * SelectedDevicePage + 29400)) != 0x0) ) )
                 {
                     checkBox109.Visible = true;
                     checkBox110.Visible = true;
@@ -328,7 +328,7 @@ namespace NordaVex
 
             // The setting at 2981 is inverted: a zero byte checks the box. From version 15 the box
             // is hidden and keeps its last state.
-            if ( json82 < 15 )
+            if ( version < 15 )
             {
                 //init_SutrikusiIssijungimas
                 checkBox240.Visible = true;
@@ -351,7 +351,7 @@ namespace NordaVex
 
             // Below 6 panel14 is hidden and the group shrinks to 100. From 15 on checkBox240 is
             // hidden, so panel14 moves up into its place and the group shrinks back to 100.
-            if (json82 < 6)
+            if (version < 6)
             {
                 //init_SithesisPatikinimoLaiko
                 panel14.Visible = false;
@@ -360,7 +360,7 @@ namespace NordaVex
                 groupBox117.Size = new Size(215, 100);
 
             } else {
-                if(json82 < 15) {
+                if(version < 15) {
                     groupBox117.Size = new Size(215, 150);
                     panel14.Location = new Point(5, 60);
                 } else {
@@ -386,7 +386,7 @@ namespace NordaVex
                 checkBox247.Checked = false;
             }
 
-            if(json82 < 1) {
+            if(version < 1) {
                 // init_IssaugotiEvtLogaOkCancel
                 checkBox247.Location = new Point(30, 33);
                 //init_TimeOnOff
@@ -457,7 +457,7 @@ namespace NordaVex
             // that is read further down. In every block a zero first byte means empty. The six
             // following bytes are shown last-first as hex, so bytes 01..06 at 3444..3449 show as
             // "060504030201".
-            if ( json82 < 7) {
+            if ( version < 7) {
                 
                     //init_ApieAtaskaitiniMonitoroti
                     if (*((sbyte*)((byte*)Config264 + 3443)) != 0x0 ) {
@@ -592,7 +592,7 @@ namespace NordaVex
 
             //init_PanelGroup2
 
-            if (json82 < 4)
+            if (version < 4)
             {
                 panel8.Location = new Point(228, 43);
                 groupBox119.Size = new Size(420, 240);
@@ -605,7 +605,7 @@ namespace NordaVex
                 panel105.Visible = true;
                 
                     //init_PartSel
-                if ( json82 < 7 )
+                if ( version < 7 )
                 {
                         if ( *((sbyte*)((byte*)Config264 + 6270)) == 0x1 )
                         {
@@ -689,7 +689,7 @@ namespace NordaVex
 
             // Only from version 8 is byte 6860 shown, as "C" plus its number, with 0 shown as
             // "N/A".
-            if(json82 < 8 )
+            if(version < 8 )
             {
                 groupBox277.Visible = false;
 
