@@ -103,7 +103,7 @@ namespace NordaVex
                                 // The force flag comes from a bit set at offset 6852, indexed by
                                 // the zero-based zone number. It is only read for level 9 and up,
                                 // which matches the column being shown.
-                                dataTable19.Rows[datarowCounter][7] = IsForceEnabled((UInt32*)((Byte*)Config264 + 6852), (UInt32)i); 
+                                dataTable19.Rows[datarowCounter][7] = IsForceEnabled((UInt32*)((Byte*)Config264 + FORCE_DISABLE_264), (UInt32)i); 
                             }
                             if (*((Byte*)Config264 + i * 64 + 42) == 0)
                             {
@@ -930,7 +930,7 @@ namespace NordaVex
                     // visible from level 9.
                     if (mode2 > 8)
                     {
-                        dataTable4.Rows[z][9] = IsForceEnabled((UInt32*)((Byte*)Config264 + 6852), (UInt32)(z));                        
+                        dataTable4.Rows[z][9] = IsForceEnabled((UInt32*)((Byte*)Config264 + FORCE_DISABLE_264), (UInt32)(z));                        
                     }
                 }
                 catch (Exception ee){

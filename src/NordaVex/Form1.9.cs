@@ -128,7 +128,7 @@ namespace NordaVex
                             dataTable11.Rows[i][7] = false;
                         if (version > 8)
                         {
-                            dataTable11.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable11.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
 
@@ -305,7 +305,7 @@ namespace NordaVex
                         if (version > 8)
                         {
 
-                            dataTable12.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable12.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
                         if ((*(sbyte*)((byte*)Config264 + k * 64 + 42)) != (0))
@@ -468,7 +468,7 @@ namespace NordaVex
                             dataTable13.Rows[i][7] = false;
                         if (version > 8)
                         {
-                            dataTable13.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable13.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
                         if ((*(sbyte*)((byte*)Config264 + k * 64 + 42)) != (0))
@@ -684,7 +684,7 @@ namespace NordaVex
                         }
                         if (version > 8)
                         {
-                            dataTable14.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable14.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
 

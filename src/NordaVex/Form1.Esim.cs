@@ -856,7 +856,7 @@ namespace NordaVex
                             dataTable10.Rows[i][7] = false;
                         if (version > 8)
                         {
-                            dataTable10.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable10.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
 
