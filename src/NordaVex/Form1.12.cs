@@ -361,7 +361,7 @@ namespace NordaVex
 					}
                 
 					// The bit set starting at offset 11412 is indexed by zone number.
-					dataTable4.Rows[zone][9] = this.IsForceEnabled( ((uint*)((byte*)this.Config364+11412)), (uint)zone );
+					dataTable4.Rows[zone][9] = this.IsForceEnabled( ((uint*)((byte*)this.Config364+Force364TableOffset)), (uint)zone );
 					
 					if( nr364 >= 13 )
 					{							
@@ -427,7 +427,7 @@ namespace NordaVex
 
 					if( nr364 >= 6 )
 					{
-						dataTable4.Rows[zone][15] = this.IsForceEnabled( ((uint*)((byte*)this.Config364+(12172))), (uint)zone );
+						dataTable4.Rows[zone][15] = this.IsForceEnabled( ((uint*)((byte*)this.Config364+Force364Table2Offset)), (uint)zone );
 					}
 
 

@@ -127,13 +127,13 @@ namespace NordaVex
 
                         // Per-zone bits from offset 11412 of the configuration, indexed by zone
                         // number.
-                        dataTable11.Rows[a][9] = IsForceEnabled((uint*)((byte*)Config364 + 11412), (uint)e);
+                        dataTable11.Rows[a][9] = IsForceEnabled((uint*)((byte*)Config364 + Force364TableOffset), (uint)e);
 
                         // Column 14 comes from a second per-zone table from firmware 6, and stays
                         // unset before it.
                         if (i >= 6)
                         {
-                            dataTable11.Rows[a][14] = IsForceEnabled((uint*)((byte*)Config364 + 12172), (uint)e);
+                            dataTable11.Rows[a][14] = IsForceEnabled((uint*)((byte*)Config364 + Force364Table2Offset), (uint)e);
                         }
 
                         // Before firmware 11 any nonzero byte 42 sets the flag. From 11 only bit 0
@@ -468,11 +468,11 @@ namespace NordaVex
 
                         dataTable10.Rows[a][7] = false;
 
-                        dataTable10.Rows[a][9] = IsForceEnabled((uint*)((byte*)Config364 + 11412), (uint)e);
+                        dataTable10.Rows[a][9] = IsForceEnabled((uint*)((byte*)Config364 + Force364TableOffset), (uint)e);
 
                         if (i >= 6)
                         {
-                            dataTable10.Rows[a][14] = IsForceEnabled((uint*)((byte*)Config364 + 12172), (uint)e);
+                            dataTable10.Rows[a][14] = IsForceEnabled((uint*)((byte*)Config364 + Force364Table2Offset), (uint)e);
                         }
 
                         if (i < 11)

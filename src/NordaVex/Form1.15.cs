@@ -164,10 +164,10 @@ namespace NordaVex
                             dataTable14.Rows[rowIndex][4] = ((uint)(*(int*)((byte*)Config364 + zoneIndex * 64 + 52) * 100)).ToString();
                             // Column 9 comes from the table at offset 11412 and, from version 6,
                             // column 14 from the table at 12172. Both are looked up by zone index.
-                            dataTable14.Rows[rowIndex][9] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 11412L)), (uint)zoneIndex);
+                            dataTable14.Rows[rowIndex][9] = IsForceEnabled((uint*)((byte*)Config364 + Force364TableOffset), (uint)zoneIndex);
                             if (version >= 6)
                             {
-                                dataTable14.Rows[rowIndex][14] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 12172L)), (uint)zoneIndex);
+                                dataTable14.Rows[rowIndex][14] = IsForceEnabled((uint*)((byte*)Config364 + Force364Table2Offset), (uint)zoneIndex);
                             }
 
                             // Below version 11 any nonzero byte 42 ticks column 2. From 11 only
@@ -540,10 +540,10 @@ namespace NordaVex
                             ZoneNameUnicode((sbyte*)((ulong)((long)zoneIndex * 64L + (byte*)Config364 + 25L)));
                             dataTable33.Rows[rowIndex][6] = new string((char*)((ulong)((byte*)buf99 + 163840L)));
                             dataTable33.Rows[rowIndex][4] = ((uint)(*(int*)((byte*)Config364 + zoneIndex * 64 + 52) * 100)).ToString();
-                            dataTable33.Rows[rowIndex][9] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 11412L)), (uint)zoneIndex);
+                            dataTable33.Rows[rowIndex][9] = IsForceEnabled((uint*)((byte*)Config364 + Force364TableOffset), (uint)zoneIndex);
                             if (version >= 6)
                             {
-                                dataTable33.Rows[rowIndex][14] = IsForceEnabled((uint*)((ulong)((byte*)Config364 + 12172L)), (uint)zoneIndex);
+                                dataTable33.Rows[rowIndex][14] = IsForceEnabled((uint*)((byte*)Config364 + Force364Table2Offset), (uint)zoneIndex);
                             }
 
                             if (version < 11)

@@ -341,10 +341,10 @@ namespace NordaVex
                         // Force bits for zone i are read from the bitmap at Config364 + 11412;
                         // force to arm uses a second bitmap at 12172, only from level 6 when that
                         // column exists.
-                        dataTable19.Rows[j][7] = IsForceEnabled((uint*)((byte*)Config364 + 11412), (uint)i);  // offset for force enabled     (7)
+                        dataTable19.Rows[j][7] = IsForceEnabled((uint*)((byte*)Config364 + Force364TableOffset), (uint)i);  // offset for force enabled     (7)
                         if (numrows >= 6)
                         {
-                            dataTable19.Rows[j][12] = IsForceEnabled((uint*)((byte*)Config364 + 12172), (uint)i);  // offset for force to arm (12)
+                            dataTable19.Rows[j][12] = IsForceEnabled((uint*)((byte*)Config364 + Force364Table2Offset), (uint)i);  // offset for force to arm (12)
                         }
 
                         // Below level 11 any nonzero byte 42 means on; from 11 only bit 0 counts,
