@@ -375,19 +375,19 @@ namespace NordaVex
 		}
 		/// <summary>
 		/// Both accessors are synchronized on this instance, so concurrent add and remove calls
-		/// cannot lose a handler while rebuilding the dup chain.
+		/// cannot lose a handler while rebuilding the handler chain.
 		/// </summary>
 		public event LastFuctionExecutedDelegate ValueChanged
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				dup = (LastFuctionExecutedDelegate)System.Delegate.Combine(dup, value);
+				valueChanged = (LastFuctionExecutedDelegate)System.Delegate.Combine(valueChanged, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-                dup = (LastFuctionExecutedDelegate) System.Delegate.Remove(dup, value);
+                valueChanged = (LastFuctionExecutedDelegate) System.Delegate.Remove(valueChanged, value);
 			}
 		}
 		[SpecialName]
@@ -397,7 +397,7 @@ namespace NordaVex
 			// and the call then cannot leave a null delegate to invoke. Without any subscribers
 			// this does nothing.
 			LastFuctionExecutedDelegate lastFuctionExecutedDelegate = null;
-			lastFuctionExecutedDelegate = dup;
+			lastFuctionExecutedDelegate = valueChanged;
 			if (lastFuctionExecutedDelegate != null)
 			{
 				lastFuctionExecutedDelegate();

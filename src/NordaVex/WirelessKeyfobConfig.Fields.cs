@@ -159,7 +159,7 @@ namespace NordaVex
         private System.Windows.Forms.PictureBox pictureBox7;
 
         // Backing field of the ValueChanged event (WirelessKeyfobConfig.3.cs).
-        private LastFuctionExecutedDelegate dup;
+        private LastFuctionExecutedDelegate valueChanged;
 
         // The tab page of Form1 that hosts tabControl28 while Visible is true.
         private TabPage Background_tabpage;
