@@ -470,8 +470,7 @@ namespace NordaVex
                 IntPtr destination = new IntPtr((void*)Buf);
                 Marshal.Copy(destination, array, 0, unchecked((int)Len));
                 this.usbtool.outgoingMessages.Enqueue(array);
-                Encoding aSCII = Encoding.ASCII;
-                string data = " >> Sent:" + aSCII.GetString(array, 0, array.Length);
+                string data = " >> Sent:" + Encoding.ASCII.GetString(array, 0, array.Length);
                 this.PrintHidMsg(data, true);
                 result = 1;
             }
