@@ -96,8 +96,7 @@ namespace NordaVex
                             // editable and the zone can be switched back on.
                             while (z1 < dataGridView17.ColumnCount - 1)
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView17.Rows[e.RowIndex].Cells[z1].Style.BackColor = cinA;
+                                dataGridView17.Rows[e.RowIndex].Cells[z1].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView17.Rows[e.RowIndex].Cells[z1].ReadOnly = true;
                                 z1 = z1 + 1;
                             }
@@ -113,8 +112,7 @@ namespace NordaVex
                                 // because the zone type has no delay.
                                 if (x == 7 && dataGridView17.Rows[e.RowIndex].Cells[x].Value == "--")
                                 {
-                                    System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                    dataGridView17.Rows[e.RowIndex].Cells[x].Style.BackColor = cinA;
+                                    dataGridView17.Rows[e.RowIndex].Cells[x].Style.BackColor = System.Drawing.Color.LightGray;
                                     dataGridView17.Rows[e.RowIndex].Cells[x].ReadOnly = true;
                                 }
                                 x = x + 1;
@@ -339,8 +337,7 @@ namespace NordaVex
                                 z1A = 0;
                                 while (z1A < dataGridView19.ColumnCount)
                                 {
-                                    System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                    dataGridView19.Rows[e.RowIndex].Cells[z1A].Style.BackColor = cinA;
+                                    dataGridView19.Rows[e.RowIndex].Cells[z1A].Style.BackColor = System.Drawing.Color.LightGray;
                                     z1A = z1A + 1;
                                 }
                             }
@@ -447,8 +444,7 @@ namespace NordaVex
                                 z1A = 0;
                                 while (z1A < dataGridView40.ColumnCount)
                                 {
-                                    System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                    dataGridView40.Rows[e.RowIndex].Cells[z1A].Style.BackColor = cinA;
+                                    dataGridView40.Rows[e.RowIndex].Cells[z1A].Style.BackColor = System.Drawing.Color.LightGray;
                                     z1A = z1A + 1;
                                 }
                             }
@@ -512,20 +508,16 @@ namespace NordaVex
             {
                 pictureBox15.Visible = false;
                 pictureBox19.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox3.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox3.Size = csA;
+                pictureBox3.Location = new System.Drawing.Point(35, 25);
+                pictureBox3.Size = new System.Drawing.Size(119, 92);
                 pictureBox3.Visible = true;
             }
             else if (comboBox102.SelectedIndex == 2)
             {
                 pictureBox3.Visible = false;
                 pictureBox15.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox19.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox19.Size = csA;
+                pictureBox19.Location = new System.Drawing.Point(35, 25);
+                pictureBox19.Size = new System.Drawing.Size(119, 92);
                 pictureBox19.Visible = true;
             }
         }
@@ -542,20 +534,16 @@ namespace NordaVex
             {
                 pictureBox20.Visible = false;
                 pictureBox16.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox8.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox8.Size = csA;
+                pictureBox8.Location = new System.Drawing.Point(35, 25);
+                pictureBox8.Size = new System.Drawing.Size(119, 92);
                 pictureBox8.Visible = true;
             }
             else if (comboBox103.SelectedIndex == 2)
             {
                 pictureBox8.Visible = false;
                 pictureBox16.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox20.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox20.Size = csA;
+                pictureBox20.Location = new System.Drawing.Point(35, 25);
+                pictureBox20.Size = new System.Drawing.Size(119, 92);
                 pictureBox20.Visible = true;
             }
         }
@@ -572,20 +560,16 @@ namespace NordaVex
             {
                 pictureBox21.Visible = false;
                 pictureBox17.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox9.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox9.Size = csA;
+                pictureBox9.Location = new System.Drawing.Point(35, 25);
+                pictureBox9.Size = new System.Drawing.Size(119, 92);
                 pictureBox9.Visible = true;
             }
             else if (comboBox104.SelectedIndex == 2)
             {
                 pictureBox9.Visible = false;
                 pictureBox17.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox21.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox21.Size = csA;
+                pictureBox21.Location = new System.Drawing.Point(35, 25);
+                pictureBox21.Size = new System.Drawing.Size(119, 92);
                 pictureBox21.Visible = true;
             }
         }
@@ -602,20 +586,16 @@ namespace NordaVex
             {
                 pictureBox22.Visible = false;
                 pictureBox18.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox10.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox10.Size = csA;
+                pictureBox10.Location = new System.Drawing.Point(35, 25);
+                pictureBox10.Size = new System.Drawing.Size(119, 92);
                 pictureBox10.Visible = true;
             }
             else if (comboBox105.SelectedIndex == 2)
             {
                 pictureBox10.Visible = false;
                 pictureBox18.Visible = false;
-                System.Drawing.Point cta = new System.Drawing.Point(35, 25);
-                pictureBox22.Location = cta;
-                System.Drawing.Size csA = new System.Drawing.Size(119, 92);
-                pictureBox22.Size = csA;
+                pictureBox22.Location = new System.Drawing.Point(35, 25);
+                pictureBox22.Size = new System.Drawing.Size(119, 92);
                 pictureBox22.Visible = true;
             }
         }
@@ -692,8 +672,7 @@ namespace NordaVex
                         }
                         else
                         {
-                            System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                            dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                            dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                             dataGridView26.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                             dataGridView26.Rows[e.RowIndex].Cells[4].Value = "--";
                         }
@@ -709,8 +688,7 @@ namespace NordaVex
                             x = 0;
                             while (x < dataGridView26.ColumnCount - 1)
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView26.Rows[e.RowIndex].Cells[x].Style.BackColor = cinA;
+                                dataGridView26.Rows[e.RowIndex].Cells[x].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView26.Rows[e.RowIndex].Cells[x].ReadOnly = true;
                                 x = x + 1;
                             }
@@ -726,8 +704,7 @@ namespace NordaVex
                             }
                             if (!dataTable18.Rows[e.RowIndex][3].Equals(delayPIR_check))
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                                dataGridView26.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView26.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                                 dataGridView26.Rows[e.RowIndex].Cells[4].Value = "--";
                             }
@@ -788,8 +765,7 @@ namespace NordaVex
                             }
                             else
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].Value = "--";
                             }
@@ -828,8 +804,7 @@ namespace NordaVex
                             // The last column stays editable so the zone can be re-enabled.
                             while (x < dataGridView27.ColumnCount - 1)
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView27.Rows[e.RowIndex].Cells[x].Style.BackColor = cinA;
+                                dataGridView27.Rows[e.RowIndex].Cells[x].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView27.Rows[e.RowIndex].Cells[x].ReadOnly = true;
                                 x = x + 1;
                             }
@@ -847,8 +822,7 @@ namespace NordaVex
                             // delay.
                             if (!dataTable19.Rows[e.RowIndex][3].Equals(delay_check))
                             {
-                                System.Drawing.Color cinA = System.Drawing.Color.LightGray;
-                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = cinA;
+                                dataGridView27.Rows[e.RowIndex].Cells[4].Style.BackColor = System.Drawing.Color.LightGray;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].ReadOnly = true;
                                 dataGridView27.Rows[e.RowIndex].Cells[4].Value = "--";
                             }

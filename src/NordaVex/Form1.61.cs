@@ -160,16 +160,16 @@ namespace NordaVex
             string schedText;
             object[] s;
             int i;
-            object[] salet;
+            object[] actions;
             s = null;
             DataRow row30 = null;
             schedText = null;
 
             actionT30DataGridViewTextBoxColumn.Items.Clear();
-            salet = new object[2];
-            salet[0] = EWKToolStrings[41];
-            salet[1] = EWKToolStrings[42];
-            actionT30DataGridViewTextBoxColumn.Items.AddRange(salet);
+            actions = new object[2];
+            actions[0] = EWKToolStrings[41];
+            actions[1] = EWKToolStrings[42];
+            actionT30DataGridViewTextBoxColumn.Items.AddRange(actions);
 
             partitionT30DataGridViewTextBoxColumn.Items.Clear();
             s = new object[5];
@@ -728,7 +728,7 @@ namespace NordaVex
         /// </summary>
         private unsafe void dataGridView47_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            bool selanjorem = true;
+            bool locked = true;
             int k,j,i,h;
             bool sel;
             try
@@ -748,7 +748,7 @@ namespace NordaVex
                         {
                             if (dataTable38.Rows[10][12].Equals(false))
                             {
-                                if (dataGridView47.Rows[10].Cells[2].ReadOnly == selanjorem)
+                                if (dataGridView47.Rows[10].Cells[2].ReadOnly == locked)
                                 {
                                     for (k = 2; k < dataGridView47.ColumnCount - 2; k++)
                                     {

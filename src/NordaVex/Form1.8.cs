@@ -103,7 +103,7 @@ namespace NordaVex
                                 // The force flag comes from a bit set at offset 6852, indexed by
                                 // the zero-based zone number. It is only read for level 9 and up,
                                 // which matches the column being shown.
-                                dataTable19.Rows[datarowCounter][7] = IsForceEnabled((UInt32*)((Byte*)Config264 + 6852), (UInt32)i); 
+                                dataTable19.Rows[datarowCounter][7] = IsForceEnabled((UInt32*)((Byte*)Config264 + FORCE_DISABLE_264), (UInt32)i); 
                             }
                             if (*((Byte*)Config264 + i * 64 + 42) == 0)
                             {
@@ -146,10 +146,10 @@ namespace NordaVex
                                     dataTable19.Rows[datarowCounter][3] = delay_check;
                                     // Only delay zones have a value at offset 44 in column 4. The
                                     // other types show "--" there.
-                                    UInt32 fity = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 44));
-                                    dataTable19.Rows[datarowCounter][4] = fity.ToString();
-                                    UInt32 fdla = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 60));
-                                    dataTable19.Rows[datarowCounter][13] = fdla.ToString();
+                                    UInt32 contactDelay = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 44));
+                                    dataTable19.Rows[datarowCounter][4] = contactDelay.ToString();
+                                    UInt32 timerValue = (UInt32)(*(Int32*)((Byte*)Config264 + i * 64 + 60));
+                                    dataTable19.Rows[datarowCounter][13] = timerValue.ToString();
                                     break;
                                 case 4:
                                     dataTable19.Rows[datarowCounter][3] = fire_check;
@@ -858,8 +858,8 @@ namespace NordaVex
                     dataTable4.Rows[z][6] = new string((char*)((byte*)buf99 + 160 * 1024));
                     // This is Int32 index z*16 + 12, which is byte offset z*64 + 48 of the zone
                     // record, multiplied by 100 for display. For example, a stored 5 shows as 500.
-                    UInt32 stp = (UInt32)(*((Int32*)Config264 + z * 16 + 12) * 100);
-                    dataTable4.Rows[z][3] = stp.ToString();
+                    UInt32 pulseDuration = (UInt32)(*((Int32*)Config264 + z * 16 + 12) * 100);
+                    dataTable4.Rows[z][3] = pulseDuration.ToString();
                     if (*((SByte*)Config264 + z * 64 + 42) != 0)
                     {
                         dataTable4.Rows[z][4] = true;
@@ -910,10 +910,10 @@ namespace NordaVex
                             break;
                         case 3:
                             dataTable4.Rows[z][2] = delay_check;
-                            UInt32 dity = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 44));
-                            dataTable4.Rows[z][7] = dity.ToString();
-                            UInt32 ddla = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 60));
-                            dataTable4.Rows[z][17] = ddla.ToString();
+                            UInt32 contactDelay = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 44));
+                            dataTable4.Rows[z][7] = contactDelay.ToString();
+                            UInt32 timerValue = (UInt32)(*(Int32*)((Byte*)Config264 + z * 64 + 60));
+                            dataTable4.Rows[z][17] = timerValue.ToString();
                             break;
                         case 4:
                             dataTable4.Rows[z][2] = fire_check;
@@ -930,7 +930,7 @@ namespace NordaVex
                     // visible from level 9.
                     if (mode2 > 8)
                     {
-                        dataTable4.Rows[z][9] = IsForceEnabled((UInt32*)((Byte*)Config264 + 6852), (UInt32)(z));                        
+                        dataTable4.Rows[z][9] = IsForceEnabled((UInt32*)((Byte*)Config264 + FORCE_DISABLE_264), (UInt32)(z));                        
                     }
                 }
                 catch (Exception ee){

@@ -67,12 +67,12 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck1991999;
+            int version;
 
             // Reads an int from the per-page block of buf99: 163956 + page * 29484 + 8, so page 1
             // gives offset 193448. Column 9 is filled only when this value is above 8; otherwise
             // it stays unset.
-            bck1991999 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             // Clearing first keeps rows from an earlier load from mixing with this one.
             dataTable11.Rows.Clear();
 
@@ -126,9 +126,9 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable11.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable11.Rows[i][7] = false;
-                        if (bck1991999 > 8)
+                        if (version > 8)
                         {
-                            dataTable11.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable11.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
 
@@ -167,20 +167,14 @@ namespace NordaVex
                             case (0):
                                 dataTable11.Rows[i][3] = follow_check;
                                 dataTable11.Rows[i][6] = "--";
-                                uint bU;
-                                ;
                                 // Offset 60 holds a uint shown in column 16. Only follow, instant
                                 // and delay zones use it; the other types show "--".
-                                bU = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable11.Rows[i][16] = Convert.ToString(((uint)(bU)));
+                                dataTable11.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (1):
                                 dataTable11.Rows[i][3] = instant_check;
                                 dataTable11.Rows[i][6] = "--";
-                                uint bV;
-                                ;
-                                bV = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable11.Rows[i][16] = Convert.ToString(((uint)(bV)));
+                                dataTable11.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (2):
                                 dataTable11.Rows[i][3] = s24_check;
@@ -189,16 +183,10 @@ namespace NordaVex
                                 break;
                             case (3):
                                 dataTable11.Rows[i][3] = delay_check;
-                                uint bW;
-                                ;
                                 // Only delay zones use the uint at offset 44, shown in column 6.
                                 // Every other type shows "--" there.
-                                bW = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                dataTable11.Rows[i][6] = Convert.ToString(((uint)(bW)));
-                                uint bX;
-                                ;
-                                bX = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable11.Rows[i][16] = Convert.ToString(((uint)(bX)));
+                                dataTable11.Rows[i][6] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                dataTable11.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (4):
                                 dataTable11.Rows[i][3] = fire_check;
@@ -270,11 +258,11 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck191;
+            int version;
 
             // Reads the same per-page value as the keypad 2 load: 163956 + page * 29484 + 8.
             // Column 9 depends on it.
-            bck191 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             dataTable12.Rows.Clear();
 
             Column2.Items.Clear();
@@ -314,10 +302,10 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable12.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable12.Rows[i][7] = false;
-                        if (bck191 > 8)
+                        if (version > 8)
                         {
 
-                            dataTable12.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable12.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
                         if ((*(sbyte*)((byte*)Config264 + k * 64 + 42)) != (0))
@@ -351,18 +339,12 @@ namespace NordaVex
                             case (0):
                                 dataTable12.Rows[i][3] = follow_check;
                                 dataTable12.Rows[i][6] = "--";
-                                uint bf;
-                                ;
-                                bf = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable12.Rows[i][16] = Convert.ToString(((uint)(bf)));
+                                dataTable12.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (1):
                                 dataTable12.Rows[i][3] = instant_check;
                                 dataTable12.Rows[i][6] = "--";
-                                uint bg;
-                                ;
-                                bg = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable12.Rows[i][16] = Convert.ToString(((uint)(bg)));
+                                dataTable12.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (2):
                                 dataTable12.Rows[i][3] = s24_check;
@@ -371,14 +353,8 @@ namespace NordaVex
                                 break;
                             case (3):
                                 dataTable12.Rows[i][3] = delay_check;
-                                uint bh;
-                                ;
-                                bh = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                dataTable12.Rows[i][6] = Convert.ToString(((uint)(bh)));
-                                uint bi;
-                                ;
-                                bi = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable12.Rows[i][16] = Convert.ToString(((uint)(bi)));
+                                dataTable12.Rows[i][6] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                dataTable12.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (4):
                                 dataTable12.Rows[i][3] = fire_check;
@@ -447,9 +423,9 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck1;
+            int version;
 
-            bck1 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
 
             dataTable13.Rows.Clear();
 
@@ -490,9 +466,9 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable13.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable13.Rows[i][7] = false;
-                        if (bck1 > 8)
+                        if (version > 8)
                         {
-                            dataTable13.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable13.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
                         if ((*(sbyte*)((byte*)Config264 + k * 64 + 42)) != (0))
@@ -624,9 +600,9 @@ namespace NordaVex
             DataGridViewColumn column1;
 
 
-            int bck22;
+            int version;
 
-            bck22 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             dataTable14.Rows.Clear();
             comboBox100.Items.Clear();
             // Starts with only "N/A" and disabled. It is enabled once at least one module zone is
@@ -701,14 +677,14 @@ namespace NordaVex
 
                         // The int at record offset 48 is shown multiplied by 100, so a stored 5
                         // appears as "500". The product is cast to uint before display.
-                        uint bF = (uint)((*(int*)((byte*)Config264 + k * 64 + 48)) * 100);
+                        uint pulseDuration = (uint)((*(int*)((byte*)Config264 + k * 64 + 48)) * 100);
                         {
 
-                            dataTable14.Rows[i][4] = Convert.ToString(((uint)(bF)));
+                            dataTable14.Rows[i][4] = Convert.ToString(pulseDuration);
                         }
-                        if (bck22 > 8)
+                        if (version > 8)
                         {
-                            dataTable14.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable14.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
 
@@ -747,16 +723,12 @@ namespace NordaVex
                                 case (0):
                                     dataTable14.Rows[i][3] = follow_check;
                                     dataTable14.Rows[i][7] = "--";
-                                    uint bH;
-                                    bH = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                    dataTable14.Rows[i][16] = Convert.ToString(((uint)(bH)));
+                                    dataTable14.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                     break;
                                 case (1):
                                     dataTable14.Rows[i][3] = instant_check;
                                     dataTable14.Rows[i][7] = "--";
-                                    uint bI;
-                                    bI = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                    dataTable14.Rows[i][16] = Convert.ToString(((uint)(bI)));
+                                    dataTable14.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                     break;
                                 case (2):
                                     dataTable14.Rows[i][3] = s24_check;
@@ -765,12 +737,8 @@ namespace NordaVex
                                     break;
                                 case (3):
                                     dataTable14.Rows[i][3] = delay_check;
-                                    uint bK;
-                                    bK = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                    dataTable14.Rows[i][7] = Convert.ToString(((uint)(bK)));
-                                    uint bJ;
-                                    bJ = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                    dataTable14.Rows[i][16] = Convert.ToString(((uint)(bJ)));
+                                    dataTable14.Rows[i][7] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                    dataTable14.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                     break;
                                 case (4):
                                     dataTable14.Rows[i][3] = fire_check;
@@ -840,9 +808,9 @@ namespace NordaVex
             System.Exception ex1 = null;
             object[] zonos;
 
-            int bck2;
+            int version;
 
-            bck2 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
 
             dataTable22.Rows.Clear();
 

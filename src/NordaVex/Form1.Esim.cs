@@ -795,12 +795,12 @@ namespace NordaVex
             object[] zonos;
             object[] partition;
 
-            int bck1991999;
+            int version;
 
             // Reads an int from the per-page block of buf99: 163956 + page * 29484 + 8, so page 1
             // gives offset 193448. Column 9 is filled only when this value is above 8; otherwise
             // it stays unset.
-            bck1991999 = (*(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8));
+            version = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
             // Clearing first keeps rows from an earlier load from mixing with this one.
             dataTable10.Rows.Clear();
 
@@ -854,9 +854,9 @@ namespace NordaVex
                             ZoneNameUnicode(((sbyte*)Config264 + k * 64 + 25));
                             dataTable10.Rows[i][5] = new string((char*)((byte*)buf99 + 163840));
                             dataTable10.Rows[i][7] = false;
-                        if (bck1991999 > 8)
+                        if (version > 8)
                         {
-                            dataTable10.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + 6852), (uint)k);
+                            dataTable10.Rows[i][9] = IsForceEnabled((uint*)((byte*)Config264 + FORCE_DISABLE_264), (uint)k);
                         }
 
 
@@ -895,20 +895,14 @@ namespace NordaVex
                             case (0):
                                 dataTable10.Rows[i][3] = follow_check;
                                 dataTable10.Rows[i][6] = "--";
-                                uint bU;
-                                ;
                                 // Offset 60 holds a uint shown in column 16. Only follow, instant
                                 // and delay zones use it; the other types show "--".
-                                bU = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable10.Rows[i][16] = Convert.ToString(((uint)(bU)));
+                                dataTable10.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (1):
                                 dataTable10.Rows[i][3] = instant_check;
                                 dataTable10.Rows[i][6] = "--";
-                                uint bV;
-                                ;
-                                bV = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable10.Rows[i][16] = Convert.ToString(((uint)(bV)));
+                                dataTable10.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (2):
                                 dataTable10.Rows[i][3] = s24_check;
@@ -917,16 +911,10 @@ namespace NordaVex
                                 break;
                             case (3):
                                 dataTable10.Rows[i][3] = delay_check;
-                                uint bW;
-                                ;
                                 // Only delay zones use the uint at offset 44, shown in column 6.
                                 // Every other type shows "--" there.
-                                bW = (*(uint*)((byte*)Config264 + k * 64 + 44));
-                                dataTable10.Rows[i][6] = Convert.ToString(((uint)(bW)));
-                                uint bX;
-                                ;
-                                bX = (*(uint*)((byte*)Config264 + k * 64 + 60));
-                                dataTable10.Rows[i][16] = Convert.ToString(((uint)(bX)));
+                                dataTable10.Rows[i][6] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 44));
+                                dataTable10.Rows[i][16] = Convert.ToString(*(uint*)((byte*)Config264 + k * 64 + 60));
                                 break;
                             case (4):
                                 dataTable10.Rows[i][3] = fire_check;

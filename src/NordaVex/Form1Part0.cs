@@ -104,7 +104,7 @@ namespace NordaVex
             String RFid = null;
             RFManagement RFwindow_T = null;
             int tower, listIdx, zone, row, i, k;
-            string rcl = null;
+            string towerId = null;
             int outC;
             String rfid = null;
             String label = null;
@@ -156,13 +156,13 @@ namespace NordaVex
                     // holds a zone label such as "Z7".
                     if ((dataTable2.Rows[i][5]).ToString() == ActiveRFid)
                     {
-                        int vrszk = 0;
+                        int zoneNumber = 0;
                         // Resetting bytes 49 and 51 to 0xFF returns the zone slot to the unused
                         // state that AddVirtualZ868 looks for.
-                        if (Int32.TryParse(dataTable2.Rows[i][4].ToString().Substring(1), out vrszk))
+                        if (Int32.TryParse(dataTable2.Rows[i][4].ToString().Substring(1), out zoneNumber))
                         {
-                            *(sbyte*)((byte*)Config868 + (vrszk - 1) * 56 + 49) = unchecked((sbyte)(0xff));
-                            *(sbyte*)((byte*)Config868 + (vrszk - 1) * 56 + 51) = unchecked((sbyte)(0xff));
+                            *(sbyte*)((byte*)Config868 + (zoneNumber - 1) * 56 + 49) = unchecked((sbyte)(0xff));
+                            *(sbyte*)((byte*)Config868 + (zoneNumber - 1) * 56 + 51) = unchecked((sbyte)(0xff));
                             dataTable2.Rows.RemoveAt(i);
                             // Same step-back as above, so no row is skipped after a removal.
                             i--;
@@ -228,10 +228,10 @@ namespace NordaVex
                         buff[1] = *((byte*)Config868 + 2852 + tower * 32 + 1);
                         buff[2] = *((byte*)Config868 + 2852 + tower * 32 + 2);
                         buff[3] = *((byte*)Config868 + 2852 + tower * 32 + 3);
-                        rcl = String.Format("{0:X2}{1:X2}{2:X2}{3:X2}", buff);
-                        if ((String.Compare(rcl, 0, "00", 0, 2) != 0))
+                        towerId = String.Format("{0:X2}{1:X2}{2:X2}{3:X2}", buff);
+                        if ((String.Compare(towerId, 0, "00", 0, 2) != 0))
                         {
-                            RFwindow.RenewRfObject(rcl, 1);
+                            RFwindow.RenewRfObject(towerId, 1);
                         }
 
                     }
@@ -491,8 +491,8 @@ namespace NordaVex
                     {
                         dr[dataColumn154] = delayPIR_check;
                         // The int is shown as unsigned, so a stored -1 appears as 4294967295.
-                        uint nme = (uint)(*(int*)((byte*)Config868 + i * 56 + 44));
-                        dr[dataColumn156] = nme.ToString();
+                        uint contactDelay = (uint)(*(int*)((byte*)Config868 + i * 56 + 44));
+                        dr[dataColumn156] = contactDelay.ToString();
                     }
                     if (*(sbyte*)((byte*)Config868 + i * 56 + 43) == 4)
                     {

@@ -24,11 +24,11 @@ namespace NordaVex
             version = -1;
         }
 
-        private unsafe void dsn()
+        private unsafe void FreeParams()
         {
             if (paramsStruct != null)
             {
-                Module1.dnj(paramsStruct);
+                Module1.Free(paramsStruct);
                 paramsStruct = null;
             }
         }
@@ -68,11 +68,11 @@ namespace NordaVex
 
         #region IDisposable Support
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool a)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (a)
+            if (disposing)
             {
-                dsn();
+                FreeParams();
             }
         }
 

@@ -13,7 +13,7 @@ namespace UDatabase {
             this.RecordIndex = index;
             this.pendingState = false;
             unsafe {
-                // Both buffers are native and released only through dsl, so every instance must be
+                // Both buffers are native and released only through FreeRecords, so every instance must be
                 // disposed or the memory stays allocated.
                 this.dbRecord = (sRecordUserInfo_v2 *) Module1.@new( RecordSize );
                 this.pending_dbRecord = (sRecordUserInfo_v2 *) Module1.@new( RecordSize );
@@ -34,13 +34,13 @@ namespace UDatabase {
         }
 
         //destructor
-       unsafe private void dsl() {
+       unsafe private void FreeRecords() {
             if( this.dbRecord != null ) {
-                Module1.dnj( ( void * )this.dbRecord );
+                Module1.Free( this.dbRecord );
                 this.dbRecord = null;
             }
             if( this.pending_dbRecord != null ) {
-                Module1.dnj( ( void *) this.pending_dbRecord );
+                Module1.Free( this.pending_dbRecord );
                 this.pending_dbRecord = null;
             }
         }
@@ -105,9 +105,9 @@ namespace UDatabase {
         /// <summary>
         /// The native buffers are freed only when disposing explicitly, not from a finalizer.
         /// </summary>
-        protected virtual void Dispose( bool a ) {
-                if( a ) {
-                    this.dsl( );
+        protected virtual void Dispose( bool disposing ) {
+                if( disposing ) {
+                    this.FreeRecords( );
                 }
             }
         public void Dispose() {
