@@ -6,7 +6,7 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        // ET083 saves: each is the inverse of its fill twin in Form1.32.cs (SecET083_SystemSettings,
+        // ET083 saves: each is the inverse of its fill twin in Form1.ET083SystemFill.cs (SecET083_SystemSettings,
         // SecET083_SMSsettings) on the same named fields of ConfigET083.
 
         public unsafe void SecET083_SystemSettingsSAVE()

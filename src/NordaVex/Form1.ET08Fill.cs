@@ -6,7 +6,7 @@ namespace NordaVex
 {
     public partial class Form1 : Form
     {
-        // ET08 page fillers: each is the inverse of its SAVE twin in Form1.27.cs/Form1.28.cs, at
+        // ET08 page fillers: each is the inverse of its SAVE twin in Form1.ET08FillAndSystemSave.cs/Form1.ET08Save.cs, at
         // the same offsets of ConfigET08 and under the same version (page +8) gates.
 
         public unsafe void SecET08_SystemSettings()
@@ -159,7 +159,7 @@ namespace NordaVex
 
         public unsafe void SecET08_SMSsettingsSAVE()
         {
-            // The inverse of SecET08_SMSsettings (Form1.27.cs) at the same offsets and levels.
+            // The inverse of SecET08_SMSsettings (Form1.ET08FillAndSystemSave.cs) at the same offsets and levels.
             int i;
             int nn = *(int*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 8);
 

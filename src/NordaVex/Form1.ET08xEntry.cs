@@ -9,7 +9,7 @@ namespace NordaVex
     /// et08_RenewVariablesC* are for ET08: the image at buf99 (its length at page+20560) goes to
     /// the model's block and the page is filled; writing saves the page into the block.
     /// ET082 and ET083 share one page (tabControl5, as ET08) and one block layout: the ET082 SAVE methods
-    /// (Form1.29-31) write ConfigET082 at the offsets the ET083 fills (Form1.32/33) read in
+    /// (Form1.ET082*Save.cs) write ConfigET082 at the offsets the ET083 fills (Form1.ET083SystemFill.cs, Form1.ET083FillAndSystemSave.cs) read in
     /// ConfigET083.
     /// ET083 writes by its parameter list: the device names its parameters (ids and sizes, with
     /// the packet format and key at page+29476/+29480) before it sends the image, and the items
@@ -60,7 +60,7 @@ namespace NordaVex
 
         /// <summary>
         /// The GSM settings page from ConfigET083, the inverse of SecET083_SystemGSMSettingsSAVE
-        /// (Form1.33.cs): the SMS phones, textBox539 and the selected GSM profile's values.
+        /// (Form1.ET083FillAndSystemSave.cs): the SMS phones, textBox539 and the selected GSM profile's values.
         /// comboBox98 lists the values 0 and 1 of its byte.
         /// </summary>
         private unsafe void SecET083_SystemGSMSettings()
@@ -90,7 +90,7 @@ namespace NordaVex
 
         /// <summary>
         /// The IP/CSD LAN settings page from ConfigET083, the inverse of SecET083_GPRS_CSDsettingsSAVE
-        /// (Form1.34.cs) at its offsets; each protocol's radio button is checked for connection type 0.
+        /// (Form1.ET083GprsInOutSave.cs) at its offsets; each protocol's radio button is checked for connection type 0.
         /// </summary>
         private unsafe void SecET083_GPRS_CSDsettings()
         {

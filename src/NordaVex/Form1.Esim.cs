@@ -357,7 +357,7 @@ namespace NordaVex
 
         /// <summary>
         /// Fills the main settings page from Config364: the exact inverse of
-        /// Sec364_MainSettingsSAVE (Form1.13.cs), at the same offsets and under the same version
+        /// Sec364_MainSettingsSAVE (Form1.Esim364MainSettingsSave.cs), at the same offsets and under the same version
         /// and device-record gates.
         /// </summary>
         public unsafe void Sec364_MainSettings()

@@ -6,7 +6,7 @@ namespace NordaVex
     {
         /// <summary>
         /// Fills the ESIM010's main settings from Config010: the inverse of Sec010_MainSettingsSAVE
-        /// (Form1.17.cs), at its offsets. Byte 88 tells what the SAVE kept: 1 the code "0000" and no
+        /// (Form1.Esim010SaveEsim110Fill.cs), at its offsets. Byte 88 tells what the SAVE kept: 1 the code "0000" and no
         /// number, 2 a code only, 3 a code and the first number (at 89).
         /// </summary>
         public unsafe void Sec010_MainSettings()
@@ -82,7 +82,7 @@ namespace NordaVex
 
         /// <summary>
         /// Fills the ESIM110's main settings from Config110: the inverse of Sec110_MainSettingsSAVE
-        /// (Form1.18.cs), at its offsets and under its device-type gates. Byte 101 tells what the
+        /// (Form1.Esim110Save.cs), at its offsets and under its device-type gates. Byte 101 tells what the
         /// SAVE kept: 1 the code "0000", 2 a code, 3 a code and the first number.
         /// </summary>
         public unsafe void Sec110_MainSettings()

@@ -7,7 +7,7 @@ namespace NordaVex
     {
         /// <summary>
         /// Fills the ESIM120's GPRS page from Config120: the inverse of Sec120_GprsSettingsSAVE
-        /// (Form1.20.cs), at its offsets and under its device-type gates (types 1 and 2 keep no
+        /// (Form1.Esim120SaveEsim320Fill.cs), at its offsets and under its device-type gates (types 1 and 2 keep no
         /// block at 210 to 416; types 9 and up keep no SMS password, passwords, ports or timeout).
         /// The radio buttons follow the twin Sec110_GprsSettings.
         /// </summary>
@@ -62,7 +62,7 @@ namespace NordaVex
         }
 
         /// <summary>
-        /// Fills the In/Out tab from Config120: the inverse of Sec120_InOutSettingsSAVE (Form1.19.cs),
+        /// Fills the In/Out tab from Config120: the inverse of Sec120_InOutSettingsSAVE (Form1.Esim120SystemAndSave.cs),
         /// at its offsets and under its device-type gates (bits 0 to 2 of 759 for types 2, 5 and 10
         /// and up; the radio bytes 788 and 789 for types 7 and up). Controls are shown as the twin
         /// Sec320_InOutSettings shows them; the hundreds the save divides out are multiplied back.
@@ -190,7 +190,7 @@ namespace NordaVex
 
         /// <summary>
         /// Fills the ESIM120's main settings from Config120: the inverse of Sec120_MainSettingsSAVE
-        /// (Form1.19.cs), at its offsets and under its device-type gate (type 4 keeps bits 0 to 4
+        /// (Form1.Esim120SystemAndSave.cs), at its offsets and under its device-type gate (type 4 keeps bits 0 to 4
         /// of 0x31A). Byte 0x65 tells what the SAVE kept: 1 the code "0000", 2 a code, 3 a code
         /// and the first number.
         /// </summary>
@@ -234,7 +234,7 @@ namespace NordaVex
 
         /// <summary>
         /// Fills the ESIM320's main settings from Config320: the inverse of Sec320_MainSettingsSAVE
-        /// (Form1.21.cs), on its named fields. Password_RequestType tells what the SAVE kept: 1
+        /// (Form1.Esim320Save.cs), on its named fields. Password_RequestType tells what the SAVE kept: 1
         /// the code "0000", 2 a code, 3 a code and the first number.
         /// </summary>
         public unsafe void Sec320_MainSettings()

@@ -5,8 +5,8 @@ namespace NordaVex
     /// <summary>
     /// The ESIM252 (model 12) read path: e252_VarOut checks the image's length for the version
     /// and calls the version's converter, which takes the image into Config252 and fills the
-    /// page. Every version keeps its settings at the offsets the SAVE methods write (Form1.25.cs,
-    /// Form1.26.cs); a shorter image leaves the block's tail as it was. The fill methods are the
+    /// page. Every version keeps its settings at the offsets the SAVE methods write (Form1.Esim252InputsSave.cs,
+    /// Form1.Esim252OutputsSave.cs); a shorter image leaves the block's tail as it was. The fill methods are the
     /// exact inverses of those SAVE methods.
     /// </summary>
     public partial class Form1

@@ -271,7 +271,7 @@ namespace NordaVex
 
         /// <summary>
         /// The index-th zone record (34 of 56 bytes) linked to the RF device: for model 6 byte +51
-        /// is 2 and +49 the node (Form1Part0), for the others +53 is 2 and +51 the node
+        /// is 2 and +49 the node (Form1.Epir868RFAndMainSave.cs), for the others +53 is 2 and +51 the node
         /// (RFzonesRefreshSC). Null when there is none.
         /// </summary>
         private unsafe byte* WizardRfZone(string rfid, int index)

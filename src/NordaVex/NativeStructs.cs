@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 
 namespace NordaVex
 {
-    // ConfigStructure151_MAIN: the outputs page fill (Form1.23.cs) reads the raw offsets used below;
+    // ConfigStructure151_MAIN: the outputs page fill (Form1.Esim151OutputsAndSave.cs) reads the raw offsets used below;
     // the GPS/LED fields have no raw twin and sit in 524..543, which no raw code uses.
     [StructLayout(LayoutKind.Explicit, Size = 556)]
     public unsafe partial struct ConfigStructure151_MAIN
@@ -89,7 +89,7 @@ namespace NordaVex
         [FieldOffset(1028)] public int RemoteAccessViaEthernetIP;
     }
 
-    // ConfigStructure320_MAIN: offsets from the fill in Form1.20.cs (same controls as Form1.21.cs SAVE).
+    // ConfigStructure320_MAIN: offsets from the fill in Form1.Esim120SaveEsim320Fill.cs (same controls as Form1.Esim320Save.cs SAVE).
     [StructLayout(LayoutKind.Explicit, Size = 896)]
     public unsafe partial struct ConfigStructure320_MAIN
     {
@@ -143,9 +143,9 @@ namespace NordaVex
         [FieldOffset(789)] public sbyte SmokeDetectorMonitoring;
     }
 
-    // CIDMsgObjET082_MAIN: ET082 shares the ET08x layout with ET083 (SecET082_*SAVE in Form1.29.cs writes
-    // the offsets that Form1.57.cs reads from ET083). A named field sits where the ET083 twin SAVE
-    // (Form1.34.cs/Form1.35.cs) stores the same control, so none lands in the users table (32..1183)
+    // CIDMsgObjET082_MAIN: ET082 shares the ET08x layout with ET083 (SecET082_*SAVE in Form1.ET082SystemSave.cs writes
+    // the offsets that Form1.ET083ConfigToParams.cs reads from ET083). A named field sits where the ET083 twin SAVE
+    // (Form1.ET083GprsInOutSave.cs/Form1.ET083CallSaveAndPartitions.cs) stores the same control, so none lands in the users table (32..1183)
     // the page's fills read; radioButton120's byte is 3962, the GSM profile index the raw code uses.
     // The fields with no ET083 twin (the call radios, textBox21/93/94, and slave_enable, whose ET083
     // byte 5472 lies past this image) sit in 3562..3570, which no shared field or parameter uses.
@@ -292,13 +292,13 @@ namespace NordaVex
         [FieldOffset(4636)] public byte ET082_Phone_TelecontrolMode_enable;
     }
 
-    // CIDMsgObjET083_MAIN: offsets from the ET083 save (Form1.34.cs/Form1.35.cs) and the ET082 save
-    // (Form1.29.cs, same layout) for the controls the fill (Form1.32.cs/Form1.33.cs) uses, and from
-    // the record pattern of Form1.57.cs: UsersInfo 32 + 36*i (+0 flags, +4 code, +9 number),
+    // CIDMsgObjET083_MAIN: offsets from the ET083 save (Form1.ET083GprsInOutSave.cs/Form1.ET083CallSaveAndPartitions.cs) and the ET082 save
+    // (Form1.ET082SystemSave.cs, same layout) for the controls the fill (Form1.ET083SystemFill.cs/Form1.ET083FillAndSystemSave.cs) uses, and from
+    // the record pattern of Form1.ET083ConfigToParams.cs: UsersInfo 32 + 36*i (+0 flags, +4 code, +9 number),
     // ZonesSMSCtrl 1152 + 44*i (+0, +4, +28), StatesSMS 2560 + 27*i (+0, +3), GSMProfiles
     // 3964 + 16*i. glob, std and board_fb_addon are views of the whole block (absolute offsets).
-    // Admin/Installer/Remote phone numbers: 2808..2887, as in ET08 (Form1.27.cs) shifted to the ET083 keys.
-    // Fields with no raw twin sit in 3124..3587, which no key of Form1.57.cs reads, then in small gaps.
+    // Admin/Installer/Remote phone numbers: 2808..2887, as in ET08 (Form1.ET08FillAndSystemSave.cs) shifted to the ET083 keys.
+    // Fields with no raw twin sit in 3124..3587, which no key of Form1.ET083ConfigToParams.cs reads, then in small gaps.
     [StructLayout(LayoutKind.Explicit, Size = 5748)]
     public unsafe partial struct CIDMsgObjET083_MAIN
     {
@@ -599,9 +599,9 @@ namespace NordaVex
     }
 
     // ConfigStructureMAIN_868W: SecuritySC_config, WiFiConfig, WifiDevice, Sec868W_config and TameChanges
-    // are views of the whole block (absolute offsets), placed where the raw save in Form1_106.cs
-    // stores the same control that Form1.58.cs fills from the named field, and where SecSC_Settings
-    // (Form1.5.Designer.cs) reads the control that SecSC_SettingsSAVE stores in the named field.
+    // are views of the whole block (absolute offsets), placed where the raw save in Form1.EpirWSave.cs
+    // stores the same control that Form1.EpirWFillAndSettingsSave.cs fills from the named field, and where SecSC_Settings
+    // (Form1.EpirWPageAndEsim022.cs) reads the control that SecSC_SettingsSAVE stores in the named field.
     // KEENPAD_config has no fill: it sits 110 bytes above the ePIR868's twin (2612), as the password
     // (2738/2628) and the phones (2743/2633) do.
     [StructLayout(LayoutKind.Explicit, Size = 5916)]
@@ -614,7 +614,7 @@ namespace NordaVex
         [FieldOffset(0)] public W868TameChanges TameChanges;
         // No raw twin: 4420 lies in 4417..5277, which no raw code or named member uses.
         [FieldOffset(4420)] public byte bSmartSecurityEnabled;
-        // The RF-mode flag Form1_106.cs and Form1.38.cs read at +5355.
+        // The RF-mode flag Form1.EpirWSave.cs and Form1.38.cs read at +5355.
         [FieldOffset(5355)] public byte bWirelessMode;
     }
 
@@ -740,7 +740,7 @@ namespace NordaVex
         [FieldOffset(5896)] public sbyte OpenAPPRefreshNet;
     }
 
-    // ConfigStructureMAIN_364: zone records of 64 bytes from 0 (the zone fill in Form1.15.cs reads
+    // ConfigStructureMAIN_364: zone records of 64 bytes from 0 (the zone fill in Form1.Esim364PgmZones.cs reads
     // +0 name, +25 second name, +42 follow, +43 type, +52 delay, +56 24h, +57 zone number,
     // +58/+59 kinds, +60 partitions, +61 resistor); src = 11412 and zb2.buf = 12172 (force tables),
     // useless = 12185, useless2 = 14241. e2/e18..e25 are the zone-0 record fields the same code
@@ -878,7 +878,7 @@ namespace NordaVex
     }
 
     // ConfigStructureMAIN_264: the fields of one 64-byte zone record at its zone-0 offsets, as the
-    // zone fill in Form1.8.cs/Form1.9.cs reads them (a zone's copy is at zone * 64): +0 name,
+    // zone fill in Form1.Esim264Fill.cs/Form1.Esim264KeyboardPgmZones.cs reads them (a zone's copy is at zone * 64): +0 name,
     // +42 on/off, +43 zone kind, +44 contact delay, +53 sub-unit, +54/+55 kinds, +56 partition,
     // +60 timer, +25 second name, +48 pulse duration, +52 its on/off flag.
     [StructLayout(LayoutKind.Explicit, Size = 7060)]
@@ -1235,7 +1235,7 @@ namespace NordaVex
     }
 
     // ConfigStructureMAIN_868: no raw twin for the smart-security flag; 3400 lies in 3364..3843,
-    // after the 16 RF records of 32 bytes from 2852 (Form1Part0.cs), which no raw code uses.
+    // after the 16 RF records of 32 bytes from 2852 (Form1.Epir868RFAndMainSave.cs), which no raw code uses.
     [StructLayout(LayoutKind.Explicit, Size = 4408)]
     public unsafe partial struct ConfigStructureMAIN_868
     {

@@ -6,7 +6,7 @@ namespace NordaVex
     /// <summary>
     /// ET082 output controls (Form1.OutputControls): the 16 output-control records of the
     /// configuration, 12 bytes each from offset 4700 (the record pattern of the ET083 parameter
-    /// list, Form1.57.cs: four bytes and two 32-bit values), one grid row per record.
+    /// list, Form1.ET083ConfigToParams.cs: four bytes and two 32-bit values), one grid row per record.
     /// </summary>
     public class et082OutControls : UserControl
     {

@@ -5,7 +5,7 @@ namespace NordaVex
 {
     /// <summary>
     /// ET082 security panel settings (Form1.SecurityPanelSettings): the panel block of the
-    /// configuration as the ET083 parameter list reads it (Form1.57.cs): four records of 11 bytes
+    /// configuration as the ET083 parameter list reads it (Form1.ET083ConfigToParams.cs): four records of 11 bytes
     /// from 4655 (fields at +0 and +5). Shown, not edited: no save of it is called anywhere.
     /// </summary>
     public class et082SecurityPanel : UserControl
