@@ -10,7 +10,7 @@ namespace NordaVex
     /// <summary>
     /// The remote (TCP) page of Form1: page 1 of buf99 (163956 + 29484). RemoteManager calls
     /// RemoteDeviceIdentified when a device has told who it is, RemoteAnswerReceived with each
-    /// answer to a request of Form1.6.cs, and RemoteDeviceClosed when the link ends.
+    /// answer to a request of Form1.RemoteRequests.cs, and RemoteDeviceClosed when the link ends.
     /// Status codes of SetRemoteIndicationBars (page +20556, flag +20552): 1 writing, 2 written,
     /// 3 reading, 4 done, 5 failed, 7/8 adding/removing a wireless device, 36 clearing a log,
     /// 38 setting the clock, 41 audio list, 45/46/53 audio write/delete/read.

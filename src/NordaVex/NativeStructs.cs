@@ -614,7 +614,7 @@ namespace NordaVex
         [FieldOffset(0)] public W868TameChanges TameChanges;
         // No raw twin: 4420 lies in 4417..5277, which no raw code or named member uses.
         [FieldOffset(4420)] public byte bSmartSecurityEnabled;
-        // The RF-mode flag Form1.EpirWSave.cs and Form1.38.cs read at +5355.
+        // The RF-mode flag Form1.EpirWSave.cs and Form1.PageAndToolbarHandlers.cs read at +5355.
         [FieldOffset(5355)] public byte bWirelessMode;
     }
 
@@ -823,7 +823,7 @@ namespace NordaVex
             }
         }
 
-        // 32 RF node records of 32 bytes from offset 6892 (Form1.59.cs passes Config364 + 6892 as
+        // 32 RF node records of 32 bytes from offset 6892 (Form1.Sensors.cs passes Config364 + 6892 as
         // the paramInt table; the next raw offset is 7916 = 6892 + 32 * 32).
         public paramInt* rfControls
         {
@@ -1242,7 +1242,7 @@ namespace NordaVex
         [FieldOffset(3400)] public byte bSmartSecurityEnabled;
     }
 
-    // ConfigStructureMAIN_PIR3: bWirelessMode is the RF-mode flag Form1.38.cs reads at +4851. RF and
+    // ConfigStructureMAIN_PIR3: bWirelessMode is the RF-mode flag Form1.PageAndToolbarHandlers.cs reads at +4851. RF and
     // bSmartSecurityEnabled have no raw twin: RF takes 16 records of 32 bytes from 3060 (as in
     // 868W) in 3049..3604, and the flag 4030 lies in 3992..4850; no raw code uses either range.
     [StructLayout(LayoutKind.Explicit, Size = 5484)]

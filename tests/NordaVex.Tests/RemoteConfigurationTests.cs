@@ -14,7 +14,7 @@ namespace NordaVex.Tests
 {
     /// <summary>
     /// Remote configuration over TCP: the program's server started from its window, the
-    /// remote device stand-in dialled in on a free loopback port, and the requests of Form1.6.cs.
+    /// remote device stand-in dialled in on a free loopback port, and the requests of Form1.RemoteRequests.cs.
     /// </summary>
     public class RemoteConfigurationTests
     {
