@@ -158,7 +158,7 @@ namespace NordaVex
         private System.Windows.Forms.Label label769;
         private System.Windows.Forms.PictureBox pictureBox7;
 
-        // Backing field of the ValueChanged event (WirelessKeyfobConfig.3.cs).
+        // Backing field of the ValueChanged event (WirelessKeyfobConfig.PartTableEdition.cs).
         private LastFuctionExecutedDelegate valueChanged;
 
         // The tab page of Form1 that hosts tabControl28 while Visible is true.
