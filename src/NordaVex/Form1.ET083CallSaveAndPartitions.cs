@@ -575,6 +575,8 @@ namespace NordaVex
                 }
             }
             dataGridView53.ResumeLayout();
+            // A record fills one row: records of the same date (or empty) take the next ones.
+            bool[] used = new bool[maxCount];
             for (int k = 0; k < maxCount; k++)
             {
                 // The try wraps one sorted position, so an exception while filling one row is
@@ -587,18 +589,15 @@ namespace NordaVex
                         // matched to sorted position k. This costs maxCount squared string builds
                         // per call.
                         string text = ((*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8) == 0 && *(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9) == 0) ? "9" : $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 2000}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5)):00}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6)):00} {*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9)):00}");
-                        if (!(array[k] == text))
+                        if (!(array[k] == text) || used[l])
                         {
                             continue;
                         }
                         // Column 7 is the 1-based position in date order.
                         dataTable23.Rows[k][7] = (k + 1).ToString();
-                        // The high bit of byte 0 marks the report as sent. It is cleared in the
-                        // buffer itself, so a later call over the same data shows this record as
-                        // not sent.
+                        // The high bit of byte 0 marks the report as sent.
                         if ((*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) & 0x80u) != 0)
                         {
-                            *(sbyte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) = (sbyte)(*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) & 0xFFFFFF7F);
                             dataTable23.Rows[k][8] = sent_str;
                         }
                         else
@@ -620,9 +619,9 @@ namespace NordaVex
                         }
                         else
                         {
-                            // Byte 0 holds the event code plus one. The index used below is that
-                            // value minus one, so a stored 4 gives index 3.
-                            byte index = (byte)(*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) - 1);
+                            // Byte 0 holds the event code plus one under the sent bit. The index
+                            // used below is that value minus one, so a stored 4 or 0x84 gives index 3.
+                            byte index = (byte)((*(byte*)((byte*)buf99 + 163956 + SelectedDevicePage * 29484 + 20582 + l * 10) & 0x7F) - 1);
                             dataTable23.Rows[k][0] = CIDEventShow364(index);
                             // These are index values, not stored bytes. For them the zone,
                             // qualifier and description columns show " -- ".
@@ -678,7 +677,8 @@ namespace NordaVex
                             }
                             dataTable23.Rows[k][3] = $"{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 2000}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 5)):00}.{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 6)):00} {*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 7)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 8)):00}:{*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 9)):00}";
                         }
-                        *(sbyte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) = (sbyte)(*(byte*)((byte*)buf99 + (ulong)(163956 + SelectedDevicePage * 29484 + 20582 + l * 10 + 4)) + 255);
+                        used[l] = true;
+                        break;
                     }
                 }
                 catch (Exception ex)

@@ -165,8 +165,8 @@ namespace NordaVex
 				}
 			} else
 			{
-				*((byte*)Config151+313) = 35;/*(#)*/
-				*((byte*)Config151+314) = 0;				
+				*((byte*)Config151+293) = 35;/*(#)*/
+				*((byte*)Config151+294) = 0;				
 			}
 
 			// high
@@ -597,31 +597,6 @@ namespace NordaVex
 			IntPtr ptrToCounterRelay = Marshal.StringToHGlobalAnsi(textBox432.Text);
 			addr = (sbyte*)ptrToCounterRelay.ToPointer();
 			*((int*)((byte*)Config151+468)) = atoi(addr);
-
-			if ((*((byte*)Config151 + 444) & 1)!= 0)
-				radioButton99.Checked = true;
-			else
-				radioButton100.Checked = true;
-
-			if ((*((byte*)Config151 + 445) & 1)== 0)
-				radioButton101.Checked = true;
-			else
-				radioButton102.Checked = true;
-
-			if ((*((byte*)Config151 + 446) & 1)!=0)
-				radioButton103.Checked = true;
-			else
-				radioButton104.Checked = true;
-
-			if ((*((byte*)Config151 + 447) & 1)!= 0)
-				radioButton105.Checked = true;
-			else
-				radioButton106.Checked = true;
-
-			if ((*((byte*)Config151 + 448) & 1)!= 0)
-				radioButton107.Checked = true;
-			else
-				radioButton108.Checked = true;
 
 			if (radioButton99.Checked)
 			{

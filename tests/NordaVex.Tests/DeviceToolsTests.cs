@@ -166,6 +166,30 @@ namespace NordaVex.Tests
             File.Delete(csv);
         }
 
+        [Fact]
+        public void Esim251EventLogFillsOneRowARecordAndKeepsTheSentFlag()
+        {
+            var device = new StandInDevice(9, 0);
+            var time = new DateTime(2024, 3, 7, 9, 5, 0);
+            device.AddEvent(0, 0x02, 3, 1, 1, time);
+            device.AddEvent(0, 0x02, 4, 1, 1, time);
+            device.EventLog[0][10] |= 0x80;
+            using (var server = new StandInServer(device, 0))
+            using (Form1 form = StartWithDevice(server))
+            {
+                form.Call("eSIM251ToolStripMenuItem_Click", null, EventArgs.Empty);
+                form.Call("CommandGETLOG_Click", null, EventArgs.Empty);
+                var table = form.Field<DataTable>("dataTable23");
+                PumpUntil(() => table.Rows.Count == 100 && table.Rows[1][3] is string);
+                form.FillCIDdataTable251(0, 100);
+                Assert.Equal(new object[] { "003", "004" }, new[] { table.Rows[0][1], table.Rows[1][1] });
+                Assert.Equal(new object[] { form.notSent_str, form.sent_str }, new[] { table.Rows[0][8], table.Rows[1][8] });
+                Assert.Equal("2024.03.07 09:05:00", table.Rows[1][3]);
+                Assert.Equal(table.Rows[0][0], table.Rows[1][0]);
+                Assert.Equal(new object[] { form.noDataCorrupted_str, form.noDataCorrupted_str }, new[] { table.Rows[2][8], table.Rows[99][8] });
+            }
+        }
+
         private static string[] ShownTexts(Control parent)
         {
             return Descendants(parent).Where(c => c.Visible && (c is Label || c is Button)).Select(c => c.Text).ToArray();

@@ -199,6 +199,40 @@ namespace NordaVex.Tests
         }
 
         [Fact]
+        public void Esim151PageSavedAndLoadedAfterARestartShowsTheSameValues()
+        {
+            string first = TempFile(), file = TempFile();
+            try
+            {
+                using (Form1 form = StartWithDevice(3, 0))
+                {
+                    form.Call("model_page", 3, form.Field<string>("ESIM151_str"));
+                    form.Field<TextBox>("textBox415").Text = "860000001";
+                    form.Field<TextBox>("textBox414").Text = "860000002";
+                    Assert.Null(Run(form, "CommandSAVEFILE_Click", first));
+                    form.Field<TextBox>("textBox415").Text = "";
+                    form.Field<RadioButton>("radioButton99").Checked = true;
+                    form.Field<RadioButton>("radioButton102").Checked = true;
+                    Assert.Null(Run(form, "CommandSAVEFILE_Click", file));
+                }
+                using (Form1 form = StartWithDevice(3, 0))
+                {
+                    form.Call("model_page", 3, form.Field<string>("ESIM151_str"));
+                    Assert.Null(Run(form, "CommandLOADFILE_Click", file));
+                    Assert.Equal("", form.Field<TextBox>("textBox415").Text);
+                    Assert.Equal("860000002", form.Field<TextBox>("textBox414").Text);
+                    Assert.True(form.Field<RadioButton>("radioButton99").Checked);
+                    Assert.True(form.Field<RadioButton>("radioButton102").Checked);
+                }
+            }
+            finally
+            {
+                File.Delete(first);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void FileOfAnotherModelIsRefused()
         {
             string file = TempFile();
